@@ -12,8 +12,9 @@ namespace PDAT_Common_Model1
     /// </summary>
     public class PDAT_C1FileSystem
     {
-        //盤名 C:
-        public const string Main_Disk = "C:";
+        //盤名 C: (where "\\" is not the separator, as on Linux, the one drive is the root "/")
+        public static readonly string Main_Disk = Path.DirectorySeparatorChar == '\\' ? "C:" : "";
+        static readonly string Sep = Path.DirectorySeparatorChar.ToString();
 
         //リモート機器名 （ディレクトリ）
         public const string Main_Dir = "PDATSystem1";
@@ -96,7 +97,7 @@ namespace PDAT_Common_Model1
         public static string Main_Dir_FolderName()
         {
             string fn = Main_Disk;
-            fn += "\\" + Main_Dir;
+            fn += Sep + Main_Dir;
             return (fn);
         }
 
@@ -106,7 +107,7 @@ namespace PDAT_Common_Model1
         public static string Data_Dir_FolderName()
         {
             string fn = Main_Dir_FolderName();
-            fn += "\\" + Data_Dir;
+            fn += Sep + Data_Dir;
             return (fn);
         }
 
@@ -116,14 +117,14 @@ namespace PDAT_Common_Model1
         public static string System_Dir_FolderName()
         {
             string fn = Main_Dir_FolderName();
-            fn += "\\" + System_Dir;
+            fn += Sep + System_Dir;
             return (fn);
         }
 
         public static string Remote_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + Remote_File_Name + "." + Remote_Ext;
+            fn += Sep + Remote_File_Name + "." + Remote_Ext;
             return (fn);
         }
 
@@ -132,14 +133,14 @@ namespace PDAT_Common_Model1
             string fn = Data_Dir_FolderName();
             // Each of these folder builders reads DateTime.Now again. A year of 2 digits or fewer
             // is padded to 4.
-            fn += "\\" + string.Format("{0:0000}年", DateTime.Now.Year);
+            fn += Sep + string.Format("{0:0000}年", DateTime.Now.Year);
             return (fn);
         }
 
         public static string Month_FolderName()
         {
             string fn = Year_FolderName();
-            fn += "\\" + string.Format("{0:00}月", DateTime.Now.Month);
+            fn += Sep + string.Format("{0:00}月", DateTime.Now.Month);
             return (fn);
         }
 
@@ -148,7 +149,7 @@ namespace PDAT_Common_Model1
             string fn = Month_FolderName();
             // The day folder repeats the month, for example month 3 day 5 gives "03月05日" inside
             // the "03月" folder.
-            fn += "\\" + string.Format("{0:00}月{1:00}日", DateTime.Now.Month, DateTime.Now.Day);
+            fn += Sep + string.Format("{0:00}月{1:00}日", DateTime.Now.Month, DateTime.Now.Day);
             return (fn);
         }
 
@@ -158,7 +159,7 @@ namespace PDAT_Common_Model1
             // The MAC bytes go in reverse order, index 7 first, as two upper-case hex digits each.
             // For example MacAddress {0x01,0x02,…,0x08} gives the folder "PDATM10807060504030201".
             // MacAddress must hold at least 8 bytes, or this throws.
-            fn += "\\" + string.Format("{0}{1:X2}{2:X2}{3:X2}{4:X2}{5:X2}{6:X2}{7:X2}{8:X2}", Remote_Prefix,
+            fn += Sep + string.Format("{0}{1:X2}{2:X2}{3:X2}{4:X2}{5:X2}{6:X2}{7:X2}{8:X2}", Remote_Prefix,
                 Remote.MacAddress[7], Remote.MacAddress[6], Remote.MacAddress[5], Remote.MacAddress[4], Remote.MacAddress[3], Remote.MacAddress[2], Remote.MacAddress[1], Remote.MacAddress[0]);
             return (fn);
         }
@@ -168,14 +169,14 @@ namespace PDAT_Common_Model1
             string fn = RemoteData_FolderName(Remote);
             // The ASCII and binary files share the RemoteName base name in the same day folder,
             // and differ only by extension.
-            fn += "\\" + Remote.RemoteName + "." + DataASCII_Ext;
+            fn += Sep + Remote.RemoteName + "." + DataASCII_Ext;
             return (fn);
         }
 
         public static string Binary_DataFileName(PDAT_C1Parameter.Remote_Type Remote)
         {
             string fn = RemoteData_FolderName(Remote);
-            fn += "\\" + Remote.RemoteName + "." + DataBinary_Ext;
+            fn += Sep + Remote.RemoteName + "." + DataBinary_Ext;
             return (fn);
         }
 
@@ -429,7 +430,7 @@ namespace PDAT_Common_Model1
         public static string Sensor_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + Sensor_File_Nmae + "." + Sensor_Ext;
+            fn += Sep + Sensor_File_Nmae + "." + Sensor_Ext;
             return (fn);
         }
 
@@ -514,7 +515,7 @@ namespace PDAT_Common_Model1
         public static string Node_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + Node_File_Nmae + "." + Node_Ext;
+            fn += Sep + Node_File_Nmae + "." + Node_Ext;
             return (fn);
         }
 
@@ -553,7 +554,7 @@ namespace PDAT_Common_Model1
         public static string Product_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + Product_File_Name + "." + Product_Ext;
+            fn += Sep + Product_File_Name + "." + Product_Ext;
             return (fn);
         }
 
@@ -641,7 +642,7 @@ namespace PDAT_Common_Model1
         public static string RadioSetting_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + RadioSetting_File_Name + "." + RadioSetting_Ext;
+            fn += Sep + RadioSetting_File_Name + "." + RadioSetting_Ext;
             return (fn);
         }
 
@@ -698,7 +699,7 @@ namespace PDAT_Common_Model1
         public static string MeasureSetting_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + MeasureSetting_File_Name + "." + MeasureSetting_Ext;
+            fn += Sep + MeasureSetting_File_Name + "." + MeasureSetting_Ext;
             return (fn);
         }
 
@@ -732,7 +733,7 @@ namespace PDAT_Common_Model1
         public static string AlarmSetting_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + AlarmSetting_File_Name + "." + AlarmSetting_Ext;
+            fn += Sep + AlarmSetting_File_Name + "." + AlarmSetting_Ext;
             return (fn);
         }
 
@@ -901,7 +902,7 @@ namespace PDAT_Common_Model1
         public static string LotNumber_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + LotNumber_File_Name + "." + LotNumber_Ext;
+            fn += Sep + LotNumber_File_Name + "." + LotNumber_Ext;
             return (fn);
         }
 
@@ -941,7 +942,7 @@ namespace PDAT_Common_Model1
         public static string VoiceMessage_FileName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + VoiceMessage_File_Name + "." + VoiceMessage_Ext;
+            fn += Sep + VoiceMessage_File_Name + "." + VoiceMessage_Ext;
             return (fn);
         }
 
@@ -983,7 +984,7 @@ namespace PDAT_Common_Model1
         public static string ADCReadValue_DirName()
         {
             string fn = System_Dir_FolderName();
-            fn += "\\" + ConvertParam_Dir_Name;
+            fn += Sep + ConvertParam_Dir_Name;
             return (fn);
         }
 
@@ -996,7 +997,7 @@ namespace PDAT_Common_Model1
                 s += MacAddress[i];
             string fn = ADCReadValue_DirName();
             // This file lives under SystemFiles\ADCReadCount, with one file per MAC address.
-            fn += "\\" + s + "." + ConvertParam_Ext;
+            fn += Sep + s + "." + ConvertParam_Ext;
             return (fn);
         }
 
