@@ -1,18 +1,18 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using MIBEVIO_Common_Model1;
+using PDAT_Common_Model1;
 
 
 namespace GalnoDor
 {
-    public partial class MIBEVIO_Model1_Measure : Form
+    public partial class PDAT_Model1_Measure : Form
     {
         /// <summary>
         /// Every panel font is built from this face, scaled by MagnifFontSize so text grows with
         /// the window.
         /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝"; // Font name
+        private readonly string BasicFontName = "ＭＳ　明朝"; // Font name
 
         /// <summary>
         /// Shown in a panel when registration has finished but its unit is not active, or when
@@ -36,7 +36,7 @@ namespace GalnoDor
         Panel panelRegistration; // Panel for REMOTE registration
         /// <summary>
         /// Each remote panel field is tied to the index with the same number in
-        /// MIBEVIO_M1Parameter.Remote and Node. Those arrays must reach at least index 14.
+        /// PDAT_M1Parameter.Remote and Node. Those arrays must reach at least index 14.
         /// </summary>
         private
         Panel panelRegistrationRemote09; // Panel for registration of remote - 09
@@ -76,10 +76,10 @@ namespace GalnoDor
         {
             // RegistrationDone decides which table is read. Remote[] holds data only after
             // registration, and Node[] holds the discovery results before it.
-            if ( MIBEVIO_M1Parameter.RegistrationDone )
+            if ( PDAT_M1Parameter.RegistrationDone )
             {
                 // Only an active remote gets the full seven-line block and the highlight colour.
-                if ( MIBEVIO_M1Parameter.Remote[9].Active )
+                if ( PDAT_M1Parameter.Remote[9].Active )
                 {
                     // The highlight is set from inside drawing, so it shows once this method runs
                     // for an active remote.
@@ -89,32 +89,32 @@ namespace GalnoDor
                     // fits the 120-high panel. Byte [1] prints before byte [0] so the address
                     // reads high byte first, the same as in the pre-registration caption.
                     g.DrawString( string.Format( "アドレス {0:X2}-{1:X2}" // network address
-                                               , MIBEVIO_M1Parameter.Remote[9].NetworkAddress[1]
-                                               , MIBEVIO_M1Parameter.Remote[9].NetworkAddress[0] )
+                                               , PDAT_M1Parameter.Remote[9].NetworkAddress[1]
+                                               , PDAT_M1Parameter.Remote[9].NetworkAddress[0] )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow );
                     // EnumName_MAC turns the stored hardware address into display text. No
                     // formatting of it is done here.
                     g.DrawString( string.Format( "MAC {0}"
-                                               , MIBEVIO_C1Constant.EnumName_MAC( MIBEVIO_M1Parameter.Remote[9].MacAddress ) )
+                                               , PDAT_C1Constant.EnumName_MAC( PDAT_M1Parameter.Remote[9].MacAddress ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 20 * MagnifYMainWindow );
                     g.DrawString( string.Format( "名称 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[9].RemoteName )
+                                               , PDAT_M1Parameter.Remote[9].RemoteName )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 35 * MagnifYMainWindow );
                     // The product line always uses base size 8, not FontSize. It only matches the
                     // other lines while callers pass 8.
                     g.DrawString( string.Format( "製品 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[9].ProductName )
+                                               , PDAT_M1Parameter.Remote[9].ProductName )
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 50 * MagnifYMainWindow );
                     // Sensor0, Sensor1 and Sensor2 appear as the numbered sensors 1, 2 and 3, so
                     // the labels are one higher than the field suffixes.
                     g.DrawString( string.Format( "設定センサ１ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[9].AssignedSensor.Sensor0) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[9].AssignedSensor.Sensor0) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 65 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ２ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[9].AssignedSensor.Sensor1) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[9].AssignedSensor.Sensor1) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 80 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ３ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[9].AssignedSensor.Sensor2) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[9].AssignedSensor.Sensor2) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 95 * MagnifYMainWindow );
                 }
                 else
@@ -130,7 +130,7 @@ namespace GalnoDor
             {
                 // Before registration, only the presence of a discovered node is shown, not its
                 // details.
-                if ( !MIBEVIO_M1Parameter.Node[ 9 ].Exist )
+                if ( !PDAT_M1Parameter.Node[ 9 ].Exist )
                 {
                     g.DrawString( NamelabelRegistrationRemoteNotFound
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
@@ -140,8 +140,8 @@ namespace GalnoDor
                     // Found nodes are captioned in bold, so they stand out from the plain "not
                     // registered" text in the same spot.
                     g.DrawString( string.Format( FormatlabelRegistrationRemoteFound
-                                               , MIBEVIO_M1Parameter.Node[9].NetAddress[1]
-                                               , MIBEVIO_M1Parameter.Node[9].NetAddress[0] )
+                                               , PDAT_M1Parameter.Node[9].NetAddress[1]
+                                               , PDAT_M1Parameter.Node[9].NetAddress[0] )
                                 , new Font( BasicFontName, 8 * MagnifFontSize, FontStyle.Bold ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
                 }
             }
@@ -204,32 +204,32 @@ namespace GalnoDor
         /// </summary>
         void Draw_panelRegistrationRemote10( Graphics g, float FontSize )
         {
-            if ( MIBEVIO_M1Parameter.RegistrationDone )
+            if ( PDAT_M1Parameter.RegistrationDone )
             {
-                if ( MIBEVIO_M1Parameter.Remote[10].Active )
+                if ( PDAT_M1Parameter.Remote[10].Active )
                 {
                     panelRegistrationRemote10.BackColor = ColorFound;
                     g.DrawString( string.Format( "アドレス {0:X2}-{1:X2}" // network address
-                                               , MIBEVIO_M1Parameter.Remote[10].NetworkAddress[1]
-                                               , MIBEVIO_M1Parameter.Remote[10].NetworkAddress[0] )
+                                               , PDAT_M1Parameter.Remote[10].NetworkAddress[1]
+                                               , PDAT_M1Parameter.Remote[10].NetworkAddress[0] )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow );
                     g.DrawString( string.Format( "MAC {0}"
-                                               , MIBEVIO_C1Constant.EnumName_MAC( MIBEVIO_M1Parameter.Remote[10].MacAddress ) )
+                                               , PDAT_C1Constant.EnumName_MAC( PDAT_M1Parameter.Remote[10].MacAddress ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 20 * MagnifYMainWindow );
                     g.DrawString( string.Format( "名称 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[10].RemoteName )
+                                               , PDAT_M1Parameter.Remote[10].RemoteName )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 35 * MagnifYMainWindow );
                     g.DrawString( string.Format( "製品 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[10].ProductName )
+                                               , PDAT_M1Parameter.Remote[10].ProductName )
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 50 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ１ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[10].AssignedSensor.Sensor0 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[10].AssignedSensor.Sensor0 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 65 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ２ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[10].AssignedSensor.Sensor1 ) ) 
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[10].AssignedSensor.Sensor1 ) ) 
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 80 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ３ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[10].AssignedSensor.Sensor2 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[10].AssignedSensor.Sensor2 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 95 * MagnifYMainWindow );
                 }
                 else
@@ -242,7 +242,7 @@ namespace GalnoDor
             {
                 // Before registration, only Node[10].Exist decides between the plain caption and
                 // the bold address.
-                if ( !MIBEVIO_M1Parameter.Node[10].Exist )
+                if ( !PDAT_M1Parameter.Node[10].Exist )
                 {
                     g.DrawString( NamelabelRegistrationRemoteNotFound
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
@@ -250,8 +250,8 @@ namespace GalnoDor
                 else
                 {
                     g.DrawString( string.Format( FormatlabelRegistrationRemoteFound
-                                               , MIBEVIO_M1Parameter.Node[10].NetAddress[1]
-                                               , MIBEVIO_M1Parameter.Node[10].NetAddress[0] )
+                                               , PDAT_M1Parameter.Node[10].NetAddress[1]
+                                               , PDAT_M1Parameter.Node[10].NetAddress[0] )
                                 , new Font( BasicFontName, 8 * MagnifFontSize, FontStyle.Bold ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
                 }
             }
@@ -301,32 +301,32 @@ namespace GalnoDor
         /// </summary>
         void Draw_panelRegistrationRemote11( Graphics g, float FontSize )
         {
-            if ( MIBEVIO_M1Parameter.RegistrationDone )
+            if ( PDAT_M1Parameter.RegistrationDone )
             {
-                if ( MIBEVIO_M1Parameter.Remote[11].Active )
+                if ( PDAT_M1Parameter.Remote[11].Active )
                 {
                     panelRegistrationRemote11.BackColor = ColorFound;
                     g.DrawString( string.Format( "アドレス {0:X2}-{1:X2}" // network address
-                                               , MIBEVIO_M1Parameter.Remote[11].NetworkAddress[1]
-                                               , MIBEVIO_M1Parameter.Remote[11].NetworkAddress[0] )
+                                               , PDAT_M1Parameter.Remote[11].NetworkAddress[1]
+                                               , PDAT_M1Parameter.Remote[11].NetworkAddress[0] )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow );
                     g.DrawString( string.Format( "MAC {0}"
-                                               , MIBEVIO_C1Constant.EnumName_MAC( MIBEVIO_M1Parameter.Remote[11].MacAddress ) )
+                                               , PDAT_C1Constant.EnumName_MAC( PDAT_M1Parameter.Remote[11].MacAddress ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 20 * MagnifYMainWindow );
                     g.DrawString( string.Format( "名称 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[11].RemoteName )
+                                               , PDAT_M1Parameter.Remote[11].RemoteName )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 35 * MagnifYMainWindow );
                     g.DrawString( string.Format( "製品 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[11].ProductName )
+                                               , PDAT_M1Parameter.Remote[11].ProductName )
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 50 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ１ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[11].AssignedSensor.Sensor0 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[11].AssignedSensor.Sensor0 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 65 * MagnifYMainWindow );
                     g.DrawString( string.Format("設定センサ２ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[11].AssignedSensor.Sensor1 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[11].AssignedSensor.Sensor1 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 80 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ３ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[11].AssignedSensor.Sensor2 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[11].AssignedSensor.Sensor2 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 95 * MagnifYMainWindow );
                 }
                 else
@@ -337,7 +337,7 @@ namespace GalnoDor
             }
             else
             {
-                if ( !MIBEVIO_M1Parameter.Node[11].Exist )
+                if ( !PDAT_M1Parameter.Node[11].Exist )
                 {
                     g.DrawString( NamelabelRegistrationRemoteNotFound
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
@@ -345,8 +345,8 @@ namespace GalnoDor
                 else
                 {
                     g.DrawString( string.Format( FormatlabelRegistrationRemoteFound
-                                               , MIBEVIO_M1Parameter.Node[11].NetAddress[1]
-                                               , MIBEVIO_M1Parameter.Node[11].NetAddress[0] )
+                                               , PDAT_M1Parameter.Node[11].NetAddress[1]
+                                               , PDAT_M1Parameter.Node[11].NetAddress[0] )
                                 , new Font( BasicFontName, 8 * MagnifFontSize, FontStyle.Bold ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
                 }
             }
@@ -396,32 +396,32 @@ namespace GalnoDor
         /// </summary>
         void Draw_panelRegistrationRemote12( Graphics g, float FontSize )
         {
-            if ( MIBEVIO_M1Parameter.RegistrationDone )
+            if ( PDAT_M1Parameter.RegistrationDone )
             {
-                if ( MIBEVIO_M1Parameter.Remote[12].Active )
+                if ( PDAT_M1Parameter.Remote[12].Active )
                 {
                     panelRegistrationRemote12.BackColor = ColorFound;
                     g.DrawString( string.Format( "アドレス {0:X2}-{1:X2}" // network address
-                                               , MIBEVIO_M1Parameter.Remote[12].NetworkAddress[1]
-                                               , MIBEVIO_M1Parameter.Remote[12].NetworkAddress[0] )
+                                               , PDAT_M1Parameter.Remote[12].NetworkAddress[1]
+                                               , PDAT_M1Parameter.Remote[12].NetworkAddress[0] )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow );
                     g.DrawString( string.Format( "MAC {0}"
-                                               , MIBEVIO_C1Constant.EnumName_MAC( MIBEVIO_M1Parameter.Remote[12].MacAddress ) )
+                                               , PDAT_C1Constant.EnumName_MAC( PDAT_M1Parameter.Remote[12].MacAddress ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 20 * MagnifYMainWindow );
                     g.DrawString( string.Format( "名称 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[12].RemoteName )
+                                               , PDAT_M1Parameter.Remote[12].RemoteName )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 35 * MagnifYMainWindow );
                     g.DrawString( string.Format( "製品 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[12].ProductName )
+                                               , PDAT_M1Parameter.Remote[12].ProductName )
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 50 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ１ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[12].AssignedSensor.Sensor0) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[12].AssignedSensor.Sensor0) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 65 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ２ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[12].AssignedSensor.Sensor1) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[12].AssignedSensor.Sensor1) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 80 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ３ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[12].AssignedSensor.Sensor2) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[12].AssignedSensor.Sensor2) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 95 * MagnifYMainWindow );
                 }
                 else
@@ -432,7 +432,7 @@ namespace GalnoDor
             }
             else
             {
-                if ( !MIBEVIO_M1Parameter.Node[12].Exist )
+                if ( !PDAT_M1Parameter.Node[12].Exist )
                 {
                     g.DrawString( NamelabelRegistrationRemoteNotFound
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
@@ -440,8 +440,8 @@ namespace GalnoDor
                 else
                 {
                     g.DrawString( string.Format( FormatlabelRegistrationRemoteFound
-                                               , MIBEVIO_M1Parameter.Node[12].NetAddress[1]
-                                               , MIBEVIO_M1Parameter.Node[12].NetAddress[0] )
+                                               , PDAT_M1Parameter.Node[12].NetAddress[1]
+                                               , PDAT_M1Parameter.Node[12].NetAddress[0] )
                                 , new Font( BasicFontName, 8 * MagnifFontSize, FontStyle.Bold ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
                 }
             }
@@ -490,32 +490,32 @@ namespace GalnoDor
         /// </summary>
         void Draw_panelRegistrationRemote13( Graphics g, float FontSize )
         {
-            if ( MIBEVIO_M1Parameter.RegistrationDone )
+            if ( PDAT_M1Parameter.RegistrationDone )
             {
-                if ( MIBEVIO_M1Parameter.Remote[13].Active )
+                if ( PDAT_M1Parameter.Remote[13].Active )
                 {
                     panelRegistrationRemote13.BackColor = ColorFound;
                     g.DrawString( string.Format( "アドレス {0:X2}-{1:X2}" // network address
-                                               , MIBEVIO_M1Parameter.Remote[13].NetworkAddress[1]
-                                               , MIBEVIO_M1Parameter.Remote[13].NetworkAddress[0] )
+                                               , PDAT_M1Parameter.Remote[13].NetworkAddress[1]
+                                               , PDAT_M1Parameter.Remote[13].NetworkAddress[0] )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow );
                     g.DrawString( string.Format( "MAC {0}"
-                                               , MIBEVIO_C1Constant.EnumName_MAC( MIBEVIO_M1Parameter.Remote[13].MacAddress ) )
+                                               , PDAT_C1Constant.EnumName_MAC( PDAT_M1Parameter.Remote[13].MacAddress ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 20 * MagnifYMainWindow );
                     g.DrawString( string.Format( "名称 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[13].RemoteName )
+                                               , PDAT_M1Parameter.Remote[13].RemoteName )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 35 * MagnifYMainWindow );
                     g.DrawString( string.Format( "製品 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[13].ProductName )
+                                               , PDAT_M1Parameter.Remote[13].ProductName )
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 50 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ１ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[13].AssignedSensor.Sensor0 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[13].AssignedSensor.Sensor0 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 65 * MagnifYMainWindow );
                     g.DrawString( string.Format("設定センサ２ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[13].AssignedSensor.Sensor1 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[13].AssignedSensor.Sensor1 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 80 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ３ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[13].AssignedSensor.Sensor2 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[13].AssignedSensor.Sensor2 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 95 * MagnifYMainWindow );
                 }
                 else
@@ -526,7 +526,7 @@ namespace GalnoDor
             }
             else
             {
-                if ( !MIBEVIO_M1Parameter.Node[13].Exist )
+                if ( !PDAT_M1Parameter.Node[13].Exist )
                 {
                     g.DrawString( NamelabelRegistrationRemoteNotFound
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
@@ -534,8 +534,8 @@ namespace GalnoDor
                 else
                 {
                     g.DrawString( string.Format( FormatlabelRegistrationRemoteFound
-                                               , MIBEVIO_M1Parameter.Node[13].NetAddress[1]
-                                               , MIBEVIO_M1Parameter.Node[13].NetAddress[0] )
+                                               , PDAT_M1Parameter.Node[13].NetAddress[1]
+                                               , PDAT_M1Parameter.Node[13].NetAddress[0] )
                                 , new Font( BasicFontName, 8 * MagnifFontSize, FontStyle.Bold ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
                 }
             }
@@ -585,32 +585,32 @@ namespace GalnoDor
         /// </summary>
         void Draw_panelRegistrationRemote14( Graphics g, float FontSize )
         {
-            if ( MIBEVIO_M1Parameter.RegistrationDone )
+            if ( PDAT_M1Parameter.RegistrationDone )
             {
-                if ( MIBEVIO_M1Parameter.Remote[14].Active )
+                if ( PDAT_M1Parameter.Remote[14].Active )
                 {
                     panelRegistrationRemote14.BackColor = ColorFound;
                     g.DrawString( string.Format( "アドレス {0:X2}-{1:X2}" // network address
-                                               , MIBEVIO_M1Parameter.Remote[14].NetworkAddress[1]
-                                               , MIBEVIO_M1Parameter.Remote[14].NetworkAddress[0] )
+                                               , PDAT_M1Parameter.Remote[14].NetworkAddress[1]
+                                               , PDAT_M1Parameter.Remote[14].NetworkAddress[0] )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow );
                     g.DrawString( string.Format( "MAC {0}"
-                                               , MIBEVIO_C1Constant.EnumName_MAC( MIBEVIO_M1Parameter.Remote[14].MacAddress ) )
+                                               , PDAT_C1Constant.EnumName_MAC( PDAT_M1Parameter.Remote[14].MacAddress ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 20 * MagnifYMainWindow );
                     g.DrawString( string.Format( "名称 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[14].RemoteName )
+                                               , PDAT_M1Parameter.Remote[14].RemoteName )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 35 * MagnifYMainWindow );
                     g.DrawString( string.Format( "製品 {0}"
-                                               , MIBEVIO_M1Parameter.Remote[14].ProductName )
+                                               , PDAT_M1Parameter.Remote[14].ProductName )
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 50 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ１ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[14].AssignedSensor.Sensor0 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[14].AssignedSensor.Sensor0 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 65 * MagnifYMainWindow );
                     g.DrawString( string.Format("設定センサ２ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[14].AssignedSensor.Sensor1 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[14].AssignedSensor.Sensor1 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow, 80 * MagnifYMainWindow );
                     g.DrawString( string.Format( "設定センサ３ {0}"
-                                               , MIBEVIO_C1Constant.EnumName_SensorKind( MIBEVIO_M1Parameter.Remote[14].AssignedSensor.Sensor2 ) )
+                                               , PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[14].AssignedSensor.Sensor2 ) )
                                 , new Font( BasicFontName, FontSize * MagnifFontSize ), Brushes.Black, 5 * MagnifXMainWindow , 95 * MagnifYMainWindow );
                 }
                 else
@@ -623,7 +623,7 @@ namespace GalnoDor
             {
                 // Before registration, only Node[14].Exist decides between the plain caption and
                 // the bold address.
-                if ( !MIBEVIO_M1Parameter.Node[14].Exist )
+                if ( !PDAT_M1Parameter.Node[14].Exist )
                 {
                     g.DrawString( NamelabelRegistrationRemoteNotFound
                                 , new Font( BasicFontName, 8 * MagnifFontSize ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
@@ -631,8 +631,8 @@ namespace GalnoDor
                 else
                 {
                     g.DrawString( string.Format( FormatlabelRegistrationRemoteFound
-                                               , MIBEVIO_M1Parameter.Node[14].NetAddress[1]
-                                               , MIBEVIO_M1Parameter.Node[14].NetAddress[0] )
+                                               , PDAT_M1Parameter.Node[14].NetAddress[1]
+                                               , PDAT_M1Parameter.Node[14].NetAddress[0] )
                                 , new Font( BasicFontName, 8 * MagnifFontSize, FontStyle.Bold ), Brushes.Black, 10 * MagnifXMainWindow, 20 * MagnifYMainWindow );
                 }
             }

@@ -5,10 +5,9 @@ using System.Threading;
 
 namespace GalnoDor
 {
-    public partial class MIBEVIO_Model1_Measure : System.Windows.Forms.Form
+    public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
     {
 
-        const string BasicFontName = "ＭＳ　明朝";
         const string FormatLabelADCCoefSeosorMeasure = "測定点 {0}";
         const string NameButtonADCCoefSensorMeasure = "測定";
 
@@ -83,22 +82,22 @@ namespace GalnoDor
         {
             UInt32 Sum =0;
             ComboBoxADCCoefSensor2Measure4.Items.Clear();
-            for (int i=0;i< MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].MeasuredNumber;i++)
+            for (int i=0;i< PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].MeasuredNumber;i++)
            {
                // Each reading is cast to uint before it is added, and the sum is held in a UInt32.
-               Sum += (uint)MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].ReadingValue[i];
-               ComboBoxADCCoefSensor2Measure4.Items.Add(MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].ReadingValue[i]);
+               Sum += (uint)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].ReadingValue[i];
+               ComboBoxADCCoefSensor2Measure4.Items.Add(PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].ReadingValue[i]);
            }
             // With no readings, AverageValue, Done and the label state keep their old values and
             // the list stays empty.
-            if (MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].MeasuredNumber > 0)
+            if (PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].MeasuredNumber > 0)
             {
                 // Integer division truncates toward zero. For example, readings 10, 11, 12 and 12
                 // sum to 45, and 45 / 4 gives 11.
-                Sum /= (uint)MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].MeasuredNumber; ;
-                MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue = (int)Sum;
-                ComboBoxADCCoefSensor2Measure4.Text = string.Format("{0}", MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue);
-                MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].Done = true;
+                Sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].MeasuredNumber; ;
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue = (int)Sum;
+                ComboBoxADCCoefSensor2Measure4.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue);
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].Done = true;
                 Validate_LabelADCCoefSensor2Measure(4, false);
             }
  
@@ -127,7 +126,7 @@ namespace GalnoDor
             // that does not parse leaves AverageValue unchanged.
             if ( int.TryParse(ComboBoxADCCoefSensor2Measure4.Items[ComboBoxADCCoefSensor2Measure4.SelectedIndex].ToString(),out i))
             {
-                MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue = i;
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue = i;
             }
             
         }
@@ -152,19 +151,19 @@ namespace GalnoDor
 
             // ProcessAvort is cleared first so that an abort left over from an earlier run does
             // not end this run after its first reading.
-            MIBEVIO_M1Parameter.ProcessAvort = false;
-            MIBEVIO_M1Parameter.SelectedMeasureBox = 4;
+            PDAT_M1Parameter.ProcessAvort = false;
+            PDAT_M1Parameter.SelectedMeasureBox = 4;
             // The progress panel must already exist. It is created in Init_PanelADCCoefSetSensor2
             // before any measure row.
-            Place_ADCCoefMeasureOnGoing(2, MIBEVIO_M1Parameter.SelectedMeasureBox);
+            Place_ADCCoefMeasureOnGoing(2, PDAT_M1Parameter.SelectedMeasureBox);
             DateTime Timing = System.DateTime.Now;
             // The first reading waits one full Sampling period after the click. A Sampling of zero
             // or less makes the wait loop exit at once.
-            Timing = Timing.AddMilliseconds(MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Parameter.SelectedADCRemote].Sampling);
-            int NumberMeasure = MIBEVIO_M1Parameter.ADCCoefSetSensor2.GeneralMeasureNum;
+            Timing = Timing.AddMilliseconds(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sampling);
+            int NumberMeasure = PDAT_M1Parameter.ADCCoefSetSensor2.GeneralMeasureNum;
             // Resetting the count makes the new run overwrite ReadingValue from index 0. The count
             // is also the index passed to ADCCoef_Measurement for each reading.
-            MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber = 0;
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber = 0;
             // Because this is a do-while, at least one reading is taken even when
             // GeneralMeasureNum is zero or negative.
             do
@@ -176,22 +175,22 @@ namespace GalnoDor
                 // or up to about 100 ms after its slot. The handler does not return until every
                 // reading has been taken or the run is aborted.
                 while (Timing.CompareTo(System.DateTime.Now) > 0) { Thread.Sleep(100); }
-                ADCCoef_Measurement(MIBEVIO_M1Parameter.SelectedADCRemote, 2, 4, MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber);
-                ++MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber;
+                ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 2, 4, PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
+                ++PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber;
                 // The next slot is counted from the previous slot, not from the current time, so a
                 // slow ADCCoef_Measurement call does not push later readings back. With Sampling
                 // 500 and a start at t, the slots fall at t+500, t+1000, t+1500 and so on.
-                Timing = Timing.AddMilliseconds(MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Parameter.SelectedADCRemote].Sampling);
+                Timing = Timing.AddMilliseconds(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sampling);
             }
-            while (MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber < NumberMeasure && !MIBEVIO_M1Parameter.ProcessAvort);
+            while (PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber < NumberMeasure && !PDAT_M1Parameter.ProcessAvort);
 
             // Done is true only when the loop ran to GeneralMeasureNum without ProcessAvort being
             // set.
-            MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].Done = MIBEVIO_M1Parameter.ProcessAvort ? false : true;
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = PDAT_M1Parameter.ProcessAvort ? false : true;
             // The button colour is chosen here, before DoAverage runs. DoAverage sets Done to true
             // again whenever at least one reading exists, so Done can end up true while the button
             // stays transparent.
-            ButtonADCCoefSensor2Measure4.BackColor = MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent");
+            ButtonADCCoefSensor2Measure4.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent");
 
             // This averages the readings just taken and stores the result in AverageValue, which
             // line 156 then shows.
@@ -201,13 +200,13 @@ namespace GalnoDor
             // instead of the raw values. SelectedIndexChanged parses each item's ToString, so
             // either form works.
             ComboBoxADCCoefSensor2Measure4.Items.Clear();
-            for (int i =0;i< MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber;i++)
+            for (int i =0;i< PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber;i++)
             { 
-                ComboBoxADCCoefSensor2Measure4.Items.Add(MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].ReadingValue[i].ToString());
+                ComboBoxADCCoefSensor2Measure4.Items.Add(PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].ReadingValue[i].ToString());
             }
             // Setting Text after the Items are rebuilt shows the average in the edit area without
             // selecting any list entry.
-            ComboBoxADCCoefSensor2Measure4.Text = MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].AverageValue.ToString();
+            ComboBoxADCCoefSensor2Measure4.Text = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].AverageValue.ToString();
             Hide_ADCCoefMeasureOnGoing();
         }
 
@@ -251,7 +250,7 @@ namespace GalnoDor
             {
                 case System.Windows.Forms.MouseButtons.Left:
                     Validate_LabelADCCoefSensor2Measure(5, false);
-                    MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done = true;
+                    PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done = true;
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
                     break;
@@ -283,17 +282,17 @@ namespace GalnoDor
         {
             UInt32 Sum = 0;
             ComboBoxADCCoefSensor2Measure5.Items.Clear();
-            if (MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].MeasuredNumber > 0)
+            if (PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].MeasuredNumber > 0)
             {
-                for (int i =0;i<MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].MeasuredNumber;i++)
+                for (int i =0;i<PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].MeasuredNumber;i++)
                 {
-                    Sum += (uint)MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].ReadingValue[i];
-                    ComboBoxADCCoefSensor2Measure5.Items.Add(MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].ReadingValue[i]);
+                    Sum += (uint)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].ReadingValue[i];
+                    ComboBoxADCCoefSensor2Measure5.Items.Add(PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].ReadingValue[i]);
                 }
-                Sum /= (uint)MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].MeasuredNumber;
-                MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue = (int)Sum;
-                ComboBoxADCCoefSensor2Measure5.Text = string.Format("{0}", MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue);
-                MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done = true;
+                Sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].MeasuredNumber;
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue = (int)Sum;
+                ComboBoxADCCoefSensor2Measure5.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue);
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done = true;
                 Validate_LabelADCCoefSensor2Measure(5, false);
             }
         }
@@ -314,7 +313,7 @@ namespace GalnoDor
             int i=0;
             if ( int.TryParse(ComboBoxADCCoefSensor2Measure5.Items[ComboBoxADCCoefSensor2Measure5.SelectedIndex].ToString(),out i))
             {
-                MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue = i;
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue = i;
             }
         }
 
@@ -335,13 +334,13 @@ namespace GalnoDor
         private void ButtonADCCoefSensor2Measure5_Click(System.Object sender, System.EventArgs e)
         {
 
-            MIBEVIO_M1Parameter.ProcessAvort = false;
-            MIBEVIO_M1Parameter.SelectedMeasureBox = 5;
-            Place_ADCCoefMeasureOnGoing(2, MIBEVIO_M1Parameter.SelectedMeasureBox);
+            PDAT_M1Parameter.ProcessAvort = false;
+            PDAT_M1Parameter.SelectedMeasureBox = 5;
+            Place_ADCCoefMeasureOnGoing(2, PDAT_M1Parameter.SelectedMeasureBox);
             DateTime Timing = System.DateTime.Now;
-            Timing = Timing.AddMilliseconds(MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Parameter.SelectedADCRemote].Sampling);
-            int NumberMeasure = MIBEVIO_M1Parameter.ADCCoefSetSensor2.GeneralMeasureNum;
-            MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber = 0;
+            Timing = Timing.AddMilliseconds(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sampling);
+            int NumberMeasure = PDAT_M1Parameter.ADCCoefSetSensor2.GeneralMeasureNum;
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber = 0;
             do
             {
                 ProgressBarMeasureOnGoing.PerformStep();
@@ -349,23 +348,23 @@ namespace GalnoDor
                 {
                     Thread.Sleep(100);
                 }
-                ADCCoef_Measurement(MIBEVIO_M1Parameter.SelectedADCRemote, 2, 5, MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber);
-                ++MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber;
-                Timing = Timing.AddMilliseconds(MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Parameter.SelectedADCRemote].Sampling);
+                ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 2, 5, PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
+                ++PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber;
+                Timing = Timing.AddMilliseconds(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sampling);
             }
-            while (MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber < NumberMeasure && !MIBEVIO_M1Parameter.ProcessAvort);
+            while (PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber < NumberMeasure && !PDAT_M1Parameter.ProcessAvort);
 
-            MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].Done = MIBEVIO_M1Parameter.ProcessAvort ? false : true;
-            ButtonADCCoefSensor2Measure5.BackColor = MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent");
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = PDAT_M1Parameter.ProcessAvort ? false : true;
+            ButtonADCCoefSensor2Measure5.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent");
 
             DoAverage_ADCCoefRemoteSensor2Measure5();
 
             ComboBoxADCCoefSensor2Measure5.Items.Clear();
-            for (int i =0;i<MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].MeasuredNumber;i++)
+            for (int i =0;i<PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber;i++)
             {
-                ComboBoxADCCoefSensor2Measure5.Items.Add(MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].ReadingValue[i].ToString());
+                ComboBoxADCCoefSensor2Measure5.Items.Add(PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].ReadingValue[i].ToString());
             }
-            ComboBoxADCCoefSensor2Measure5.Text = MIBEVIO_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[MIBEVIO_M1Parameter.SelectedMeasureBox].AverageValue.ToString();
+            ComboBoxADCCoefSensor2Measure5.Text = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].AverageValue.ToString();
 
             Hide_ADCCoefMeasureOnGoing();
         }

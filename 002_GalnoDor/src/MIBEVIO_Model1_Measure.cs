@@ -5,9 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using LPR2430ER_Prop;
 
-using MIBEVIO_C1Constant = MIBEVIO_Common_Model1.MIBEVIO_C1Constant;
+using PDAT_C1Constant = PDAT_Common_Model1.PDAT_C1Constant;
 
 namespace GalnoDor
 {
@@ -17,7 +16,7 @@ namespace GalnoDor
      * 
      *********************************************************/
 
-    public partial class MIBEVIO_Model1_Measure : System.Windows.Forms.Form
+    public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
     {
         /********************************************************
          * 
@@ -54,7 +53,7 @@ namespace GalnoDor
         {
             // Cancelling clears the build request, then tears down the screen, which also restarts
             // the timer.
-            MIBEVIO_M1Parameter.NewNetworktoBuild = false;
+            PDAT_M1Parameter.NewNetworktoBuild = false;
             //新規ネットワーク作成パネルを破棄する
             Dispose_panelNewNetworkCreation();
         }
@@ -66,14 +65,14 @@ namespace GalnoDor
             const UInt16 TotalNode = 20;
             int FoundNode = 0;
             //SlaveはMasterからの登録が無ければ稼働しないので省略
-            if (MIBEVIO_M1Parameter.NewNetworkCurrent)
+            if (PDAT_M1Parameter.NewNetworkCurrent)
             {
-                MIBEVIO_M1Parameter.NewNetworkDone = true; //探索済み
+                PDAT_M1Parameter.NewNetworkDone = true; //探索済み
                 //稼働中のネットワークを表示する
                 for (int i = 0; i < TotalNode; i++)
                 {
                     Show_panelNewNetworkNode(i, true);
-                    if (MIBEVIO_M1Parameter.Node[i].Exist)
+                    if (PDAT_M1Parameter.Node[i].Exist)
                     {
                         Show_panelNewNetworkNodeContent(i);
                     }
@@ -83,7 +82,7 @@ namespace GalnoDor
             {
                 // Marked as not done while the search runs. It is set to true again after the loop
                 // in both branches.
-                MIBEVIO_M1Parameter.NewNetworkDone = false;
+                PDAT_M1Parameter.NewNetworkDone = false;
                 //新規にネットワークを探索して表示する
                 for (int i = 0; i < TotalNode; i++)
                 {
@@ -108,7 +107,7 @@ namespace GalnoDor
             }
 
             //新規ネットワーク作成完了フラグを立てる
-            MIBEVIO_M1Parameter.NewNetworkDone = true;
+            PDAT_M1Parameter.NewNetworkDone = true;
         }
 
 
@@ -125,7 +124,7 @@ namespace GalnoDor
             // Dispose_panelNewNetworkCreation starts it again, so every path that leaves this
             // screen has to go through that method.
             timer.Stop();
-            Set_MenuStripMain(MIBEVIO_M1Constant.MainMode_Type.NewNetworkCreation);
+            Set_MenuStripMain(PDAT_M1Constant.MainMode_Type.NewNetworkCreation);
 
             //Header
             Creat_panelNewNetworkCreation();
@@ -451,7 +450,7 @@ namespace GalnoDor
 
             // The menu goes back to free operation and measurement timing resumes only after every
             // creation control is gone.
-            Set_MenuStripMain(MIBEVIO_M1Constant.MainMode_Type.FreeOperation);
+            Set_MenuStripMain(PDAT_M1Constant.MainMode_Type.FreeOperation);
             timer.Start();
         }
 
@@ -492,11 +491,11 @@ namespace GalnoDor
             // Each click advances this panel's view one step in a fixed cycle: Main to Graph to
             // Data to Param and back to Main. The button text and colour always show the view just
             // entered.
-            MIBEVIO_M1Constant.MainDisplay_Type Type = MIBEVIO_M1Parameter.MainDisplay[MIBEVIO_M1Constant.PANEL_NODE7];
+            PDAT_M1Constant.MainDisplay_Type Type = PDAT_M1Parameter.MainDisplay[PDAT_M1Constant.PANEL_NODE7];
             switch (Type)
             {
-                case MIBEVIO_M1Constant.MainDisplay_Type.Main:
-                    MIBEVIO_M1Parameter.MainDisplay[MIBEVIO_M1Constant.PANEL_NODE7] = MIBEVIO_M1Constant.MainDisplay_Type.Graph;
+                case PDAT_M1Constant.MainDisplay_Type.Main:
+                    PDAT_M1Parameter.MainDisplay[PDAT_M1Constant.PANEL_NODE7] = PDAT_M1Constant.MainDisplay_Type.Graph;
                     buttonSelect07.Text = NameNodebuttonSelectGraph;
                     buttonSelect07.BackColor = Color.FromName("Yellow");
                     Show_panelNode07Main(false, false);
@@ -505,31 +504,31 @@ namespace GalnoDor
                     // index 0 to the node's CurrentPosition.
                     Show_GraphBoxNode07Sensor();
                     Calcul_Rect(7);
-                    Show_GraphMainRemote07(0, MIBEVIO_M1Parameter.Remote[7].CurrentPosition);
+                    Show_GraphMainRemote07(0, PDAT_M1Parameter.Remote[7].CurrentPosition);
                     break;
-                case MIBEVIO_M1Constant.MainDisplay_Type.Graph:
-                    MIBEVIO_M1Parameter.MainDisplay[MIBEVIO_M1Constant.PANEL_NODE7] = MIBEVIO_M1Constant.MainDisplay_Type.Data;
+                case PDAT_M1Constant.MainDisplay_Type.Graph:
+                    PDAT_M1Parameter.MainDisplay[PDAT_M1Constant.PANEL_NODE7] = PDAT_M1Constant.MainDisplay_Type.Data;
                     buttonSelect07.Text = NameNodebuttonSelectData;
                     buttonSelect07.BackColor = Color.FromName("LightGray");
                     // Leaving Graph removes the graph box before the data text box is laid over
                     // the left-hand widgets.
                     Erase_GraphBoxNode07Sensor();
                     Show_panelNode07Main(true, false);
-                    richTextBoxNode07.Text = String_Data(MIBEVIO_M1Constant.PANEL_NODE7);
+                    richTextBoxNode07.Text = String_Data(PDAT_M1Constant.PANEL_NODE7);
                     richTextBoxNode07.Visible = true;
                     richTextBoxNode07.BringToFront();
                     break;
-                case MIBEVIO_M1Constant.MainDisplay_Type.Data:
-                    MIBEVIO_M1Parameter.MainDisplay[MIBEVIO_M1Constant.PANEL_NODE7] = MIBEVIO_M1Constant.MainDisplay_Type.Param;
+                case PDAT_M1Constant.MainDisplay_Type.Data:
+                    PDAT_M1Parameter.MainDisplay[PDAT_M1Constant.PANEL_NODE7] = PDAT_M1Constant.MainDisplay_Type.Param;
                     buttonSelect07.Text = NameNodebuttonSelectParam;
                     buttonSelect07.BackColor = Color.FromName(ColorDispParam);
                     // Param reuses the same text box that Data made visible, so the box is only
                     // re-filled here and not shown again.
-                    richTextBoxNode07.Text = String_Stat(MIBEVIO_M1Constant.PANEL_NODE7,
-                                                        MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].DispSensor);    //計測パラメータ表示
+                    richTextBoxNode07.Text = String_Stat(PDAT_M1Constant.PANEL_NODE7,
+                                                        PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].DispSensor);    //計測パラメータ表示
                     break;
-                case MIBEVIO_M1Constant.MainDisplay_Type.Param:
-                    MIBEVIO_M1Parameter.MainDisplay[MIBEVIO_M1Constant.PANEL_NODE7] = MIBEVIO_M1Constant.MainDisplay_Type.Main;
+                case PDAT_M1Constant.MainDisplay_Type.Param:
+                    PDAT_M1Parameter.MainDisplay[PDAT_M1Constant.PANEL_NODE7] = PDAT_M1Constant.MainDisplay_Type.Main;
                     buttonSelect07.Text = NameNodebuttonSelectMain;
                     buttonSelect07.BackColor = Color.FromName("LightGreen");
                     // Back to Main hides the text box and shows both the left and the right widget
@@ -574,7 +573,7 @@ namespace GalnoDor
 
             // The panel colour is restored only when the left group is shown, so hiding it leaves
             // the current colour as it is.
-            if(Left) panelNode07.BackColor = MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].PanelBackColor;
+            if(Left) panelNode07.BackColor = PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].PanelBackColor;
         }
         /********************************************************
          * 
@@ -585,63 +584,63 @@ namespace GalnoDor
         {
             // The limit labels follow whichever sensor (0 to 2) this node is set to show. Any
             // other value leaves the labels unchanged.
-            switch (MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].DispSensor)
+            switch (PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].DispSensor)
             {
                 case 0:
                     // The format string comes from EnumFormat_SensorKind for the sensor's kind. It
                     // is given the limit value as argument 0 and the unit as argument 1.
-                    labelPermitMax07.Text = string.Format("許容上限  " + MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor0.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.PermittedMax,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.Unit);
-                    labelPermitMin07.Text = string.Format("許容下限　 " + MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor0.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.PermittedMin,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.Unit);
-                    labelYDispMax07.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor0.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.DisplayMax,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.Unit);
-                    labelYDispMin07.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor0.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.DisplayMin,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor0.Unit);
+                    labelPermitMax07.Text = string.Format("許容上限  " + PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.PermittedMax,
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.Unit);
+                    labelPermitMin07.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.PermittedMin,
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.Unit);
+                    labelYDispMax07.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.DisplayMax,
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.Unit);
+                    labelYDispMin07.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin,
+                                                        PDAT_M1Parameter.Remote[7].Sensor0.Unit);
                     break;
                 case 1:
-                    labelPermitMax07.Text = string.Format("許容上限  " + MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor1.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.PermittedMax,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.Unit);
-                    labelPermitMin07.Text = string.Format("許容下限　 " + MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor1.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.PermittedMin,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.Unit);
-                    labelYDispMax07.Text = string.Format( MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor1.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.DisplayMax,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.Unit);
-                    labelYDispMin07.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor1.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.DisplayMin,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor1.Unit);
+                    labelPermitMax07.Text = string.Format("許容上限  " + PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.PermittedMax,
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.Unit);
+                    labelPermitMin07.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.PermittedMin,
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.Unit);
+                    labelYDispMax07.Text = string.Format( PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.DisplayMax,
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.Unit);
+                    labelYDispMin07.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.DisplayMin,
+                                                        PDAT_M1Parameter.Remote[7].Sensor1.Unit);
                     break;
                 case 2:
-                    labelPermitMax07.Text = string.Format("許容上限  " + MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor2.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.PermittedMax,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.Unit);
-                    labelPermitMin07.Text = string.Format("許容下限　 " + MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor2.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.PermittedMin,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.Unit);
-                    labelYDispMax07.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor2.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.DisplayMax,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.Unit);
-                    labelYDispMin07.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind
-                                                        (MIBEVIO_M1Parameter.Remote[7].Sensor2.Kind, 0),
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.DisplayMin,
-                                                        MIBEVIO_M1Parameter.Remote[7].Sensor2.Unit);
+                    labelPermitMax07.Text = string.Format("許容上限  " + PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor2.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.PermittedMax,
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.Unit);
+                    labelPermitMin07.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor2.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.PermittedMin,
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.Unit);
+                    labelYDispMax07.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor2.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.DisplayMax,
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.Unit);
+                    labelYDispMin07.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind
+                                                        (PDAT_M1Parameter.Remote[7].Sensor2.Kind, 0),
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.DisplayMin,
+                                                        PDAT_M1Parameter.Remote[7].Sensor2.Unit);
                     break;
                 default:
                     break;
@@ -657,33 +656,33 @@ namespace GalnoDor
         {
                                         //リモートのMACアドレス
             labelMAC07.Text = string.Format("MAC  {0}",
-                                            MIBEVIO_C1Constant.EnumName_MAC(MIBEVIO_M1Parameter.Remote[7].MacAddress));
+                                            PDAT_C1Constant.EnumName_MAC(PDAT_M1Parameter.Remote[7].MacAddress));
 
             labelNodeName07.Text = string.Format(FormatlabelConNodeRemoteName,
-                                                MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].RemoteName);
+                                                PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].RemoteName);
             labelNodeSite07.Text = string.Format(FormatlabelConNodeRemoteSite,
-                                                MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].RemoteSite);
+                                                PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].RemoteSite);
             labelProductName07.Text = string.Format(FormatlabelConNodeProductName,
-                                                    MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].ProductName);
+                                                    PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].ProductName);
 
             Display_Remote07SensorLavel();
 
             buttonR07S0.Text = NameNodebuttonSensor;
             // A sensor button can be clicked only when that sensor is marked active on the node.
-            buttonR07S0.Enabled = MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor0.Active;
+            buttonR07S0.Enabled = PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor0.Active;
             buttonR07S1.Text = NameNodebuttonSensor;
-            buttonR07S1.Enabled = MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor1.Active;
+            buttonR07S1.Enabled = PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor1.Active;
             buttonR07S2.Text = NameNodebuttonSensor;
-            buttonR07S2.Enabled = MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor2.Active;
+            buttonR07S2.Enabled = PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor2.Active;
             //単位表示
-            labelUnitR07S0.Text = MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor0.Unit;
-            labelUnitR07S1.Text = MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor1.Unit;
-            labelUnitR07S2.Text = MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor2.Unit;
+            labelUnitR07S0.Text = PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor0.Unit;
+            labelUnitR07S1.Text = PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor1.Unit;
+            labelUnitR07S2.Text = PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor2.Unit;
         }
 
         private void buttonSelect07_MouseHover(object sender, EventArgs e)
         {
-            if(MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("機能選択", buttonSelect07);
+            if(PDAT_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("機能選択", buttonSelect07);
         }
 
         private void buttonSelect07_Click(object sender, EventArgs e)
@@ -693,7 +692,7 @@ namespace GalnoDor
 
         private void buttonTest07_MouseHover(object sender, EventArgs e)
         {
-            if (MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("照合試験", buttonTest07);
+            if (PDAT_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("照合試験", buttonTest07);
         }
 
         private void buttonTest07_Click(object sender, EventArgs e)
@@ -731,19 +730,19 @@ namespace GalnoDor
             // case matches.
             double Value = 0d;
             double ValueLow = 0d;
-            switch (MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].DispSensor)
+            switch (PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].DispSensor)
             {
                 case 0:
-                    Value = MIBEVIO_M1Parameter.Remote[7].Sensor0.PermittedMax - MIBEVIO_M1Parameter.Remote[7].Sensor0.DisplayMin;
-                    ValueLow = MIBEVIO_M1Parameter.Remote[7].Sensor0.PermittedMin - MIBEVIO_M1Parameter.Remote[7].Sensor0.DisplayMin;
+                    Value = PDAT_M1Parameter.Remote[7].Sensor0.PermittedMax - PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin;
+                    ValueLow = PDAT_M1Parameter.Remote[7].Sensor0.PermittedMin - PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin;
                     break;
                 case 1:
-                    Value = MIBEVIO_M1Parameter.Remote[7].Sensor1.PermittedMax - MIBEVIO_M1Parameter.Remote[7].Sensor1.DisplayMin;
-                    ValueLow = MIBEVIO_M1Parameter.Remote[7].Sensor1.PermittedMin - MIBEVIO_M1Parameter.Remote[7].Sensor1.DisplayMin;
+                    Value = PDAT_M1Parameter.Remote[7].Sensor1.PermittedMax - PDAT_M1Parameter.Remote[7].Sensor1.DisplayMin;
+                    ValueLow = PDAT_M1Parameter.Remote[7].Sensor1.PermittedMin - PDAT_M1Parameter.Remote[7].Sensor1.DisplayMin;
                     break;
                 case 2:
-                    Value = MIBEVIO_M1Parameter.Remote[7].Sensor2.PermittedMax - MIBEVIO_M1Parameter.Remote[7].Sensor2.DisplayMin;
-                    ValueLow = MIBEVIO_M1Parameter.Remote[7].Sensor2.PermittedMin - MIBEVIO_M1Parameter.Remote[7].Sensor2.DisplayMin;
+                    Value = PDAT_M1Parameter.Remote[7].Sensor2.PermittedMax - PDAT_M1Parameter.Remote[7].Sensor2.DisplayMin;
+                    ValueLow = PDAT_M1Parameter.Remote[7].Sensor2.PermittedMin - PDAT_M1Parameter.Remote[7].Sensor2.DisplayMin;
                     break;
                 default:
                     break;
@@ -754,14 +753,14 @@ namespace GalnoDor
             // relative to DisplayMin, so PermittedMax=50, DisplayMin=10 and SY=2 give 270-80=190
             // at scale 1.
             int Y = (int)(270.0F * MagnifYMainWindow) -
-                                        (int)((int)(Value * MIBEVIO_M1Parameter.Rect[7].SY));
+                                        (int)((int)(Value * PDAT_M1Parameter.Rect[7].SY));
             Pen pen = new Pen(Color.FromName("Red"));
             g.DrawLine(pen, (0.0F * MagnifXMainWindow), Y,(460.0F * MagnifXMainWindow), Y);
 
             // Lower limit line, computed the same way from PermittedMin. If DispSensor is not 0 to
             // 2, both offsets stay 0 and both lines are drawn on the baseline.
             Y = (int)(270.0F * MagnifYMainWindow) - 
-                                        (int)((int)(ValueLow * MIBEVIO_M1Parameter.Rect[7].SY));//20210329「＋１」はずした
+                                        (int)((int)(ValueLow * PDAT_M1Parameter.Rect[7].SY));//20210329「＋１」はずした
 
             //Pen sets in Measurement Constant 20210416
             pen = new Pen(Color.FromName(ColorNodeGraphBoxNodeLowLimit));
@@ -818,7 +817,7 @@ namespace GalnoDor
                 Start = (Start % 2048);
                 Stop = (Stop % 2048);
 
-                switch (MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].DispSensor)
+                switch (PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].DispSensor)
                 {
                     case 0:		// Delta pressure の時
                         {
@@ -830,15 +829,15 @@ namespace GalnoDor
                             Point[] points = new Point[Stop - Start + 1];
                             for (int i = Start; i <= Stop; i++)
                             {
-                                Value = MIBEVIO_M1Parameter.Data[MIBEVIO_M1Constant.PANEL_NODE7].CalculatedData0[i]
-                                            - MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor0.DisplayMin;
+                                Value = PDAT_M1Parameter.Data[PDAT_M1Constant.PANEL_NODE7].CalculatedData0[i]
+                                            - PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor0.DisplayMin;
                                 double x;
                                 // X comes from the absolute sample index, not from i - Start, so a
                                 // window that does not begin at 0 is drawn shifted right by Start
                                 // * SX.
-                                x = i * MIBEVIO_M1Parameter.Rect[MIBEVIO_M1Constant.PANEL_NODE7].SX;
+                                x = i * PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SX;
                                 points[i - (int)Start].X = (int)x;
-                                x = (MIBEVIO_M1Parameter.Rect[MIBEVIO_M1Constant.PANEL_NODE7].SY * Value);
+                                x = (PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SY * Value);
                                 // Y is measured up from a baseline at 270 scaled rows. A sample
                                 // equal to DisplayMin sits on the baseline, and larger values rise
                                 // by SY per unit. With SY=2, Value=30 and MagnifY=1 the point
@@ -857,12 +856,12 @@ namespace GalnoDor
                             Point[] points = new Point[Stop - Start + 1];
                             for (int i = Start; i <= Stop; i++)
                             {
-                                Value = MIBEVIO_M1Parameter.Data[MIBEVIO_M1Constant.PANEL_NODE7].CalculatedData1[i]
-                                            - MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor1.DisplayMin;
+                                Value = PDAT_M1Parameter.Data[PDAT_M1Constant.PANEL_NODE7].CalculatedData1[i]
+                                            - PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor1.DisplayMin;
                                 double x;
-                                x = i * MIBEVIO_M1Parameter.Rect[MIBEVIO_M1Constant.PANEL_NODE7].SX;
+                                x = i * PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SX;
                                 points[i - (int)Start].X = (int)x;
-                                x = (MIBEVIO_M1Parameter.Rect[MIBEVIO_M1Constant.PANEL_NODE7].SY * Value);
+                                x = (PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SY * Value);
                                 points[i - (int)Start].Y = (int)(float)(270.0F * MagnifYMainWindow) - (int)x;
                             }
                             g.DrawLines(pen, points);
@@ -876,12 +875,12 @@ namespace GalnoDor
                             Point[] points = new Point[Stop - Start + 1];
                             for (int i = Start; i <= Stop; i++)
                             {
-                                Value = MIBEVIO_M1Parameter.Data[MIBEVIO_M1Constant.PANEL_NODE7].CalculatedData2[i]
-                                            - MIBEVIO_M1Parameter.Remote[MIBEVIO_M1Constant.PANEL_NODE7].Sensor2.DisplayMin;
+                                Value = PDAT_M1Parameter.Data[PDAT_M1Constant.PANEL_NODE7].CalculatedData2[i]
+                                            - PDAT_M1Parameter.Remote[PDAT_M1Constant.PANEL_NODE7].Sensor2.DisplayMin;
                                 double x;
-                                x = i * MIBEVIO_M1Parameter.Rect[MIBEVIO_M1Constant.PANEL_NODE7].SX;
+                                x = i * PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SX;
                                 points[i - (int)Start].X = (int)x;
-                                x = (MIBEVIO_M1Parameter.Rect[MIBEVIO_M1Constant.PANEL_NODE7].SY * Value);
+                                x = (PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SY * Value);
                                 points[i - (int)Start].Y = (int)(270.0F * MagnifYMainWindow) - (int)x;
                             }
                             g.DrawLines(pen, points);
@@ -935,7 +934,7 @@ namespace GalnoDor
          *********************************************************/
         private void buttonR07S0_MouseHover(object sender, EventArgs e)
         {
-            if (MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("第１センサー値", buttonR07S0);
+            if (PDAT_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("第１センサー値", buttonR07S0);
 
         } 
         /********************************************************
@@ -948,13 +947,13 @@ namespace GalnoDor
         {
             // The chosen sensor is stored first, because the labels and the graph scale below read
             // DispSensor.
-            MIBEVIO_M1Parameter.Remote[7].DispSensor = 0;
-            MIBEVIO_M1Parameter.SelectedRemote = MIBEVIO_M1Constant.PANEL_NODE7;
-            TurnOn_SensorButtonPanel07(MIBEVIO_M1Parameter.Remote[7].DispSensor);
+            PDAT_M1Parameter.Remote[7].DispSensor = 0;
+            PDAT_M1Parameter.SelectedRemote = PDAT_M1Constant.PANEL_NODE7;
+            TurnOn_SensorButtonPanel07(PDAT_M1Parameter.Remote[7].DispSensor);
             Display_Remote07SensorLavel();
             // The scale is recalculated for the newly chosen sensor, since its display range can
             // differ from the last one.
-            Calcul_Rect(MIBEVIO_M1Parameter.SelectedRemote);
+            Calcul_Rect(PDAT_M1Parameter.SelectedRemote);
         }
         /********************************************************
          * 
@@ -964,7 +963,7 @@ namespace GalnoDor
          *********************************************************/
         private void buttonR07S1_MouseHover(object sender, EventArgs e)
         {
-            if (MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("第２センサー値", buttonR07S1);
+            if (PDAT_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("第２センサー値", buttonR07S1);
         }
         /********************************************************
          * 
@@ -974,11 +973,11 @@ namespace GalnoDor
          *********************************************************/
         private void buttonR07S1_Click(object sender, EventArgs e)
         {
-            MIBEVIO_M1Parameter.Remote[7].DispSensor = 1;
-            MIBEVIO_M1Parameter.SelectedRemote = MIBEVIO_M1Constant.PANEL_NODE7;
-            TurnOn_SensorButtonPanel07(MIBEVIO_M1Parameter.Remote[7].DispSensor);
+            PDAT_M1Parameter.Remote[7].DispSensor = 1;
+            PDAT_M1Parameter.SelectedRemote = PDAT_M1Constant.PANEL_NODE7;
+            TurnOn_SensorButtonPanel07(PDAT_M1Parameter.Remote[7].DispSensor);
             Display_Remote07SensorLavel();
-            Calcul_Rect(MIBEVIO_M1Parameter.SelectedRemote); 
+            Calcul_Rect(PDAT_M1Parameter.SelectedRemote); 
         }
         /********************************************************
          * 
@@ -988,7 +987,7 @@ namespace GalnoDor
          *********************************************************/
         private void buttonR07S2_MouseHover(object sender, EventArgs e)
         {
-            if (MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("第３センサー値", buttonR07S2);
+            if (PDAT_M1Parameter.MeasureSetting.MessageTipDisp) toolTipMain.Show("第３センサー値", buttonR07S2);
         }
     }
 }

@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using MIBEVIO_Common_Model1;
+using PDAT_Common_Model1;
 using LPR2430ERAV2;
 
 namespace GalnoDor
 {
 	
-	public partial class MIBEVIO_Model1_Measure
+	public partial class PDAT_Model1_Measure
 	{
 		#region "e[hO03 ZT[0 `FbNClbN"
 		// e[hO03 ZT[0 `FbNClbN
@@ -30,7 +30,7 @@ namespace GalnoDor
 			checkBoxNode03Sensor0Active.Text = NameConNodeSensor0Active;
 			// The check state is loaded from the stored Active flag, so the box mirrors the
 			// parameter and does not keep its own state.
-			checkBoxNode03Sensor0Active.Checked = MIBEVIO_M1Parameter.Remote[3].Sensor0.Active;
+			checkBoxNode03Sensor0Active.Checked = PDAT_M1Parameter.Remote[3].Sensor0.Active;
 			checkBoxNode03Sensor0Active.Click += checkBoxNode03Sensor0Active_Click;
 		}
 		private void checkBoxNode03Sensor0Active_Click(System.Object sender, System.EventArgs e)
@@ -44,8 +44,8 @@ namespace GalnoDor
 			}
 			// The flag is stored after the panel is rebuilt or removed, and ParamChanged is raised
 			// on every click, even when the operator toggles back to the earlier state.
-			MIBEVIO_M1Parameter.Remote[3].Sensor0.Active = checkBoxNode03Sensor0Active.Checked;
-			MIBEVIO_M1Parameter.ParamChanged = true;
+			PDAT_M1Parameter.Remote[3].Sensor0.Active = checkBoxNode03Sensor0Active.Checked;
+			PDAT_M1Parameter.ParamChanged = true;
 		}
 		#endregion
 		
@@ -61,8 +61,8 @@ namespace GalnoDor
 			labelConNode03Sensor0Kind.Location = new Point((int)(80f * MagnifXMainWindow), (int)(3f * MagnifYMainWindow));
 			labelConNode03Sensor0Kind.Font = new Font(BasicFontName, 9 * MagnifFontSize);
 			labelConNode03Sensor0Kind.AutoSize = true;
-			labelConNode03Sensor0Kind.BackColor = MIBEVIO_C1Constant.EnumColor_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind);
-			labelConNode03Sensor0Kind.Text = MIBEVIO_C1Constant.EnumName_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind);
+			labelConNode03Sensor0Kind.BackColor = PDAT_C1Constant.EnumColor_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind);
+			labelConNode03Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind);
 			labelConNode03Sensor0Kind.Click += labelConNode03Sensor0Kind_Click;
 			labelConNode03Sensor0Kind.Visible = true;
 		}
@@ -91,7 +91,7 @@ namespace GalnoDor
 			conboBoxlabelConNode03Sensor0Kind.Items.Clear();
 			// Text is set before the items are added, so the box opens showing the current kind
 			// even though no item is selected yet.
-			conboBoxlabelConNode03Sensor0Kind.Text = MIBEVIO_C1Constant.EnumName_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind);
+			conboBoxlabelConNode03Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind);
 			conboBoxlabelConNode03Sensor0Kind.Items.Add("K型熱電対");
 			conboBoxlabelConNode03Sensor0Kind.Items.Add("圧力センサ");
 			conboBoxlabelConNode03Sensor0Kind.Items.Add("湿度センサ");
@@ -118,29 +118,29 @@ namespace GalnoDor
 			// The whole Sensor0 record is replaced with the data for its kind. Info, location,
 			// limits, unit and calibration values all change, which is why every label below is
 			// rewritten from the new record.
-			MIBEVIO_M1Parameter.Remote[3].Sensor0 = MIBEVIO_C1Parameter.EnumData_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind);
-			labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorInfo);
-			labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorLocation);
+			PDAT_M1Parameter.Remote[3].Sensor0 = PDAT_C1Parameter.EnumData_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind);
+			labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo);
+			labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation);
 			// The format string comes from the kind with index 0 and takes the value as {0} and
 			// the unit as {1}; the four limit labels all use the same pattern.
-			labelConNode03Sensor0DisplayMax.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind, 0), MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMax, MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
-			labelConNode03Sensor0DisplayMin.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind, 0), MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMin, MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
-			labelConNode03Sensor0PermittedMax.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind, 0), MIBEVIO_M1Parameter.Remote[3].Sensor0.PermittedMax, MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
-			labelConNode03Sensor0PermittedMin.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind, 0), MIBEVIO_M1Parameter.Remote[3].Sensor0.PermittedMin, MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
-			labelConNode03Sensor0Unit.Text = string.Format("単位 {0}", MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
-			labelConNode03Sensor0Percent.Text = string.Format(FormatlabelConNodeSensorPercent, MIBEVIO_M1Parameter.Remote[3].Sensor0.Percent);
+			labelConNode03Sensor0DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor0.DisplayMax, PDAT_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor0.PermittedMax, PDAT_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor0.PermittedMin, PDAT_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[3].Sensor0.Percent);
 			// ADCA is shown with eight decimal places and ADCB with six, so a value of 0.000123
 			// appears as 0.00012300 and 0.000123 respectively.
-			labelConNode03Sensor0ADCA.Text = string.Format("ADCA値     {0:0.00000000}", MIBEVIO_M1Parameter.Remote[3].Sensor0.ADCA);
-			labelConNode03Sensor0ADCB.Text = string.Format("ADCB値     {0:0.000000}", MIBEVIO_M1Parameter.Remote[3].Sensor0.ADCB);
-			labelConNode03Sensor0CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, MIBEVIO_M1Parameter.Remote[3].Sensor0.CoefA);
-			labelConNode03Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, MIBEVIO_M1Parameter.Remote[3].Sensor0.CoefB);
+			labelConNode03Sensor0ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[3].Sensor0.ADCA);
+			labelConNode03Sensor0ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[3].Sensor0.ADCB);
+			labelConNode03Sensor0CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[3].Sensor0.CoefA);
+			labelConNode03Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[3].Sensor0.CoefB);
 			// The calibration date is passed as separate year, month and day numbers, so the
 			// format string has to place three arguments.
-			labelConNode03Sensor0LastCalibrated.Text = string.Format(FormatlabelConNodeSensorLastCalibrated, MIBEVIO_M1Parameter.Remote[3].Sensor0.LastCalibrated.Year, MIBEVIO_M1Parameter.Remote[3].Sensor0.LastCalibrated.Month, MIBEVIO_M1Parameter.Remote[3].Sensor0.LastCalibrated.Day);
-			labelConNode03Sensor0VoltageMax.Text = string.Format("電圧高  {0:0.0} V", MIBEVIO_M1Parameter.Remote[3].Sensor0.VoltageMax);
-			labelConNode03Sensor0VoltageMin.Text = string.Format("電圧低  {0:0.0} V", MIBEVIO_M1Parameter.Remote[3].Sensor0.VoltageMin);
-			labelConNode03Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, MIBEVIO_M1Parameter.Remote[3].Sensor0.AveragePoint);
+			labelConNode03Sensor0LastCalibrated.Text = string.Format(FormatlabelConNodeSensorLastCalibrated, PDAT_M1Parameter.Remote[3].Sensor0.LastCalibrated.Year, PDAT_M1Parameter.Remote[3].Sensor0.LastCalibrated.Month, PDAT_M1Parameter.Remote[3].Sensor0.LastCalibrated.Day);
+			labelConNode03Sensor0VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor0.VoltageMax);
+			labelConNode03Sensor0VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor0.VoltageMin);
+			labelConNode03Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[3].Sensor0.AveragePoint);
 		}
 		
 		private void conboBoxlabelConNode03Sensor0Kind_SelectionChangeCommitted(System.Object sender, System.EventArgs e)
@@ -152,37 +152,37 @@ namespace GalnoDor
 			conboBoxlabelConNode03Sensor0Kind.Text = pns_item;
 			// The chosen display name is mapped back to a kind value, so each string added to the
 			// list must be one that EnumType_SensorType recognises.
-			var Type = MIBEVIO_C1Constant.EnumType_SensorType(pns_item);
+			var Type = PDAT_C1Constant.EnumType_SensorType(pns_item);
 			// A kind that differs from the node's assigned sensor asks for a Yes/No warning first;
 			// answering No leaves Kind and ParamChanged untouched, and the label is then simply
 			// rebuilt from the unchanged kind.
-			if (Type != MIBEVIO_M1Parameter.Remote[3].AssignedSensor.Sensor0) {
+			if (Type != PDAT_M1Parameter.Remote[3].AssignedSensor.Sensor0) {
 				if (MessageBox.Show(string.Format(MessageConNodelabelConNodeSensorKind, pns_item), CaptionConNodelabelConNodeSensorKind, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
-					MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind = Type;
+					PDAT_M1Parameter.Remote[3].Sensor0.Kind = Type;
 					MessageBox.Show(MessageConNodelabelConNodeSensorKindDoChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.OK);
 					NeedToBeModifiedRemote03Sensor0();
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					PDAT_M1Parameter.ParamChanged = true;
 				}
 			} else {
 				// When the kind matches the assigned sensor but differs from the current one, the
 				// change is applied with no confirmation. If it is already the current kind, the
 				// operator is asked whether to reload that kind's data.
-				if (MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind != Type) {
-					MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind = Type;
+				if (PDAT_M1Parameter.Remote[3].Sensor0.Kind != Type) {
+					PDAT_M1Parameter.Remote[3].Sensor0.Kind = Type;
 					MessageBox.Show(MessageConNodelabelConNodeSensorKindDoChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.OK);
 					NeedToBeModifiedRemote03Sensor0();
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					PDAT_M1Parameter.ParamChanged = true;
 				} else {
 					if (MessageBox.Show(MessageConNodelabelConNodeSensorKindChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes) {
 						NeedToBeModifiedRemote03Sensor0();
-						MIBEVIO_M1Parameter.ParamChanged = true;
+						PDAT_M1Parameter.ParamChanged = true;
 					}
 				}
 			}
 			// Every branch ends here, so the label always shows the kind actually stored. Where
 			// the operator declined, that is still the old kind, not the one picked in the list.
-			labelConNode03Sensor0Kind.BackColor = MIBEVIO_C1Constant.EnumColor_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind);
-			labelConNode03Sensor0Kind.Text = MIBEVIO_C1Constant.EnumName_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind);
+			labelConNode03Sensor0Kind.BackColor = PDAT_C1Constant.EnumColor_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind);
+			labelConNode03Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind);
 			// The combo box is disposed after each commit and rebuilt on the next label click, so
 			// only one editor exists at a time.
 			conboBoxlabelConNode03Sensor0Kind.Dispose();
@@ -202,7 +202,7 @@ namespace GalnoDor
 			labelConNode03Sensor0Info.Location = new Point((int)(2f * MagnifXMainWindow), (int)(23f * MagnifYMainWindow));
 			labelConNode03Sensor0Info.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 			labelConNode03Sensor0Info.AutoSize = true;
-			labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorInfo);
+			labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo);
 			labelConNode03Sensor0Info.Click += labelConNode03Sensor0Info_Click;
 		}
 		
@@ -224,7 +224,7 @@ namespace GalnoDor
 			textBoxConNode03Sensor0Info.Location = new Point((int)(2f * MagnifXMainWindow), (int)(23f * MagnifYMainWindow));
 			textBoxConNode03Sensor0Info.Size = new System.Drawing.Size((int)(150f * MagnifXMainWindow), (int)(20f * MagnifYMainWindow));
 			textBoxConNode03Sensor0Info.Font = new Font(BasicFontName, 8 * MagnifFontSize);
-			textBoxConNode03Sensor0Info.Text = MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorInfo;
+			textBoxConNode03Sensor0Info.Text = PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo;
 			textBoxConNode03Sensor0Info.BringToFront();
 			textBoxConNode03Sensor0Info.Focus();
 			textBoxConNode03Sensor0Info.MouseClick += textBoxConNode03Sensor0Info_MouseClick;
@@ -237,12 +237,12 @@ namespace GalnoDor
 				case MouseButtons.Left:
 					// A single left click only marks the parameters as changed and stores nothing;
 					// the text is kept only on a left double-click.
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				// A right click cancels the edit. The label is restored from the stored value, so
 				// any typed text is discarded.
 				case MouseButtons.Right:
-					labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorInfo);
+					labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo);
 					labelConNode03Sensor0Info.Visible = true;
 					textBoxConNode03Sensor0Info.Dispose();
 					break;
@@ -257,10 +257,10 @@ namespace GalnoDor
 					// never be cleared to an empty string this way, yet ParamChanged is still
 					// raised.
 					if (textBoxConNode03Sensor0Info.Text != "") {
-						MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorInfo = textBoxConNode03Sensor0Info.Text;
+						PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo = textBoxConNode03Sensor0Info.Text;
 					}
 					textBoxConNode03Sensor0Info.Dispose();
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				// A right double-click discards the edit without marking a change.
 				case MouseButtons.Right:
@@ -269,7 +269,7 @@ namespace GalnoDor
 			}
 			// This runs after either button, so the label always ends up visible and showing the
 			// stored value.
-			labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorInfo);
+			labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo);
 			labelConNode03Sensor0Info.Visible = true;
 		}
 		#endregion
@@ -286,7 +286,7 @@ namespace GalnoDor
 			labelConNode03Sensor0Location.Location = new Point((int)(2f * MagnifXMainWindow), (int)(42f * MagnifYMainWindow));
 			labelConNode03Sensor0Location.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 			labelConNode03Sensor0Location.AutoSize = true;
-			labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorLocation);
+			labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation);
 			labelConNode03Sensor0Location.Click += labelConNode03Sensor0Location_Click;
 		}
 		
@@ -308,7 +308,7 @@ namespace GalnoDor
 			// description box.
 			textBoxConNode03Sensor0Location.Size = new System.Drawing.Size((int)(150f * MagnifXMainWindow), (int)(42f * MagnifYMainWindow));
 			textBoxConNode03Sensor0Location.Font = new Font(BasicFontName, 8 * MagnifFontSize);
-			textBoxConNode03Sensor0Location.Text = MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorLocation;
+			textBoxConNode03Sensor0Location.Text = PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation;
 			textBoxConNode03Sensor0Location.BringToFront();
 			textBoxConNode03Sensor0Location.Focus();
 			textBoxConNode03Sensor0Location.MouseClick += textBoxConNode03Sensor0Location_MouseClick;
@@ -319,10 +319,10 @@ namespace GalnoDor
 		{
 			switch (e.Button) {
 				case MouseButtons.Left:
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right:
-					labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorLocation);
+					labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation);
 					labelConNode03Sensor0Location.Visible = true;
 					textBoxConNode03Sensor0Location.Dispose();
 					break;
@@ -336,16 +336,16 @@ namespace GalnoDor
 					// As with the description, empty text keeps the old location while the change
 					// flag is still set.
 					if (textBoxConNode03Sensor0Location.Text != "") {
-						MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorLocation = textBoxConNode03Sensor0Location.Text;
+						PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation = textBoxConNode03Sensor0Location.Text;
 					}
 					textBoxConNode03Sensor0Location.Dispose();
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right:
 					textBoxConNode03Sensor0Location.Dispose();
 					break;
 			}
-			labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, MIBEVIO_M1Parameter.Remote[3].Sensor0.SensorLocation);
+			labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation);
 			labelConNode03Sensor0Location.Visible = true;
 		}
 		#endregion
@@ -403,7 +403,7 @@ namespace GalnoDor
 			labelConNode03Sensor0DisplayMax.Location = new Point((int)(44f * MagnifXMainWindow), (int)(80f * MagnifYMainWindow));
 			labelConNode03Sensor0DisplayMax.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 			labelConNode03Sensor0DisplayMax.AutoSize = true;
-			labelConNode03Sensor0DisplayMax.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind, 0), MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMax, MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor0.DisplayMax, PDAT_M1Parameter.Remote[3].Sensor0.Unit);
 			labelConNode03Sensor0DisplayMax.Click += labelConNode03Sensor0DisplayMax_Click;
 		}
 		
@@ -427,7 +427,7 @@ namespace GalnoDor
 			textBoxConNode03Sensor0DisplayMax.Focus();
 			// Text is filled in after Focus, and the default ToString of the double is used. This
 			// may show more digits than the label's formatted value.
-			textBoxConNode03Sensor0DisplayMax.Text = MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMax.ToString();
+			textBoxConNode03Sensor0DisplayMax.Text = PDAT_M1Parameter.Remote[3].Sensor0.DisplayMax.ToString();
 			textBoxConNode03Sensor0DisplayMax.MouseClick += textBoxConNode03Sensor0DisplayMax_MouseClick;
 			textBoxConNode03Sensor0DisplayMax.MouseDoubleClick += textBoxConNode03Sensor0DisplayMax_MouseDoubleClick;
 		}
@@ -440,15 +440,15 @@ namespace GalnoDor
 					// Text that fails to parse leaves DisplayMax unchanged, though ParamChanged is
 					// still set. Parsing uses the current culture, so in a culture that uses a
 					// comma as the decimal separator "12.5" is not read as 12.5.
-					if (double.TryParse(textBoxConNode03Sensor0DisplayMax.Text, out WorkValue)) { MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMax = WorkValue; }
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					if (double.TryParse(textBoxConNode03Sensor0DisplayMax.Text, out WorkValue)) { PDAT_M1Parameter.Remote[3].Sensor0.DisplayMax = WorkValue; }
+					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right:
 					break;
 			}
 			// The label is redrawn from the stored value, so a failed parse or a right
 			// double-click shows the previous limit again.
-			labelConNode03Sensor0DisplayMax.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind, 0), MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMax, MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor0.DisplayMax, PDAT_M1Parameter.Remote[3].Sensor0.Unit);
 			labelConNode03Sensor0DisplayMax.Visible = true;
 			// The text box is disposed only after the label is made visible again, so that field
 			// is never left without a visible control.
@@ -463,7 +463,7 @@ namespace GalnoDor
 		{
 			switch (e.Button) {
 				case MouseButtons.Left:
-					MIBEVIO_M1Parameter.ParamChanged = true;
+					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right:
 					break;
@@ -480,7 +480,7 @@ namespace GalnoDor
 			labelConNode03Sensor0DisplayMin.Location = new Point((int)(44f * MagnifXMainWindow), (int)(100f * MagnifYMainWindow));
 			labelConNode03Sensor0DisplayMin.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 			labelConNode03Sensor0DisplayMin.AutoSize = true;
-			labelConNode03Sensor0DisplayMin.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[3].Sensor0.Kind, 0), MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMin, MIBEVIO_M1Parameter.Remote[3].Sensor0.Unit);
+			labelConNode03Sensor0DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[3].Sensor0.Unit);
 			labelConNode03Sensor0DisplayMin.Click += labelConNode03Sensor0DisplayMin_Click;
 		}
 		
@@ -504,7 +504,7 @@ namespace GalnoDor
 			textBoxConNode03Sensor0DisplayMin.Focus();
 			// The minimum text box is filled the same way as the maximum, from the stored
 			// DisplayMin.
-			textBoxConNode03Sensor0DisplayMin.Text = MIBEVIO_M1Parameter.Remote[3].Sensor0.DisplayMin.ToString();
+			textBoxConNode03Sensor0DisplayMin.Text = PDAT_M1Parameter.Remote[3].Sensor0.DisplayMin.ToString();
 			textBoxConNode03Sensor0DisplayMin.MouseClick += textBoxConNode03Sensor0DisplayMin_MouseClick;
 			// These handlers must exist elsewhere in the class, because this method only attaches
 			// them.

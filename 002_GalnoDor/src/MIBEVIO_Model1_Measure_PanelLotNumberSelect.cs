@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace GalnoDor
 {
-	public partial class MIBEVIO_Model1_Measure
+	public partial class PDAT_Model1_Measure
 	{
 		/// <summary>
 		/// Builds the lot-number side panel at the right edge of the main window: x = 1086, 200
@@ -86,7 +86,7 @@ namespace GalnoDor
 			radioButtonSelectCheckMark.Font = new Font(BasicFontName, 8*MagnifFontSize);
 			radioButtonSelectCheckMark.AutoSize = true;
 			radioButtonSelectCheckMark.Text = NameradioButtonSelectCheckMark;
-			radioButtonSelectCheckMark.Checked = MIBEVIO_M1Parameter.SelectLotChecked;
+			radioButtonSelectCheckMark.Checked = PDAT_M1Parameter.SelectLotChecked;
 			radioButtonSelectCheckMark.CheckedChanged += new EventHandler(radioButtonSelectCheckMark_CheckedChanged);
 		}
 		/// <summary>
@@ -97,8 +97,8 @@ namespace GalnoDor
 		{
 			if (radioButtonSelectCheckMark.Checked)
 			{
-				MIBEVIO_M1Parameter.SelectLotChecked = radioButtonSelectCheckMark.Checked;
-				SelectCheckMarkMode(MIBEVIO_M1Parameter.SelectLotChecked);
+				PDAT_M1Parameter.SelectLotChecked = radioButtonSelectCheckMark.Checked;
+				SelectCheckMarkMode(PDAT_M1Parameter.SelectLotChecked);
 			}
 		}
 		/// <summary>

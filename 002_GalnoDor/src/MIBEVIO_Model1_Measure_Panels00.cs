@@ -1,10 +1,10 @@
 using System.Windows.Forms;
 using LPR2430ERAV2;
-using MIBEVIO_Common_Model1;
+using PDAT_Common_Model1;
 
 namespace GalnoDor
 {
-	public partial class MIBEVIO_Model1_Measure
+	public partial class PDAT_Model1_Measure
 	{
 		
 		/// <summary>
@@ -13,7 +13,7 @@ namespace GalnoDor
 		/// </summary>
 		private void Init_PanelConNode00()
 		{
-			MIBEVIO_M1Parameter.ParamChanged = false;
+			PDAT_M1Parameter.ParamChanged = false;
 			
 			Creat_panelConNode00();
 			Creat_buttonConNode00Active();

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace GalnoDor
 {
-	public partial class MIBEVIO_Model1_Measure
+	public partial class PDAT_Model1_Measure
 	{
 		/// <summary>
 		/// Builds the high-elimination checkbox for sensor 2 of remote 0. The average-count and
@@ -24,11 +24,11 @@ namespace GalnoDor
 			checkBoxConNode00Sensor2HighElelimation.Text = NamecheckBoxConNodeSensorHighElelimation;
 			// Setting Checked before the handler is attached keeps the initial load from writing
 			// back to the parameter or disposing the edit boxes.
-			checkBoxConNode00Sensor2HighElelimation.Checked = MIBEVIO_M1Parameter.Remote[0].Sensor2.HighElelimation;
+			checkBoxConNode00Sensor2HighElelimation.Checked = PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation;
 				// The two dependent labels are visible only while high elimination is on; their
 				// own create methods start them hidden.
-				labelConNode00Sensor2AverageCount.Visible = MIBEVIO_M1Parameter.Remote[0].Sensor2.HighElelimation;
-				labelConNode00Sensor2ADCPermit.Visible =  MIBEVIO_M1Parameter.Remote[0].Sensor2.HighElelimation;
+				labelConNode00Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation;
+				labelConNode00Sensor2ADCPermit.Visible =  PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation;
 			checkBoxConNode00Sensor2HighElelimation.CheckedChanged += new EventHandler(checkBoxConNode00Sensor2HighElelimation_CheckedChanged);
 		}
 		/// <summary>
@@ -41,9 +41,9 @@ namespace GalnoDor
 				if (textBoxConNode00Sensor2ADCPermit != null) {textBoxConNode00Sensor2ADCPermit.Dispose();}
 			// The parameter is written before the labels, so the visibility lines read the new
 			// state.
-			MIBEVIO_M1Parameter.Remote[0].Sensor2.HighElelimation = checkBoxConNode00Sensor2HighElelimation.Checked;
-				labelConNode00Sensor2AverageCount.Visible = MIBEVIO_M1Parameter.Remote[0].Sensor2.HighElelimation;
-				labelConNode00Sensor2ADCPermit.Visible =  MIBEVIO_M1Parameter.Remote[0].Sensor2.HighElelimation;
+			PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation = checkBoxConNode00Sensor2HighElelimation.Checked;
+				labelConNode00Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation;
+				labelConNode00Sensor2ADCPermit.Visible =  PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation;
 		}
 		/// <summary>
 		/// The label shows the stored average count through a format string. Clicking it opens an
@@ -58,7 +58,7 @@ namespace GalnoDor
 			labelConNode00Sensor2AverageCount.Font = new Font(BasicFontName, 8*MagnifFontSize);
 			labelConNode00Sensor2AverageCount.AutoSize = true;
 			labelConNode00Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount,
-			                                                       MIBEVIO_M1Parameter.Remote[0].Sensor2.AverageCount);
+			                                                       PDAT_M1Parameter.Remote[0].Sensor2.AverageCount);
 				// It starts hidden. Creat_checkBoxConNode00Sensor2HighElelimation runs after this
 				// and shows it if the option is on.
 				labelConNode00Sensor2AverageCount.Visible = false;
@@ -72,7 +72,7 @@ namespace GalnoDor
 		{
 			labelConNode00Sensor2AverageCount.Text = NamelabelConNodeSensorAverageCount;
 			Creat_textBoxConNode00Sensor2AverageCount();
-			MIBEVIO_M1Parameter.ParamChanged = true;
+			PDAT_M1Parameter.ParamChanged = true;
 		}
 		/// <summary>
 		/// The edit box is added on the same panel and brought to front so it covers the label
@@ -89,7 +89,7 @@ namespace GalnoDor
 			textBoxConNode00Sensor2AverageCount.BringToFront();
 			textBoxConNode00Sensor2AverageCount.Focus();
 			// "{0:0}" writes the count as a whole number with no decimals.
-			textBoxConNode00Sensor2AverageCount.Text = string.Format("{0:0}",MIBEVIO_M1Parameter.Remote[0].Sensor2.AverageCount);
+			textBoxConNode00Sensor2AverageCount.Text = string.Format("{0:0}",PDAT_M1Parameter.Remote[0].Sensor2.AverageCount);
 			// The edit is committed by double-clicking the box; there is no Enter or Leave
 			// handling.
 			textBoxConNode00Sensor2AverageCount.DoubleClick += new EventHandler(textBoxConNode00Sensor2AverageCount_DoubleClick);
@@ -104,11 +104,11 @@ namespace GalnoDor
 			int value = 0;
 			if(int.TryParse(textBoxConNode00Sensor2AverageCount.Text, out value))
 			{
-				MIBEVIO_M1Parameter.Remote[0].Sensor2.AverageCount = value;
+				PDAT_M1Parameter.Remote[0].Sensor2.AverageCount = value;
 			}
 			textBoxConNode00Sensor2AverageCount.Dispose();
 			labelConNode00Sensor2AverageCount.Text =  string.Format(FormatlabelConNodeSensorAverageCount,
-			                                                        MIBEVIO_M1Parameter.Remote[0].Sensor2.AverageCount); 
+			                                                        PDAT_M1Parameter.Remote[0].Sensor2.AverageCount); 
 		}
 		/// <summary>
 		/// Same pattern as the average-count label, for the ADC-permit value. It sits further right
@@ -123,7 +123,7 @@ namespace GalnoDor
 			labelConNode00Sensor2ADCPermit.Font = new Font(BasicFontName, 8*MagnifFontSize);
 			labelConNode00Sensor2ADCPermit.AutoSize = true;
 			labelConNode00Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,
-			                                                       MIBEVIO_M1Parameter.Remote[0].Sensor2.ADCPermit);
+			                                                       PDAT_M1Parameter.Remote[0].Sensor2.ADCPermit);
 				labelConNode00Sensor2ADCPermit.Visible = false;
 			labelConNode00Sensor2ADCPermit.Click += new EventHandler(labelConNode00Sensor2ADCPermit_Click);	
 		}
@@ -145,7 +145,7 @@ namespace GalnoDor
 			textBoxConNode00Sensor2ADCPermit.Font = new Font(BasicFontName, 8*MagnifFontSize);
 			textBoxConNode00Sensor2ADCPermit.BringToFront();
 			textBoxConNode00Sensor2ADCPermit.Focus();
-			textBoxConNode00Sensor2ADCPermit.Text = string.Format("{0:0}",MIBEVIO_M1Parameter.Remote[0].Sensor2.ADCPermit);
+			textBoxConNode00Sensor2ADCPermit.Text = string.Format("{0:0}",PDAT_M1Parameter.Remote[0].Sensor2.ADCPermit);
 			textBoxConNode00Sensor2ADCPermit.DoubleClick += new EventHandler(textBoxConNode00Sensor2ADCPermit_DoubleClick);
 		}
 		/// <summary>
@@ -157,11 +157,11 @@ namespace GalnoDor
 			int value = 0;
 			if(int.TryParse(textBoxConNode00Sensor2ADCPermit.Text, out value))
 			{
-				MIBEVIO_M1Parameter.Remote[0].Sensor2.ADCPermit = value;
+				PDAT_M1Parameter.Remote[0].Sensor2.ADCPermit = value;
 			}
 			textBoxConNode00Sensor2ADCPermit.Dispose();
 			labelConNode00Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,
-			                                                        MIBEVIO_M1Parameter.Remote[0].Sensor2.ADCPermit);
+			                                                        PDAT_M1Parameter.Remote[0].Sensor2.ADCPermit);
 		}
 
 		/// <summary>

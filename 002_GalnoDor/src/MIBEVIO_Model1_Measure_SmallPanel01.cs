@@ -2,14 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using MIBEVIO_Common_Model1;
+using PDAT_Common_Model1;
 
 namespace GalnoDor
 {
 	/// <summary>
-	/// MIBEVIO_Model1_Measureの概要の説明です。
+	/// PDAT_Model1_Measureの概要の説明です。
 	/// </summary>
-	public partial class MIBEVIO_Model1_Measure : System.Windows.Forms.Form
+	public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
 	{
 		#region 小型パネルの生成
 
@@ -20,50 +20,50 @@ namespace GalnoDor
 		{
 			// The sensor shown on the panel is chosen by DispSensor. Any value other than 0, 1 or
 			// 2 leaves the four limit labels with their previous text.
-			switch(MIBEVIO_M1Parameter.Remote[1].DispSensor)
+			switch(PDAT_M1Parameter.Remote[1].DispSensor)
 			{
 				case 0:
 				{
 					// The label prefix and sensor kind are joined first, and the joined text is
 					// used as the format string for the limit value and unit. Any brace in the
 					// kind text is therefore read as a placeholder.
-					labelPermitMax01.Text = string.Format("許容上限  " + MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor0.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor0.PermittedMax, MIBEVIO_M1Parameter.Remote[1].Sensor0.Unit);
+					labelPermitMax01.Text = string.Format("許容上限  " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor0.PermittedMax, PDAT_M1Parameter.Remote[1].Sensor0.Unit);
 					// The full-width space in this prefix differs from the upper-limit label, so
 					// the two prefixes do not line up by character count.
-					labelPermitMin01.Text = string.Format("許容下限　 " + MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor0.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor0.PermittedMin, MIBEVIO_M1Parameter.Remote[1].Sensor0.Unit);
+					labelPermitMin01.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor0.PermittedMin, PDAT_M1Parameter.Remote[1].Sensor0.Unit);
 					// The display range labels show the vertical axis bounds, DisplayMax at the
 					// top and DisplayMin at the baseline, without a prefix.
-					labelYDispMax01.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor0.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor0.DisplayMax, MIBEVIO_M1Parameter.Remote[1].Sensor0.Unit);
-					labelYDispMin01.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor0.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor0.DisplayMin, MIBEVIO_M1Parameter.Remote[1].Sensor0.Unit);
+					labelYDispMax01.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor0.DisplayMax, PDAT_M1Parameter.Remote[1].Sensor0.Unit);
+					labelYDispMin01.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[1].Sensor0.Unit);
 					break;
 				}
 				
 				case 1:
 				{
-					labelPermitMax01.Text = string.Format("許容上限  " + MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor1.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor1.PermittedMax, MIBEVIO_M1Parameter.Remote[1].Sensor1.Unit);
-					labelPermitMin01.Text = string.Format("許容下限　 " + MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor1.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor1.PermittedMin, MIBEVIO_M1Parameter.Remote[1].Sensor1.Unit);
-					labelYDispMax01.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor1.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor1.DisplayMax, MIBEVIO_M1Parameter.Remote[1].Sensor1.Unit);
-					labelYDispMin01.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor1.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor1.DisplayMin, MIBEVIO_M1Parameter.Remote[1].Sensor1.Unit);
+					labelPermitMax01.Text = string.Format("許容上限  " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[1].Sensor1.Unit);
+					labelPermitMin01.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[1].Sensor1.Unit);
+					labelYDispMax01.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[1].Sensor1.Unit);
+					labelYDispMin01.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[1].Sensor1.Unit);
 					break;
 				}
 				case 2:
 				{
-					labelPermitMax01.Text = string.Format("許容上限  " + MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor2.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor2.PermittedMax, MIBEVIO_M1Parameter.Remote[1].Sensor2.Unit);
-					labelPermitMin01.Text = string.Format("許容下限　 " + MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor2.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor2.PermittedMin, MIBEVIO_M1Parameter.Remote[1].Sensor2.Unit);
-					labelYDispMax01.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor2.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor2.DisplayMax, MIBEVIO_M1Parameter.Remote[1].Sensor2.Unit);
-					labelYDispMin01.Text = string.Format(MIBEVIO_C1Constant.EnumFormat_SensorKind(MIBEVIO_M1Parameter.Remote[1].Sensor2.Kind,
-															EnumC1FormatSensorKind.Long), MIBEVIO_M1Parameter.Remote[1].Sensor2.DisplayMin, MIBEVIO_M1Parameter.Remote[1].Sensor2.Unit);
+					labelPermitMax01.Text = string.Format("許容上限  " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor2.PermittedMax, PDAT_M1Parameter.Remote[1].Sensor2.Unit);
+					labelPermitMin01.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[1].Sensor2.Unit);
+					labelYDispMax01.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor2.DisplayMax, PDAT_M1Parameter.Remote[1].Sensor2.Unit);
+					labelYDispMin01.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind,
+															EnumC1FormatSensorKind.Long), PDAT_M1Parameter.Remote[1].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[1].Sensor2.Unit);
 					break;
 				}
 			}
@@ -77,10 +77,10 @@ namespace GalnoDor
 		{
 			// The identity labels are refreshed from the current parameters, and the limit labels
 			// for the shown sensor follow.
-			labelMAC01.Text      = string.Format("MAC  {0}",MIBEVIO_C1Constant.EnumName_MAC(MIBEVIO_M1Parameter.Remote[1].MacAddress));
-			labelNodeName01.Text = string.Format(FormatlabelConNodeRemoteName,MIBEVIO_M1Parameter.Remote[1].RemoteName);
-			labelNodeSite01.Text = string.Format(FormatlabelConNodeRemoteSite, MIBEVIO_M1Parameter.Remote[1].RemoteSite);
-			labelProductName01.Text = string.Format(FormatlabelConNodeProductName,MIBEVIO_M1Parameter.Remote[1].ProductName);
+			labelMAC01.Text      = string.Format("MAC  {0}",PDAT_C1Constant.EnumName_MAC(PDAT_M1Parameter.Remote[1].MacAddress));
+			labelNodeName01.Text = string.Format(FormatlabelConNodeRemoteName,PDAT_M1Parameter.Remote[1].RemoteName);
+			labelNodeSite01.Text = string.Format(FormatlabelConNodeRemoteSite, PDAT_M1Parameter.Remote[1].RemoteSite);
+			labelProductName01.Text = string.Format(FormatlabelConNodeProductName,PDAT_M1Parameter.Remote[1].ProductName);
 
 			Display_Remote01SensorLavel();
 
@@ -88,15 +88,15 @@ namespace GalnoDor
 			buttonR01S0.Text = NameNodebuttonSensor;
 			// Enablement is recomputed on every refresh, so a sensor that becomes inactive can no
 			// longer be chosen.
-			buttonR01S0.Enabled = MIBEVIO_M1Parameter.Remote[1].Sensor0.Active;
+			buttonR01S0.Enabled = PDAT_M1Parameter.Remote[1].Sensor0.Active;
 			buttonR01S1.Text = NameNodebuttonSensor;
-			buttonR01S1.Enabled = MIBEVIO_M1Parameter.Remote[1].Sensor1.Active;
+			buttonR01S1.Enabled = PDAT_M1Parameter.Remote[1].Sensor1.Active;
 			buttonR01S2.Text = NameNodebuttonSensor;
-			buttonR01S2.Enabled = MIBEVIO_M1Parameter.Remote[1].Sensor2.Active;
+			buttonR01S2.Enabled = PDAT_M1Parameter.Remote[1].Sensor2.Active;
 
-			labelUnitR01S0.Text = MIBEVIO_M1Parameter.Remote[1].Sensor0.Unit;
-			labelUnitR01S1.Text = MIBEVIO_M1Parameter.Remote[1].Sensor1.Unit;
-			labelUnitR01S2.Text = MIBEVIO_M1Parameter.Remote[1].Sensor2.Unit;
+			labelUnitR01S0.Text = PDAT_M1Parameter.Remote[1].Sensor0.Unit;
+			labelUnitR01S1.Text = PDAT_M1Parameter.Remote[1].Sensor1.Unit;
+			labelUnitR01S2.Text = PDAT_M1Parameter.Remote[1].Sensor2.Unit;
 			
 		}
 
@@ -109,7 +109,7 @@ namespace GalnoDor
 		private void buttonSelect01_MouseHover(object sender, System.EventArgs e)
 		{
 			// Tooltips appear only when the MessageTipDisp measurement setting is on.
-			if(MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp)
+			if(PDAT_M1Parameter.MeasureSetting.MessageTipDisp)
 			{
 				toolTipMain.Show("機能選択",buttonSelect01);
 			}
@@ -121,7 +121,7 @@ namespace GalnoDor
 
 		private void buttonTest01_MouseHover(object sender, System.EventArgs e)
 		{
-			if(MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp)
+			if(PDAT_M1Parameter.MeasureSetting.MessageTipDisp)
 			{
 				toolTipMain.Show("照合試験",buttonTest01);
 				
@@ -166,36 +166,36 @@ namespace GalnoDor
 			double PermitMin = 0;
 			// A DispSensor outside 0 to 2 leaves both offsets at 0, so both lines are drawn on the
 			// DisplayMin baseline.
-			switch(MIBEVIO_M1Parameter.Remote[1].DispSensor)
+			switch(PDAT_M1Parameter.Remote[1].DispSensor)
 			{
 				case 0:
 				{
-					PermitMax = MIBEVIO_M1Parameter.Remote[1].Sensor0.PermittedMax - MIBEVIO_M1Parameter.Remote[1].Sensor0.DisplayMin;
-					PermitMin = MIBEVIO_M1Parameter.Remote[1].Sensor0.PermittedMin - MIBEVIO_M1Parameter.Remote[1].Sensor0.DisplayMin;
+					PermitMax = PDAT_M1Parameter.Remote[1].Sensor0.PermittedMax - PDAT_M1Parameter.Remote[1].Sensor0.DisplayMin;
+					PermitMin = PDAT_M1Parameter.Remote[1].Sensor0.PermittedMin - PDAT_M1Parameter.Remote[1].Sensor0.DisplayMin;
 					break;
 				}
 				case 1:
 				{
-					PermitMax = MIBEVIO_M1Parameter.Remote[1].Sensor1.PermittedMax - MIBEVIO_M1Parameter.Remote[1].Sensor1.DisplayMin;
-					PermitMin = MIBEVIO_M1Parameter.Remote[1].Sensor1.PermittedMin - MIBEVIO_M1Parameter.Remote[1].Sensor1.DisplayMin;
+					PermitMax = PDAT_M1Parameter.Remote[1].Sensor1.PermittedMax - PDAT_M1Parameter.Remote[1].Sensor1.DisplayMin;
+					PermitMin = PDAT_M1Parameter.Remote[1].Sensor1.PermittedMin - PDAT_M1Parameter.Remote[1].Sensor1.DisplayMin;
 					break;
 				}
 				case 2:
 				{
-					PermitMax = MIBEVIO_M1Parameter.Remote[1].Sensor2.PermittedMax - MIBEVIO_M1Parameter.Remote[1].Sensor2.DisplayMin;
-					PermitMin = MIBEVIO_M1Parameter.Remote[1].Sensor2.PermittedMin - MIBEVIO_M1Parameter.Remote[1].Sensor2.DisplayMin;
+					PermitMax = PDAT_M1Parameter.Remote[1].Sensor2.PermittedMax - PDAT_M1Parameter.Remote[1].Sensor2.DisplayMin;
+					PermitMin = PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin - PDAT_M1Parameter.Remote[1].Sensor2.DisplayMin;
 					break;
 				}
 			}
 			// The limits are offset by DisplayMin and scaled by SY exactly as the data points are,
 			// so the lines and the trace share one vertical scale. With DisplayMin 0, PermittedMax
 			// 40 and SY 3, the red line is 120 pixels above the 270 baseline.
-			int Position1 = (int)(270*MagnifYMainWindow) - (int)(PermitMax*MIBEVIO_M1Parameter.Rect[1].SY);
+			int Position1 = (int)(270*MagnifYMainWindow) - (int)(PermitMax*PDAT_M1Parameter.Rect[1].SY);
 			// A new Pen is made on each call, and the second assignment replaces the first without
 			// disposing it.
 			Pen p1 = new Pen(Color.FromName("Red"));
 			g.DrawLine(p1, 0f, (float)Position1, 460*MagnifXMainWindow, (float)Position1);
-			Position1 = (int)(270*MagnifYMainWindow) - (int)(PermitMin*MIBEVIO_M1Parameter.Rect[1].SY);
+			Position1 = (int)(270*MagnifYMainWindow) - (int)(PermitMin*PDAT_M1Parameter.Rect[1].SY);
 			p1 = new Pen(Color.FromName(ColorNodeGraphBoxNodeLowLimit));
 			g.DrawLine(p1, 0f, (float)Position1, 460*MagnifXMainWindow, (float)Position1);
 
@@ -251,7 +251,7 @@ namespace GalnoDor
 				Start %= 2048;
 				Stop %= 2048;
 
-				switch(MIBEVIO_M1Parameter.Remote[1].DispSensor)
+				switch(PDAT_M1Parameter.Remote[1].DispSensor)
 				{
 					case 0:
 					{
@@ -262,17 +262,17 @@ namespace GalnoDor
 						Point[] Apoint = new Point[Stop-Start+1];
 						for(int i=Start; i<=Stop; i++)
 						{
-							Data1 = MIBEVIO_M1Parameter.Data[1].CalculatedData0[i] - MIBEVIO_M1Parameter.Remote[1].Sensor0.DisplayMin;
+							Data1 = PDAT_M1Parameter.Data[1].CalculatedData0[i] - PDAT_M1Parameter.Remote[1].Sensor0.DisplayMin;
 							// X is the sample index times the horizontal scale SX, so index 100
 							// with SX 0.2 lands at pixel 20. Points are placed from the absolute
 							// index, not from Start, so a partial range keeps its place on the
 							// axis.
-							double Point1 = (double)i*(double)MIBEVIO_M1Parameter.Rect[1].SX;
+							double Point1 = (double)i*(double)PDAT_M1Parameter.Rect[1].SX;
 							Apoint[i-Start].X = (int)Point1;
 							// Y is measured up from a baseline at 270 scaled pixels. A reading of
 							// DisplayMin sits on the baseline, and 50 units above it with SY 2
 							// sits 100 pixels higher. Each part is truncated to int separately.
-							Point1 = (double)MIBEVIO_M1Parameter.Rect[1].SY * Data1;
+							Point1 = (double)PDAT_M1Parameter.Rect[1].SY * Data1;
 							Apoint[i-Start].Y = (int)(270*MagnifYMainWindow) - (int)Point1;
 						}
 						g.DrawLines(p1, Apoint);
@@ -284,10 +284,10 @@ namespace GalnoDor
 						Point[] Apoint = new Point[Stop-Start+1];
 						for(int i=Start; i<=Stop; i++)
 						{
-							Data1 = MIBEVIO_M1Parameter.Data[1].CalculatedData1[i] - MIBEVIO_M1Parameter.Remote[1].Sensor1.DisplayMin;
-							double Point1 = (double)i*(double)MIBEVIO_M1Parameter.Rect[1].SX;
+							Data1 = PDAT_M1Parameter.Data[1].CalculatedData1[i] - PDAT_M1Parameter.Remote[1].Sensor1.DisplayMin;
+							double Point1 = (double)i*(double)PDAT_M1Parameter.Rect[1].SX;
 							Apoint[i-Start].X = (int)Point1;
-							Point1 = (double)MIBEVIO_M1Parameter.Rect[1].SY * Data1;
+							Point1 = (double)PDAT_M1Parameter.Rect[1].SY * Data1;
 							Apoint[i-Start].Y = (int)(270*MagnifYMainWindow) - (int)Point1;
 						}
 						g.DrawLines(p1, Apoint);
@@ -299,10 +299,10 @@ namespace GalnoDor
 						Point[] Apoint = new Point[Stop-Start+1];
 						for(int i=Start; i<=Stop; i++)
 						{
-							Data1 = MIBEVIO_M1Parameter.Data[1].CalculatedData2[i] - MIBEVIO_M1Parameter.Remote[1].Sensor2.DisplayMin;
-							double Point1 = (double)i*(double)MIBEVIO_M1Parameter.Rect[1].SX;
+							Data1 = PDAT_M1Parameter.Data[1].CalculatedData2[i] - PDAT_M1Parameter.Remote[1].Sensor2.DisplayMin;
+							double Point1 = (double)i*(double)PDAT_M1Parameter.Rect[1].SX;
 							Apoint[i-Start].X = (int)Point1;
-							Point1 = (double)MIBEVIO_M1Parameter.Rect[1].SY * Data1;
+							Point1 = (double)PDAT_M1Parameter.Rect[1].SY * Data1;
 							Apoint[i-Start].Y = (int)(270*MagnifYMainWindow) - (int)Point1;
 						}
 						g.DrawLines(p1, Apoint);
@@ -357,7 +357,7 @@ namespace GalnoDor
 		//-------------------------------------------------------//
 		private void buttonR01S0_MouseHover(object sender, System.EventArgs e)
 		{
-			if(MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp)
+			if(PDAT_M1Parameter.MeasureSetting.MessageTipDisp)
 			{
 				toolTipMain.Show("第１センサー値",buttonR01S0);
 			}
@@ -367,18 +367,18 @@ namespace GalnoDor
 		{
 			// Setting DispSensor before the calls below matters. The highlight, the labels and
 			// Calcul_Rect all read it to pick sensor 0.
-			MIBEVIO_M1Parameter.Remote[1].DispSensor = 0;
-			MIBEVIO_M1Parameter.SelectedRemote = 1;
-			TurnOn_SensorButtonPanel01(MIBEVIO_M1Parameter.Remote[1].DispSensor);
+			PDAT_M1Parameter.Remote[1].DispSensor = 0;
+			PDAT_M1Parameter.SelectedRemote = 1;
+			TurnOn_SensorButtonPanel01(PDAT_M1Parameter.Remote[1].DispSensor);
 			Display_Remote01SensorLavel();
 			// Calcul_Rect is given the selected remote, which was just set to 1, so the scales
 			// follow the new sensor.
-			Calcul_Rect(MIBEVIO_M1Parameter.SelectedRemote);
+			Calcul_Rect(PDAT_M1Parameter.SelectedRemote);
 		}
 
 		private void buttonR01S1_MouseHover(object sender, System.EventArgs e)
 		{
-			if(MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp)
+			if(PDAT_M1Parameter.MeasureSetting.MessageTipDisp)
 			{
 				toolTipMain.Show("第２センサー値",buttonR01S1);
 			}
@@ -386,16 +386,16 @@ namespace GalnoDor
 
 		private void buttonR01S1_Click(object sender, System.EventArgs e)
 		{
-			MIBEVIO_M1Parameter.Remote[1].DispSensor = 1;
-			MIBEVIO_M1Parameter.SelectedRemote = 1;
-			TurnOn_SensorButtonPanel01(MIBEVIO_M1Parameter.Remote[1].DispSensor);
+			PDAT_M1Parameter.Remote[1].DispSensor = 1;
+			PDAT_M1Parameter.SelectedRemote = 1;
+			TurnOn_SensorButtonPanel01(PDAT_M1Parameter.Remote[1].DispSensor);
 			Display_Remote01SensorLavel();
-			Calcul_Rect(MIBEVIO_M1Parameter.SelectedRemote);
+			Calcul_Rect(PDAT_M1Parameter.SelectedRemote);
 		}
 
 		private void buttonR01S2_MouseHover(object sender, System.EventArgs e)
 		{
-			if(MIBEVIO_M1Parameter.MeasureSetting.MessageTipDisp)
+			if(PDAT_M1Parameter.MeasureSetting.MessageTipDisp)
 			{
 				toolTipMain.Show("第３センサー値",buttonR01S2);
 			}
@@ -403,11 +403,11 @@ namespace GalnoDor
 
 		private void buttonR01S2_Click(object sender, System.EventArgs e)
 		{
-			MIBEVIO_M1Parameter.Remote[1].DispSensor = 2;
-			MIBEVIO_M1Parameter.SelectedRemote = 1;
-			TurnOn_SensorButtonPanel01(MIBEVIO_M1Parameter.Remote[1].DispSensor);
+			PDAT_M1Parameter.Remote[1].DispSensor = 2;
+			PDAT_M1Parameter.SelectedRemote = 1;
+			TurnOn_SensorButtonPanel01(PDAT_M1Parameter.Remote[1].DispSensor);
 			Display_Remote01SensorLavel();
-			Calcul_Rect(MIBEVIO_M1Parameter.SelectedRemote);
+			Calcul_Rect(PDAT_M1Parameter.SelectedRemote);
 		}
 
 
@@ -469,9 +469,9 @@ namespace GalnoDor
 			// The alarm is acknowledged by clearing its status and in-range flags and recording
 			// that a stop was received for node 1. The button is then hidden until something else
 			// shows it again.
-			MIBEVIO_M1Parameter.AlarmStatus[1] = false;
-			MIBEVIO_M1Parameter.AlarmInRange[1] = false;
-			MIBEVIO_M1Parameter.AlarmStopReceived[1] = true;
+			PDAT_M1Parameter.AlarmStatus[1] = false;
+			PDAT_M1Parameter.AlarmInRange[1] = false;
+			PDAT_M1Parameter.AlarmStopReceived[1] = true;
 			buttonWarning01.Visible = false;
 		}
 
@@ -494,7 +494,7 @@ namespace GalnoDor
 				Draw_LimitLineMainRemote01(draw);
 				// Everything from sample 0 up to the current write position is redrawn each time.
 				// If CurrentPosition is 0, the guard in Draw_GraphMainRemote01 draws no trace.
-				Draw_GraphMainRemote01(draw, 0, MIBEVIO_M1Parameter.Remote[1].CurrentPosition);
+				Draw_GraphMainRemote01(draw, 0, PDAT_M1Parameter.Remote[1].CurrentPosition);
 			}
 		}
 
@@ -533,13 +533,13 @@ namespace GalnoDor
 			// its flag is cleared, so it is applied only once.
 			if(ProductButtonDropped)
 			{
-				MIBEVIO_M1Parameter.DestinationRemote = 1;
-				Assign_ProductCondition(MIBEVIO_M1Parameter.DestinationRemote);
+				PDAT_M1Parameter.DestinationRemote = 1;
+				Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
 				ProductButtonDropped = false;
 			}
 			if(NodeButtonDropped)
 			{
-				MIBEVIO_M1Parameter.DestinationRemote = 1;
+				PDAT_M1Parameter.DestinationRemote = 1;
 				// Assign_RemoteNode reads DestinationRemote, which must be set first. The
 				// selection panels are closed only after the assignment.
 				Assign_RemoteNode();
@@ -549,8 +549,8 @@ namespace GalnoDor
 			}
 			if(LotNumberButtonDropped)
 			{
-				MIBEVIO_M1Parameter.DestinationLot = 1;
-				Assign_LotNumberCondition(MIBEVIO_M1Parameter.DestinationLot);
+				PDAT_M1Parameter.DestinationLot = 1;
+				Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
 				LotNumberButtonDropped = false;
 			}
 			// A dropped sensor button is discarded here without being applied.
@@ -565,13 +565,13 @@ namespace GalnoDor
 		private void panelNode01_DoubleClick(object sender, System.EventArgs e)
 		{
 			// The detail panel opens only for an active node while no measurement is running.
-			if(MIBEVIO_M1Parameter.Remote[1].Active && (MIBEVIO_M1Parameter.Go_Measure == false))
+			if(PDAT_M1Parameter.Remote[1].Active && (PDAT_M1Parameter.Go_Measure == false))
 			{
-				MIBEVIO_M1Parameter.SelectedRemote = 1;
-				MIBEVIO_M1Parameter.SelectProductforAll = false;
+				PDAT_M1Parameter.SelectedRemote = 1;
+				PDAT_M1Parameter.SelectProductforAll = false;
 				// The status bar shows the node number counted from one, so node index 1 is shown
 				// as 2.
-				toolStripStatusLabelComment.Text = string.Format(FormattoolStripStatusLabelRemote, MIBEVIO_M1Parameter.SelectedRemote + 1);
+				toolStripStatusLabelComment.Text = string.Format(FormattoolStripStatusLabelRemote, PDAT_M1Parameter.SelectedRemote + 1);
 				Init_PanelConNode01();
 			}		
 		}
@@ -582,9 +582,9 @@ namespace GalnoDor
 		//--------------------------------------------------//
 		private void panelNode01_Click(object sender, System.EventArgs e)
 		{
-			MIBEVIO_M1Parameter.SelectedRemote = 1;
-			MIBEVIO_M1Parameter.SelectProductforAll = false;
-			toolStripStatusLabelComment.Text = string.Format(FormattoolStripStatusLabelRemote, MIBEVIO_M1Parameter.SelectedRemote + 1);
+			PDAT_M1Parameter.SelectedRemote = 1;
+			PDAT_M1Parameter.SelectProductforAll = false;
+			toolStripStatusLabelComment.Text = string.Format(FormattoolStripStatusLabelRemote, PDAT_M1Parameter.SelectedRemote + 1);
 		}
 
 
@@ -652,7 +652,7 @@ namespace GalnoDor
 			buttonR01S0.Font = new System.Drawing.Font (BasicFontName, 24.0f*MagnifFontSize);
 			// The initial highlight matches DispSensor, the same rule TurnOn_SensorButtonPanel01
 			// applies after a click.
-			if( MIBEVIO_M1Parameter.Remote[1].DispSensor == 0)
+			if( PDAT_M1Parameter.Remote[1].DispSensor == 0)
 				buttonR01S0.BackColor = Color.FromName("LightBlue");
 			else
 				buttonR01S0.BackColor = Color.FromName("White");
@@ -661,7 +661,7 @@ namespace GalnoDor
 			buttonR01S0.MouseHover += new EventHandler(buttonR01S0_MouseHover);
 			// The button for an inactive sensor is disabled, so that sensor cannot be selected for
 			// display.
-			buttonR01S0.Enabled = MIBEVIO_M1Parameter.Remote[1].Sensor0.Active;
+			buttonR01S0.Enabled = PDAT_M1Parameter.Remote[1].Sensor0.Active;
 			buttonR01S0.Visible = true;
 		}
 
@@ -681,7 +681,7 @@ namespace GalnoDor
 			labelUnitR01S0.Location = new System.Drawing.Point((int)(82*MagnifXMainWindow), (int)(33*MagnifYMainWindow));
 			labelUnitR01S0.Font = new System.Drawing.Font (BasicFontName, 9.0f*MagnifFontSize);
 			labelUnitR01S0.AutoSize = true;
-			labelUnitR01S0.Text = MIBEVIO_M1Parameter.Remote[1].Sensor0.Unit;
+			labelUnitR01S0.Text = PDAT_M1Parameter.Remote[1].Sensor0.Unit;
 			labelUnitR01S0.Visible = true;
 		}
 
@@ -701,14 +701,14 @@ namespace GalnoDor
 			buttonR01S1.Location = new System.Drawing.Point((int)(3*MagnifXMainWindow), (int)(160*MagnifYMainWindow));
 			buttonR01S1.Size = new System.Drawing.Size((int)(118*MagnifXMainWindow), (int)(50*MagnifYMainWindow));
 			buttonR01S1.Font = new System.Drawing.Font (BasicFontName, 24.0f*MagnifFontSize);
-			if(MIBEVIO_M1Parameter.Remote[1].DispSensor == 1)
+			if(PDAT_M1Parameter.Remote[1].DispSensor == 1)
 				buttonR01S1.BackColor = Color.FromName("LightBlue");
 			else
 				buttonR01S1.BackColor = Color.FromName("White");
 			buttonR01S1.Text = NameNodebuttonSensor;
 			buttonR01S1.Click += new EventHandler(buttonR01S1_Click);
 			buttonR01S1.MouseHover += new EventHandler(buttonR01S1_MouseHover);
-			buttonR01S1.Enabled = MIBEVIO_M1Parameter.Remote[1].Sensor1.Active;
+			buttonR01S1.Enabled = PDAT_M1Parameter.Remote[1].Sensor1.Active;
 			buttonR01S1.Visible = true;
 		}
 
@@ -726,7 +726,7 @@ namespace GalnoDor
 			labelUnitR01S1.Location = new System.Drawing.Point((int)(82*MagnifXMainWindow), (int)(33*MagnifYMainWindow));
 			labelUnitR01S1.Font = new System.Drawing.Font (BasicFontName, 9.0f*MagnifFontSize);
 			labelUnitR01S1.AutoSize = true;
-			labelUnitR01S1.Text = MIBEVIO_M1Parameter.Remote[1].Sensor1.Unit;
+			labelUnitR01S1.Text = PDAT_M1Parameter.Remote[1].Sensor1.Unit;
 			labelUnitR01S1.Visible = true;
 		}
 
@@ -745,14 +745,14 @@ namespace GalnoDor
 			buttonR01S2.Location = new System.Drawing.Point((int)(3*MagnifXMainWindow), (int)(210*MagnifYMainWindow));
 			buttonR01S2.Size = new System.Drawing.Size((int)(118*MagnifXMainWindow), (int)(50*MagnifYMainWindow));
 			buttonR01S2.Font = new System.Drawing.Font (BasicFontName, 24.0f*MagnifFontSize);
-			if(MIBEVIO_M1Parameter.Remote[1].DispSensor == 2)
+			if(PDAT_M1Parameter.Remote[1].DispSensor == 2)
 				buttonR01S2.BackColor = Color.FromName("LightBlue");
 			else
 				buttonR01S2.BackColor = Color.FromName("White");
 			buttonR01S2.Text = NameNodebuttonSensor;
 			buttonR01S2.Click += new EventHandler(buttonR01S2_Click);
 			buttonR01S2.MouseHover += new EventHandler(buttonR01S2_MouseHover);
-			buttonR01S2.Enabled = MIBEVIO_M1Parameter.Remote[1].Sensor2.Active;
+			buttonR01S2.Enabled = PDAT_M1Parameter.Remote[1].Sensor2.Active;
 			buttonR01S2.Visible = true;
 		}
 
@@ -770,7 +770,7 @@ namespace GalnoDor
 			labelUnitR01S2.Location = new System.Drawing.Point((int)(82*MagnifXMainWindow), (int)(33*MagnifYMainWindow));
 			labelUnitR01S2.Font = new System.Drawing.Font (BasicFontName, 9.0f*MagnifFontSize);
 			labelUnitR01S2.AutoSize = true;
-			labelUnitR01S2.Text = MIBEVIO_M1Parameter.Remote[1].Sensor2.Unit;
+			labelUnitR01S2.Text = PDAT_M1Parameter.Remote[1].Sensor2.Unit;
 			labelUnitR01S2.Visible = true;
 		}
 
@@ -789,7 +789,7 @@ namespace GalnoDor
 			labelMAC01.Location = new System.Drawing.Point((int)(5*MagnifXMainWindow), (int)(34*MagnifYMainWindow));
 			labelMAC01.Font = new System.Drawing.Font (BasicFontName, 9.0f*MagnifFontSize);
 			labelMAC01.AutoSize = true;
-			labelMAC01.Text = string.Format("MAC  {0}",MIBEVIO_C1Constant.EnumName_MAC(MIBEVIO_M1Parameter.Remote[1].MacAddress));
+			labelMAC01.Text = string.Format("MAC  {0}",PDAT_C1Constant.EnumName_MAC(PDAT_M1Parameter.Remote[1].MacAddress));
 			labelMAC01.Visible = true;
 		}
 
@@ -806,7 +806,7 @@ namespace GalnoDor
 			labelNodeName01.Location = new System.Drawing.Point((int)(5*MagnifXMainWindow), (int)(50*MagnifYMainWindow));
 			labelNodeName01.Font = new System.Drawing.Font (BasicFontName, 10.5f*MagnifFontSize);
 			labelNodeName01.AutoSize = true;
-			labelNodeName01.Text = string.Format(FormatlabelConNodeRemoteName, MIBEVIO_M1Parameter.Remote[1].RemoteName);
+			labelNodeName01.Text = string.Format(FormatlabelConNodeRemoteName, PDAT_M1Parameter.Remote[1].RemoteName);
 			labelNodeName01.Visible = true;
 		}
 
@@ -825,7 +825,7 @@ namespace GalnoDor
 			labelNodeSite01.AutoSize = true;
 			// This uses FormatNodelabelNodeSite, while Display_Remote01 refreshes the same label
 			// with FormatlabelConNodeRemoteSite.
-			labelNodeSite01.Text = string.Format(FormatNodelabelNodeSite, MIBEVIO_M1Parameter.Remote[1].RemoteSite);
+			labelNodeSite01.Text = string.Format(FormatNodelabelNodeSite, PDAT_M1Parameter.Remote[1].RemoteSite);
 			labelNodeSite01.Visible = true;
 		}
 

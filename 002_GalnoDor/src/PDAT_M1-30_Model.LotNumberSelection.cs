@@ -7,11 +7,6 @@ namespace GalnoDor
     public partial class PDAT_Model1_Measure : Form
     {
         /// <summary>
-        /// Font family used for every lot button and remote checkbox on this panel. Each control
-        /// scales its 8-point size by MagnifFontSize.
-        /// </summary>
-        private const string BasicFontName = @"ＭＳ　明朝";
-        /// <summary>
         /// Used as the lot index 23 by buttonSelectLot23: for its text, its enabled state, the
         /// hover content and SelectedLot.
         /// </summary>

@@ -59,6 +59,17 @@ namespace GalnoDor
         internal const int Max_ADCDataReadingBox = 6;
         internal const int Max_ADCDataReadingTimes = 100;
 
+        // Index of node panel 7 in PDAT_M1Parameter.MainDisplay.
+        internal const int PANEL_NODE7 = 7;
+
+        // The three sensors of a remote, as DispSensor numbers them.
+        internal enum RemoteSensors_Name
+        {
+            First = 0,
+            Second,
+            Third
+        }
+
         #endregion
     }
 }

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.IO.Ports;
 
 using LPR2430ERAV2;
-using LPR2430ERAV2.Constant;
-using LPR2430ERAV2.MeasCommand;
-using LPR2430ERAV2.CommLog;
+using static LPR2430ERAV2.Constant;
 using PDAT_Common_Model1;
 
 namespace GalnoDor

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 
 using LPR2430ERAV2;
-using LPR2430ERAV2.Constant;
-using LPR2430ERAV2.MeasCommand;
-using LPR2430ERAV2.CommLog;
 using PDAT_Common_Model1;
 
 namespace GalnoDor

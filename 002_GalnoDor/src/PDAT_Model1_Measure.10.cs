@@ -11,11 +11,6 @@ namespace GalnoDor
 	public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
 	{
 		#region Constants of Control-Name
-		/// <summary>
-		/// Font name used for every panel label and button. Every size below is a base point size
-		/// multiplied by MagnifFontSize, so 8 at a factor of 1.25 draws at 10 pt.
-		/// </summary>
-		private const string BasicFontName = "ＭＳ　明朝";
 		private const string NamebuttonNewNetworkDone = "作成";
 		private const string NamelabelNewNetworkNodeNotFound = "アドレス設定された子機がありません";
 		/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LPR2430CL;
 using LPR2430ERAV2;
 using PDAT_Common_Model1;
 
@@ -9,11 +8,10 @@ namespace GalnoDor
 {
 	public partial class PDAT_Model1_Measure : Form
 	{
-		private const string BasicFontName = "ＭＳ　明朝";
-		private const string FormatlabelConNodeProductName     = "製品  {0}";
-		private const string FormatlabelConNodeMethod          = "測定方法  {0}";
-		private const string FormatlabelConNodeDataStatus      = "稼働状況  {0}";
-		private const string FormatlabelConNodeSampling        = "測定時間  {0:0} 分 {1:0} 秒";
+		private readonly string FormatlabelConNodeProductName     = "製品  {0}";
+		private readonly string FormatlabelConNodeMethod          = "測定方法  {0}";
+		private readonly string FormatlabelConNodeDataStatus      = "稼働状況  {0}";
+		private readonly string FormatlabelConNodeSampling        = "測定時間  {0:0} 分 {1:0} 秒";
 		private const string FormatlabelConNodeInternalTemp    = "内温度 {0} 度C";
 		private const string FormatlabelConNodeVoltage         = "内電圧 {0:0.0} V";
 		private const string FormatlabelConNodeLast_LQI        = "LQI値  {0}";
@@ -23,7 +21,6 @@ namespace GalnoDor
 		private const string FormatlabelConNodeAssignedSensor2 = "規定第３センサ  {0}";
 		//---------------------------------------
 		private bool ProductButtonDropped = false;
-		private bool LotNumberButtonDropped = false;
 		private bool NodeButtonDropped = false;
 		private bool SensorButtonDropped = false;
 		// For tabPageMainPage0 -------------------------------

@@ -12,17 +12,12 @@ namespace GalnoDor
 {
 	public partial class PDAT_Model1_Measure : Form
 	{
-		/// <summary>
-		/// Every control on this panel uses this font at 8 points times MagnifFontSize, so the text
-		/// grows with the same magnification as the positions and sizes.
-		/// </summary>
-		private const string BasicFontName = "ＭＳ　明朝";
 
-		private const string NamelabelConNodeSensorPercent = "パーセント:";
+		private readonly string NamelabelConNodeSensorPercent = "パーセント:";
 		/// <summary>
 		/// One decimal place is shown, so a stored Percent of 12.34 appears as "パーセント: 12.3 %".
 		/// </summary>
-		private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";			//パーセント表記、表示ラベル用フォーマット
+		private readonly string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";			//パーセント表記、表示ラベル用フォーマット
 		private const string NamelabelConNodeSensorADCA = "ADCA値";
 		private const string NamelabelConNodeSensorADCB = "ADCB値";
 		private const string NamelabelConNodeSensorCoefA = "検量線A値";
@@ -31,13 +26,13 @@ namespace GalnoDor
 		/// The editors for ADCB, CoefA and CoefB show six decimal places, so a stored 0.1234567
 		/// opens as 0.123457. Saving without retyping keeps the rounded value.
 		/// </summary>
-		private const string FormattextBoxCalibrationSimpleNewValue = "{0:0.000000}";			//数値入力用フォーマット
-		private const string FormatlabelRemoteSensorContent_SensorCoefA = "検量線A値 {0:0.000000}";	//検量線A値、表示ラベル用フォーマット
+		private readonly string FormattextBoxCalibrationSimpleNewValue = "{0:0.000000}";			//数値入力用フォーマット
+		private readonly string FormatlabelRemoteSensorContent_SensorCoefA = "検量線A値 {0:0.000000}";	//検量線A値、表示ラベル用フォーマット
 		/// <summary>
 		/// The CoefB label shows only four decimal places, while its editor text uses six, so the
 		/// label can look different from the stored coefficient.
 		/// </summary>
-		private const string FormatlabelRemoteSensorContent_SensorCoefB = "検量線B値 {0:0.0000}";		//検量線B値、表示ラベル用フォーマット
+		private readonly string FormatlabelRemoteSensorContent_SensorCoefB = "検量線B値 {0:0.0000}";		//検量線B値、表示ラベル用フォーマット
 
 		private Panel panelConNode01Sensor2;
 

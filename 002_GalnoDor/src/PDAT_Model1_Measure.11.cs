@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LPR2430ERAV;
 using PDAT_Common_Model1;
 
 namespace GalnoDor
@@ -10,11 +9,9 @@ namespace GalnoDor
   {
     #region CONST & VARIABLE DEFINE
 
-    private const string BasicFontName = "ＭＳ　明朝";
     //ボタンに表示されているセンサ名称
     private const string NameNodebuttonSensor = "---";
     //ノードグラフの許容下限値(Warning)表示の色
-    private const string ColorNodeGraphBoxNodeLowLimit = "Orange";
     //ノードグラフの波形表示の色
     private const string ColorNodeGraph0 = "Black";
     private const string ColorNodeGraph2 = "Blue";

@@ -14,7 +14,6 @@ namespace GalnoDor
         //
         //--------全パネル共通--------
         //
-        private const string BasicFontName = "ＭＳ　明朝";
 
         //
         //--------第1パネル--------
@@ -31,8 +30,6 @@ namespace GalnoDor
         private const string NameLabelADCCoefSensorTimes = "測定回数";
         private const string FormatLabelADCCoefSensorTimes = "測定回数 {0} 回";
 
-        private const string FormatLabelADCCoefSeosorMeasure = "測定点 {0}";
-        private const string NameButtonADCCoefSensorMeasure = "測定";
 
         // PanelADCCoefSetSensor1
         private Panel PanelADCCoefSetSensor1;

@@ -8,31 +8,15 @@ namespace GalnoDor
 // Method of Form to Measure
 public partial class PDAT_Model1_Measure : Form
 {
-	private const string	BasicFontName = "ＭＳ　明朝";
 
 //	Form for Creation of ADCCoefSetSensor 
 
-	private const String	FormatLabelADCCoefSeosorMeasure = "測定点 {0}";
-	private const String	NameButtonADCCoefSensorMeasure = "測定";
 
-	private	Panel				PanelADCCoefSetSensor1;
-	private	System.Windows.Forms.ProgressBar	ProgressBarMeasureOnGoing;
 
 //	Form for Measure in Sensor 1
-	private	System.Windows.Forms.ComboBox		ComboBoxADCCoefSensor1Measure0;
-	private	System.Windows.Forms.Button			ButtonADCCoefSensor1Measure0;
 	private	System.Windows.Forms.Label			LabelADCCoefSensor1Measure1;
-	private	System.Windows.Forms.TextBox		TextBoxADCCoefSensor1Measure1;
-	private	System.Windows.Forms.ComboBox		ComboBoxADCCoefSensor1Measure1;
-	private	System.Windows.Forms.Button			ButtonADCCoefSensor1Measure1;
 	private	System.Windows.Forms.Label			LabelADCCoefSensor1Measure2;
-	private	System.Windows.Forms.TextBox		TextBoxADCCoefSensor1Measure2;
-	private	System.Windows.Forms.ComboBox		ComboBoxADCCoefSensor1Measure2;
-	private	System.Windows.Forms.Button			ButtonADCCoefSensor1Measure2;
 	private	System.Windows.Forms.Label			LabelADCCoefSensor1Measure3;
-	private	System.Windows.Forms.TextBox		TextBoxADCCoefSensor1Measure3;
-	private	System.Windows.Forms.ComboBox		ComboBoxADCCoefSensor1Measure3;
-	private	System.Windows.Forms.Button			ButtonADCCoefSensor1Measure3;
 
 	// the Button Evrnt is put here. 
 // Button for Measurement

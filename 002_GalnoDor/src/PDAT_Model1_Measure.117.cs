@@ -7,25 +7,9 @@ namespace GalnoDor
 {
    public partial class PDAT_Model1_Measure : Form
    {
-      /// <summary>
-      /// This is the font used by the point labels; its size comes from 11 scaled by
-      /// MagnifFontSize.
-      /// </summary>
-      private const string BasicFontName = "ＭＳ　明朝";  // 'x3000 = a long space (for beautification of display)
 
       // Sensor2
-      private const string FormatLabelADCCoefSeosorMeasure = "測定点 {0}";
-      private const string NameButtonADCCoefSensorMeasure = "測定";
 
-      /// <summary>
-      /// All controls for sensor input 2 are added to this panel; it must exist before any Creat_
-      /// method is called.
-      /// </summary>
-      private Panel PanelADCCoefSetSensor2;
-      /// <summary>
-      /// Stepped once per reading by the measure handlers.
-      /// </summary>
-      private ProgressBar ProgressBarMeasureOnGoing;
       // Sensor2 Measure1
       private TextBox TextBoxADCCoefSensor2Measure1;
       private ComboBox ComboBoxADCCoefSensor2Measure1;
@@ -43,13 +27,6 @@ namespace GalnoDor
       // Sensor2 Measure4
       private Label LabelADCCoefSensor2Measure4;
 
-      /// <summary>
-      /// Magnification factors multiply every base coordinate and size; they must be set before any
-      /// Creat_ method runs.
-      /// </summary>
-      private float MagnifXMainWindow;
-      private float MagnifYMainWindow;
-      private float MagnifFontSize;
 
       private void Creat_TextBoxADCCoefSensor2Measure1()
       {

@@ -7,12 +7,10 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-		private const string BasicFontName = "ＭＳ　明朝";
 
 		private const string FormattoolStripStatusLabelRemote = "子機番号 {0} が選択されました";
 		private const string NameNodebuttonSelectMain = "主画面";
 		private const string NameNodebuttonTest = "照合";
-		private const string NameNodebuttonSensor = "---";
 
 		private const string FormatlabelNodeLotNumber = "ロット番号 {0}";
 		private const string FormatNodelabelNodeSite = "設置現場 {0}";
@@ -22,23 +20,13 @@ namespace GalnoDor
 		private const string ColorBackpanelLargeWarning = "HotPink";
 
 		private const string BackColorpanelSmallWarning = "Khaki";
-		private const string FormatlabelGraphBoxNodeSensor = "第１センサ: {0} \u3000第２センサ: {1}  第３センサ: {2}";
-		private const string NamelabelGraphBoxNodeSensorNotActive = "未稼働";
-		private const string FormatlabelConNodeRemoteName = "子機 {0}";
+		private readonly string FormatlabelConNodeRemoteName = "子機 {0}";
 
-		private const string FormatlabelConNodeProductName = "製品  {0}";
 
 		private bool panelMoving;
-        private int HoldPosX;
-        private int HoldPosY;
-		private bool ProductButtonDropped;
-        private bool LotNumberButtonDropped;
-        private bool NodeButtonDropped;
-        private bool SensorButtonDropped;
 
 		private ToolStripStatusLabel toolStripStatusLabelComment;
 
-		private TabPage tabPageMainPage0;
 		private ToolTip toolTipMain;
 
 		private Panel panelNode00;

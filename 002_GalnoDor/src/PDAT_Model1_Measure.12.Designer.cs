@@ -6,7 +6,6 @@ namespace GalnoDor
     public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
     {
         private System.Windows.Forms.Panel PanelADCCoefSetSensor0;
-        private System.Windows.Forms.ProgressBar ProgressBarMeasureOnGoing;
         private System.Windows.Forms.ComboBox ComboBoxADCCoefSensor0Measure0;
         private System.Windows.Forms.Button ButtonADCCoefSensor0Measure0;
         private System.Windows.Forms.Label LabelADCCoefSensor0Measure1;
@@ -21,9 +20,6 @@ namespace GalnoDor
         private System.Windows.Forms.TextBox TextBoxADCCoefSensor0Measure3;
         private System.Windows.Forms.ComboBox ComboBoxADCCoefSensor0Measure3;
         private System.Windows.Forms.Button ButtonADCCoefSensor0Measure3;
-        private const string NameButtonADCCoefSensorMeasure = "測定";
-        private const string BasicFontName = "ＭＳ　明朝";
-        private const string FormatLabelADCCoefSeosorMeasure = "測定点 {0}";
 		#region ADCCoefSensor0Measure0
 		private void Creat_ComboBoxADCCoefSensor0Measure0()
         {

@@ -11,22 +11,14 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        const string BasicFontName = "ＭＳ　明朝";
-        const string NameNodebuttonSensor = "---";
 
-        const string ColorNodeGraphBoxNodeLowLimit = "Orange";
-        const string ColorNodeGraph0 = "Black";
-        const string ColorNodeGraph2 = "Blue";
 
-        const float FontSizelabelGraphBoxNodeDisplay = 22f;
 
-        private Panel panelNode00;
 
         private Label labelPermitMax00;
         private Label labelPermitMin00;
         private Label labelYDispMax00;
 
-        private Label labelGraphBoxNode00Sensor;
         private Panel panelGraphBoxNode00Sensor0;
         private Panel panelGraphBoxNode00Sensor1;
         private Panel panelGraphBoxNode00Sensor2;

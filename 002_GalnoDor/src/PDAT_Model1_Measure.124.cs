@@ -12,31 +12,30 @@ namespace GalnoDor
     {
         #region -- 定数 --
         // フォント名
-        private const string BasicFontName = "ＭＳ　明朝";
 
         // 画面文字列用
-        private const string FormatlabelConNodeSensorInfo = "センサ情報: {0}";
+        private readonly string FormatlabelConNodeSensorInfo = "センサ情報: {0}";
         /// <summary>
         /// Used with string.Format; {0} takes the sensor location text, so the label reads as this
         /// prefix followed by the stored location.
         /// </summary>
-        private const string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
+        private readonly string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
         /// <summary>
         /// The full-width and run of ASCII spaces place the two column headings over the display
         /// column at x=44 and the permitted column at x=100. Changing the spacing or the font
         /// shifts them out of line with the values below.
         /// </summary>
-        private const string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
+        private readonly string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
         /// <summary>
         /// Row caption for the upper limits. It sits at y=80, the same row as DisplayMax and
         /// PermittedMax.
         /// </summary>
-        private const string NamelabelConNodeSensorMaxValue = "上限値";
+        private readonly string NamelabelConNodeSensorMaxValue = "上限値";
         /// <summary>
         /// Row caption for the lower limits. It sits at y=100, the same row as DisplayMin and
         /// PermittedMin.
         /// </summary>
-        private const string NamelabelConNodeSensorMinValue = "下限値";
+        private readonly string NamelabelConNodeSensorMinValue = "下限値";
 
         #endregion -- 定数 --
 

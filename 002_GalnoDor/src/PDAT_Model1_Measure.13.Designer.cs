@@ -11,16 +11,6 @@ namespace GalnoDor
 
         #region Private_Variable
         #region Font_Name
-        private const String BasicFontName = "ＭＳ　明朝";
-        private const String NamelabelConNodeSensorPercent = "パーセント:";
-        private const String FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
-        private const String NamelabelConNodeSensorADCA = "ADCA値";
-        private const String NamelabelConNodeSensorADCB = "ADCB値";
-         private const String NamelabelConNodeSensorCoefA = "検量線A値";
-        private const String NamelabelConNodeSensorCoefB = "検量線B値";
-        private const String FormattextBoxCalibrationSimpleNewValue = "{0:0.000000}";
-        private const String FormatlabelRemoteSensorContent_SensorCoefA = "検量線A値 {0:0.000000}";
-        private const String FormatlabelRemoteSensorContent_SensorCoefB = "検量線B値 {0:0.0000}";
 
         #endregion
         #region Window

@@ -5,7 +5,6 @@ using System.IO;         // File（入出力）に必要
 using System.Net.Sockets;
 using System.Windows.Forms;
 using PDAT_Common_Model1;
-using XLibLPR2430ERA_V2;
 
 namespace GalnoDor
 {

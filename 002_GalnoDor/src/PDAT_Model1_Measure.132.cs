@@ -7,32 +7,6 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        /// <summary>
-        /// The font name contains an ideographic space (U+3000), not an ASCII space. Changing it
-        /// gives a different font name.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ\u3000明朝";
-        /// <summary>
-        /// The leading space offsets the lot text from the button's edge.
-        /// </summary>
-        private const string FormatbuttonSelectLot = " {0}";
-        /// <summary>
-        /// Shared by all lot buttons. Only one button is dragged at a time, and the MouseLeave and
-        /// MouseUp of any button clear this flag.
-        /// </summary>
-        private bool buttonLotNumberMoving;
-        /// <summary>
-        /// The grab point in the dragged button's own coordinates, stored on MouseDown and used by
-        /// MouseMove.
-        /// </summary>
-        private int HoldPosX;
-        private int HoldPosY;
-        /// <summary>
-        /// True after a lot was chosen by dropping its button, and false after a lot was chosen by
-        /// a click in select mode.
-        /// </summary>
-        private bool LotNumberButtonDropped;
-        private System.Windows.Forms.Panel panelLotNumberSelect;
         private System.Windows.Forms.Button buttonSelectLot10;
         private System.Windows.Forms.Button buttonSelectLot11;
         private System.Windows.Forms.Button buttonSelectLot12;
@@ -41,7 +15,6 @@ namespace GalnoDor
         private System.Windows.Forms.Button buttonSelectLot15;
         private System.Windows.Forms.Button buttonSelectLot16;
         private System.Windows.Forms.Button buttonSelectLot17;
-        private System.Windows.Forms.Button buttonSelectLot18;
 
         // Bei Ortsänderung von buttonSelectLot10 aufzurufen
         private void buttonSelectLot10_MouseDown(object sender, MouseEventArgs e)

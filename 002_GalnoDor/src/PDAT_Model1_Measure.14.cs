@@ -8,12 +8,6 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        private const string BasicFontName = "ＭＳ　明朝";
-        private const string FormatlabelConNodeSensorInfo = "センサ情報: {0}";
-        private const string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
-        private const string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
-        private const string NamelabelConNodeSensorMaxValue = "上限値";
-        private const string NamelabelConNodeSensorMinValue = "下限値";
         private Panel panelConNode07Sensor0;
         private Label labelConNode07Sensor0Info;
         private TextBox textBoxConNode07Sensor0Info;

@@ -414,8 +414,6 @@ namespace GalnoDor
 
             this.labelConNode07Sensor1Percent.Click += new System.EventHandler(this.labelConNode07Sensor1Percent_Click);
         }
-        private const string NamelabelConNodeSensorPercent = "パーセント:";
-        private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
         /// <summary>
         /// Unlike the range fields, this label stays visible while editing. Its text is cut down to
         /// the name, and the text box opens to its right at a scaled x of 120.
@@ -510,8 +508,6 @@ namespace GalnoDor
 
             this.labelConNode07Sensor1ADCA.Click += new System.EventHandler(this.labelConNode07Sensor1ADCA_Click);
         }
-        private const string NamelabelConNodeSensorADCA = "ADCA値";
-        private const string NamelabelConNodeSensorADCB = "ADCB値";
         /// <summary>
         /// The label keeps only its name while the text box opens beside it at a scaled x of 62.
         /// </summary>
@@ -704,14 +700,6 @@ namespace GalnoDor
 
 
         #region Constant Listed Here
-        /// <summary>
-        /// This font name is passed to every Font created on this panel. If the font is not
-        /// installed, Windows substitutes another, and the scaled sizes may no longer fit.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
-        private const string NamelabelConNodeSensorCoefA = "検量線A値";
-        private const string FormattextBoxCalibrationSimpleNewValue = "{0:0.000000}";
-        private const string FormatlabelRemoteSensorContent_SensorCoefA = "検量線A値 {0:0.000000}";
         #endregion
         #region Property Fields Listed here
 

@@ -9,7 +9,6 @@ namespace GalnoDor
     /// </summary>
     public partial class PDAT_Model1_Measure : Form
     {
-#if NodeNo4
         /// <summary>
         /// CondeNo4's小分類名テキストボックスを定義する
         /// </summary>
@@ -509,7 +508,6 @@ namespace GalnoDor
             if (labelConNode07Sensor1ADCPermit != null) labelConNode07Sensor1ADCPermit.Dispose();
             if (textBoxConNode07Sensor1ADCPermit != null) textBoxConNode07Sensor1ADCPermit.Dispose();
         }
-#endif
 
     }
 }

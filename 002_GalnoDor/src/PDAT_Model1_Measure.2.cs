@@ -8,7 +8,6 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure
     {
-        private const string BasicFontName = "\uFF2D\uFF33\u3000\u660E\u671D";//"ＭＳ　明朝";
 
         private const string FormatlabelRemoteSensorContent_SensorInfo = "センサ情報 {0}";
         private const string NamelabelRemoteSensorContent_SensorDisplayMax = "表示上限値 ";   //ラベルには{}付けないが、呼び出し元でつけるのでスペースを入れる
@@ -25,11 +24,6 @@ namespace GalnoDor
         /// be dragged at a time.
         /// </summary>
         private bool buttonSensorMoving;
-        private int HoldPosX, HoldPosY;
-        /// <summary>
-        /// False while a button is held and true once MouseUp has put it back in the panel.
-        /// </summary>
-        private bool SensorButtonDropped;
 
         #region ボタン子ウィンドウ 10
 

@@ -7,10 +7,6 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        /// <summary>
-        /// 基本フォント名
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
 
         /// <summary>
         /// 製品構成子機名称書式文字

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using WiSCC=LPR2430ERAV2.LPWTranceceiver.Command;
-using WiSEN=LPR2430ERAV2.LPWTranceceiver.MessageSystem;
 using PDAT_Common_Model1;
 
 namespace GalnoDor{
@@ -9,11 +7,6 @@ namespace GalnoDor{
 	/// Description of PDAT_Model1_Measure.
 	/// </summary>
 	public partial class PDAT_Model1_Measure:Form{
-		/// <summary>
-		/// Set elsewhere when a product button is dropped; Assign_ProductCondition always clears it
-		/// after copying, so each drop is handled once.
-		/// </summary>
-		bool ProductButtonDropped=false;
 
 		                /// <summary>Assign_ProductCondition</summary>
 		void Assign_ProductCondition(int DestinationRemote){

@@ -7,11 +7,6 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Font face for every product button; its size is scaled by MagnifFontSize when each
-        /// button is created.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
 
         /// <summary>
         /// Panel that holds the product buttons. A button leaves it while being dragged and is
@@ -33,18 +28,7 @@ namespace GalnoDor
         /// suppresses the hover detail panel while a button follows the cursor.
         /// </summary>
         private bool buttonProductMoving = false;
-        /// <summary>
-        /// Cursor position inside the grabbed button at MouseDown, in button-relative pixels. One
-        /// pair serves all nine buttons, so only one drag can be tracked at a time.
-        /// </summary>
-        int HoldPosX;
-        int HoldPosY;
 
-        /// <summary>
-        /// Set true only when a drag in normal mode ends. Select-all mode clears it, because there
-        /// the product is applied directly rather than dropped.
-        /// </summary>
-        bool ProductButtonDropped = false;
 
         /// <summary>
         /// Ends a click or drag on button 01. In select-all mode it refreshes the node product

@@ -9,18 +9,7 @@ namespace GalnoDor
 {
   public partial class PDAT_Model1_Measure : Form
   {
-    /// <summary>
-    /// Font face shared by every product button, with the size scaled by MagnifFontSize at
-    /// creation.
-    /// </summary>
-    private const string BasicFontName = "ＭＳ　明朝";
 
-    /// <summary>
-    /// Home container for the product buttons. A button is moved out of it onto the form while
-    /// dragged and put back on release.
-    /// </summary>
-    Panel panelProductSelect;
-    Button buttonProductSelect09;
     Button buttonProductSelect10;
     Button buttonProductSelect11;
     Button buttonProductSelect12;
@@ -30,23 +19,7 @@ namespace GalnoDor
     Button buttonProductSelect16;
     Button buttonProductSelect17;
 
-    /// <summary>
-    /// True only between MouseDown and release of a drag outside all-stations mode. Hover details
-    /// are suppressed while it is set.
-    /// </summary>
-    private bool buttonProductMoving;
-    /// <summary>
-    /// Point inside the button where it was grabbed, in button coordinates. Each MouseMove shifts
-    /// the button by the pointer's offset from this point.
-    /// </summary>
-    private int HoldPosX;
-    private int HoldPosY;
 
-    /// <summary>
-    /// Set true when a product button is released in drag mode, and false when a product is applied
-    /// to all stations.
-    /// </summary>
-    bool ProductButtonDropped;
 
     /// <summary>
     /// In all-stations mode the product was already applied on MouseDown, so release only refreshes

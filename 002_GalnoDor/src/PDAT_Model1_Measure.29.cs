@@ -8,18 +8,10 @@ namespace GalnoDor
 	public partial class PDAT_Model1_Measure : System.Windows.Forms.Form	
 	{
 		// 初期化（定数）---------------------------------------------------
-		private const string		BasicFontName = "ＭＳ　明朝";
 
-		private const string		NameNodebuttonSensor	        = "---";
 
-		private const string		ColorNodeGraphBoxNodeLowLimit	= "Orange";
-		private const string		ColorNodeGraph0					= "Black";
-        private const string		ColorNodeGraph2					= "Blue";
         
         // #20230317-1 X-TI-A対応
-        private const string FormatlabelGraphBoxNodeSensor = "第１センサ: {0} 　第２センサ: {1}  第３センサ: {2}";
-		private const string			NamelabelGraphBoxNodeSensorNotActive	= "未稼働";
-		private const float			FontSizelabelGraphBoxNodeDisplay		= 22f;		
 
 		// パーツの宣言(control) --------------------------------------------
 		// panelNode06
@@ -74,10 +66,6 @@ namespace GalnoDor
 
 		// パーツの宣言、他(variable) -----------------------------------------
 		// フィールドを表すボタンを押された時点で ＴＲＵＥ
-		private bool		ProductButtonDropped;
-		private bool		LotNumberButtonDropped;
-		private bool		NodeButtonDropped;
-        private bool		SensorButtonDropped;
 
         private void panelLargeWarning06_DoubleClick(object sender, System.EventArgs e)
 		{

@@ -12,29 +12,11 @@ namespace GalnoDor
     {
         #region ● *** CONST変数定義 ***
 
-        /// <summary>
-        /// フォントバナー設定
-        /// </summary>
-        const string BasicFontName = "ＭＳ　明朝";        // 基準フォント
-
-        /// <summary>
-        /// ボタンのノード化
-        /// </summary>
-        const string NameNodebuttonSensor = "---";
 
 
-        /// <summary>
-        /// フィールドグラフボックスの色設定
-        /// </summary>
-        const string ColorNodeGraphBoxNodeLowLimit = "Orange";
-        const string ColorNodeGraph0 = "Black";
-        const string ColorNodeGraph2 = "Blue";
 
 
-        /// <summary>
-        /// フィールドグラフラベルの対象設定
-        /// </summary>
-        const float FontSizelabelGraphBoxNodeDisplay = 22.0F;
+
 
         #endregion
 

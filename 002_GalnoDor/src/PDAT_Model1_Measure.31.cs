@@ -8,29 +8,14 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
     {
-        const string BasicFontName = "ＭＳ　明朝";
 
-        const string FormatlabelNodeLotNumber = "ロット番号 {0}";
-        const string FormatNodelabelNodeSite = "設置現場 {0}";
 
-        const string FormatlabelGraphBoxNodeSensor = "第１センサ: {0} 　第２センサ: {1}  第３センサ: {2}";
-        const string NamelabelGraphBoxNodeSensorNotActive = "未稼働";
 
-        const string FormatNodelabelXDispMax = "所要時間 {0}日{1}時間{2}分";
+        readonly string FormatNodelabelXDispMax = "所要時間 {0}日{1}時間{2}分";
 
-        const string FormatlabelConNodeRemoteSite = "場所  {0}";
-        const string FormatlabelConNodeLotNumber = "ロット番号  {0}";
-        const string FormatlabelConNodeProductName = "製品  {0}";
-        const string FormatlabelConNodeMethod = "測定方法  {0}";
-        const string FormatlabelConNodeSampling = "測定時間  {0:0} 分 {1:0} 秒";
-        const string FormatlabelConNodeInternalTemp = "内温度 {0} 度C";
-        const string FormatlabelConNodeVoltage = "内電圧 {0:0.0} V";
-        const string FormatlabelConNodeLast_LQI = "LQI値  {0}";
+        readonly string FormatlabelConNodeRemoteSite = "場所  {0}";
+        readonly string FormatlabelConNodeLotNumber = "ロット番号  {0}";
 
-        const string FormatlabelConNodeADCBatt = "ADC電圧  {0} V";
-        const string FormatlabelConNodeAssignedSensor0 = "規定第１センサ  {0}";
-        const string FormatlabelConNodeAssignedSensor1 = "規定第２センサ  {0}";
-        const string FormatlabelConNodeAssignedSensor2 = "規定第３センサ  {0}";
 
         private Label labelNodeSite06;
 
@@ -40,22 +25,10 @@ namespace GalnoDor
 
         private Label labelXDispMax06;
 
-        private Panel panelGraphBoxNode06Sensor0;
-        private Panel panelGraphBoxNode06Sensor1;
-        private Panel panelGraphBoxNode06Sensor2;
-
-        private Label labelGraphBoxNode06Unit0;
-        private Label labelGraphBoxNode06Unit1;
-        private Label labelGraphBoxNode06Unit2;
-
-        private Label labelGraphBoxNode06Place0;
-        private Label labelGraphBoxNode06Place1;
-        private Label labelGraphBoxNode06Place2;
 
 
-        private PictureBox GraphBoxNode06Sensor0;
-        private PictureBox GraphBoxNode06Sensor1;
-        private PictureBox GraphBoxNode06Sensor2;
+
+
 
 
 
@@ -89,14 +62,8 @@ namespace GalnoDor
         private Label labelConNode06AssignedSensor1;
         private Label labelConNode06AssignedSensor2;
 
-        private bool ProductButtonDropped = false;
-        private bool LotNumberButtonDropped = false;
-        private bool NodeButtonDropped = false;
-        private bool SensorButtonDropped = false;
 
-        private TabPage tabPageMainPage0;
 
-        private Label labelGraphBoxNode00Sensor;
 
 
 

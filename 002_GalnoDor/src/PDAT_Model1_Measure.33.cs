@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LPR2430RAV1;
 using LPR2430ERAV2;
 using PDAT_Common_Model1;
 

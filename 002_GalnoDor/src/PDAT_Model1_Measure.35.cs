@@ -5,24 +5,12 @@ using System.IO.Ports;
 using System.Media;
 using System.Net.Sockets;
 
-using LPR2430ERAV2.IaTmcLabPrimsV2;
-using LPR2430ERAV2.InpAdjV2;
-using LPR2430ERAV2.Parameters;
-using LPR2430ERAV2.SensorFiltrationAlgorithms243Ver1p00;
-using LPR2430ERAV2.TouchScreenFunctions243Ver1p00;
-using LPR2430ERAV2.WindowsFunctions243Ver1p00;
-using LPR2430ERAV2.WindowsXmlIo;
 
 namespace GalnoDor {
   // --------------------------------------------------------
   // Model1_MeasureForm用のフォームクラス定義
   // --------------------------------------------------------
   public partial class PDAT_Model1_Measure : System.Windows.Forms.Form {
-    /// <summary>
-    /// The font name uses full-width characters and must match an installed font exactly; otherwise
-    /// Windows Forms substitutes a default face.
-    /// </summary>
-    const string BasicFontName = "ＭＳ　明朝";
 
     private System.Windows.Forms.Panel panelConNode06Sensor0;
     private System.Windows.Forms.Label labelConNode06Sensor0Kind;
@@ -69,34 +57,34 @@ namespace GalnoDor {
     private System.Windows.Forms.Label labelConNode06Sensor0LastCalibrated;
     private System.Windows.Forms.Label labelConNode06Sensor0VoltageMax;
     private System.Windows.Forms.TextBox textBoxConNode06Sensor0VoltageMax;
-    const string NamelabelConNodeSensorVoltageMax = "電圧高";
+    readonly string NamelabelConNodeSensorVoltageMax = "電圧高";
 
     private System.Windows.Forms.Label labelConNode06Sensor0VoltageMin;
     private System.Windows.Forms.TextBox textBoxConNode06Sensor0VoltageMin;
-    const string NamelabelConNodeSensorVoltageMin = "電圧低";
+    readonly string NamelabelConNodeSensorVoltageMin = "電圧低";
 
-    const string NamelabelConNodeSensorAveragePoint = "移動平均数:";
+    readonly string NamelabelConNodeSensorAveragePoint = "移動平均数:";
     /// <summary>
     /// {0:0} rounds to a whole number; an integer value of 8 shows as "移動平均数: 8 点".
     /// </summary>
-    const string FormatlabelConNodeSensorAveragePoint = "移動平均数: {0:0} 点";
+    readonly string FormatlabelConNodeSensorAveragePoint = "移動平均数: {0:0} 点";
     private System.Windows.Forms.Label labelConNode06Sensor0AveragePoint;
     private System.Windows.Forms.TextBox textBoxConNode06Sensor0AveragePoint;
 
-    const string NamecheckBoxConNodeSensorHighElelimation = "ハイレベル雑音を除去";
+    readonly string NamecheckBoxConNodeSensorHighElelimation = "ハイレベル雑音を除去";
     private System.Windows.Forms.CheckBox checkBoxConNode06Sensor0HighElelimation;
 
-    const string NamelabelConNodeSensorAverageCount = "積算数:";
-    const string FormatlabelConNodeSensorAverageCount = "積算数: {0:0}";
+    readonly string NamelabelConNodeSensorAverageCount = "積算数:";
+    readonly string FormatlabelConNodeSensorAverageCount = "積算数: {0:0}";
     private System.Windows.Forms.Label labelConNode06Sensor0AverageCount;
     private System.Windows.Forms.TextBox textBoxConNode06Sensor0AverageCount;
 
-    const string NamelabelConNodeSensorADCPermit = "下限許容値: ";
+    readonly string NamelabelConNodeSensorADCPermit = "下限許容値: ";
     /// <summary>
     /// The label text carries two spaces before the number, while the bare name used during editing
     /// has one trailing space.
     /// </summary>
-    const string FormatlabelConNodeSensorADCPermit = "下限許容値:  {0:0}";
+    readonly string FormatlabelConNodeSensorADCPermit = "下限許容値:  {0:0}";
     private System.Windows.Forms.Label labelConNode06Sensor0ADCPermit;
     private System.Windows.Forms.TextBox textBoxConNode06Sensor0ADCPermit;
 

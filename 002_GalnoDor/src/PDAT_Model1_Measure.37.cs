@@ -10,28 +10,9 @@ namespace GalnoDor
     public partial class PDAT_Model1_Measure : Form
     {
         #region フォント
-        /// <summary>
-        /// Every control on this panel takes this font at 8 pt times MagnifFontSize, so all the
-        /// text scales with one factor.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
         #endregion
 
         #region Label
-        /// <summary>
-        /// {0} receives the stored SensorLocation string, so the label shows the saved value, not
-        /// the text box contents.
-        /// </summary>
-        private const string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
-        private const string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
-        private const string NamelabelConNodeSensorMaxValue = "上限値";
-        private const string NamelabelConNodeSensorMinValue = "下限値";
-        private const string NamelabelConNodeSensorPercent = "パーセント:";
-        /// <summary>
-        /// {0:0.0} keeps one decimal place, e.g. Percent 42.34 shows as "パーセント: 42.3 %" and 7 shows
-        /// as "7.0 %".
-        /// </summary>
-        private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
         #endregion
 
         #region 子ノード１

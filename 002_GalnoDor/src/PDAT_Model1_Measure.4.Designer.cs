@@ -1,21 +1,13 @@
 using PDAT_Common_Model1;
 using System;
 using System.Windows.Forms;
-using PRIVIDEX2430ERAV2;
 
 namespace GalnoDor
 {
 	public partial class PDAT_Model1_Measure : Form
 	{
-		private const string BasicFontName = "ＭＳ　明朝";
 
 		#region ラベルテキスト
-		private const string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
-		private const string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
-		private const string NamelabelConNodeSensorMaxValue = "上限値";
-		private const string NamelabelConNodeSensorMinValue = "下限値";
-		private const string NamelabelConNodeSensorPercent = "パーセント:";
-		private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
 		#endregion
 
 		#region リレーノードセンサ1

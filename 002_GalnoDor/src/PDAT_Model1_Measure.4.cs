@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 
 using LPR2430ERAV2;
-using LPR2430ERAV2Configure;
-using LPR2430ERAV2TestTool;
 
 using PDAT_Common_Model1;
 
@@ -29,7 +27,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2430.Text = "周波数2430MHz";
             // The initial check state comes from the stored current channel, not from the base
             // unit.
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2430)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2430)
             { radioButtonParameterFrequency2430.Checked = true; }
             else { radioButtonParameterFrequency2430.Checked = false; }
             radioButtonParameterFrequency2430.Click += new EventHandler(radioButtonParameterFrequency2430_Click);
@@ -55,7 +53,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2435.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2435.AutoSize = true;
             radioButtonParameterFrequency2435.Text = "周波数2435MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2435)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2435)
             { radioButtonParameterFrequency2435.Checked = true; }
             else { radioButtonParameterFrequency2435.Checked = false; }
             radioButtonParameterFrequency2435.Click += new EventHandler(radioButtonParameterFrequency2435_Click);
@@ -77,7 +75,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2440.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2440.AutoSize = true;
             radioButtonParameterFrequency2440.Text = "周波数2440MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2440)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2440)
             { radioButtonParameterFrequency2440.Checked = true; }
             else { radioButtonParameterFrequency2440.Checked = false; }
             radioButtonParameterFrequency2440.Click += new EventHandler(radioButtonParameterFrequency2440_Click);
@@ -100,7 +98,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2445.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2445.AutoSize = true;
             radioButtonParameterFrequency2445.Text = "周波数2445MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2445)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2445)
             { radioButtonParameterFrequency2445.Checked = true; }
             else { radioButtonParameterFrequency2445.Checked = false; }
             radioButtonParameterFrequency2445.Click += new EventHandler(radioButtonParameterFrequency2445_Click);
@@ -122,7 +120,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2450.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2450.AutoSize = true;
             radioButtonParameterFrequency2450.Text = "周波数2450MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2450)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2450)
             { radioButtonParameterFrequency2450.Checked = true; }
             else { radioButtonParameterFrequency2450.Checked = false; }
             radioButtonParameterFrequency2450.Click += new EventHandler(radioButtonParameterFrequency2450_Click);
@@ -144,7 +142,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2455.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2455.AutoSize = true;
             radioButtonParameterFrequency2455.Text = "周波数2455MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2455)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2455)
             { radioButtonParameterFrequency2455.Checked = true; }
             else { radioButtonParameterFrequency2455.Checked = false; }
             radioButtonParameterFrequency2455.Click += new EventHandler(radioButtonParameterFrequency2455_Click);
@@ -167,7 +165,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2460.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2460.AutoSize = true;
             radioButtonParameterFrequency2460.Text = "周波数2460MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2460)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2460)
             { radioButtonParameterFrequency2460.Checked = true; }
             else { radioButtonParameterFrequency2460.Checked = false; }
             radioButtonParameterFrequency2460.Click += new EventHandler(radioButtonParameterFrequency2460_Click);
@@ -189,7 +187,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2465.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2465.AutoSize = true;
             radioButtonParameterFrequency2465.Text = "周波数2465MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2465)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2465)
             { radioButtonParameterFrequency2465.Checked = true; }
             else { radioButtonParameterFrequency2465.Checked = false; }
             radioButtonParameterFrequency2465.Click += new EventHandler(radioButtonParameterFrequency2465_Click);
@@ -211,7 +209,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2470.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2470.AutoSize = true;
             radioButtonParameterFrequency2470.Text = "周波数2470MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2470)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2470)
             { radioButtonParameterFrequency2470.Checked = true; }
             else { radioButtonParameterFrequency2470.Checked = false; }
             radioButtonParameterFrequency2470.Click += new EventHandler(radioButtonParameterFrequency2470_Click);
@@ -233,7 +231,7 @@ namespace GalnoDor
             radioButtonParameterFrequency2475.Font = new Font(this.BasicFontName, 8 * this.MagnifFontSize);
             radioButtonParameterFrequency2475.AutoSize = true;
             radioButtonParameterFrequency2475.Text = "周波数2475MHz";
-            if (this.PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2475)
+            if (PDAT_M1Parameter.RadioSetting.CurrentChannel == Constant.CurrentChannel_Type.CurrentChannel_2475)
             { radioButtonParameterFrequency2475.Checked = true; }
             else { radioButtonParameterFrequency2475.Checked = false; }
             radioButtonParameterFrequency2475.Click += new EventHandler(radioButtonParameterFrequency2475_Click);

@@ -19,34 +19,10 @@ namespace GalnoDor
     /// 
     public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// The font face for every control made in this file. Each size is 8 points times
-        /// MagnifFontSize.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
 
-        private const string NamelabelConNodeSensorPercent = "パーセント:";
-        /// <summary>
-        /// A percent of 12.34 shows as "パーセント: 12.3 %", with one decimal place, rounded.
-        /// </summary>
-        private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
 
-        private const string NamelabelConNodeSensorADCA = "ADCA値";
-        private const string NamelabelConNodeSensorADCB = "ADCB値";
 
-        private const string NamelabelConNodeSensorCoefA = "検量線A値";
-        private const string NamelabelConNodeSensorCoefB = "検量線B値";
 
-        /// <summary>
-        /// Calibration values are put into edit boxes with six decimals, for example 0.5 becomes
-        /// "0.500000". Only these digits are offered for editing.
-        /// </summary>
-        private const string FormattextBoxCalibrationSimpleNewValue = "{0:0.000000}";
-        private const string FormatlabelRemoteSensorContent_SensorCoefA = "検量線A値 {0:0.000000}";
-        /// <summary>
-        /// CoefB is shown with four decimals, while CoefA uses six.
-        /// </summary>
-        private const string FormatlabelRemoteSensorContent_SensorCoefB = "検量線B値 {0:0.0000}";
 
     //------------------------------------
         private System.Windows.Forms.Panel panelConNode06Sensor2;

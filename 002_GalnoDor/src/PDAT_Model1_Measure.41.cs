@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using LAPNDP_Main_LPR2430ERAV2;
 using PDAT_Common_Model1;
 
 namespace GalnoDor

@@ -10,7 +10,6 @@ namespace GalnoDor
     {
         // 05Nodeのコントロールコード
 
-        private Panel panelNode05;
         private Button buttonSelect05;             // ノード選択ボタン
         private Button buttonTest05;
         private Label labelMAC05;
@@ -19,7 +18,6 @@ namespace GalnoDor
         private Label labelNodeLotNumber05;
         private Label labelProductName05;
 
-        private const string BasicFontName = "ＭＳ　明朝";
 
         private Button buttonR05S0;
         private Button buttonR05S1;
@@ -28,42 +26,17 @@ namespace GalnoDor
         private Label labelUnitR05S1;
         private Label labelUnitR05S2;
 
-        private const string FormattoolStripStatusLabelRemote = "子機番号 {0} が選択されました";
 
-        private const string NameNodebuttonSelectMain = "主画面";
-        private const string NameNodebuttonTest = "照合";
-        private const string NameNodebuttonSensor = "---";
-        private const string FormatlabelNodeLotNumber = "ロット番号 {0}";
-        private const string FormatNodelabelNodeSite = "設置現場 {0}";
 
         private Button buttonWarning05;
         private Panel panelLargeWarning05;
-        private const string NameNodeWarningValue = "警告";
-        private const string ColorBackpanelLargeWarning = "HotPink";
 
         private PictureBox GraphBoxNode05;
-        private Label labelGraphBoxNode05Sensor;
 
-        /// <summary>
-        /// Drag state for the warning pop-up, set on MouseDown and cleared on MouseUp. The grab
-        /// point is kept in HoldPosX and HoldPosY.
-        /// </summary>
-        private bool panelMoving;
-        private int HoldPosX, HoldPosY;
 
-        private const string FormatlabelGraphBoxNodeSensor =
-            "第１センサ: {0} 　第２センサ: {1}  第３センサ: {2}";
-        private const string NamelabelGraphBoxNodeSensorNotActive = "未稼働";
 
-        private const string FormatlabelConNodeRemoteName = "子機 {0}";
-        private const string FormatlabelConNodeProductName = "製品  {0}";
 
-        private bool ProductButtonDropped;
-        private bool LotNumberButtonDropped;
-        private bool NodeButtonDropped;
-        private bool SensorButtonDropped;
 
-        private ToolStripStatusLabel toolStripStatusLabelComment;
 
         // 子機を選択した
         private void panelNode05_Click(object sender, EventArgs e)

@@ -9,12 +9,6 @@ namespace GalnoDor
     {
         #region const
 
-        const string BasicFontName = "ＭＳ　明朝";
-        const string FormatlabelConNodeSensorInfo = "センサ情報: {0}";
-        const string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
-        const string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
-        const string NamelabelConNodeSensorMaxValue = "上限値";
-        const string NamelabelConNodeSensorMinValue = "下限値";
         #endregion 
       
         #region 15 パネル

@@ -10,7 +10,6 @@ namespace GalnoDor
 {
 	public partial class PDAT_Model1_Measure: Form
 	{
-		private const string BasicFontName  = "ＭＳ　明朝"; 
 		private  System.Windows.Forms.Panel            panelConNode05Sensor1;
 		private  System.Windows.Forms.Label            labelConNode05Sensor1DisplayMax;	
 		private  System.Windows.Forms.Label            labelConNode05Sensor1DisplayMin;	
@@ -30,15 +29,6 @@ namespace GalnoDor
 		private  System.Windows.Forms.TextBox          textBoxConNode05Sensor1CoefA;
 		private  System.Windows.Forms.Label            labelConNode05Sensor1CoefB;
 
-		private const string NamelabelConNodeSensorPercent  = "パーセント:";
-		private const string NamelabelConNodeSensorADCA     = "ADCA値";
-		private const string NamelabelConNodeSensorADCB     = "ADCB値";
-		private const string NamelabelConNodeSensorCoefA    = "検量線A値";
-		private const string NamelabelConNodeSensorCoefB    = "検量線B値";
-		private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
-		private const string FormattextBoxCalibrationSimpleNewValue   = "{0:0.000000}";
-		private const string FormatlabelRemoteSensorContent_SensorCoefA  ="検量線A値 {0:0.000000}";
-		private const string FormatlabelRemoteSensorContent_SensorCoefB  ="検量線B値 {0:0.0000}";
 
 		/// <summary>
 		/// Builds the edit box for the upper permitted limit over its label at (100, 80) before

@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using PDAT_ModelX;
-using PDAT_M1_Language;
-using PDAT_M1ModelHIC;
-using HidLibrary;
-using PDAT_M1_ConvertData;
-using PDAT_M1Graph;
-using PDAT_MR_Language;
 
 namespace GalnoDor
 {

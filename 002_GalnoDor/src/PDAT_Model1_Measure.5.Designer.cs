@@ -4,16 +4,15 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
     {
-        const string BasicFontName = "ＭＳ　明朝";
         const string BackColorpanelCalibrationSelectRemoteAssigned = "LightCyan"; // 測定子機が割り当てられているとき
         const string NamepanelCalibrationSelectRemoteRemoteNotAssigned = "測定子機が未設定です"; // 測定子機が割り当てられていないとき
-        const string FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号 {0}"; // 測定子機（親機）
-        const string FormatpanelCalibrationSelectRemoteRemoteName = "子機名 {0}"; // 測定子機（親機）
-        const string FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー\n{1}"; // センサー名（測定子機親機アクティブのとき）
+        readonly string FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号 {0}"; // 測定子機（親機）
+        readonly string FormatpanelCalibrationSelectRemoteRemoteName = "子機名 {0}"; // 測定子機（親機）
+        readonly string FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー\n{1}"; // センサー名（測定子機親機アクティブのとき）
         const string NamepanelCalibrationSelectRemoteSensorNotActive = "センサー未設定"; // センサー名（測定子機親機ノンアクティブのとき）
-        const string FormatpanelCalibrationSelectRemoteSensorCoefA = "A= {0:0.000000}"; // センサーA (測定子機親機アクティブのとき）
-        const string FormatpanelCalibrationSelectRemoteSensorCoefB = "B= {0:0.0000}"; // センサーB (測定子機親機アクティブのとき）
-        const string FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日\n{0}年{1}月{2}日"; // 最終校正日 (測定子機親機アクティブのとき）
+        readonly string FormatpanelCalibrationSelectRemoteSensorCoefA = "A= {0:0.000000}"; // センサーA (測定子機親機アクティブのとき）
+        readonly string FormatpanelCalibrationSelectRemoteSensorCoefB = "B= {0:0.0000}"; // センサーB (測定子機親機アクティブのとき）
+        readonly string FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日\n{0}年{1}月{2}日"; // 最終校正日 (測定子機親機アクティブのとき）
         #region パネル（校正機種選択）
         private System.Windows.Forms.Panel panelCalibrationSelect;
         private System.Windows.Forms.Panel panelCalibrationSelectRemote06;

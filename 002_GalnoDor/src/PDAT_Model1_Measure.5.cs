@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LPR2000NETv2;
 using GalnoDor;
 using PDAT_Common_Model1;
 
@@ -560,7 +559,7 @@ namespace GalnoDor
             labelParameterRadioSetBaseMACAddress.AutoSize = true;
             // FormatlabelParameterRadioSetBaseMACAddress needs a {0} placeholder to receive the
             // text produced by EnumName_MAC.
-            labelParameterRadioSetBaseMACAddress.Text = string.Format(FormatlabelParameterRadioSetBaseMACAddress, 
+            labelParameterRadioSetBaseMACAddress.Text = string.Format(PDAT_C1Constant.FormatlabelParameterRadioSetBaseMACAddress, 
                 PDAT_C1Constant.EnumName_MAC(PDAT_M1Parameter.RadioSetting.BaseMACAddress));
 
         }

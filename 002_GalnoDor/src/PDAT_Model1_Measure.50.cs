@@ -14,16 +14,12 @@ namespace GalnoDor
 		private Label labelConNode05Sensor2Location;
 		private TextBox textBoxConNode05Sensor2Location;
 
-		private const string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
 		private Label labelConNode05Sensor2MaxMin;
 
-		private const string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
 		private Label labelConNode05Sensor2MaxValue;
 
-		private const string NamelabelConNodeSensorMaxValue = "上限値";
 		private Label labelConNode05Sensor2MinValue;
 
-		private const string NamelabelConNodeSensorMinValue = "下限値";
 		private Label labelConNode05Sensor2DisplayMax;
 		private TextBox textBoxConNode05Sensor2DisplayMax;
 		private Label labelConNode05Sensor2DisplayMin;
@@ -38,10 +34,7 @@ namespace GalnoDor
 
 		private Label labelConNode05Sensor2Percent;
 
-		private const string NamelabelConNodeSensorPercent = "パーセント:";
-		private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
 
-		private const string BasicFontName = "ＭＳ　明朝";
 
 		/// <summary>
 		/// Builds the in-place editor for the sensor location. Any earlier editor is disposed

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Tulip;
 using PDAT_Common_Model1;
 using LPR2430ERAV2;
 

@@ -1,37 +1,13 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using GlobalPDAT;
 
 namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure
     {
-        /// <summary>
-        /// 【子機】コントロールを定義
-        /// 画面赤：#Red	#FF0000
-        /// 画面右：#LightGray	#D3D3D3
-        /// 文字黒:#Black	#000000
-        /// 下限線：#Orange	#FFA500
-        /// 警告値：#Khaki	#F0E68C
-        /// </summary>
-        const string BasicFontName = "ＭＳ\u3000明朝";
-        const string FormattoolStripStatusLabelRemote = "子機番号 {0} が選択されました";
         //子機４
-        const string NameNodebuttonSelectMain = "主画面";
-        const string NameNodebuttonTest = "照合";
-        const string NameNodebuttonSensor = "---";
-        const string FormatlabelNodeLotNumber = "ロット番号 {0}";
-        const string FormatNodelabelNodeSite = "設置現場 {0}";
-        const string NameNodeWarningValue = "警告";
-        const string BackColorpanelSmallWarning = "Khaki";
-        const string ColorNodeGraphBoxNodeLowLimit = "Orange";
-        const string ColorNodeGraph0 = "Black";
-        const string ColorNodeGraph2   = "Blue";
 
-        const string FormatlabelConNodeRemoteName = "子機 {0}";
-        const string FormatlabelConNodeRemoteSite = "場所  {0}";
-        const string FormatlabelConNodeProductName = "製品  {0}";
 
         //ユーザー定義変数
         private Panel panelNode04;
@@ -51,14 +27,8 @@ namespace GalnoDor
         private Button buttonWarning04;
         private Panel panelSmallWarning04;
         private PictureBox GraphBoxNode04;
-        private bool ProductButtonDropped = false;
-        private bool LotNumberButtonDropped = false;
-        private bool NodeButtonDropped = false;
-        private bool SensorButtonDropped = false;
-        private ToolStripStatusLabel toolStripStatusLabelComment;
         private ToolStripProgressBar toolStripProgressBarMain;
         private TabPage tabPageMainPage1;
-        private ToolTip toolTipMain;
         /// <summary>
         /// 子機４表示
         /// </summary>

@@ -13,20 +13,9 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        private const string BasicFontName = "ＭＳ\u3000明朝";
-        private const string NameNodebuttonSensor = "---";
-        private const string ColorBackpanelLargeWarning = "HotPink";
-        private const string ColorNodeGraphBoxNodeLowLimit = "Orange";
-        private const string ColorNodeGraph0 = "Black";
-        private const string ColorNodeGraph2 = "Blue";
-        private const string FormatlabelGraphBoxNodeSensor = "第１センサ: {0} \u3000第２センサ: {1}  第３センサ: {2}";
-        private const string NamelabelGraphBoxNodeSensorNotActive = "未稼働";
-        private const float FontSizelabelGraphBoxNodeDisplay = 22f;
 
         // Node04
-        private Panel panelNode04;
         private Panel panelLargeWarning04;
-        private PictureBox GraphBoxNode04;
         private Label labelGraphBoxNode04Sensor;
         private Panel panelGraphBoxNode04Sensor0;
         private Panel panelGraphBoxNode04Sensor1;
@@ -44,13 +33,6 @@ namespace GalnoDor
         private PictureBox GraphBoxNode04Sensor1;
         private PictureBox GraphBoxNode04Sensor2;
 
-        private bool panelMoving;
-        private int HoldPosX;
-        private int HoldPosY;
-        private bool ProductButtonDropped;
-        private bool LotNumberButtonDropped;
-        private bool NodeButtonDropped;
-        private bool SensorButtonDropped;
 
         private void Creat_panelLargeWarning04()
         {

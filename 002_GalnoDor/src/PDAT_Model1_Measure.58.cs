@@ -11,47 +11,20 @@ namespace GalnoDor
     /// clicking it opens an editor in its place, and a double-click commits the value back into
     /// PDAT_M1Parameter.Remote[4].Sensor0.
     /// </summary>
-    public class PDAT_Model1_Measure : Form
+    public partial class PDAT_Model1_Measure : Form
     {
         // 形式など
-        private const string BasicFontName = "ＭＳ　明朝";
 
         // 使われているもの
-        private const string NamelabelConNodeSensorPercent    = "パーセント:";
 
-        /// <summary>
-        /// The percent is formatted to one decimal. For example, a stored 12.34 shows as "パーセント:
-        /// 12.3 %", while the edit box shows the full value.
-        /// </summary>
-        private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
-        /// <summary>
-        /// These name-only texts replace the value labels while an edit box is open beside them, so
-        /// the value appears only once.
-        /// </summary>
-        private const string NamelabelConNodeSensorADCA    = "ADCA値";
-        private const string NamelabelConNodeSensorADCB    = "ADCB値";
 
-        private const string NamelabelConNodeSensorCoefA    = "検量線A値";
-        private const string NamelabelConNodeSensorCoefB    = "検量線B値";
 
         /// <summary>
         /// Year, month and day are written unpadded, so a date in March on the 5th shows as 3月5日.
         /// </summary>
-        private const string FormatlabelConNodeSensorLastCalibrated = "既校正日  {0}年{1}月{2}日";
+        private readonly string FormatlabelConNodeSensorLastCalibrated = "既校正日  {0}年{1}月{2}日";
 
-        /// <summary>
-        /// Six decimals are used by the ADCB and CoefA edit boxes. Committing the text stores the
-        /// rounded value, so 0.1234567 becomes 0.123457 after a double-click even when nothing was
-        /// typed.
-        /// </summary>
-        private const string FormattextBoxCalibrationSimpleNewValue = "{0:0.000000}";
 
-        /// <summary>
-        /// The CoefA label and the CoefA edit box share six decimals. CoefB uses four in both
-        /// places, so its value is also cut to four decimals on commit.
-        /// </summary>
-        private const string FormatlabelRemoteSensorContent_SensorCoefA = "検量線A値 {0:0.000000}";
-        private const string FormatlabelRemoteSensorContent_SensorCoefB = "検量線B値 {0:0.0000}";
 
 
         /// <summary>
@@ -81,14 +54,6 @@ namespace GalnoDor
         private System.Windows.Forms.TextBox textBoxConNode04Sensor0CoefB;
         private Label labelConNode04Sensor0LastCalibrated;
 
-        /// <summary>
-        /// These are scale factors for the window size and the font. Every position and size is a
-        /// design value times the factor, truncated by the int cast. For example, x = 100 at a
-        /// factor of 1.5 gives 150, and 2.0 at 1.5 gives 3.
-        /// </summary>
-        private float MagnifXMainWindow;
-        private float MagnifYMainWindow;
-        private float MagnifFontSize;
 
 		//*******************************************************
 		//*******************************************************

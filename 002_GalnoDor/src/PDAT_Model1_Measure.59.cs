@@ -14,25 +14,8 @@ namespace GalnoDor
     //  定数定義
     //=============================================
     #region CONST
-    private const string BasicFontName = "ＭＳ　明朝";
 
     #region ERAV2_Sensor
-    /// <summary>
-    /// These bare names are shown while a value is being edited. The voltage labels build their
-    /// value text inline, so changing these two names does not change the value display.
-    /// </summary>
-    private const string NamelabelConNodeSensorVoltageMax = "電圧高";
-    private const string NamelabelConNodeSensorVoltageMin = "電圧低";
-    private const string NamelabelConNodeSensorAveragePoint = "移動平均数:";
-    /// <summary>
-    /// "{0:0}" prints a whole number, for example "移動平均数: 16 点".
-    /// </summary>
-    private const string FormatlabelConNodeSensorAveragePoint = "移動平均数: {0:0} 点";
-    private const string NamecheckBoxConNodeSensorHighElelimation = "ハイレベル雑音を除去";
-    private const string NamelabelConNodeSensorAverageCount = "積算数:";
-    private const string FormatlabelConNodeSensorAverageCount = "積算数: {0:0}";
-    private const string NamelabelConNodeSensorADCPermit = "下限許容値: ";
-    private const string FormatlabelConNodeSensorADCPermit = "下限許容値:  {0:0}";
     #endregion
 
     #endregion
@@ -42,7 +25,6 @@ namespace GalnoDor
     #region 外部変数定義
 
     #region for SensorSetting
-    private System.Windows.Forms.Panel panelConNode04Sensor0;
     /// <summary>
     /// Each control is created on demand and replaced on re-creation. The field always refers to
     /// the newest instance, which may already be disposed.
@@ -56,27 +38,9 @@ namespace GalnoDor
     private System.Windows.Forms.Label labelConNode04Sensor0MaxMin;
     private System.Windows.Forms.Label labelConNode04Sensor0MaxValue;
     private System.Windows.Forms.Label labelConNode04Sensor0MinValue;
-    private System.Windows.Forms.Label labelConNode04Sensor0DisplayMax;
     private System.Windows.Forms.TextBox textBoxConNode04Sensor0DisplayMax;
-    private System.Windows.Forms.Label labelConNode04Sensor0DisplayMin;
     private System.Windows.Forms.TextBox textBoxConNode04Sensor0DisplayMin;
-    private System.Windows.Forms.Label labelConNode04Sensor0PermittedMax;
     private System.Windows.Forms.TextBox textBoxConNode04Sensor0PermittedMax;
-    private System.Windows.Forms.Label labelConNode04Sensor0PermittedMin;
-    private System.Windows.Forms.TextBox textBoxConNode04Sensor0PermittedMin;
-    private System.Windows.Forms.Label labelConNode04Sensor0Unit;
-    private System.Windows.Forms.ComboBox comboBoxConNode04Sensor0Unit;
-    private System.Windows.Forms.Label labelConNode04Sensor0Percent;
-    private System.Windows.Forms.TextBox textBoxConNode04Sensor0Percent;
-    private System.Windows.Forms.Label labelConNode04Sensor0ADCA;
-    private System.Windows.Forms.TextBox textBoxConNode04Sensor0ADCA;
-    private System.Windows.Forms.Label labelConNode04Sensor0ADCB;
-    private System.Windows.Forms.TextBox textBoxConNode04Sensor0ADCB;
-    private System.Windows.Forms.Label labelConNode04Sensor0CoefA;
-    private System.Windows.Forms.TextBox textBoxConNode04Sensor0CoefA;
-    private System.Windows.Forms.Label labelConNode04Sensor0CoefB;
-    private System.Windows.Forms.TextBox textBoxConNode04Sensor0CoefB;
-    private System.Windows.Forms.Label labelConNode04Sensor0LastCalibrated;
 
     /// <summary>
     /// These fields keep their references after Dispose, so a non-null value does not mean the

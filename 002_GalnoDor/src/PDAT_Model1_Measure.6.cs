@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LPR_V2_430;
 using PDAT_Common_Model1;
 
 namespace GalnoDor
@@ -29,10 +28,10 @@ namespace GalnoDor
             // Design coordinates are multiplied by the window scale and truncated by the int cast.
             // With MagnifXMainWindow = 1.5 and MagnifYMainWindow = 1.25, the point (10, 50)
             // becomes (15, 62). Rows in this panel step by 20 design units, starting at 50.
-            labelParameterRadioSetBaseName.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(50.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
+            labelParameterRadioSetBaseName.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(50.0f * MagnifYMainWindow));
             // Font size follows the same scale. The 8.0f design size with MagnifFontSize = 1.25
             // gives a 10-point font. BasicFontName decides the face.
-            labelParameterRadioSetBaseName.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetBaseName.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetBaseName.AutoSize = true;
             // The text is built from the shared RadioSetting values at creation time. It only
             // changes again when the Get button handler rewrites it.
@@ -46,8 +45,8 @@ namespace GalnoDor
             if (labelParameterRadioSetCurrentChannel != null) labelParameterRadioSetCurrentChannel.Dispose();
             labelParameterRadioSetCurrentChannel = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetCurrentChannel);
-            labelParameterRadioSetCurrentChannel.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(70.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetCurrentChannel.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetCurrentChannel.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(70.0f * MagnifYMainWindow));
+            labelParameterRadioSetCurrentChannel.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetCurrentChannel.AutoSize = true;
             labelParameterRadioSetCurrentChannel.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetCurrentChannel, PDAT_M1Parameter.RadioSetting.CurrentChannel.ToString());
         }
@@ -59,8 +58,8 @@ namespace GalnoDor
             if (labelParameterRadioSetDeviceMode != null) labelParameterRadioSetDeviceMode.Dispose();
             labelParameterRadioSetDeviceMode = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetDeviceMode);
-            labelParameterRadioSetDeviceMode.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(90.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetDeviceMode.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetDeviceMode.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(90.0f * MagnifYMainWindow));
+            labelParameterRadioSetDeviceMode.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetDeviceMode.AutoSize = true;
             labelParameterRadioSetDeviceMode.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetDeviceMode, PDAT_M1Parameter.RadioSetting.DeviceMode.ToString());
         }
@@ -72,8 +71,8 @@ namespace GalnoDor
             if (labelParameterRadioSetProtocolMode != null) labelParameterRadioSetProtocolMode.Dispose();
             labelParameterRadioSetProtocolMode = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetProtocolMode);
-            labelParameterRadioSetProtocolMode.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(110.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetProtocolMode.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetProtocolMode.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(110.0f * MagnifYMainWindow));
+            labelParameterRadioSetProtocolMode.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetProtocolMode.AutoSize = true;
             labelParameterRadioSetProtocolMode.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetProtocolMode, PDAT_M1Parameter.RadioSetting.ProtocolMode.ToString());
         }
@@ -85,8 +84,8 @@ namespace GalnoDor
             if (labelParameterRadioSetSerialRate != null) labelParameterRadioSetSerialRate.Dispose();
             labelParameterRadioSetSerialRate = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetSerialRate);
-            labelParameterRadioSetSerialRate.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(130.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetSerialRate.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetSerialRate.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(130.0f * MagnifYMainWindow));
+            labelParameterRadioSetSerialRate.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetSerialRate.AutoSize = true;
             labelParameterRadioSetSerialRate.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetSerialRate, PDAT_M1Parameter.RadioSetting.SerialRate.ToString());
         }
@@ -98,8 +97,8 @@ namespace GalnoDor
             if (labelParameterRadioSetCurrentPANID != null) labelParameterRadioSetCurrentPANID.Dispose();
             labelParameterRadioSetCurrentPANID = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetCurrentPANID);
-            labelParameterRadioSetCurrentPANID.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(150.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetCurrentPANID.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetCurrentPANID.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(150.0f * MagnifYMainWindow));
+            labelParameterRadioSetCurrentPANID.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetCurrentPANID.AutoSize = true;
             // The elements are passed in reverse. Element 1 fills placeholder {0} and element 0
             // fills {1}, so the format string prints element 1 first. Swapping the arguments
@@ -115,8 +114,8 @@ namespace GalnoDor
             if (labelParameterRadioSetInitialChannel != null) labelParameterRadioSetInitialChannel.Dispose();
             labelParameterRadioSetInitialChannel = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetInitialChannel);
-            labelParameterRadioSetInitialChannel.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(170.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetInitialChannel.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetInitialChannel.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(170.0f * MagnifYMainWindow));
+            labelParameterRadioSetInitialChannel.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetInitialChannel.AutoSize = true;
             labelParameterRadioSetInitialChannel.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetInitialChannel, PDAT_M1Parameter.RadioSetting.InitialChannel.ToString());
         }
@@ -128,8 +127,8 @@ namespace GalnoDor
             if (labelParameterRadioSetBaseTXPower != null) labelParameterRadioSetBaseTXPower.Dispose();
             labelParameterRadioSetBaseTXPower = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetBaseTXPower);
-            labelParameterRadioSetBaseTXPower.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(190.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetBaseTXPower.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetBaseTXPower.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(190.0f * MagnifYMainWindow));
+            labelParameterRadioSetBaseTXPower.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetBaseTXPower.AutoSize = true;
             labelParameterRadioSetBaseTXPower.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetBaseTXPower, PDAT_M1Parameter.RadioSetting.BaseTXPower);
         }
@@ -141,8 +140,8 @@ namespace GalnoDor
             if (labelParameterRadioSetInitialPANID != null) labelParameterRadioSetInitialPANID.Dispose();
             labelParameterRadioSetInitialPANID = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetInitialPANID);
-            labelParameterRadioSetInitialPANID.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(210.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetInitialPANID.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetInitialPANID.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(210.0f * MagnifYMainWindow));
+            labelParameterRadioSetInitialPANID.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetInitialPANID.AutoSize = true;
             // Same reversed order as the current PAN ID: element 1 goes into {0} and element 0
             // into {1}. Keep both rows consistent with the refresh in the Get handler.
@@ -157,8 +156,8 @@ namespace GalnoDor
             if (labelParameterRadioSetLink_Status != null) labelParameterRadioSetLink_Status.Dispose();
             labelParameterRadioSetLink_Status = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetLink_Status);
-            labelParameterRadioSetLink_Status.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(230.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetLink_Status.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetLink_Status.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(230.0f * MagnifYMainWindow));
+            labelParameterRadioSetLink_Status.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetLink_Status.AutoSize = true;
             labelParameterRadioSetLink_Status.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetLink_Status, PDAT_M1Parameter.RadioSetting.Link_Status);
         }
@@ -170,8 +169,8 @@ namespace GalnoDor
             if (labelParameterRadioSetSerialParam != null) labelParameterRadioSetSerialParam.Dispose();
             labelParameterRadioSetSerialParam = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetSerialParam);
-            labelParameterRadioSetSerialParam.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(250.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetSerialParam.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetSerialParam.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(250.0f * MagnifYMainWindow));
+            labelParameterRadioSetSerialParam.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetSerialParam.AutoSize = true;
             labelParameterRadioSetSerialParam.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetSerialParam, PDAT_M1Parameter.RadioSetting.SerialParam);
         }
@@ -184,8 +183,8 @@ namespace GalnoDor
             if (labelParameterRadioSetHardwareVesion != null) labelParameterRadioSetHardwareVesion.Dispose();
             labelParameterRadioSetHardwareVesion = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetHardwareVesion);
-            labelParameterRadioSetHardwareVesion.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(270.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetHardwareVesion.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetHardwareVesion.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(270.0f * MagnifYMainWindow));
+            labelParameterRadioSetHardwareVesion.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetHardwareVesion.AutoSize = true;
             labelParameterRadioSetHardwareVesion.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetHardwareVesion, PDAT_M1Parameter.RadioSetting.HardwareVesion);
         }
@@ -197,8 +196,8 @@ namespace GalnoDor
             if (labelParameterRadioSetFirmwareVersion != null) labelParameterRadioSetFirmwareVersion.Dispose();
             labelParameterRadioSetFirmwareVersion = new Label();
             this.panelParameterRadioSet.Controls.Add(this.labelParameterRadioSetFirmwareVersion);
-            labelParameterRadioSetFirmwareVersion.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(290.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterRadioSetFirmwareVersion.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            labelParameterRadioSetFirmwareVersion.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(290.0f * MagnifYMainWindow));
+            labelParameterRadioSetFirmwareVersion.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             labelParameterRadioSetFirmwareVersion.AutoSize = true;
             labelParameterRadioSetFirmwareVersion.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.FormatlabelParameterRadioSetFirmwareVersion, PDAT_M1Parameter.RadioSetting.FirmwareVersion);
         }
@@ -215,11 +214,11 @@ namespace GalnoDor
             this.panelParameterRadioSet.Controls.Add(this.buttonParameterRadioSetGetBase);
             // At design height 285 with height 25, the button spans 285 to 310. This brackets the
             // firmware row at 290.
-            buttonParameterRadioSetGetBase.Location = new Point((int)(240.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(285.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
+            buttonParameterRadioSetGetBase.Location = new Point((int)(240.0f * MagnifXMainWindow), (int)(285.0f * MagnifYMainWindow));
             // Width and height use the X and Y scales separately. A 75 by 25 button at scale 2.0 /
             // 1.5 becomes 150 by 37.
-            buttonParameterRadioSetGetBase.Size = new System.Drawing.Size((int)(75.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(25.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            buttonParameterRadioSetGetBase.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            buttonParameterRadioSetGetBase.Size = new System.Drawing.Size((int)(75.0f * MagnifXMainWindow), (int)(25.0f * MagnifYMainWindow));
+            buttonParameterRadioSetGetBase.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             buttonParameterRadioSetGetBase.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             buttonParameterRadioSetGetBase.FlatAppearance.BorderSize = 2;
             buttonParameterRadioSetGetBase.FlatAppearance.BorderColor = Color.FromName("Green");
@@ -277,10 +276,10 @@ namespace GalnoDor
             if (panelParameterMeasureSet != null) panelParameterMeasureSet.Dispose();
             panelParameterMeasureSet = new Panel();
             this.panelParameter.Controls.Add(this.panelParameterMeasureSet);
-            panelParameterMeasureSet.Location = new Point((int)(0.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(195.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
+            panelParameterMeasureSet.Location = new Point((int)(0.0f * MagnifXMainWindow), (int)(195.0f * MagnifYMainWindow));
             // 349 by 190 design units. Check boxes at design heights 30 to 170 fit inside the 190
             // height.
-            panelParameterMeasureSet.Size = new System.Drawing.Size((int)(349.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(190.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
+            panelParameterMeasureSet.Size = new System.Drawing.Size((int)(349.0f * MagnifXMainWindow), (int)(190.0f * MagnifYMainWindow));
             panelParameterMeasureSet.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             // Brought to the front so that overlapping siblings in panelParameter do not hide it.
             panelParameterMeasureSet.BringToFront();
@@ -300,8 +299,8 @@ namespace GalnoDor
             if (labelParameterMeasureSetTitle != null) labelParameterMeasureSetTitle.Dispose();
             labelParameterMeasureSetTitle = new Label();
             this.panelParameterMeasureSet.Controls.Add(this.labelParameterMeasureSetTitle);
-            labelParameterMeasureSetTitle.Location = new Point((int)(5.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(5.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            labelParameterMeasureSetTitle.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 10.0f, FontStyle.Bold);
+            labelParameterMeasureSetTitle.Location = new Point((int)(5.0f * MagnifXMainWindow), (int)(5.0f * MagnifYMainWindow));
+            labelParameterMeasureSetTitle.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 10.0f, FontStyle.Bold);
             labelParameterMeasureSetTitle.AutoSize = true;
             labelParameterMeasureSetTitle.Text = NamelabelParameterMeasureSetTitle;
         }
@@ -315,8 +314,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetMessageTipDisp != null) checkBoxParameterMeasureSetMessageTipDisp.Dispose();
             checkBoxParameterMeasureSetMessageTipDisp = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetMessageTipDisp);
-            checkBoxParameterMeasureSetMessageTipDisp.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(30.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetMessageTipDisp.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetMessageTipDisp.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(30.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetMessageTipDisp.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetMessageTipDisp.Text = NamecheckBoxParameterMeasureSetMessageTipDisp;
             checkBoxParameterMeasureSetMessageTipDisp.AutoSize = true;
             checkBoxParameterMeasureSetMessageTipDisp.Checked = PDAT_M1Parameter.MeasureSetting.MessageTipDisp;
@@ -344,8 +343,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetDoAverage != null) checkBoxParameterMeasureSetDoAverage.Dispose();
             checkBoxParameterMeasureSetDoAverage = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetDoAverage);
-            checkBoxParameterMeasureSetDoAverage.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(50.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetDoAverage.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetDoAverage.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(50.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetDoAverage.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetDoAverage.Text = NamecheckBoxParameterMeasureSetDoAverage;
             checkBoxParameterMeasureSetDoAverage.AutoSize = true;
             checkBoxParameterMeasureSetDoAverage.Checked = PDAT_M1Parameter.MeasureSetting.DoAverage;
@@ -369,8 +368,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetMeasureTimeoutEnable != null) checkBoxParameterMeasureSetMeasureTimeoutEnable.Dispose();
             checkBoxParameterMeasureSetMeasureTimeoutEnable = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetMeasureTimeoutEnable);
-            checkBoxParameterMeasureSetMeasureTimeoutEnable.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(70.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetMeasureTimeoutEnable.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetMeasureTimeoutEnable.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(70.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetMeasureTimeoutEnable.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetMeasureTimeoutEnable.Text = NamecheckBoxParameterMeasureSetMeasureTimeoutEnable;
             checkBoxParameterMeasureSetMeasureTimeoutEnable.AutoSize = true;
             checkBoxParameterMeasureSetMeasureTimeoutEnable.Checked = PDAT_M1Parameter.MeasureSetting.MeasureTimeoutEnable;
@@ -394,8 +393,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetSustainPreviousValue != null) checkBoxParameterMeasureSetSustainPreviousValue.Dispose();
             checkBoxParameterMeasureSetSustainPreviousValue = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetSustainPreviousValue);
-            checkBoxParameterMeasureSetSustainPreviousValue.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(90.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetSustainPreviousValue.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetSustainPreviousValue.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(90.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetSustainPreviousValue.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetSustainPreviousValue.Text = NamecheckBoxParameterMeasureSetSustainPreviousValue;
             checkBoxParameterMeasureSetSustainPreviousValue.AutoSize = true;
             checkBoxParameterMeasureSetSustainPreviousValue.Checked = PDAT_M1Parameter.MeasureSetting.SustainPreviousValue;
@@ -419,8 +418,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetDoubleRegistration != null) checkBoxParameterMeasureSetDoubleRegistration.Dispose();
             checkBoxParameterMeasureSetDoubleRegistration = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetDoubleRegistration);
-            checkBoxParameterMeasureSetDoubleRegistration.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(110.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetDoubleRegistration.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetDoubleRegistration.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(110.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetDoubleRegistration.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetDoubleRegistration.Text = NamecheckBoxParameterMeasureSetDoubleRegistration;
             checkBoxParameterMeasureSetDoubleRegistration.AutoSize = true;
             checkBoxParameterMeasureSetDoubleRegistration.Checked = PDAT_M1Parameter.MeasureSetting.DoubleRegistration;
@@ -445,8 +444,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetStreightToMeasure != null) checkBoxParameterMeasureSetStreightToMeasure.Dispose();
             checkBoxParameterMeasureSetStreightToMeasure = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetStreightToMeasure);
-            checkBoxParameterMeasureSetStreightToMeasure.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(130.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetStreightToMeasure.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetStreightToMeasure.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(130.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetStreightToMeasure.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetStreightToMeasure.Text = NamecheckBoxParameterMeasureSetStreightToMeasure;
             checkBoxParameterMeasureSetStreightToMeasure.AutoSize = true;
             checkBoxParameterMeasureSetStreightToMeasure.Checked = PDAT_M1Parameter.MeasureSetting.StreightToMeasure;
@@ -471,8 +470,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetNewnetworkCreation != null) checkBoxParameterMeasureSetNewnetworkCreation.Dispose();
             checkBoxParameterMeasureSetNewnetworkCreation = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetNewnetworkCreation);
-            checkBoxParameterMeasureSetNewnetworkCreation.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(150.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetNewnetworkCreation.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetNewnetworkCreation.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(150.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetNewnetworkCreation.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetNewnetworkCreation.Text = NamecheckBoxParameterMeasureSetNewnetworkCreation;
             checkBoxParameterMeasureSetNewnetworkCreation.AutoSize = true;
             // Each rebuild resets the box to unchecked, whatever the menu item's current
@@ -502,8 +501,8 @@ namespace GalnoDor
             if (checkBoxParameterMeasureSetNewADCCoefSet != null) checkBoxParameterMeasureSetNewADCCoefSet.Dispose();
             checkBoxParameterMeasureSetNewADCCoefSet = new CheckBox();
             this.panelParameterMeasureSet.Controls.Add(this.checkBoxParameterMeasureSetNewADCCoefSet);
-            checkBoxParameterMeasureSetNewADCCoefSet.Location = new Point((int)(10.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifXMainWindow), (int)(170.0f * PDAT_Common_Model1.PDAT_C1Constant.MagnifYMainWindow));
-            checkBoxParameterMeasureSetNewADCCoefSet.Font = new System.Drawing.Font(PDAT_Common_Model1.PDAT_C1Constant.BasicFontName, PDAT_Common_Model1.PDAT_C1Constant.MagnifFontSize * 8.0f);
+            checkBoxParameterMeasureSetNewADCCoefSet.Location = new Point((int)(10.0f * MagnifXMainWindow), (int)(170.0f * MagnifYMainWindow));
+            checkBoxParameterMeasureSetNewADCCoefSet.Font = new System.Drawing.Font(BasicFontName, MagnifFontSize * 8.0f);
             checkBoxParameterMeasureSetNewADCCoefSet.Text = NamecheckBoxParameterMeasureSetNewADCCoefSet;
             checkBoxParameterMeasureSetNewADCCoefSet.AutoSize = true;
             checkBoxParameterMeasureSetNewADCCoefSet.Checked = false;

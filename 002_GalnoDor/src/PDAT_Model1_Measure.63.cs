@@ -9,43 +9,10 @@ namespace GalnoDor
     public partial class PDAT_Model1_Measure : Form
     {
 
-        /// <summary>
-        /// Every panel draws its text in this font at 8 * MagnifFontSize points, so the panel sizes
-        /// below are laid out around that text height.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
 
-        /// <summary>
-        /// This is a named color, resolved through Color.FromName. It marks remote panels whose
-        /// unit is assigned, while active sensor panels use LightSkyBlue instead.
-        /// </summary>
-        private const string BackColorpanelCalibrationSelectRemoteAssigned = "LightCyan";
 
-        private const string NamepanelCalibrationSelectRemoteRemoteNotAssigned = "測定子機が未設定です";
-        private const string FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号 {0}";
-        private const string FormatpanelCalibrationSelectRemoteRemoteName = "子機名 {0}";
 
-        /// <summary>
-        /// The first placeholder is the one-based sensor number and the second is the sensor-kind
-        /// name, on a second line. Sensor0 therefore shows as sensor 1.
-        /// </summary>
-        private const string FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー" + "\n" + "{1}";
-        private const string NamepanelCalibrationSelectRemoteSensorNotActive = "センサー未設定";
-        /// <summary>
-        /// This shows six decimals. For example, a CoefA of 1.5 is drawn as "A= 1.500000".
-        /// </summary>
-        private const string FormatpanelCalibrationSelectRemoteSensorCoefA = "A= {0:0.000000}";
-        /// <summary>
-        /// This shows four decimals. For example, a CoefB of 1.5 is drawn as "B= 1.5000".
-        /// </summary>
-        private const string FormatpanelCalibrationSelectRemoteSensorCoefB = "B= {0:0.0000}";
-        /// <summary>
-        /// Year, month and day are passed as plain integers with no padding, so month 3 and day 7
-        /// show as 3 and 7, not 03 and 07.
-        /// </summary>
-        private const string FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日" + "\n" + "{0}年{1}月{2}日";
 
-        private Panel panelCalibrationSelect;
         private Panel panelCalibrationSelectRemote01;
         private Panel panelCalibrationSelectRemote01Sensor1;
         private Panel panelCalibrationSelectRemote01Sensor2;

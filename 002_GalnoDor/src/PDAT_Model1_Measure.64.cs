@@ -26,7 +26,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteRemoteNotAssigned, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteRemoteNotAssigned, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
 
@@ -94,7 +94,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
 
@@ -152,7 +152,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
 
@@ -208,7 +208,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
 
@@ -247,7 +247,7 @@ namespace GalnoDor
             this.panelCalibrationSelectRemote04.BorderStyle = BorderStyle.Fixed3D;
             // The background color of an assigned remote comes from a named color string, so that
             // string must be a name Color.FromName accepts.
-            this.panelCalibrationSelectRemote04.BackColor = PDAT_M1Parameter.Remote[4].Assigned ? Color.FromName(this.BackColorpanelCalibrationSelectRemoteAssigned) : Color.FromName("Transparent");
+            this.panelCalibrationSelectRemote04.BackColor = PDAT_M1Parameter.Remote[4].Assigned ? Color.FromName(BackColorpanelCalibrationSelectRemoteAssigned) : Color.FromName("Transparent");
             // An unassigned remote panel is disabled, and a disabled container also disables its
             // child sensor panels.
             this.panelCalibrationSelectRemote04.Enabled = PDAT_M1Parameter.Remote[4].Assigned;
@@ -276,7 +276,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteRemoteNotAssigned, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteRemoteNotAssigned, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
 
@@ -324,7 +324,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
 
@@ -380,7 +380,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
 
@@ -436,7 +436,7 @@ namespace GalnoDor
             }
             else
             {
-                g.DrawString(this.NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
+                g.DrawString(NamepanelCalibrationSelectRemoteSensorNotActive, new System.Drawing.Font(this.BasicFontName, 8f * this.MagnifFontSize), Brushes.Black, 5f + this.MagnifXMainWindow, 5f * this.MagnifYMainWindow);
             }
         }
     }

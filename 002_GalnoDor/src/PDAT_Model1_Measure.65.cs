@@ -8,45 +8,14 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-		/// <summary>
-		/// Font face used for every string drawn on the calibration-select panels. Sizes are scaled
-		/// by MagnifFontSize at each draw call.
-		/// </summary>
-		const string BasicFontName = "ＭＳ　明朝";
 
-		private Panel panelCalibrationSelect;
 		private Panel panelCalibrationSelectRemote05;
 		private Panel panelCalibrationSelectRemote05Sensor0;
 		private Panel panelCalibrationSelectRemote05Sensor1;
 		private Panel panelCalibrationSelectRemote05Sensor2;
-		private Panel panelCalibrationSelectRemote06;
 		private Panel panelCalibrationSelectRemote06Sensor0;
 		private Panel panelCalibrationSelectRemote06Sensor1;
 
-		/// <summary>
-		/// Colour name resolved through Color.FromName. An assigned remote gets this background,
-		/// and an unassigned one gets "Transparent" so the parent shows through.
-		/// </summary>
-		const string BackColorpanelCalibrationSelectRemoteAssigned = "LightCyan";
-		const string NamepanelCalibrationSelectRemoteRemoteNotAssigned = "測定子機が未設定です";
-		const string FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号 {0}";
-		const string FormatpanelCalibrationSelectRemoteRemoteName = "子機名 {0}";
-		/// <summary>
-		/// The first placeholder is the 1-based sensor number, and the second is the sensor kind's
-		/// display name. The line break puts the kind on its own line.
-		/// </summary>
-		const string FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー\n{1}";
-		const string NamepanelCalibrationSelectRemoteSensorNotActive = "センサー未設定";
-		/// <summary>
-		/// Coefficient A shows six decimals and B shows four. For example, A 1.2345678 is drawn as
-		/// "A= 1.234568" and B 0.5 as "B= 0.5000".
-		/// </summary>
-		const string FormatpanelCalibrationSelectRemoteSensorCoefA = "A= {0:0.000000}";
-		const string FormatpanelCalibrationSelectRemoteSensorCoefB = "B= {0:0.0000}";
-		/// <summary>
-		/// Takes year, month and day as separate integer arguments, not a formatted DateTime.
-		/// </summary>
-		const string FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日\n{0}年{1}月{2}日";
 
 		#region パネル選択 === panelCalibrationのパラメータ表示
 		/// <summary>

@@ -10,40 +10,8 @@ namespace GalnoDor
 	/// </summary>
 	public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// The font name must match the installed face exactly, including its full-width
-		/// characters. If no such font exists, GDI+ falls back to a default face and the text
-		/// widths used for layout change.
-		/// </summary>
-		const string BasicFontName = "ＭＳ　明朝";
 
-		/// <summary>
-		/// This is a named color resolved by Color.FromName. A misspelled name yields a color with
-		/// zero alpha, so the panel would look transparent, just like the unassigned case.
-		/// </summary>
-		const string BackColorpanelCalibrationSelectRemoteAssigned = "LightCyan";
-		const string NamepanelCalibrationSelectRemoteRemoteNotAssigned = "測定子機が未設定です";
-		const string FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号 {0}";
-		const string FormatpanelCalibrationSelectRemoteRemoteName = "子機名 {0}";
-		/// <summary>
-		/// The first placeholder is the one-based sensor number and the second is the kind name.
-		/// The newline splits them onto two drawn lines.
-		/// </summary>
-		const string FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー\n{1}";
-		const string NamepanelCalibrationSelectRemoteSensorNotActive = "センサー未設定";
-		const string FormatpanelCalibrationSelectRemoteSensorCoefA = "A= {0:0.000000}";
-		const string FormatpanelCalibrationSelectRemoteSensorCoefB = "B= {0:0.0000}";
-		/// <summary>
-		/// The three placeholders take year, month and day in that order. The heading and the date
-		/// are on separate lines.
-		/// </summary>
-		const string FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日\n{0}年{1}月{2}日";
 
-		/// <summary>
-		/// 必要なデザイナ変数です。
-		/// </summary>
-		private System.Windows.Forms.Panel panelCalibrationSelect;
-		private System.Windows.Forms.Panel panelCalibrationSelectRemote08;
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote08Sensor2;
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote09;
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote09Sensor0;

@@ -8,19 +8,8 @@ namespace GalnoDor
 {
 	public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
 	{
-		private const string BasicFontName = "ＭＳ　明朝";
-		private System.Windows.Forms.Panel panelCalibrationSelect;
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote12;
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote12Sensor0;
-		private const string BackColorpanelCalibrationSelectRemoteAssigned = "LightCyan";
-		private const string NamepanelCalibrationSelectRemoteRemoteNotAssigned = "測定子機が未設定です";
-		private const string FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号 {0}";
-		private const string FormatpanelCalibrationSelectRemoteRemoteName = "子機名 {0}";
-		private const string FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー\n{1}";
-		private const string NamepanelCalibrationSelectRemoteSensorNotActive = "センサー未設定";
-		private const string FormatpanelCalibrationSelectRemoteSensorCoefA = "A= {0:0.000000}";
-		private const string FormatpanelCalibrationSelectRemoteSensorCoefB = "B= {0:0.0000}";
-		private const string FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日\n{0}年{1}月{2}日";
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote12Sensor1;
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote12Sensor2;
 		private System.Windows.Forms.Panel panelCalibrationSelectRemote13;

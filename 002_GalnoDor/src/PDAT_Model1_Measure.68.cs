@@ -838,7 +838,7 @@ namespace GalnoDor
                     // Only units reported as PDAT_M1 hardware get the three bank-6 writes below.
                     // If the mode read failed, NodeHardWare keeps its earlier value and decides
                     // this on its own.
-                    if(PDAT_M1Parameter.Node[RemoteNumber].NodeHardWare == PDAT_C1Constant.NodeHardWare_Type.PDAT_M1) 
+                    if(PDAT_M1Parameter.Node[RemoteNumber].NodeHardWare == PDAT_C1Constant.NodeHardWare_Type.Type0) 
                     {
                         LPR2430ERAV2.Parameter.Sending.Bank = 6;
                         LPR2430ERAV2.Parameter.Sending.Reg = 0;

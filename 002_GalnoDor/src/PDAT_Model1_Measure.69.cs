@@ -544,13 +544,13 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[i].Clock = DateTime.Now;
                 switch (PDAT_M1Parameter.Remote[i].Method)
                 {
-                    case PDAT_C1Constant.Acquisition_Type.PERIODIC:
+                    case PDAT_C1Constant.Acquisition_Type.TimePoll:
                         // A periodic remote first becomes due one sampling period from now. An
                         // event remote is due immediately, and any other method is due 1 ms from
                         // now.
                         PDAT_M1Parameter.Remote[i].Clock = PDAT_M1Parameter.Remote[i].Clock.AddMilliseconds(PDAT_M1Parameter.Remote[i].Sampling);
                         break;
-                    case PDAT_C1Constant.Acquisition_Type.EVENT:
+                    case PDAT_C1Constant.Acquisition_Type.TimerEvent:
                         PDAT_M1Parameter.Remote[i].Clock = DateTime.Now;
                         break;
                     default:
@@ -589,7 +589,7 @@ namespace GalnoDor
                 {
                     switch (PDAT_M1Parameter.Remote[i].Method)
                     {
-                        case PDAT_C1Constant.Acquisition_Type.PERIODIC:
+                        case PDAT_C1Constant.Acquisition_Type.TimePoll:
                             // A periodic remote whose next time has not yet come is skipped.
                             if (Now_Time.CompareTo(PDAT_M1Parameter.Remote[i].Clock) < 0) continue;
                             Return_Bool[i] = true;
@@ -600,7 +600,7 @@ namespace GalnoDor
                             // following calls.
                             PDAT_M1Parameter.Remote[i].Clock = PDAT_M1Parameter.Remote[i].Clock.AddMilliseconds(PDAT_M1Parameter.Remote[i].Sampling);
                             break;
-                        case PDAT_C1Constant.Acquisition_Type.EVENT:
+                        case PDAT_C1Constant.Acquisition_Type.TimerEvent:
                             // Event remotes are flagged on every call.
                             PDAT_M1Parameter.Remote[i].Clock = Now_Time;
                             Return_Bool[i] = true;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using GalnoDor;
 using PDAT_Common_Model1;
 using System.Drawing;
-using SetParam;
 
 namespace GalnoDor
 {

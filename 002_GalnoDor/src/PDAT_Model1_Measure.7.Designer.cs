@@ -7,7 +7,6 @@ namespace GalnoDor
 {
 	public partial class PDAT_Model1_Measure : Form
 	{
-        const string BasicFontName = "ＭＳ　明朝";
 
         Panel panelConNode03Sensor2;
         Label labelConNode03Sensor2DisplayMax;
@@ -29,15 +28,6 @@ namespace GalnoDor
 		Label labelConNode03Sensor2CoefB;
 
         #region [3]
-		const string NamelabelConNodeSensorPercent   = "パーセント:";
-		const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
-		const string NamelabelConNodeSensorADCA = "ADCA値";
-		const string NamelabelConNodeSensorADCB = "ADCB値";
-		const string NamelabelConNodeSensorCoefA = "検量線A値";
-		const string NamelabelConNodeSensorCoefB = "検量線B値";
-        const string FormattextBoxCalibrationSimpleNewValue = "{0:0.000000}";
-        const string FormatlabelRemoteSensorContent_SensorCoefA = "検量線A値 {0:0.000000}";
-        const string FormatlabelRemoteSensorContent_SensorCoefB = "検量線B値 {0:0.0000}";
         private void Creat_textBoxConNode03Sensor2PermittedMax()
         {
             if (this.textBoxConNode03Sensor2PermittedMax != null)

@@ -13,8 +13,6 @@ namespace GalnoDor
 
         #region 【コモン】各ユーザー別作成箇所
 
-        /// フォント
-        private const string BasicFontName = "ＭＳ　明朝";
 
         #endregion 【コモン】各ユーサー別作成箇所
 

@@ -10,7 +10,6 @@ namespace GalnoDor
     public partial class PDAT_Model1_Measure : Form
     {
         //基本フォント定義
-        private const string BasicFontName = "ＭＳ　明朝";
 
         #region 変数定義
         /// <summary>
@@ -18,17 +17,6 @@ namespace GalnoDor
         /// while it is true so a drag does not open the detail panel.
         /// </summary>
         private bool buttonNodeMoving;                                              //ボタン移動中フラグ
-        /// <summary>
-        /// Cursor offset inside the grabbed button at MouseDown, in the button's own coordinates,
-        /// not the button's position on the form.
-        /// </summary>
-        private int HoldPosX = 0;                                                   //移動中ボタンの位置
-        private int HoldPosY = 0;
-        /// <summary>
-        /// False from MouseDown until MouseUp puts the button back in its slot, so it stays false
-        /// while a drag is in progress.
-        /// </summary>
-        private bool NodeButtonDropped = false;
 
         private Panel panelRemoteNodeSelect;
         private Button buttonRemoteNodeSelect01;

@@ -9,10 +9,6 @@ namespace GalnoDor
     {
         #region システム メソッド
 
-        /// <summary>
-        /// 基本フォント名
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
 
         // colors of the controlers
         private const string BackColorpanelRemoteNodeContent = "Tan";
@@ -27,35 +23,14 @@ namespace GalnoDor
         private const string FormatlabelRemoteNodeContentSensor2 = "設定センサー３ {0}";
 
         // ユーザが操作しているフラグを保持する
-        private bool buttonNodeMoving;
-        /// <summary>
-        /// HoldPosX and HoldPosY are the grab offset inside the dragged button, in button
-        /// coordinates. Only one drag can be in progress at a time.
-        /// </summary>
-        private int HoldPosX;
-        private int HoldPosY;
-        /// <summary>
-        /// NodeButtonDropped is true after a drag ends with a drop. It is false from MouseDown
-        /// onward and after the selection panel closes.
-        /// </summary>
-        private bool NodeButtonDropped;
 
         // remote node select
-        private Panel panelRemoteNodeSelect;
 
         //タイトル
         private Label labelRemoteNodeSelectTitle;
 
         //子機選択ボタン
         private Button buttonRemoteNodeSelect00;
-        private Button buttonRemoteNodeSelect01;
-        private Button buttonRemoteNodeSelect02;
-        private Button buttonRemoteNodeSelect03;
-        private Button buttonRemoteNodeSelect04;
-        private Button buttonRemoteNodeSelect05;
-        private Button buttonRemoteNodeSelect06;
-        private Button buttonRemoteNodeSelect07;
-        private Button buttonRemoteNodeSelect08;
         private Button buttonRemoteNodeSelect09;
         private Button buttonRemoteNodeSelect10;
         private Button buttonRemoteNodeSelect11;

@@ -8,24 +8,6 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        private const string BasicFontName = "ＭＳ　明朝";
-        private const string FormatlabelConNodeLotNumber = "ロット番号  {0}";
-        private const string FormatlabelConNodeProductName = "製品  {0}";
-        private const string FormatlabelConNodeMethod = "測定方法  {0}";
-        private const string FormatlabelConNodeDataStatus = "稼働状況  {0}";
-        private const string FormatlabelConNodeSampling = "測定時間  {0:0} 分 {1:0} 秒";
-        private const string FormatlabelConNodeInternalTemp = "内温度 {0} 度C";
-        private const string FormatlabelConNodeVoltage = "内電圧 {0:0.0} V";
-        private const string FormatlabelConNodeLast_LQI = "LQI値  {0}";
-        private const string FormatlabelConNodeADCBatt = "ADC電圧  {0} V";
-        private const string FormatlabelConNodeAssignedSensor0 = "規定第１センサ  {0}";
-        private const string FormatlabelConNodeAssignedSensor1 = "規定第２センサ  {0}";
-        private const string FormatlabelConNodeAssignedSensor2 = "規定第３センサ  {0}";
-        private bool ProductButtonDropped;
-        private bool LotNumberButtonDropped;
-        private bool NodeButtonDropped;
-        private bool SensorButtonDropped;
-        private TabPage tabPageMainPage0;
         private Panel panelConNode03;
         private Label labelConNode03LotNumber;
         private TextBox textBoxConNode03LotNumber;

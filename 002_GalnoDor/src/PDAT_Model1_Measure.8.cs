@@ -4,23 +4,18 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using PDAT_Common_Model1; // 和PDAT共通定数(値) , enum(メッセージ等) , class
-using LPR2430ER;     // 無線通信モジュール用
 
 namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        const string BasicFontName = "ＭＳ　明朝";
 
 #region UI_MainWin_NetworkAdrSetting
 
         //----------------------------
         // ユーザインタフェース，メインのタブ「ネットワークアドレス設定」関連
         // 
-        const string NamelabelNewNetworkNodeNotFound = "アドレス設定された子機がありません";
-        const string NamelabelNewNetworkNodeFound = "測定子機を発見　アドレス 00-{0:X2}";
 
-        private System.Windows.Forms.Panel panelNewNetworkCreation;
         private System.Windows.Forms.Panel panelNewNetworkNode02;
         private System.Windows.Forms.Panel panelNewNetworkNode03;
         private System.Windows.Forms.Panel panelNewNetworkNode04;

@@ -19,25 +19,14 @@ namespace GalnoDor
         private const string MessageUSBNotEstablished = "無線親機とパソコン間のUSB通信が正しく行われていない可能性があります。\n" +
            "作業を中止し、無線親機とパソコンの接続を確認してから制御ソフトウエアを再起動してください";
         private const string CaptionUSBNotEstablished = "無線親機USB通信エラーの可能性";
-        /// <summary>
-        /// These two labels mark which kind of warning a node button shows: a value warning or a
-        /// communication fault.
-        /// </summary>
-        private const string NameNodeWarningValue = "警告";
         private const string NameNodeWarningCom = "通信";
 
         private Button buttonWarning07;
         private Panel panelLargeWarning07;
         private Button buttonWarning06;
-        private Panel panelLargeWarning06;
-        private Button buttonWarning05;
-        private Panel panelLargeWarning05;
-        private Button buttonWarning04;
-        private Panel panelLargeWarning04;
         private ToolStripComboBox toolStripComboBoxComPortSelect;
         private ToolStripMenuItem toolStripMenuItemComPortName;
         private ToolStripStatusLabel toolStripStatusLabelDate;
-        private ToolStripStatusLabel toolStripStatusLabelComment;
         private ToolStripStatusLabel toolStripStatusLabelTime;
         private Button buttonWarning03;
         private Panel panelLargeWarning03;
@@ -46,8 +35,6 @@ namespace GalnoDor
         private Panel panelLargeWarning02;
         private Button buttonWarning01;
         private Panel panelLargeWarning01;
-        private Button buttonWarning00;
-        private Panel panelLargeWarning00;
 
 
         /// <summary>

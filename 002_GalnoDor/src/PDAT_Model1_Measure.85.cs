@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Media;
 
 using LPR2430ERAV2;
-using LPR2430ERAV2UI;
 using PDAT_Common_Model1;
 
 namespace GalnoDor

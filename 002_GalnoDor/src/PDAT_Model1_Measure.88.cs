@@ -11,102 +11,25 @@ namespace GalnoDor
 	public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
 	{
 
-		/// <summary>
-		/// 標準フォントファミリー名
-		/// </summary>
-		const	string	BasicFontName = "ＭＳ　明朝";
 
 
-		/// <summary>
-		/// ロット番号表示書式
-		/// </summary>
-		const	string	FormatlabelNodeLotNumber = "ロット番号 {0}";
 
-		/// <summary>
-		/// 設置現場表示書式
-		/// </summary>
-		const	string	FormatNodelabelNodeSite = "設置現場 {0}";
 
-		/// <summary>
-		/// センサ種別表示書式
-		/// </summary>
-		const	string	FormatlabelGraphBoxNodeSensor = "第１センサ: {0} 　第２センサ: {1}  第３センサ: {2}";
 
-		/// <summary>
-		/// 未稼働センサ表示名
-		/// </summary>
-		const	string	NamelabelGraphBoxNodeSensorNotActive = "未稼働";
 
-		/// <summary>
-		/// 比較基準値XMax表示状態
-		/// </summary>
-		const	string	FormatNodelabelXDispMax = "所要時間 {0}日{1}時間{2}分";
 
-		/// <summary>
-		/// 設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeRemoteSite = "場所  {0}";
 
-		/// <summary>
-		/// ロット番号設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeLotNumber = "ロット番号  {0}";
 
-		/// <summary>
-		/// 製品番号設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeProductName = "製品  {0}";
 
-		/// <summary>
-		/// 測定方法設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeMethod = "測定方法  {0}";
 
-		/// <summary>
-		/// サンプリングタイム設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeSampling = "測定時間  {0:0} 分 {1:0} 秒";
 
-		/// <summary>
-		/// 内温度設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeInternalTemp = "内温度 {0} 度C";
 
-		/// <summary>
-		/// 内電圧設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeVoltage = "内電圧 {0:0.0} V";
 
-		/// <summary>
-		/// 最終LQI値設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeLast_LQI = "LQI値  {0}";
 
-		/// <summary>
-		/// ADC電圧値設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeADCBatt = "ADC電圧  {0} V";
 
-		/// <summary>
-		/// センサ設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeAssignedSensor0 = "規定第１センサ  {0}";
 
-		/// <summary>
-		/// センサ設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeAssignedSensor1 = "規定第２センサ  {0}";
 
-		/// <summary>
-		/// センサ設定状態
-		/// </summary>
-		const	string	FormatlabelConNodeAssignedSensor2 = "規定第３センサ  {0}";
 
-		private bool	ProductButtonDropped;
-		private bool	LotNumberButtonDropped;
-		private bool	NodeButtonDropped;
-		private bool	SensorButtonDropped;
-		private System.Windows.Forms.TabPage	tabPageMainPage0;
 		private System.Windows.Forms.Label	labelNodeSite02;
 		private System.Windows.Forms.Label	labelNodeLotNumber02;
 		private System.Windows.Forms.Label	labelProductName02;

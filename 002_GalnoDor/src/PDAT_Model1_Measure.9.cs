@@ -8,31 +8,9 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        /// ***************************************************
-        /// 定数
-        /// ***************************************************
-        private const string BasicFontName = @"ＭＳ　明朝";
-        /// <summary>
-        /// Shown by every Draw_panelNewNetworkNodeNN when Node[NN].Exist is false. It is drawn at
-        /// the fixed point (10, 20) in base units, scaled by MagnifXMainWindow and
-        /// MagnifYMainWindow, and always uses the 8-point base font whatever FontSize the caller
-        /// passes.
-        /// </summary>
-        private const string NamelabelNewNetworkNodeNotFound = "アドレス設定された子機がありません";
-        /// <summary>
-        /// {0:X2} formats the value as at least two uppercase hex digits. The callers pass the slot
-        /// index plus one, so slot 8 shows "00-09", slot 9 shows "00-0A", slot 14 shows "00-0F".
-        /// Changing X2 or the +1 changes what the operator reads while setup is still running.
-        /// </summary>
-        private const string NamelabelNewNetworkNodeFound = "測定子機を発見　アドレス 00-{0:X2}";
 
-        /// ***************************************************
-        /// パネル
-        /// ***************************************************
-        private Panel panelNewNetworkCreation;
         //
         // 08
-        private Panel panelNewNetworkNode08;
         //
         // 09
         private Panel panelNewNetworkNode09;
@@ -50,7 +28,6 @@ namespace GalnoDor
         private Panel panelNewNetworkNode13;
         //
         // 14
-        private Panel panelNewNetworkNode14;
         //
         /// ***************************************************
         /// 新規アドレス発見 8

@@ -1,29 +1,17 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using RFEM2400;
-using LPR2430ER;
 using PDAT_Common_Model1;
 
 namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        private const String BasicFontName = "ＭＳ　明朝";
 
-        private const String NamelabelConNodeSensorVoltageMax = "電圧高";
-        private const String NamelabelConNodeSensorVoltageMin = "電圧低";
 
-        private const String NamelabelConNodeSensorAveragePoint = "移動平均数:";
-        private const String FormatlabelConNodeSensorAveragePoint = "移動平均数: {0:0} 点";
 
-        private const String NamecheckBoxConNodeSensorHighElelimation = "ハイレベル雑音を除去";
 
-        private const String NamelabelConNodeSensorAverageCount = "積算数:";
-        private const String FormatlabelConNodeSensorAverageCount = "積算数: {0:0}";
 
-        private const String NamelabelConNodeSensorADCPermit = "下限許容値: ";
-        private const String FormatlabelConNodeSensorADCPermit = "下限許容値:  {0:0}";
 
         #region Sensor0 Panels
         private Panel panelConNode02Sensor0;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Measure = PDAT_Common_Model1;
 
 namespace GalnoDor
 {
@@ -187,7 +186,7 @@ namespace GalnoDor
             labelConNode02Sensor1DisplayMax.AutoSize = true;
             // The format string depends on the sensor kind. It receives the value as argument {0}
             // and the unit as argument {1}.
-            labelConNode02Sensor1DisplayMax.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1DisplayMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.DisplayMax,
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1DisplayMax.Click += new EventHandler(labelConNode02Sensor1DisplayMax_Click);
@@ -247,7 +246,7 @@ namespace GalnoDor
                 case MouseButtons.Right:                        // 右ボタン
                     break;
             }
-            labelConNode02Sensor1DisplayMax.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1DisplayMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[2].Sensor1.DisplayMax,
                                                                     PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1DisplayMax.Visible = true;
@@ -282,7 +281,7 @@ namespace GalnoDor
             labelConNode02Sensor1DisplayMin.Location = new Point((int)(44 * MagnifXMainWindow), (int)(100 * MagnifYMainWindow));
             labelConNode02Sensor1DisplayMin.Font = new Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode02Sensor1DisplayMin.AutoSize = true;
-            labelConNode02Sensor1DisplayMin.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1DisplayMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.DisplayMin,
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1DisplayMin.Click += new EventHandler(labelConNode02Sensor1DisplayMin_Click);
@@ -330,7 +329,7 @@ namespace GalnoDor
                 case MouseButtons.Right:                        // 右ボタン
                     break;
             }
-            labelConNode02Sensor1DisplayMin.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1DisplayMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.DisplayMin,
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1DisplayMin.Visible = true;
@@ -360,7 +359,7 @@ namespace GalnoDor
             labelConNode02Sensor1PermittedMax.Location = new Point((int)(100 * MagnifXMainWindow), (int)(80 * MagnifYMainWindow));
             labelConNode02Sensor1PermittedMax.Font = new Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode02Sensor1PermittedMax.AutoSize = true;
-            labelConNode02Sensor1PermittedMax.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1PermittedMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.PermittedMax,
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1PermittedMax.Click += new EventHandler(labelConNode02Sensor1PermittedMax_Click);
@@ -408,7 +407,7 @@ namespace GalnoDor
                 case MouseButtons.Right:                        // 右ボタン
                     break;
             }
-            labelConNode02Sensor1PermittedMax.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1PermittedMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.PermittedMax,
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1PermittedMax.Visible = true;
@@ -438,7 +437,7 @@ namespace GalnoDor
             labelConNode02Sensor1PermittedMin.Location = new Point((int)(100 * MagnifXMainWindow), (int)(100 * MagnifYMainWindow));
             labelConNode02Sensor1PermittedMin.Font = new Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode02Sensor1PermittedMin.AutoSize = true;
-            labelConNode02Sensor1PermittedMin.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1PermittedMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.PermittedMin,
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1PermittedMin.Click += new EventHandler(labelConNode02Sensor1PermittedMin_Click);
@@ -488,7 +487,7 @@ namespace GalnoDor
                 case MouseButtons.Right:                        // 右ボタン
                     break;
             }
-            labelConNode02Sensor1PermittedMin.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1PermittedMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.PermittedMin,
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1PermittedMin.Visible = true;
@@ -555,7 +554,7 @@ namespace GalnoDor
             comboBoxConNode02Sensor1Unit.Items.Clear();
             // Text is set before the items are added. Unless it matches an item's text, it appears
             // in the box without selecting anything.
-            comboBoxConNode02Sensor1Unit.Text = Measure.PDAT_C1Constant.EnumName_Unit(PDAT_M1Parameter.Remote[2].Sensor1.Kind);
+            comboBoxConNode02Sensor1Unit.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_Unit(PDAT_M1Parameter.Remote[2].Sensor1.Kind);
             // Only the item order matters here; SelectedIndex is read back through this same Items
             // list when a choice is committed.
             comboBoxConNode02Sensor1Unit.Items.Add("度C");
@@ -587,16 +586,16 @@ namespace GalnoDor
             labelConNode02Sensor1Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             // The four range labels include the unit in their text, so all of them are rebuilt
             // here. Without this they would keep showing the old unit until they are next created.
-            labelConNode02Sensor1DisplayMax.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1DisplayMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.DisplayMax,
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.Unit);
-            labelConNode02Sensor1DisplayMin.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1DisplayMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                   PDAT_M1Parameter.Remote[2].Sensor1.DisplayMin,
                                                                   PDAT_M1Parameter.Remote[2].Sensor1.Unit);
-            labelConNode02Sensor1PermittedMax.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1PermittedMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.PermittedMax,
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
-            labelConNode02Sensor1PermittedMin.Text = string.Format(Measure.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
+            labelConNode02Sensor1PermittedMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0),
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.PermittedMin,
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             // The label comes back before the list is disposed, so the panel always shows one of

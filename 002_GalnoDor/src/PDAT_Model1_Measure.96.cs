@@ -11,65 +11,22 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        /// <summary>
-        /// Font face used for every control and string on these panels; all sizes are scaled by
-        /// MagnifFontSize.
-        /// </summary>
-        const String BasicFontName = "ＭＳ　明朝";
 
         #region "登録済み数の表示関係"
         private const String BackColorpanelRegistration = "Lavender";
         private const String NamelabelRegistrationTitle = "登録測定子機状況";
-        private const String NamelabelRegistrationRemoteNotFound = "測定子機が未登録です";
-        /// <summary>
-        /// Address bytes are printed as two-digit uppercase hex. Example: 0x0A and 0x3F give
-        /// "0A-3F".
-        /// </summary>
-        private const String FormatlabelRegistrationRemoteFound = "測定子機を登録  {0:X2}-{1:X2}";
 
         //３．登録状況表示部
-        private Panel panelParameter;
-        /// <summary>
-        /// True only between MouseDown and MouseUp on the registration panel.
-        /// </summary>
-        private bool panelMoving = false;         // 登録測定子機状況表示パネルを移動中
-        /// <summary>
-        /// Mouse-down position inside the panel, in client coordinates.
-        /// </summary>
-        private int HoldPosX = 0;
-        private int HoldPosY = 0;
 
-        private Panel panelConNode02;
         private Label labelConNode02NetworkAddress;
         private Label labelConNode02MacAddress;
         private Label labelConNode02RemoteName;
-        private Label labelConNode02RemoteSite;
-        private TextBox textBoxConNode02RemoteSite;
-        private Label labelConNode02LotNumber;
-        private TextBox textBoxConNode02LotNumber;
-        private Label labelConNode02ProductName;
-        private Label labelConNode02Method;
         private Label labelConNode02DataStatus;
-        private Label labelConNode02Sampling;
-        private TextBox textBoxConNode02SamplingMinute;
-        private TextBox textBoxConNode02SamplingSecond;
-        private ComboBox comboBoxBoxConNode02SamplingMinute;
-        private ComboBox comboBoxBoxConNode02SamplingSecond;
-        private Label labelConNode02InternalTemp;
-        private Label labelConNode02Voltage;
-        private Label labelConNode02Last_LQI;
-        private Label labelConNode02ADCBatt;
-        private Label labelConNode02AssignedSensor0;
-        private Label labelConNode02AssignedSensor1;
-        private Label labelConNode02AssignedSensor2;
-        private Panel panelConNode02Sensor0;
         private CheckBox checkBoxNode02Sensor0Active;
         private Panel panelConNode02Sensor1;
         private CheckBox checkBoxNode02Sensor1Active;
-        private Panel panelConNode02Sensor2;
         private CheckBox checkBoxNode02Sensor2Active;
 
-        private Panel panelRegistration;
         private Label labelRegistrationTitle;
         private Panel panelRegistrationRemote00;
         private Panel panelRegistrationRemote01;

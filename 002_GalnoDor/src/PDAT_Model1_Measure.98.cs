@@ -13,34 +13,12 @@ namespace GalnoDor
 
 
         #region  常数
-        const string BasicFontName = "ＭＳ　明朝";
-        const string NameNodebuttonSensor                 = "---";
-        const string FormatlabelNodeLotNumber             = "ロット番号 {0}";
-        const string NameNodeWarningValue                 = "警告";
-        const string ColorBackpanelLargeWarning           = "HotPink";
-        const string ColorNodeGraphBoxNodeLowLimit        = "Orange";
-        const string FormatlabelGraphBoxNodeSensor             = "第１センサ: {0} 　第２センサ: {1}  第３センサ: {2}";
-        const string NamelabelGraphBoxNodeSensorNotActive = "未稼働";
-        const float  FontSizelabelGraphBoxNodeDisplay     = 22.0f;
-        const string FormatlabelConNodeProductName        = "製品  {0}";
         #endregion
 
         #region  作成
-        private bool panelMoving;
-        private int HoldPosX, HoldPosY;
-        private bool ProductButtonDropped;
-        private bool LotNumberButtonDropped;
-        private bool NodeButtonDropped;
-        private bool SensorButtonDropped;
         #endregion
         #region  定義
 
-        private Panel      panelNode01;
-        private Label      labelNodeLotNumber01;
-        private Label      labelProductName01;
-        private Button     buttonWarning01;
-        private Panel      panelLargeWarning01;
-        private PictureBox GraphBoxNode01;
         private Label      labelGraphBoxNode01Sensor;
         private Panel      panelGraphBoxNode01Sensor0;
         private Panel      panelGraphBoxNode01Sensor1;

@@ -2,7 +2,6 @@
 
 namespace GalnoDor
 {
-    using LPR2430_Projects;
     using System;
 
     using System.Drawing;

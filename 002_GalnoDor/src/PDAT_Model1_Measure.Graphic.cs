@@ -6,31 +6,7 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        /// <summary>
-        /// Every control on this panel uses this face name. It contains a full-width space, and if
-        /// no installed font matches the name, GDI+ draws with a substitute font instead.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ\u3000明朝";
-        private const string FormattoolStripStatusLabelRemote = "子機番号 {0} が選択されました";
-        private const string NameNodebuttonSelectMain = "主画面";
-        private const string NameNodebuttonTest = "照合";
-        private const string NameNodebuttonSensor = "---";
-        private const string FormatlabelNodeLotNumber = "ロット番号 {0}";
-        private const string FormatNodelabelNodeSite = "設置現場 {0}";
-        private const string NameNodeWarningValue = "警告";
-        /// <summary>
-        /// The two pop-up colours are stored as names and resolved with Color.FromName. A name it
-        /// does not recognise gives a colour with all components zero, which is transparent, so
-        /// keep these spelled as known colour names.
-        /// </summary>
-        private const string ColorBackpanelLargeWarning = "HotPink";
-        private const string BackColorpanelSmallWarning = "Khaki";
-        private const string FormatlabelGraphBoxNodeSensor = "第１センサ: {0} \u3000第２センサ: {1}  第３センサ: {2}";
-        private const string NamelabelGraphBoxNodeSensorNotActive = "未稼働";
-        private const string FormatlabelConNodeRemoteName = "子機 {0}";
-        private const string FormatlabelConNodeProductName = "製品  {0}";
 
-        private Panel panelNode07;
         private Button buttonSelect07;
         private Button buttonTest07;
         private Label labelMAC07;
@@ -44,22 +20,10 @@ namespace GalnoDor
         private Label labelUnitR07S0;
         private Label labelUnitR07S1;
         private Label labelUnitR07S2;
-        private Button buttonWarning07;
         private Panel panelSmallWarning07;
-        private Panel panelLargeWarning07;
-        private bool panelMoving = false;
-        private int HoldPosX = 0;    // パネル移動時の開始地点Ｘ
-        private int HoldPosY = 0;    // パネル移動時の開始地点Ｙ
         PictureBox GraphBoxNode07;
-        Label labelGraphBoxNode07Sensor;
 
-        private bool ProductButtonDropped = false;     // フラグ：状態パラメータボタンがドロップされた
-        private bool LotNumberButtonDropped = false;   // フラグ：製品型？ボタンがドロップされた
-        private bool NodeButtonDropped = false;        // フラグ：主画面ボタンがドロップされた
-        private bool SensorButtonDropped = false;
 
-        private ToolStripStatusLabel toolStripStatusLabelComment;
-        private TabPage tabPageMainPage1;
 
         private void buttonR07S2_Click(object sender, EventArgs e)
         {

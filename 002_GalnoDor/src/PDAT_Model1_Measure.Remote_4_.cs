@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LPR2430ERAV2;
-using PdatCommon;
 
 namespace GalnoDor
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LPR2430SystemV2;
 using System.Drawing;
 
 using PDAT_Common_Model1;

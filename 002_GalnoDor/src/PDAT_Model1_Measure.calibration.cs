@@ -6,33 +6,8 @@ namespace GalnoDor {
 	using System.Drawing;
 	
 	public partial class PDAT_Model1_Measure : Form {
-		/// <summary>
-		/// Every label on these panels is drawn in this font. Its size is 8 points times
-		/// MagnifFontSize, so the text grows with the rest of the layout.
-		/// </summary>
-		private const String BasicFontName = "ＭＳ　明朝";
 
-		private const String BackColorpanelCalibrationSelectRemoteAssigned = "LightCyan";
-		private const String NamepanelCalibrationSelectRemoteRemoteNotAssigned = "測定子機が未設定です";
-		private const String FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号 {0}";
-		private const String FormatpanelCalibrationSelectRemoteRemoteName = "子機名 {0}";
-		private const String FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー\n{1}";
-		private const String NamepanelCalibrationSelectRemoteSensorNotActive = "センサー未設定";
-		/// <summary>
-		/// Six decimal places, rounded. A CoefA of 1.2345678 is shown as "A= 1.234568".
-		/// </summary>
-		private const String FormatpanelCalibrationSelectRemoteSensorCoefA = "A= {0:0.000000}";
-		/// <summary>
-		/// Four decimal places, rounded. A CoefB of -0.123456 is shown as "B= -0.1235".
-		/// </summary>
-		private const String FormatpanelCalibrationSelectRemoteSensorCoefB = "B= {0:0.0000}";
-		/// <summary>
-		/// Year, month and day are filled in as plain numbers without zero padding, each followed
-		/// by its Japanese unit. The date sits on the line below the heading.
-		/// </summary>
-		private const String FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日\n{0}年{1}月{2}日";
 
-		private Panel panelCalibrationSelect;
 		private Panel panelCalibrationSelectRemote14;
 		private Panel panelCalibrationSelectRemote14Sensor0;
 		private Panel panelCalibrationSelectRemote14Sensor1;

@@ -2,20 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Media;
-using LPR2430ERA;
 using PDAT_Common_Model1;
 
 namespace GalnoDor
 {
 	public partial class PDAT_Model1_Measure : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// Shared face for every sensor button. Only the point size changes with the screen scale,
-		/// through MagnifFontSize.
-		/// </summary>
-		private const string BasicFontName = "ＭＳ\u3000明朝";
 
-		private System.Windows.Forms.Panel panelRemoteSensorSelect;
 		private System.Windows.Forms.Button buttonRemoteSensorSelect03;
 
 		private System.Windows.Forms.Button buttonRemoteSensorSelect04;
@@ -30,23 +23,6 @@ namespace GalnoDor
 
 		private System.Windows.Forms.Button buttonRemoteSensorSelect09;
 
-		/// <summary>
-		/// True from MouseDown to MouseUp on any sensor button. One flag serves all seven buttons,
-		/// so only one button can be dragged at a time, and hovering shows no details while a drag
-		/// is active.
-		/// </summary>
-		private bool buttonSensorMoving = false;
-		/// <summary>
-		/// Where the cursor was within the button when it was pressed, in the button's own client
-		/// coordinates. MouseMove offsets the button by how far the cursor has moved from this
-		/// point.
-		/// </summary>
-		private int HoldPosX;
-		private int HoldPosY;
-		/// <summary>
-		/// Cleared on press and set on release, so it is true only once a drag has finished.
-		/// </summary>
-		private bool SensorButtonDropped = false;
 
 		/// <summary>
 		/// Builds the button for sensor 3 inside the selection panel. The grid has two columns at x

@@ -8,14 +8,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using PDAT_Common_Model1 = PDAT_Common_CS_Model1.PDAT_Model1;
 
-using LPR_P3_C3_V2_Model = LPR2430ERAV2.LPR_P3_C3_V2_Model;
 
-using PDAT_Model1_Common;
-using PDAT_Model1_Control;
-using PDAT_Model1_Measure;
-using SQLControlLibraryModel1;
 
 namespace GalnoDor
 {

@@ -5,36 +5,6 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        /// <summary>
-        /// Font face for every lot button; the size is scaled separately by MagnifFontSize.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
-        /// <summary>
-        /// Composite format for the button caption. Only the arguments this format references
-        /// appear in the text.
-        /// </summary>
-        private const string FormatbuttonSelectLot = " {0}";
-        /// <summary>
-        /// True only between a MouseDown that starts a drag and the matching MouseUp or MouseLeave.
-        /// It gates both MouseMove repositioning and the hover preview.
-        /// </summary>
-        private bool buttonLotNumberMoving;
-        /// <summary>
-        /// Cursor offset inside the button at the moment of MouseDown, in button-relative pixels.
-        /// MouseMove subtracts it so the grab point stays under the cursor.
-        /// </summary>
-        private int HoldPosX;
-        private int HoldPosY;
-        /// <summary>
-        /// Set when a button is released in drag mode and cleared by a click in selection mode.
-        /// Other handlers can read it to tell a drop from a direct assignment.
-        /// </summary>
-        private bool LotNumberButtonDropped;
-        /// <summary>
-        /// Container for the lot buttons. Its own Location is added to a button's position when the
-        /// button is lifted onto the form during a drag.
-        /// </summary>
-        private Panel panelLotNumberSelect;
         private Button buttonSelectLot03;
         private Button buttonSelectLot04;
         private Button buttonSelectLot05;
@@ -42,7 +12,6 @@ namespace GalnoDor
         private Button buttonSelectLot07;
         private Button buttonSelectLot08;
         private Button buttonSelectLot09;
-        private Button buttonSelectLot10;
         /// <summary>
         /// Rebuilds the lot-3 button in the right column of the grid. The grid has columns at 5 and
         /// 97 (90 wide plus a 2-pixel gap) and rows stepping by 52 (50 tall plus 2). All values are

@@ -7,39 +7,8 @@ namespace GalnoDor
 {
     public partial class PDAT_Model1_Measure : Form
     {
-        /// <summary>
-        /// The font face used for every node button's text.
-        /// </summary>
-        const string BasicFontName = "ＭＳ　明朝";
 
-        /// <summary>
-        /// True only between a node button's MouseDown and MouseUp. It is shared by all the node
-        /// buttons, so only one can be dragged at a time.
-        /// </summary>
-        bool buttonNodeMoving;
-        /// <summary>
-        /// Cursor position within the dragged button at the moment it was pressed.
-        /// </summary>
-        int HoldPosX;
-        int HoldPosY;
-        /// <summary>
-        /// False while a button is being dragged, and true again once it has been released.
-        /// </summary>
-        bool NodeButtonDropped;
 
-        /// <summary>
-        /// The buttons live in this panel except while one is being dragged, when that button sits
-        /// on the form.
-        /// </summary>
-        Panel panelRemoteNodeSelect;
-        Button buttonRemoteNodeSelect08;
-        Button buttonRemoteNodeSelect09;
-        Button buttonRemoteNodeSelect10;
-        Button buttonRemoteNodeSelect11;
-        Button buttonRemoteNodeSelect12;
-        Button buttonRemoteNodeSelect13;
-        Button buttonRemoteNodeSelect14;
-        Button buttonRemoteNodeSelect15;
 
         private void buttonRemoteNodeSelect08_MouseMove(object sender, MouseEventArgs e)
         {

@@ -12,32 +12,22 @@ namespace GalnoDor
         #region 変数
 
         //表示文字フォント
-        private const string BasicFontName = "ＭＳ" + "　" + "明朝";
 
         //パネル背景色
-        private const string BackColorpanelCalibrationSelectRemoteAssigned = "LightCyan";
-        private const string NamepanelCalibrationSelectRemoteRemoteNotAssigned = "測定子機が未設定です";
 
         //子機番号フォーマット
-        private const string FormatpanelCalibrationSelectRemoteRemoteNumber = "測定子機番号" + " {0}";
 
         //子機名フォーマット
-        private const string FormatpanelCalibrationSelectRemoteRemoteName = "子機名" + " {0}";
 
         //センサー名フォーマット
-        private const string FormatpanelCalibrationSelectRemoteSensorName = "第{0}センサー\n{1}";
 
         //センサー未設定文字
-        private const string NamepanelCalibrationSelectRemoteSensorNotActive = "センサー未設定";
 
         //センサー係数Aフォーマット
-        private const string FormatpanelCalibrationSelectRemoteSensorCoefA = "A=" + " {0:0.000000}";
 
         //センサー係数Bフォーマット
-        private const string FormatpanelCalibrationSelectRemoteSensorCoefB = "B=" + " {0:0.0000}";
 
         //校正日を表示する文字フォーマット
-        private const string FormatpanelCalibrationSelectRemoteSensorLastCalibrated = "最終校正日\n{0}年{1}月{2}日";
 
         #endregion ;
 
@@ -45,15 +35,12 @@ namespace GalnoDor
 
         #region 画面Form部品
 
-        private System.Windows.Forms.Panel panelCalibrationSelect;
-        private System.Windows.Forms.Panel panelCalibrationSelectRemote10;
         private System.Windows.Forms.Panel panelCalibrationSelectRemote10Sensor1;
         private System.Windows.Forms.Panel panelCalibrationSelectRemote10Sensor2;
         private System.Windows.Forms.Panel panelCalibrationSelectRemote11;
         private System.Windows.Forms.Panel panelCalibrationSelectRemote11Sensor0;
         private System.Windows.Forms.Panel panelCalibrationSelectRemote11Sensor1;
         private System.Windows.Forms.Panel panelCalibrationSelectRemote11Sensor2;
-        private System.Windows.Forms.Panel panelCalibrationSelectRemote12;
         #endregion
 
         #region 機能1校正/panelCalibrationSelectRemote10 子機データパネル

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using LPR2430ER;
-using LPR2430ER_Lib;
 
 using PDAT_Common_Model1;
 

@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using Obvofen.PDAT; 
-using Obvofen.PDAT.LPR2430;
-using Obvofen.PDAT.LPR2430ER; 
 
 namespace GalnoDor
 {

@@ -11,13 +11,6 @@ namespace GalnoDor
     {
         private Panel panelConNode07Sensor2;
 
-        private const string BasicFontName = "ＭＳ　明朝";
-        private const string FormatlabelConNodeSensorLocation = "センサ位置 {0}";
-        private const string NamelabelConNodeSensorMaxMin = "表示限界　  許容限界";
-        private const string NamelabelConNodeSensorMaxValue = "上限値";
-        private const string NamelabelConNodeSensorMinValue = "下限値";
-        private const string NamelabelConNodeSensorPercent = "パーセント:";
-        private const string FormatlabelConNodeSensorPercent = "パーセント: {0:0.0} %";
 
         private Label labelConNode07Sensor2Location;
         private TextBox textBoxConNode07Sensor2Location;

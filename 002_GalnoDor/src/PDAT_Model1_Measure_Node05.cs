@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using LPR2430ERA;
 using PDAT_Common_Model1;
 
 namespace GalnoDor

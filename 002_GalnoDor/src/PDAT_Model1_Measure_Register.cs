@@ -8,42 +8,8 @@ namespace GalnoDor
 
     public partial class PDAT_Model1_Measure : Form
     {
-        /// <summary>
-        /// Family name of the face used for all panel text. The gap is U+3000 (ideographic space),
-        /// not an ASCII space, and must stay that way to match the installed family name. When GDI+
-        /// cannot find the family, it silently falls back to a default font instead of throwing.
-        /// </summary>
-        private const string BasicFontName = "ＭＳ\u3000明朝";
 
-        /// <summary>
-        /// Shown in two cases: before registration when no node is detected at that index, and
-        /// after registration when the remote at that index is not active.
-        /// </summary>
-        private const string NamelabelRegistrationRemoteNotFound = "測定子機が未登録です";
-        /// <summary>
-        /// Same text as the literal format string in the Draw methods. Keep the two in sync,
-        /// because the display only ever uses the literals. Example: address bytes {0x34, 0x12}
-        /// render as "測定子機を登録  12-34".
-        /// </summary>
-        private const string FormatlabelRegistrationRemoteFound = "測定子機を登録  {0:X2}-{1:X2}";
 
-        /// <summary>
-        /// Container for the remote panels; every Creat method adds its panel here. It must already
-        /// exist when a Creat method runs, or the Controls.Add call throws.
-        /// </summary>
-        private Panel panelRegistration;
-        /// <summary>
-        /// Panels are laid out as a grid of 199 x 120 cells in design units. Columns sit at x = 1,
-        /// 200, 399 and 598, rows at y = 150 and 270, and every value is scaled by the main-window
-        /// factors.
-        /// </summary>
-        private Panel panelRegistrationRemote03;
-        private Panel panelRegistrationRemote04;
-        private Panel panelRegistrationRemote05;
-        private Panel panelRegistrationRemote06;
-        private Panel panelRegistrationRemote07;
-        private Panel panelRegistrationRemote08;
-        private Panel panelRegistrationRemote09;
 
         //------------------------------------------------panelRegistrationRemote03
         //

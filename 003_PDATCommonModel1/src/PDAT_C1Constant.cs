@@ -427,7 +427,12 @@ namespace PDAT_Common_Model1
             OxygenControl = 13,
             DiOxideControl = 14,
             OtherControl = 15,
-            None = 0
+            None = 0,
+
+            //GalnoDor: ADCの上下限割込を使う入力
+            Voltage = 16,
+            Status = 17,
+            Reed = 18
         }
 
         //単位
@@ -1218,6 +1223,36 @@ namespace PDAT_Common_Model1
             }
             return result;
         }
+
+        //GalnoDor(測定)で使う定数
+        //未選択
+        public const int NullValue = -1;
+        //子機のアナログ入力数 (ADC0..ADC2)
+        public const int Max_AnalogInput = 3;
+        public const int NodeNumber3 = 3;
+        public const int SensorNumber0 = 0;
+        public const int SensorNumber1 = 1;
+        public const int SensorNumber2 = 2;
+        public enum NumberRemote { LPR0, LPR1, LPR2, LPR3 }
+        public static class NumberProduct { public const int ProductA = 0; }
+        //ADC0:変位 ADC1:歪 ADC2:荷重
+        public enum Sensors { DISPL, STRAIN, LOAD }
+
+        //無線親機情報の表示
+        public const string FormatlabelParameterRadioSetBaseMACAddress = "親機のMAC {0}";
+        public const string FormatlabelParameterRadioSetBaseName = "親機の名称 {0}";
+        public const string FormatlabelParameterRadioSetCurrentChannel = "使用中のチャンネル {0}";
+        public const string FormatlabelParameterRadioSetDeviceMode = "親機の設定モード {0}";
+        public const string FormatlabelParameterRadioSetProtocolMode = "親機の通信モード {0}";
+        public const string FormatlabelParameterRadioSetSerialRate = "USB送信速度 {0}";
+        public const string FormatlabelParameterRadioSetCurrentPANID = "現在のPANID {0:X2}-{1:X2}";
+        public const string FormatlabelParameterRadioSetInitialChannel = "初期設定チャンネル {0}";
+        public const string FormatlabelParameterRadioSetBaseTXPower = "親機の送信出力 {0}";
+        public const string FormatlabelParameterRadioSetInitialPANID = "初期設定PANID {0:X2}-{1:X2}";
+        public const string FormatlabelParameterRadioSetLink_Status = "リンク状況  {0}";
+        public const string FormatlabelParameterRadioSetSerialParam = "USB通信 {0}";
+        public const string FormatlabelParameterRadioSetHardwareVesion = "ハードウエア V.{0}版";
+        public const string FormatlabelParameterRadioSetFirmwareVersion = "ソフトウエア V.{0}版";
     }
 
 }
