@@ -1164,10 +1164,11 @@ namespace GalnoDor
         private const string NametoolStripMenuItemSelectSensor = "センサー選択";
         private const string ButtonMeasure_Go = "測定開始";
         private const string ButtonMeasure_Stop = "測定終了";
-        private const string NametabPageMainPage0 = "主画面";
-        private const string NametabPageMainPage1 = "統計値";
-        private const string NametabPageMainPage2 = "グラフ";
-        private const string NametabPageMainPage3 = "測定値";
+        // Tab page 0 holds the panels of remotes 1 to 4, page 1 those of remotes 5 to 8.
+        private const string NametabPageMainPage0 = "子機 1～4";
+        private const string NametabPageMainPage1 = "子機 5～8";
+        private const string NametabPageMainPage2 = "子機 9～12";
+        private const string NametabPageMainPage3 = "子機 13～16";
         private const string FormattoolStripStatusLabelDate = "{0}年{1}月{2}日";
         private const string FormattoolStripStatusLabelTime = "{0}時{1:00}分";
         private const string NametoolStripStatusLabelComment = "準備完了";

@@ -27,5 +27,15 @@ namespace GalnoDor
             Icon = Properties.Resources.PDAT_M1Measure;
             Text = "製造データ自動転送無線ネットワークにようこそ";
         }
+
+        /// <summary>
+        /// The page is shown from the main form's Load handler, which goes on loading without
+        /// returning to the message loop, so the page paints itself once it is on the screen.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (value) Application.DoEvents();
+        }
     }
 }
