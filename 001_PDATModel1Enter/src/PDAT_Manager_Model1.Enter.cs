@@ -26,14 +26,14 @@ namespace PDAT_Model1_Enter
             // セットする項目をリセットする
             comboBoxProductContentMethod.Items.Clear();
             // コンボボックスにセットする項目を追加する
-            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.Cyclic));
+            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.TimePoll));
             // The entries are the display names of the five acquisition types. The handler maps
             // the chosen text back to the enum with EnumType_Method, so both conversions must stay
             // inverse to each other.
-            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.CyclicConsecutive));
-            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.Transient));
-            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.TransientConsecutive));
-            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.Realtime));
+            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.ADCEvent));
+            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.TimerEvent));
+            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.GPIOEvent));
+            comboBoxProductContentMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.Continuous));
             // 選択されている項目をコンボボックスに表示する
             comboBoxProductContentMethod.Text = PDAT_C1Constant.EnumName_Method(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Method);
             // マウスで項目が選択された時のイベントハンドラの登録

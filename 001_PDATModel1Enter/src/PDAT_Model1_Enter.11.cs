@@ -9,10 +9,6 @@ namespace PDAT_Model1_Enter
 {
 　public partial class PDAT_Model1_Enter : Form
    {
-    /// <summary>
-    /// Font used for every control built on this screen.
-    /// </summary>
-    private const string BasicFontName = "ＭＳ　明朝";
 
     // ------------------------------------------------------------------------------
     //Node 0
@@ -22,83 +18,48 @@ namespace PDAT_Model1_Enter
     //Sensor 0
     // ------------------------------------------------------------------------------
 
-    private const string NamelabelProductContentNodeControlSensorKind = "センサ種";
-    /// <summary>
-    /// {0} receives the kind name.
-    /// </summary>
-    private const string FormatlabelProductContentNodeControlSensorKind = "センサ種 {0}";
 
-    /// <summary>
-    /// {0} receives the unit text.
-    /// </summary>
-    private const string FormatlabelProductContentNodeControlSensorUnit = "単位  {0}";
 
-    private const string NamelabelProductContentNodeControlSensorAllowedMaximum = "許容最高";
 
-    private const string NamelabelProductContentNodeControlSensorAllowedMinimum = "許容最低";
 
-    private const string NamelabelProductContentNodeControlSensorDisplayMaximum = "表示最大";
 
-    private const string NamelabelProductContentNodeControlSensorDisplayMinimum = "表示最少";
 
     // ------------------------------------------------------------------------------
     #region "Define of Designer"
 
     // パネル //
-    private Panel panelProductContentNode0ControlSensor0;
-    private Panel panelProductContentNode0ControlSensor1;
 
     // ラベル //
-    private Label labelProductContentNode0ControlSensor0Kind;
 
     // ラベル _ コンボ //
-    private ComboBox comboBoxProductContentNode0ControlSensor0Kind;
 
     // ラベル //
-    private Label labelProductContentNode0ControlSensor0Unit;
 
     // ラベル //
-    private Label labelProductContentNode0ControlSensor0AllowedMaximum;
 
     // ラベル _ ドット //
-    private TextBox textBoxProductContentNode0ControlSensor0AllowedMaximum;
 
     // ラベル //
-    private Label labelProductContentNode0ControlSensor0AllowedMinimum;
 
     // ラベル _ ドット //
-    private TextBox textBoxProductContentNode0ControlSensor0AllowedMinimum;
 
     // ラベル //
-    private Label labelProductContentNode0ControlSensor0DisplayMaximum;
 
     // ラベル _ ドット //
-    private TextBox textBoxProductContentNode0ControlSensor0DisplayMaximum;
 
     // ラベル //
-    private Label labelProductContentNode0ControlSensor0DisplayMinimum;
 
     // ラベル _ ドット //
-    private TextBox textBoxProductContentNode0ControlSensor0DisplayMinimum;
 
     // ラベル //
-    private Label labelProductContentNode0ControlSensor1Kind;
 
     // ラベル _ コンボ //
-    private ComboBox comboBoxProductContentNode0ControlSensor1Kind;
 
     #endregion
     // ------------------------------------------------------------------------------
 
     // ------------------------------------------------------------------------------
     // 処理開始： セントロール表示に使用する。
-    private float MagnifXEnterWindow;        // 表示位置_X
-    /// <summary>
-    /// Scale factors for layout. Every position, size and font size on this screen is a base value
-    /// times one of these, so they must be set before any Creat_ method runs.
-    /// </summary>
-    private float MagnifYEnterWindow;        // 表示位置_Y
-    private float MagnifFontSize;            // フォントサイズ
     // 処理終了： セントロール表示に使用する。
     // ------------------------------------------------------------------------------
 

@@ -6,71 +6,11 @@ namespace PDAT_Model1_Enter
 {
     public partial class PDAT_Model1_Enter : Form
     {
-        /// <summary>
-        /// MS明朝文字表現
-        /// </summary>
-        const String BasicFontName = "ＭＳ　明朝";
 
-        /// <summary>
-        /// センサ選択
-        /// </summary>
-        const String NamelabelProductContentNodeControlSensorKind = "センサ種";
-        /// <summary>
-        /// {0} receives the name of the sensor kind.
-        /// </summary>
-        const String FormatlabelProductContentNodeControlSensorKind = "センサ種 {0}";
-        /// <summary>
-        /// {0} receives the unit stored for the sensor, which is derived from its kind.
-        /// </summary>
-        const String FormatlabelProductContentNodeControlSensorUnit = "単位  {0}";
 
-        /// <summary>
-        /// 数値入力欄
-        /// </summary>
-        const String NamelabelProductContentNodeControlSensorAllowedMaximum = "許容最高";
-        const String NamelabelProductContentNodeControlSensorAllowedMinimum = "許容最低";
-        const String NamelabelProductContentNodeControlSensorDisplayMaximum = "表示最大";
-        const String NamelabelProductContentNodeControlSensorDisplayMinimum = "表示最少";
 
-        /// <summary>
-        /// This is a colour name for Color.FromName, used for a fitted sensor 1 slot.
-        /// </summary>
-        const String BackColorpanelProductContentNodeControlSensor1 = "Azure";
 
-        private System.Windows.Forms.Panel panelProductContentNode2;
-        private System.Windows.Forms.Panel panelProductContentNode2ControlSensor0;
-        private System.Windows.Forms.Panel panelProductContentNode2ControlSensor1;
-        private System.Windows.Forms.Panel panelProductContentNode2ControlSensor2;
-        private System.Windows.Forms.Label labelProductContentNode2ControlSensor0Kind;
-        private System.Windows.Forms.ComboBox comboBoxProductContentNode2ControlSensor0Kind;
-        private System.Windows.Forms.Label labelProductContentNode2ControlSensor0Unit;
-        private System.Windows.Forms.Label labelProductContentNode2ControlSensor0AllowedMaximum;
-        private System.Windows.Forms.TextBox textBoxProductContentNode2ControlSensor0AllowedMaximum;
-        private System.Windows.Forms.Label labelProductContentNode2ControlSensor0AllowedMinimum;
-        private System.Windows.Forms.TextBox textBoxProductContentNode2ControlSensor0AllowedMinimum;
-        private System.Windows.Forms.Label labelProductContentNode2ControlSensor0DisplayMaximum;
-        private System.Windows.Forms.TextBox textBoxProductContentNode2ControlSensor0DisplayMaximum;
-        private System.Windows.Forms.Label labelProductContentNode2ControlSensor0DisplayMinimum;
-        private System.Windows.Forms.TextBox textBoxProductContentNode2ControlSensor0DisplayMinimum;
 
-        /// <summary>
-        /// 拡大率設定
-        /// </summary>
-        private bool NodeButtonDropped;
-        /// <summary>
-        /// When this is set, hovering over a slot assigns the dragged sensor to it.
-        /// </summary>
-        private bool SensorButtonDropped;
-        /// <summary>
-        /// These scale factors multiply every base coordinate and size, and they must be set before
-        /// any Creat_ method runs.
-        /// </summary>
-        private float MagnifXEnterWindow;
-        private float MagnifYEnterWindow;
-        /// <summary>
-        /// This multiplies the base font size of 8 points, so a value of 1.25 gives 10 points.
-        /// </summary>
-        private float MagnifFontSize;
 
         /// <summary>
         /// Any click first makes this slot the current target, node 2 and sensor 1, so that later

@@ -124,7 +124,7 @@ namespace PDAT_Model1_Enter
 			this.labelProductContentNode2ControlSensor1AllowedMaximum.AutoSize = true;
 			// The two-argument kind format fills the value and then the unit. The text box uses
 			// the one-argument form, so only the bare number is placed there for editing.
-			this.labelProductContentNode2ControlSensor1AllowedMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorAllowedMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_Common_Model1.PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.AllowedMaximum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
+			this.labelProductContentNode2ControlSensor1AllowedMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorAllowedMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.AllowedMaximum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
 			this.labelProductContentNode2ControlSensor1AllowedMaximum.Click += new System.EventHandler(this.labelProductContentNode2ControlSensor1AllowedMaximum_Click);
 		}
 		/// <summary>
@@ -328,7 +328,7 @@ namespace PDAT_Model1_Enter
 			this.labelProductContentNode2ControlSensor2Kind.Location = new System.Drawing.Point((int)(5.000F * MagnifXEnterWindow), (int)(5.000F * MagnifYEnterWindow));
 			this.labelProductContentNode2ControlSensor2Kind.Font = new Font(BasicFontName, 8.000F * MagnifFontSize);
 			this.labelProductContentNode2ControlSensor2Kind.AutoSize = true;
-			this.labelProductContentNode2ControlSensor2Kind.Text = string.Format(FormatlabelProductContentNodeControlSensorKind, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Kind));
+			this.labelProductContentNode2ControlSensor2Kind.Text = string.Format(FormatlabelProductContentNodeControlSensorKind, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Kind));
 			this.labelProductContentNode2ControlSensor2Kind.Click += new System.EventHandler(this.labelProductContentNode2ControlSensor2Kind_Click);
 		}
 		private void labelProductContentNode2ControlSensor2Kind_Click(object sender,System.EventArgs e)

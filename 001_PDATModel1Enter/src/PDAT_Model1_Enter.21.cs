@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using LabelPrintReceptorAssistant;
 
 namespace PDAT_Model1_Enter {
 	public partial class PDAT_Model1_Enter : Form {

@@ -9,28 +9,14 @@ namespace PDAT_Model1_Enter
 {
     public partial class PDAT_Model1_Enter : Form
     {
-        private const string BasicFontName = "ＭＳ　明朝";   // Default font at Japanese version. 
-
-        private const string NamelabelProductNodeSelectTitle = "製品対応子機選択";
 
 
-        private Panel panelProductNodeSelect = null;
-        private Label labelProductNodeSelectTitle = null;
-        private Button buttonProductNodeSelect00 = null;
-
-        private bool panelMoving = false;
-        private bool buttonNodeMoving = false;
-
-        private int HoldPosX;
-        private int HoldPosY;
-
-        private bool NodeButtonDropped = false;
-        private bool SensorButtonDropped = false;
 
 
-        private float MagnifXEnterWindow;
-        private float MagnifYEnterWindow;
-        private float MagnifFontSize;
+
+
+
+
 
 
         /// <summary>

@@ -7,61 +7,12 @@ namespace PDAT_Model1_Enter
 {
     public partial class PDAT_Model1_Enter : Form
     {
-        private Panel panelProductSensorSelect;
-        private Label labelProductSensorSelectTitle;
 
-        private Button buttonProductSensorSelect00;
-        private Button buttonProductSensorSelect01;
-        private Button buttonProductSensorSelect02;
-        private Button buttonProductSensorSelect03;
-        private Button buttonProductSensorSelect04;
-        private Button buttonProductSensorSelect05;
-        private Button buttonProductSensorSelect06;
-        private Button buttonProductSensorSelect07;
-        private Button buttonProductSensorSelect08;
-        private Button buttonProductSensorSelect09;
-        private Button buttonProductSensorSelect10;
-        private Button buttonProductSensorSelect11;
-        private Button buttonProductSensorSelect12;
-        private Button buttonProductSensorSelect13;
-        private Button buttonProductSensorSelect14;
-        private Button buttonProductSensorSelect15;
 
-        private Panel panelProductSensorContent;
 
-        private const string BasicFontName = @"ＭＳ　明朝";
 
-        private const string NamelabelProductSensorContent_SensorDisplayMax = @"表示上限値 ";
-        private const string NamelabelProductSensorContent_SensorDisplayMin = @"表示下限値 ";
-        private const string NamelabelProductSensorContent_SensorPermittedMax = @"許容上限値 ";
-        private const string NamelabelProductSensorContent_SensorPermittedMin = @"許容下限値 ";
-        private Label labelProductSensorContent_SensorDisplayMax;
-        private Label labelProductSensorContent_SensorDisplayMin;
-        private Label labelProductSensorContent_SensorPermittedMax;
-        private Label labelProductSensorContent_SensorPermittedMin;
 
-        private const string FormatlabelProductSensorContent_SensorUnit = @"単位 {0}";
-        private const string FormatlabelProductSensorContent_SensorPercent = @"変化率 {0:0.0} ％";
-        private const string FormatlabelProductSensorContent_SensorADCA = @"変換係数A {0:0.00000000}";
-        private const string FormatlabelProductSensorContent_SensorADCB = @"変換係数B {0:0.000000}";
-        private const string FormatlabelProductSensorContent_SensorCoefA = @"検量線A値 {0:0.000000}";
-        private const string FormatlabelProductSensorContent_SensorCoefB = @"検量線B値 {0:0.0000}";
-        private const string FormatlabelProductSensorContent_SensorLastCalibrated = @"最終校正日 {0}年{1}月{2}日";
-        private const string FormatlabelProductSensorContent_SensorVoltageMax = @"最大電圧 {0:0.0}V";
-        private const string FormatlabelProductSensorContent_SensorVoltageMin = @"最少電圧 {0:0.0}V";
-        private Label labelProductSensorContent_SensorUnit;
-        private Label labelProductSensorContent_SensorPercent;
-        private Label labelProductSensorContent_SensorADCA;
-        private Label labelProductSensorContent_SensorADCB;
-        private Label labelProductSensorContent_SensorCoefA;
-        private Label labelProductSensorContent_SensorCoefB;
-        private Label labelProductSensorContent_SensorLastCalibrated;
-        private Label labelProductSensorContent_SensorVoltageMax;
-        private Label labelProductSensorContent_SensorVoltageMin;
 
-        private float MagnifXEnterWindow;
-        private float MagnifYEnterWindow;
-        private float MagnifFontSize;
 
         private void Creat_labelProductSensorContent_SensorDisplayMax()
         {

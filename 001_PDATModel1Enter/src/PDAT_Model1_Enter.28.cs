@@ -2,7 +2,6 @@ using System;
 using System.Media;
 using System.Windows.Forms;
 using PDAT_Common_Model1;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace PDAT_Model1_Enter
 {

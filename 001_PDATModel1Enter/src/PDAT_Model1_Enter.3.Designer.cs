@@ -10,65 +10,12 @@ namespace PDAT_Model1_Enter
     /// </summary>
     public partial class PDAT_Model1_Enter : Form
     {
-        /// <summary>
-        /// 基本フォント名
-        /// </summary>
-        private const string BasicFontName = "ＭＳ　明朝";
 
-        private const string FormatlabelProductEnterUnitCatagory = "製品種 {0}";
-        private const string FormatlabelProductEnterUnitNode0 = "対象子機１ {0}";
-        private const string FormatlabelProductEnterUnitNode1 = "対象子機２ {0}";
-        private const string FormatlabelProductEnterUnitNode2 = "対象子機３ {0}";
-        private const string FormatlabelProductEnterUnitNode3 = "対象子機４ {0}";
 
-        /// <summary>
-        /// 上部チェックボックス　ロット連番
-        /// </summary>
-        private const int TopXcheckBoxParameterLotHiphone = 12;
 
-        /// <summary>
-        /// 製品登録作成用
-        /// </summary>
-        private Panel panelProductEnterCreation;
 
-        /// <summary>
-        /// 製品登録単位１０
-        /// </summary>
-        private Panel panelProductEnterUnit10;
-        /// <summary>
-        /// 製品登録単位１１
-        /// </summary>
-        private Panel panelProductEnterUnit11;
-        /// <summary>
-        /// 製品登録単位１２
-        /// </summary>
-        private Panel panelProductEnterUnit12;
-        /// <summary>
-        /// 製品登録単位１３
-        /// </summary>
-        private Panel panelProductEnterUnit13;
-        /// <summary>
-        /// 製品登録単位１４
-        /// </summary>
-        private Panel panelProductEnterUnit14;
-        /// <summary>
-        /// 製品登録単位１５
-        /// </summary>
-        private Panel panelProductEnterUnit15;
 
-        /// <summary>
-        /// Ｘ方向倍率（製品登録）
-        /// </summary>
-        private float MagnifXEnterWindow;
-        /// <summary>
-        /// Ｙ方向倍率（製品登録）
-        /// </summary>
-        private float MagnifYEnterWindow;
 
-        /// <summary>
-        /// 文字サイズ倍率（製品登録）
-        /// </summary>
-        private float MagnifFontSize;
         /// <summary>
         /// 製品登録単位９：描画イベントハンドラ
         /// </summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using LPRFILTER;
 using LPR2430ERAV2;
 using PDAT_Common_Model1;
 
@@ -12,42 +11,15 @@ namespace PDAT_Model1_Enter
     public partial class PDAT_Model1_Enter : Form
     {
         #region  ---------- 基本設定 ----------
-        /// <summary>
-        /// Scale factors applied to every base coordinate and size on this screen. They must be set
-        /// before any Creat_ method runs, or every control collapses to position 0,0 with zero
-        /// size.
-        /// </summary>
-        private float MagnifXEnterWindow;
-        private float MagnifYEnterWindow;
-        /// <summary>
-        /// Multiplies the 8-point base font size used by all controls on this screen.
-        /// </summary>
-        private float MagnifFontSize;
-        private const string BasicFontName = "ＭＳ　明朝";
         #endregion
 
         #region  ========== センサーフランジ登録画面 ==========
 
         #region  ========== 行基本情報 ==========
         //---------- 行基本情報 ------------------------------
-        private const string NamelabelSensorGeneralMinValue = "下限値";
-        /// <summary>
-        /// Arg 0 is the unit string stored for the sensor.
-        /// </summary>
-        private const string FormatlabelSensorGeneralUnit = "単位   {0}";
-        private const string NamelabelSensorGeneralPercent = "パーセント:";
-        /// <summary>
-        /// The value is shown with one decimal. For example, 12.345 is displayed as "パーセント:   12.3
-        /// %", but the stored float keeps full precision.
-        /// </summary>
-        private const string FormatlabelSensorGeneralPercent = "パーセント:   {0:0.0} %";
-        private const string NamelabelSensorGeneralADCA = "ADCA値";
         #endregion
 
         #region  ---------- 行8:1- センサーフランジ設定値上限値 ----------
-        private Label labelSensorContent_SensorMinValue;
-        private Label labelSensorContent_SensorDisplayMax;
-        private TextBox textBoxSensorContent_SensorDisplayMax;
         /// <summary>
         /// Every Creat_ method disposes any earlier control before making a new one, so it can be
         /// called again, for example after selecting another sensor, without leaving duplicates in
@@ -171,8 +143,6 @@ namespace PDAT_Model1_Enter
         #endregion
 
         #region  ---------- 行9:2- センサーフランジ設定値下限値 ----------
-        private Label labelSensorContent_SensorDisplayMin;
-        private TextBox textBoxSensorContent_SensorDisplayMin;
         private void Creat_labelSensorContent_SensorDisplayMin()
         {
             if (labelSensorContent_SensorDisplayMin != null)
@@ -244,8 +214,6 @@ namespace PDAT_Model1_Enter
         #endregion
 
         #region  ---------- 行10:3- センサーフランジ規定値上限値 ----------
-        private Label labelSensorContent_SensorPermittedMax;
-        private TextBox textBoxSensorContent_SensorPermittedMax;
         private void Creat_labelSensorContent_SensorPermittedMax()
         {
             if (labelSensorContent_SensorPermittedMax != null)
@@ -319,8 +287,6 @@ namespace PDAT_Model1_Enter
         #endregion
 
         #region  ---------- 行11:3- センサーフランジ規定値下限値 ----------
-        private Label labelSensorContent_SensorPermittedMin;
-        private TextBox textBoxSensorContent_SensorPermittedMin;
         private void Creat_labelSensorContent_SensorPermittedMin()
         {
             if (labelSensorContent_SensorPermittedMin != null)
@@ -392,8 +358,6 @@ namespace PDAT_Model1_Enter
         #endregion
 
         #region  ---------- 行12:- センサーフランジ単位 ----------
-        private Label labelSensorContent_SensorUnit;
-        private ComboBox comboBoxSensorContent_SensorUnit;
         private void Creat_labelSensorContent_SensorUnit()
         {
             if (labelSensorContent_SensorUnit != null)
@@ -480,8 +444,6 @@ namespace PDAT_Model1_Enter
         #endregion
 
         #region  ---------- 行13:3- センサーフランジ％2 ----------
-        private Label labelSensorContent_SensorPercent;
-        private TextBox textBoxSensorContent_SensorPercent;
 
         private void Creat_labelSensorContent_SensorPercent()
         {
@@ -564,7 +526,6 @@ namespace PDAT_Model1_Enter
         #endregion
 
         #region  ---------- 行14:- センサーフランジ最終補正値 ----------
-        private Label labelSensorContent_SensorADCA;
 
         private void Creat_labelSensorContent_SensorADCA()
         {
@@ -594,11 +555,6 @@ namespace PDAT_Model1_Enter
         }
         #endregion
 
-        /// <summary>
-        /// Parent for every control on the sensor entry screen. It must exist before any Creat_
-        /// method is called, because each one adds its control here.
-        /// </summary>
-        private Panel panelSensorContent;
         #endregion
     }
 }

@@ -1,7 +1,6 @@
 namespace PDAT_Model1_Enter
 {
     using PDAT_Common_Model1;
-    using LINEOUT32_LPR2430ERAV2;
     using System;
     using System.Drawing;
     using System.Windows.Forms;
@@ -9,43 +8,6 @@ namespace PDAT_Model1_Enter
     public partial class PDAT_Model1_Enter : Form
     {
         #region SENSOR
-        private Panel panelSensorTitle;
-        private Label labelSensorContent_SensorKind;
-        private ComboBox comboBoxlabelSensorContent_SensorKind;
-        private Label labelSensorContent_SensorInfo;
-        private TextBox textBoxSensorContent_SensorInfo;
-        private Label labelSensorContent_SensorMaxMin;
-        private Label labelSensorContent_SensorMaxValue;
-        private Label labelSensorContent_SensorMinValue;
-        private Label labelSensorContent_SensorDisplayMax;
-        private TextBox textBoxSensorContent_SensorDisplayMax;
-        private Label labelSensorContent_SensorDisplayMin;
-        private TextBox textBoxSensorContent_SensorDisplayMin;
-        private Label labelSensorContent_SensorPermittedMax;
-        private TextBox textBoxSensorContent_SensorPermittedMax;
-        private Label labelSensorContent_SensorPermittedMin;
-        private TextBox textBoxSensorContent_SensorPermittedMin;
-        private Label labelSensorContent_SensorUnit;
-        private ComboBox comboBoxSensorContent_SensorUnit;
-        private Label labelSensorContent_SensorPercent;
-        private TextBox textBoxSensorContent_SensorPercent;
-        private Label labelSensorContent_SensorADCA;
-        private TextBox textBoxSensorContent_SensorADCA;
-        private Label labelSensorContent_SensorADCB;
-        private TextBox textBoxSensorContent_SensorADCB;
-        private Label labelSensorContent_SensorCoefA;
-        private TextBox textBoxSensorContent_SensorCoefA;
-        private Label labelSensorContent_SensorCoefB;
-        private TextBox textBoxSensorContent_SensorCoefB;
-        private Label labelSensorContent_SensorLastCalibrated;
-        private Label labelSensorContent_SensorVoltageMax;
-        private TextBox textBoxSensorContent_SensorVoltageMax;
-        private Label labelSensorContent_SensorVoltageMin;
-        private TextBox textBoxSensorContent_SensorVoltageMin;
-        private Label labelSensorContent_SensorAbsoluteMax;
-        private TextBox textBoxSensorContent_SensorAbsoluteMax;
-        private Label labelSensorContent_SensorAbsoluteMin;
-        private TextBox textBoxSensorContent_SensorAbsoluteMin;
         #region SENSOR
         private void Creat_textBoxSensorContent_SensorAbsoluteMin()
         {
@@ -98,7 +60,7 @@ namespace PDAT_Model1_Enter
             }
             // Runs for any mouse button. The label is always redrawn from the stored value and the
             // edit box is always disposed, so the box only lives until the next double-click.
-            this.labelSensorContent_SensorAbsoluteMin.Text = string.Format(this.NamelabelSensorContent_SensorAbsoluteMin + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind, 0), PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].AbsoluteMin, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Unit);
+            this.labelSensorContent_SensorAbsoluteMin.Text = string.Format(NamelabelSensorContent_SensorAbsoluteMin + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind, 0), PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].AbsoluteMin, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Unit);
             // The field is not set to null here, so a later Creat_ call or
             // Dispose_panelSensorContentParts will call Dispose on this control a second time.
             this.textBoxSensorContent_SensorAbsoluteMin.Dispose();
@@ -389,7 +351,6 @@ namespace PDAT_Model1_Enter
         }
         #endregion SENSOR
         #region NetworkNodeCreation
-        private Panel panelNetworkNodeCreation;
         private void Creat_panelNetworkNodeCreation()
         {
             if (this.panelNetworkNodeCreation != null)
@@ -440,7 +401,6 @@ namespace PDAT_Model1_Enter
             Dispose_panelNetworkNodeCreation();
             Dispose_panelNetworkNodeNode();
         }
-        private Label labelNetworkNodeTitle;
         private void Creat_labelNetworkNodeTitle()
         {
             if (this.labelNetworkNodeTitle != null)
@@ -452,9 +412,8 @@ namespace PDAT_Model1_Enter
             this.labelNetworkNodeTitle.Location = new Point((int)(20.0f * MagnifXEnterWindow), (int)(5.0f * MagnifYEnterWindow));
             this.labelNetworkNodeTitle.Font = new Font(BasicFontName, 10 * MagnifFontSize, FontStyle.Bold);
             this.labelNetworkNodeTitle.AutoSize = true;
-            this.labelNetworkNodeTitle.Text = this.NamelabelNetworkNodeTitle;
+            this.labelNetworkNodeTitle.Text = NamelabelNetworkNodeTitle;
         }
-        private CheckBox checkBoxUseBasicSetting;
         private void Creat_checkBoxUseBasicSetting()
         {
             if (this.checkBoxUseBasicSetting != null)
@@ -468,10 +427,8 @@ namespace PDAT_Model1_Enter
             this.checkBoxUseBasicSetting.AutoSize = true;
             // The checkbox always starts unchecked, whatever was chosen before.
             this.checkBoxUseBasicSetting.Checked = false;
-            this.checkBoxUseBasicSetting.Text = this.NamecheckBoxUseBasicSetting;
+            this.checkBoxUseBasicSetting.Text = NamecheckBoxUseBasicSetting;
         }
-        private RadioButton radioButtonNewNodes;
-        private RadioButton radioButtonCurrentNodes;
         /// <summary>
         /// Shows or hides the get, set and init buttons together. They are only meaningful while
         /// building new nodes.
@@ -495,7 +452,7 @@ namespace PDAT_Model1_Enter
             this.radioButtonNewNodes.AutoSize = true;
             // New nodes can be chosen only in master mode.
             this.radioButtonNewNodes.Enabled = PDAT_E1Parameter.MasterMode;
-            this.radioButtonNewNodes.Text = this.NameradioButtonNewNodes;
+            this.radioButtonNewNodes.Text = NameradioButtonNewNodes;
             this.radioButtonNewNodes.Checked = PDAT_E1Parameter.NetworkNodetoBuild;
             this.radioButtonNewNodes.CheckedChanged += new EventHandler(this.radioButtonNewNodes_CheckedChanged);
         }
@@ -504,7 +461,7 @@ namespace PDAT_Model1_Enter
             if (this.radioButtonNewNodes.Checked)
             {
                 // The network state changes only when the user confirms with OK.
-                if (MessageBox.Show(this.MessageradioButtonNewNodes, this.CaptionradioButtonNewNodes, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                if (MessageBox.Show(MessageradioButtonNewNodes, CaptionradioButtonNewNodes, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
                 {
                     PDAT_E1Parameter.NetworkNodeDone = false;
                     // Set from the opposite radio button, so the flag stays the inverse of
@@ -528,7 +485,7 @@ namespace PDAT_Model1_Enter
             this.radioButtonCurrentNodes.Location = new Point((int)(1136.0f * MagnifXEnterWindow), (int)(5.0f * MagnifYEnterWindow));
             this.radioButtonCurrentNodes.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             this.radioButtonCurrentNodes.AutoSize = true;
-            this.radioButtonCurrentNodes.Text = this.NameradioButtonCurrentNodes;
+            this.radioButtonCurrentNodes.Text = NameradioButtonCurrentNodes;
             // The two radio buttons start out as complements of NetworkNodetoBuild.
             this.radioButtonCurrentNodes.Checked = !PDAT_E1Parameter.NetworkNodetoBuild;
             this.radioButtonCurrentNodes.CheckedChanged += new EventHandler(this.radioButtonCurrentNodes_CheckedChanged);
@@ -555,7 +512,6 @@ namespace PDAT_Model1_Enter
                 }
             }
         }
-        private Panel panelNetworkNodeNode00;
         private void Creat_panelNetworkNodeNode00()
         {
             if (this.panelNetworkNodeNode00 != null)
@@ -649,7 +605,7 @@ namespace PDAT_Model1_Enter
             if (!PDAT_E1Parameter.Node[0].Exist)
             {
                 // [Node.1] Not Existing
-                g.DrawString(this.NamelabelNetworkNodeNodeNotFound, new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 10.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
+                g.DrawString(NamelabelNetworkNodeNodeNotFound, new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 10.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
             }
             else
             {
@@ -658,7 +614,7 @@ namespace PDAT_Model1_Enter
                 if (!PDAT_E1Parameter.NetworkNodeDone)
                 {
                     // [Node.1] Set but Communication is not available
-                    g.DrawString(string.Format(this.NamelabelNetworkNodeNodeFound, 0x00 + 2), new Font(BasicFontName, 8 * MagnifFontSize, FontStyle.Bold), Brushes.Black, 10.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(NamelabelNetworkNodeNodeFound, 0x00 + 2), new Font(BasicFontName, 8 * MagnifFontSize, FontStyle.Bold), Brushes.Black, 10.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
                 }
                 else
                 { 
@@ -666,15 +622,15 @@ namespace PDAT_Model1_Enter
                     panelNetworkNodeNode00.BackColor = PDAT_E1Parameter.Node[0].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
 
                     // NetAddress[1] is passed to the format before NetAddress[0].
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeAddress, PDAT_E1Parameter.Node[0].NetAddress[1], PDAT_E1Parameter.Node[0].NetAddress[0]), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 5.0f * MagnifYEnterWindow);
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeMAC, PDAT_C1Constant.EnumName_MAC(PDAT_E1Parameter.Node[0].MAC)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeName, PDAT_E1Parameter.Node[0].Name), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 35.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeAddress, PDAT_E1Parameter.Node[0].NetAddress[1], PDAT_E1Parameter.Node[0].NetAddress[0]), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 5.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeMAC, PDAT_C1Constant.EnumName_MAC(PDAT_E1Parameter.Node[0].MAC)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeName, PDAT_E1Parameter.Node[0].Name), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 35.0f * MagnifYEnterWindow);
                     // Method and hardware lines always use 8 pt, not the FontSize argument.
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeMethod, PDAT_C1Constant.EnumName_Method(PDAT_E1Parameter.Node[0].Method)), new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 50.0f * MagnifYEnterWindow);
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeHardware, PDAT_C1Constant.EnumName_NodeHardware(PDAT_E1Parameter.Node[0].NodeHardWare)), new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 65.0f * MagnifYEnterWindow);
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeSensor0, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[0].Sensor0.Kind)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 80.0f * MagnifYEnterWindow);
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeSensor1, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[0].Sensor1.Kind)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 95.0f * MagnifYEnterWindow);
-                    g.DrawString(string.Format(this.FormatlabelNetworkNodeNodeSensor2, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[0].Sensor2.Kind)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 110.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeMethod, PDAT_C1Constant.EnumName_Method(PDAT_E1Parameter.Node[0].Method)), new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 50.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeHardware, PDAT_C1Constant.EnumName_NodeHardware(PDAT_E1Parameter.Node[0].NodeHardWare)), new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 65.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeSensor0, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[0].Sensor0.Kind)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 80.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeSensor1, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[0].Sensor1.Kind)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 95.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(FormatlabelNetworkNodeNodeSensor2, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[0].Sensor2.Kind)), new Font(BasicFontName, FontSize * MagnifFontSize), Brushes.Black, 5.0f * MagnifXEnterWindow, 110.0f * MagnifYEnterWindow);
                 }
             }
         }
@@ -684,7 +640,6 @@ namespace PDAT_Model1_Enter
             Draw_panelNetworkNodeNode00(g, 8.0f);
         }
 
-        private Panel panelNetworkNodeNode01;
         private void Creat_panelNetworkNodeNode01()
         {
             if (this.panelNetworkNodeNode01 != null)

@@ -12,12 +12,8 @@ namespace PDAT_Model1_Enter
     {
         #region Define
         // Display
-        const string BasicFontName = "ＭＳ　明朝";
 
         // Button
-        const string NamebuttonEnterModeNode = "測定子機条件";
-        const string NamebuttonEnterModeProduct = "製品条件";
-        const string NamebuttonEnterModeVoiceRegister = "音声録音";
         #endregion
 
         #region Main

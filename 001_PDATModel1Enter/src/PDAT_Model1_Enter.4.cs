@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using EraV200_LPR2430;
 using PDAT_Common_Model1;
-using Ini;
 
 namespace PDAT_Model1_Enter
 {

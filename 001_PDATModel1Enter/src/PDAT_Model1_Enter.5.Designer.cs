@@ -573,7 +573,7 @@ namespace PDAT_Model1_Enter
             }
             toolStripMenuItemComPortName = new System.Windows.Forms.ToolStripMenuItem();            
             toolStripMenuItemComPortName.Font = new System.Drawing.Font(BasicFontName, 9.000f * MagnifFontSize);
-            toolStripMenuItemComPortName.Text = this.NametoolStripMenuItemComPortName;
+            toolStripMenuItemComPortName.Text = NametoolStripMenuItemComPortName;
             toolStripMenuItemComPortName.Visible = false;
             toolStripMenuItemComPortName.Click += new System.EventHandler(this.toolStripMenuItemComPortName_Click);
         }
@@ -592,7 +592,7 @@ namespace PDAT_Model1_Enter
             }
             toolStripMenuItemNode = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItemNode.Font = new System.Drawing.Font(BasicFontName, 9.000f * MagnifFontSize);
-            toolStripMenuItemNode.Text = this.NametoolStripMenuItemNode;
+            toolStripMenuItemNode.Text = NametoolStripMenuItemNode;
             toolStripMenuItemNode.Click += new System.EventHandler(this.toolStripMenuItemNode_Click);
         }
 
@@ -604,7 +604,7 @@ namespace PDAT_Model1_Enter
             }
             toolStripMenuItemSensor = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItemSensor.Font = new System.Drawing.Font(BasicFontName, 9.000f * MagnifFontSize);
-            toolStripMenuItemSensor.Text = this.NametoolStripMenuItemSensor;
+            toolStripMenuItemSensor.Text = NametoolStripMenuItemSensor;
             toolStripMenuItemSensor.Click += new System.EventHandler(this.toolStripMenuItemSensor_Click);
         }
 
@@ -616,7 +616,7 @@ namespace PDAT_Model1_Enter
             }
             toolStripMenuItemProduct = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItemProduct.Font = new System.Drawing.Font(BasicFontName, 9.000f * MagnifFontSize);
-            toolStripMenuItemProduct.Text = this.NametoolStripMenuItemProductChoice;
+            toolStripMenuItemProduct.Text = NametoolStripMenuItemProductChoice;
             toolStripMenuItemProduct.Click += new System.EventHandler(this.toolStripMenuItemProduct_Click);
         }
 
@@ -628,7 +628,7 @@ namespace PDAT_Model1_Enter
             }
             toolStripMenuItemParameter = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItemParameter.Font = new System.Drawing.Font(BasicFontName, 9.000f * MagnifFontSize);
-            toolStripMenuItemParameter.Text = this.NametoolStripMenuItemParameter;
+            toolStripMenuItemParameter.Text = NametoolStripMenuItemParameter;
             toolStripMenuItemParameter.Click += new System.EventHandler(this.toolStripMenuItemParameter_Click);
         }
 
@@ -640,7 +640,7 @@ namespace PDAT_Model1_Enter
             }
             toolStripMenuItemVoiceRegister = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItemVoiceRegister.Font = new System.Drawing.Font(BasicFontName, 9.000f * MagnifFontSize);
-            toolStripMenuItemVoiceRegister.Text = this.NametoolStripMenuItemVoiceRegister;
+            toolStripMenuItemVoiceRegister.Text = NametoolStripMenuItemVoiceRegister;
             toolStripMenuItemVoiceRegister.Click += new System.EventHandler(this.toolStripMenuItemVoiceRegister_Click);
         }
 

@@ -281,7 +281,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage0.AutoSize = true;
             // The button text puts the preset's MessageContent into its own format string.
             // PresetMessage must hold at least ten entries, because indexes 0 to 9 are read.
-            radioButtonPresetMessage0.Text = String.Format(FormatradioButtonPresetMessage0, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[0].MessageContent);
+            radioButtonPresetMessage0.Text = String.Format(FormatradioButtonPresetMessage0, PDAT_E1Parameter.VoiceMessage.PresetMessage[0].MessageContent);
             radioButtonPresetMessage0.MouseHover += new EventHandler(this.radioButtonPresetMessage0_MouseHover);
             radioButtonPresetMessage0.MouseLeave += new EventHandler(this.radioButtonPresetMessage0_MouseLeave);
             radioButtonPresetMessage0.Click += new EventHandler(this.radioButtonPresetMessage0_Click);
@@ -299,7 +299,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage0.Checked = true;
             labelPresetMessage0.Visible = true;
             // The index stored here matches this button's position in PresetMessage.
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 0;
+            PDAT_E1Parameter.SelectedVoiceMessage = 0;
         }
 
         private void radioButtonPresetMessage0_MouseLeave(object sender, EventArgs e)
@@ -332,7 +332,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage1.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(85 * MagnifYEnterWindow));
             radioButtonPresetMessage1.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage1.AutoSize = true;
-            radioButtonPresetMessage1.Text = String.Format(FormatradioButtonPresetMessage1, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[1].MessageContent);
+            radioButtonPresetMessage1.Text = String.Format(FormatradioButtonPresetMessage1, PDAT_E1Parameter.VoiceMessage.PresetMessage[1].MessageContent);
             radioButtonPresetMessage1.MouseHover += new EventHandler(this.radioButtonPresetMessage1_MouseHover);
             radioButtonPresetMessage1.MouseLeave += new EventHandler(this.radioButtonPresetMessage1_MouseLeave);
             radioButtonPresetMessage1.Click += new EventHandler(this.radioButtonPresetMessage1_Click);
@@ -346,7 +346,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage1.Checked = true;
             labelPresetMessage1.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 1;
+            PDAT_E1Parameter.SelectedVoiceMessage = 1;
         }
 
         private void radioButtonPresetMessage1_MouseLeave(object sender, EventArgs e)
@@ -375,7 +375,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage2.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(120 * MagnifYEnterWindow));
             radioButtonPresetMessage2.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage2.AutoSize = true;
-            radioButtonPresetMessage2.Text = String.Format(FormatradioButtonPresetMessage2, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[2].MessageContent);
+            radioButtonPresetMessage2.Text = String.Format(FormatradioButtonPresetMessage2, PDAT_E1Parameter.VoiceMessage.PresetMessage[2].MessageContent);
             radioButtonPresetMessage2.MouseHover += new EventHandler(this.radioButtonPresetMessage2_MouseHover);
             radioButtonPresetMessage2.MouseLeave += new EventHandler(this.radioButtonPresetMessage2_MouseLeave);
             radioButtonPresetMessage2.Click += new EventHandler(this.radioButtonPresetMessage2_Click);
@@ -389,7 +389,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage2.Checked = true;
             labelPresetMessage2.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 2;
+            PDAT_E1Parameter.SelectedVoiceMessage = 2;
         }
 
         private void radioButtonPresetMessage2_MouseLeave(object sender, EventArgs e)
@@ -415,7 +415,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage3.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(155 * MagnifYEnterWindow));
             radioButtonPresetMessage3.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage3.AutoSize = true;
-            radioButtonPresetMessage3.Text = String.Format(FormatradioButtonPresetMessage3, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[3].MessageContent);
+            radioButtonPresetMessage3.Text = String.Format(FormatradioButtonPresetMessage3, PDAT_E1Parameter.VoiceMessage.PresetMessage[3].MessageContent);
             radioButtonPresetMessage3.MouseHover += new EventHandler(this.radioButtonPresetMessage3_MouseHover);
             radioButtonPresetMessage3.MouseLeave += new EventHandler(this.radioButtonPresetMessage3_MouseLeave);
             radioButtonPresetMessage3.Click += new EventHandler(this.radioButtonPresetMessage3_Click);
@@ -429,7 +429,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage3.Checked = true;
             labelPresetMessage3.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 3;
+            PDAT_E1Parameter.SelectedVoiceMessage = 3;
         }
 
         private void radioButtonPresetMessage3_MouseLeave(object sender, EventArgs e)
@@ -455,7 +455,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage4.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(190 * MagnifYEnterWindow));
             radioButtonPresetMessage4.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage4.AutoSize = true;
-            radioButtonPresetMessage4.Text = String.Format(FormatradioButtonPresetMessage4, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[4].MessageContent);
+            radioButtonPresetMessage4.Text = String.Format(FormatradioButtonPresetMessage4, PDAT_E1Parameter.VoiceMessage.PresetMessage[4].MessageContent);
             radioButtonPresetMessage4.MouseHover += new EventHandler(this.radioButtonPresetMessage4_MouseHover);
             radioButtonPresetMessage4.MouseLeave += new EventHandler(this.radioButtonPresetMessage4_MouseLeave);
             radioButtonPresetMessage4.Click += new EventHandler(this.radioButtonPresetMessage4_Click);
@@ -469,7 +469,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage4.Checked = true;
             labelPresetMessage4.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 4;
+            PDAT_E1Parameter.SelectedVoiceMessage = 4;
         }
 
         private void radioButtonPresetMessage4_MouseLeave(object sender, EventArgs e)
@@ -495,7 +495,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage5.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(225 * MagnifYEnterWindow));
             radioButtonPresetMessage5.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage5.AutoSize = true;
-            radioButtonPresetMessage5.Text = String.Format(FormatradioButtonPresetMessage5, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[5].MessageContent);
+            radioButtonPresetMessage5.Text = String.Format(FormatradioButtonPresetMessage5, PDAT_E1Parameter.VoiceMessage.PresetMessage[5].MessageContent);
             radioButtonPresetMessage5.MouseHover += new EventHandler(this.radioButtonPresetMessage5_MouseHover);
             radioButtonPresetMessage5.MouseLeave += new EventHandler(this.radioButtonPresetMessage5_MouseLeave);
             radioButtonPresetMessage5.Click += new EventHandler(this.radioButtonPresetMessage5_Click);
@@ -509,7 +509,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage5.Checked = true;
             labelPresetMessage5.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 5;
+            PDAT_E1Parameter.SelectedVoiceMessage = 5;
         }
 
         private void radioButtonPresetMessage5_MouseLeave(object sender, EventArgs e)
@@ -535,7 +535,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage6.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(260 * MagnifYEnterWindow));
             radioButtonPresetMessage6.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage6.AutoSize = true;
-            radioButtonPresetMessage6.Text = String.Format(FormatradioButtonPresetMessage6, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[6].MessageContent);
+            radioButtonPresetMessage6.Text = String.Format(FormatradioButtonPresetMessage6, PDAT_E1Parameter.VoiceMessage.PresetMessage[6].MessageContent);
             radioButtonPresetMessage6.MouseHover += new EventHandler(this.radioButtonPresetMessage6_MouseHover);
             radioButtonPresetMessage6.MouseLeave += new EventHandler(this.radioButtonPresetMessage6_MouseLeave);
             radioButtonPresetMessage6.Click += new EventHandler(this.radioButtonPresetMessage6_Click);
@@ -549,7 +549,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage6.Checked = true;
             labelPresetMessage6.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 6;
+            PDAT_E1Parameter.SelectedVoiceMessage = 6;
         }
 
         private void radioButtonPresetMessage6_MouseLeave(object sender, EventArgs e)
@@ -575,7 +575,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage7.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(295 * MagnifYEnterWindow));
             radioButtonPresetMessage7.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage7.AutoSize = true;
-            radioButtonPresetMessage7.Text = String.Format(FormatradioButtonPresetMessage7, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[7].MessageContent);
+            radioButtonPresetMessage7.Text = String.Format(FormatradioButtonPresetMessage7, PDAT_E1Parameter.VoiceMessage.PresetMessage[7].MessageContent);
             radioButtonPresetMessage7.MouseHover += new EventHandler(this.radioButtonPresetMessage7_MouseHover);
             radioButtonPresetMessage7.MouseLeave += new EventHandler(this.radioButtonPresetMessage7_MouseLeave);
             radioButtonPresetMessage7.Click += new EventHandler(this.radioButtonPresetMessage7_Click);
@@ -589,7 +589,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage7.Checked = true;
             labelPresetMessage7.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 7;
+            PDAT_E1Parameter.SelectedVoiceMessage = 7;
         }
 
         private void radioButtonPresetMessage7_MouseLeave(object sender, EventArgs e)
@@ -615,7 +615,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage8.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(330 * MagnifYEnterWindow));
             radioButtonPresetMessage8.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage8.AutoSize = true;
-            radioButtonPresetMessage8.Text = String.Format(FormatradioButtonPresetMessage8, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[8].MessageContent);
+            radioButtonPresetMessage8.Text = String.Format(FormatradioButtonPresetMessage8, PDAT_E1Parameter.VoiceMessage.PresetMessage[8].MessageContent);
             radioButtonPresetMessage8.MouseHover += new EventHandler(this.radioButtonPresetMessage8_MouseHover);
             radioButtonPresetMessage8.MouseLeave += new EventHandler(this.radioButtonPresetMessage8_MouseLeave);
             radioButtonPresetMessage8.Click += new EventHandler(this.radioButtonPresetMessage8_Click);
@@ -629,7 +629,7 @@ namespace PDAT_Model1_Enter
             Clear_InputBoxen();
             radioButtonPresetMessage8.Checked = true;
             labelPresetMessage8.Visible = true;
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 8;
+            PDAT_E1Parameter.SelectedVoiceMessage = 8;
         }
 
         private void radioButtonPresetMessage8_MouseLeave(object sender, EventArgs e)
@@ -655,7 +655,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage9.Location = new System.Drawing.Point((int)(20 * MagnifXEnterWindow), (int)(365 * MagnifYEnterWindow));
             radioButtonPresetMessage9.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             radioButtonPresetMessage9.AutoSize = true;
-            radioButtonPresetMessage9.Text = String.Format(FormatradioButtonPresetMessage9, PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[9].MessageContent);
+            radioButtonPresetMessage9.Text = String.Format(FormatradioButtonPresetMessage9, PDAT_E1Parameter.VoiceMessage.PresetMessage[9].MessageContent);
             radioButtonPresetMessage9.MouseHover += new EventHandler(this.radioButtonPresetMessage9_MouseHover);
             radioButtonPresetMessage9.MouseLeave += new EventHandler(this.radioButtonPresetMessage9_MouseLeave);
             radioButtonPresetMessage9.Click += new EventHandler(this.radioButtonPresetMessage9_Click);
@@ -670,7 +670,7 @@ namespace PDAT_Model1_Enter
             radioButtonPresetMessage9.Checked = true;
             labelPresetMessage9.Visible = true;
             // The highest selectable index is 9, the last PresetMessage entry this panel reads.
-            PDAT_Common.PDAT_E1Parameter.SelectedVoiceMessage = 9;
+            PDAT_E1Parameter.SelectedVoiceMessage = 9;
         }
 
         private void radioButtonPresetMessage9_MouseLeave(object sender, EventArgs e)
@@ -702,7 +702,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage0.AutoSize = true;
             // The label shows DisplayContent, while the radio button shows MessageContent. The two
             // fields of a preset can differ.
-            labelPresetMessage0.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[0].DisplayContent;
+            labelPresetMessage0.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[0].DisplayContent;
             // Created hidden. Only hovering over the matching radio button shows it.
             labelPresetMessage0.Visible = false;
         }
@@ -722,7 +722,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage1.Location = new System.Drawing.Point((int)(70 * MagnifXEnterWindow), (int)(103 * MagnifYEnterWindow));
             labelPresetMessage1.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             labelPresetMessage1.AutoSize = true;
-            labelPresetMessage1.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[1].DisplayContent;
+            labelPresetMessage1.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[1].DisplayContent;
             labelPresetMessage1.Visible = false;
         }
 
@@ -738,7 +738,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage2.Location = new System.Drawing.Point((int)(70 * MagnifXEnterWindow), (int)(138 * MagnifYEnterWindow));
             labelPresetMessage2.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             labelPresetMessage2.AutoSize = true;
-            labelPresetMessage2.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[2].DisplayContent;
+            labelPresetMessage2.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[2].DisplayContent;
             labelPresetMessage2.Visible = false;
         }
 
@@ -754,7 +754,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage3.Location = new System.Drawing.Point((int)(70 * MagnifXEnterWindow), (int)(173 * MagnifYEnterWindow));
             labelPresetMessage3.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             labelPresetMessage3.AutoSize = true;
-            labelPresetMessage3.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[3].DisplayContent;
+            labelPresetMessage3.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[3].DisplayContent;
             labelPresetMessage3.Visible = false;
         }
 
@@ -770,7 +770,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage4.Location = new System.Drawing.Point((int)(70 * MagnifXEnterWindow), (int)(208 * MagnifYEnterWindow));
             labelPresetMessage4.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             labelPresetMessage4.AutoSize = true;
-            labelPresetMessage4.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[4].DisplayContent;
+            labelPresetMessage4.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[4].DisplayContent;
             labelPresetMessage4.Visible = false;
         }
 
@@ -786,7 +786,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage5.Location = new System.Drawing.Point((int)(70 * MagnifXEnterWindow), (int)(243 * MagnifYEnterWindow));
             labelPresetMessage5.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             labelPresetMessage5.AutoSize = true;
-            labelPresetMessage5.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[5].DisplayContent;
+            labelPresetMessage5.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[5].DisplayContent;
             labelPresetMessage5.Visible = false;
         }
 
@@ -802,7 +802,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage6.Location = new System.Drawing.Point((int)(70 * MagnifXEnterWindow), (int)(278 * MagnifYEnterWindow));
             labelPresetMessage6.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             labelPresetMessage6.AutoSize = true;
-            labelPresetMessage6.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[6].DisplayContent;
+            labelPresetMessage6.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[6].DisplayContent;
             labelPresetMessage6.Visible = false;
         }
 
@@ -821,7 +821,7 @@ namespace PDAT_Model1_Enter
             labelPresetMessage7.Location = new System.Drawing.Point((int)(70 * MagnifXEnterWindow), (int)(313 * MagnifYEnterWindow));
             labelPresetMessage7.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             labelPresetMessage7.AutoSize = true;
-            labelPresetMessage7.Text = PDAT_Common.PDAT_E1Parameter.VoiceMessage.PresetMessage[7].DisplayContent;
+            labelPresetMessage7.Text = PDAT_E1Parameter.VoiceMessage.PresetMessage[7].DisplayContent;
             labelPresetMessage7.Visible = false;
         }
         #endregion

@@ -9,7 +9,7 @@ namespace PDAT_Model1_Enter
         // プログラム製作時での使用状況を盛り込んだ全体フォントとフォントサイズ（ダイナミックに変える予定は無いが）
         private const bool ShowItem = true;
         private const string BasicFontName = "ＭＳ　明朝";
-        private const float BasicFontSize = 9.0F;
+        private const float BasicFontEMSize = 9.0F;
 
         // 初期化時の全体ウインドウカスタマイズ
         private const int SizeXBasicEnterWindow = 1286;

@@ -23,8 +23,8 @@ namespace PDAT_Model1_Enter
             // The selection and ParamChanged are set before the button is checked, so any button,
             // including middle, marks sensor 0 selected and the parameters changed even when
             // neither case runs.
-            PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor = 0;
-            PDAT_Common_Model1.PDAT_E1Parameter.ParamChanged = true;
+            PDAT_E1Parameter.Selected_Sensor = 0;
+            PDAT_E1Parameter.ParamChanged = true;
             // Only Left and Right have a case; other buttons fall through the switch with no
             // further effect.
             switch (e.Button)
@@ -36,13 +36,13 @@ namespace PDAT_Model1_Enter
                     // The toggle reads Selected_Sensor, which was set to this panel's index just
                     // above. Changing that assignment would toggle a different sensor while
                     // recolouring this panel.
-                    PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active =
-                   !PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active;   // negation
+                    PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active =
+                   !PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active;   // negation
                     // Setting BackColor invalidates the panel, so Windows Forms raises Paint and
                     // the text is redrawn over the new colour. Active gets the configured colour;
                     // inactive shows the parent through "Transparent".
                     panelSensorThermoCouple.BackColor =
-                    PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active
+                    PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active
                         ? Color.FromName(BackColorpanelSensorActive)              // ON
                         : Color.FromName("Transparent");    // OFF
                     break;
@@ -87,7 +87,7 @@ namespace PDAT_Model1_Enter
             panelSensorPressure.BorderStyle = BorderStyle.Fixed3D;
             // The starting colour follows the stored Active flag, so a rebuilt panel agrees with
             // the state right-clicks have toggled.
-            panelSensorPressure.BackColor = PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Active
+            panelSensorPressure.BackColor = PDAT_E1Parameter.Sensor[1].Active
                 ? Color.FromName(BackColorpanelSensorActive)                                                   // ON
                 : Color.FromName("Transparent");     // OFF
             // Paint is wired so the text is drawn again whenever the panel is invalidated, for
@@ -113,11 +113,11 @@ namespace PDAT_Model1_Enter
         {
             /* センサ *************************/
             g.DrawString(string.Format(FormatlabelSensorGeneralKind,
-                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Kind)),
+                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[1].Kind)),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(5 * MagnifYEnterWindow));                               // センサ種類
             /* センサ情報 *********************/
-            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].SensorInfo),
+            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[1].SensorInfo),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(25 * MagnifYEnterWindow));                              // センサ情報:
             // The header at y 45 sits over the two value columns: display limits at x 60,
@@ -131,13 +131,13 @@ namespace PDAT_Model1_Enter
             // The format string comes from the sensor kind, so the number of digits depends on
             // Kind. Value and unit are both passed, and string.Format ignores arguments that the
             // format does not reference.
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].DisplayMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[1].Kind, 0),
+                PDAT_E1Parameter.Sensor[1].DisplayMax, PDAT_E1Parameter.Sensor[1].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                             // {0}
             // Permitted maximum, in the same row as the display maximum and in the x 130 column.
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].PermittedMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[1].Kind, 0),
+                PDAT_E1Parameter.Sensor[1].PermittedMax, PDAT_E1Parameter.Sensor[1].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                             // {0}
             // The minimum row at y 85 mirrors the maximum row at y 65: label, display value,
@@ -145,27 +145,27 @@ namespace PDAT_Model1_Enter
             g.DrawString(NamelabelSensorGeneralMinValue,
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                              // 下限値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].DisplayMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[1].Kind, 0),
+                PDAT_E1Parameter.Sensor[1].DisplayMin, PDAT_E1Parameter.Sensor[1].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                             // {0}
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].PermittedMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[1].Kind, 0),
+                PDAT_E1Parameter.Sensor[1].PermittedMin, PDAT_E1Parameter.Sensor[1].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                            // {0}
-            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Unit),
+            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[1].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                             // 単位        {0}
             // Percent shares the y 105 row with the unit and goes in the x 130 column.
-            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].Percent),
+            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[1].Percent),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                           // パーセント:        {0:0.0}%
             // The two calibration values take the last two rows, y 125 and y 145. Their digit
             // counts come from the format constants, not from the sensor kind.
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].ADCA),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_E1Parameter.Sensor[1].ADCA),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(125 * MagnifYEnterWindow));                             // ADCA値        0.00000000
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[1].ADCB),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_E1Parameter.Sensor[1].ADCB),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(145 * MagnifYEnterWindow));                             // ADCB値        0.000000
         }
@@ -187,19 +187,19 @@ namespace PDAT_Model1_Enter
         private void panelSensorPressure_MouseClick(System.Object sender,
                                                          System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor = 1;
-            PDAT_Common_Model1.PDAT_E1Parameter.ParamChanged = true;
+            PDAT_E1Parameter.Selected_Sensor = 1;
+            PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
                 case MouseButtons.Left:
                     Init_panelSensorContentParts();
                     break;
                 case MouseButtons.Right:
-                    PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active =
-                       !PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active;       // negation
+                    PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active =
+                       !PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active;       // negation
                     // The BackColor change causes a repaint through panelSensorPressure_Paint.
                     panelSensorPressure.BackColor =
-                        PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active
+                        PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active
                             ? Color.FromName(BackColorpanelSensorActive)                  // ON
                             : Color.FromName("Transparent");    // OFF
                     break;
@@ -232,7 +232,7 @@ namespace PDAT_Model1_Enter
             panelSensorHumidity.Location = new Point((int)(642 * MagnifXEnterWindow), (int)(30 * MagnifYEnterWindow));
             panelSensorHumidity.Size = new Size((int)(321 * MagnifXEnterWindow), (int)(164 * MagnifYEnterWindow));
             panelSensorHumidity.BorderStyle = BorderStyle.Fixed3D;
-            panelSensorHumidity.BackColor = PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Active
+            panelSensorHumidity.BackColor = PDAT_E1Parameter.Sensor[2].Active
                 ? Color.FromName(BackColorpanelSensorActive)                                                   // ON
                 : Color.FromName("Transparent");     // OFF
             panelSensorHumidity.Paint += new PaintEventHandler(panelSensorHumidity_Paint);
@@ -252,11 +252,11 @@ namespace PDAT_Model1_Enter
         {
             /* センサ *************************/
             g.DrawString(string.Format(FormatlabelSensorGeneralKind,
-                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Kind)),
+                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[2].Kind)),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(5 * MagnifYEnterWindow));                               // センサ種類
             /* センサ情報 *********************/
-            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].SensorInfo),
+            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[2].SensorInfo),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(25 * MagnifYEnterWindow));                              // センサ情報:
             g.DrawString(NamelabelSensorGeneralMaxMin,
@@ -265,35 +265,35 @@ namespace PDAT_Model1_Enter
             g.DrawString(NamelabelSensorGeneralMaxValue,
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                              // 上限値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].DisplayMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[2].Kind, 0),
+                PDAT_E1Parameter.Sensor[2].DisplayMax, PDAT_E1Parameter.Sensor[2].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                             // {0}
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].PermittedMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[2].Kind, 0),
+                PDAT_E1Parameter.Sensor[2].PermittedMax, PDAT_E1Parameter.Sensor[2].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                             // {0}
             g.DrawString(NamelabelSensorGeneralMinValue,
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                              // 下限値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].DisplayMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[2].Kind, 0),
+                PDAT_E1Parameter.Sensor[2].DisplayMin, PDAT_E1Parameter.Sensor[2].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                             // {0}
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].PermittedMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[2].Kind, 0),
+                PDAT_E1Parameter.Sensor[2].PermittedMin, PDAT_E1Parameter.Sensor[2].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                             // {0}
-            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Unit),
+            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[2].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                             // 単位        {0}
-            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].Percent),
+            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[2].Percent),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                           // パーセント:        {0:0.0}%
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].ADCA),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_E1Parameter.Sensor[2].ADCA),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(125 * MagnifYEnterWindow));                             // ADCA値        0.00000000
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[2].ADCB),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_E1Parameter.Sensor[2].ADCB),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(145 * MagnifYEnterWindow));                             // ADCB値        0.000000
         }
@@ -311,18 +311,18 @@ namespace PDAT_Model1_Enter
         private void panelSensorHumidity_MouseClick(System.Object sender,
                                                System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor = 2;
-            PDAT_Common_Model1.PDAT_E1Parameter.ParamChanged = true;
+            PDAT_E1Parameter.Selected_Sensor = 2;
+            PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
                 case MouseButtons.Left:
                     Init_panelSensorContentParts();
                     break;
                 case MouseButtons.Right:
-                    PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active =
-                   !PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active;   // negation
+                    PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active =
+                   !PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active;   // negation
                     panelSensorHumidity.BackColor =
-                    PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active
+                    PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active
                         ? Color.FromName(BackColorpanelSensorActive)              // ON
                         : Color.FromName("Transparent");    // OFF
                     break;
@@ -354,7 +354,7 @@ namespace PDAT_Model1_Enter
             panelSensorFlow.Location = new Point((int)(963 * MagnifXEnterWindow), (int)(30 * MagnifYEnterWindow));
             panelSensorFlow.Size = new Size((int)(321 * MagnifXEnterWindow), (int)(164 * MagnifYEnterWindow));
             panelSensorFlow.BorderStyle = BorderStyle.Fixed3D;
-            panelSensorFlow.BackColor = PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Active
+            panelSensorFlow.BackColor = PDAT_E1Parameter.Sensor[3].Active
                 ? Color.FromName(BackColorpanelSensorActive)                                                   // ON
                 : Color.FromName("Transparent");     // OFF
             panelSensorFlow.Paint += new PaintEventHandler(panelSensorFlow_Paint);
@@ -373,11 +373,11 @@ namespace PDAT_Model1_Enter
         {
             /* センサ *************************/
             g.DrawString(string.Format(FormatlabelSensorGeneralKind,
-                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Kind)),
+                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[3].Kind)),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(5 * MagnifYEnterWindow));                              // センサ種類
             /* センサ情報 *********************/
-            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].SensorInfo),
+            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[3].SensorInfo),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(25 * MagnifYEnterWindow));                             // センサ情報:
             g.DrawString(NamelabelSensorGeneralMaxMin,
@@ -386,35 +386,35 @@ namespace PDAT_Model1_Enter
             g.DrawString(NamelabelSensorGeneralMaxValue,
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                             // 上限値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].DisplayMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[3].Kind, 0),
+                PDAT_E1Parameter.Sensor[3].DisplayMax, PDAT_E1Parameter.Sensor[3].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                            // {0}
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].PermittedMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[3].Kind, 0),
+                PDAT_E1Parameter.Sensor[3].PermittedMax, PDAT_E1Parameter.Sensor[3].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                           // {0}
             g.DrawString(NamelabelSensorGeneralMinValue,
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                             // 下限値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].DisplayMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[3].Kind, 0),
+                PDAT_E1Parameter.Sensor[3].DisplayMin, PDAT_E1Parameter.Sensor[3].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                            // {0}
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].PermittedMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[3].Kind, 0),
+                PDAT_E1Parameter.Sensor[3].PermittedMin, PDAT_E1Parameter.Sensor[3].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                           // {0}
-            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Unit),
+            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[3].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                            // 単位        {0}
-            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].Percent),
+            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[3].Percent),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                          // パーセント:        {0:0.0}%
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].ADCA),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_E1Parameter.Sensor[3].ADCA),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(125 * MagnifYEnterWindow));                            // ADCA値        0.00000000
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[3].ADCB),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_E1Parameter.Sensor[3].ADCB),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(145 * MagnifYEnterWindow));                            // ADCB値        0.000000
         }
@@ -432,18 +432,18 @@ namespace PDAT_Model1_Enter
         private void panelSensorFlow_MouseClick(System.Object sender,
                                                System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor = 3;
-            PDAT_Common_Model1.PDAT_E1Parameter.ParamChanged = true;
+            PDAT_E1Parameter.Selected_Sensor = 3;
+            PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
                 case MouseButtons.Left:
                     Init_panelSensorContentParts();
                     break;
                 case MouseButtons.Right:
-                    PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active =
-                   !PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active;   // negation
+                    PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active =
+                   !PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active;   // negation
                     panelSensorFlow.BackColor =
-                    PDAT_Common_Model1.PDAT_E1Parameter.Sensor[PDAT_Common_Model1.PDAT_E1Parameter.Selected_Sensor].Active
+                    PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Active
                         ? Color.FromName(BackColorpanelSensorActive)              // ON
                         : Color.FromName("Transparent");    // OFF
                     break;
@@ -482,7 +482,7 @@ namespace PDAT_Model1_Enter
             panelSensorCurrent.Location = new Point((int)(0 * MagnifXEnterWindow), (int)(194 * MagnifYEnterWindow));
             panelSensorCurrent.Size = new Size((int)(321 * MagnifXEnterWindow), (int)(164 * MagnifYEnterWindow));
             panelSensorCurrent.BorderStyle = BorderStyle.Fixed3D;
-            panelSensorCurrent.BackColor = PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Active
+            panelSensorCurrent.BackColor = PDAT_E1Parameter.Sensor[4].Active
                 ? Color.FromName(BackColorpanelSensorActive)                                                  // ON
                 : Color.FromName("Transparent");   // OFF
             panelSensorCurrent.Paint += new PaintEventHandler(panelSensorCurrent_Paint);
@@ -502,11 +502,11 @@ namespace PDAT_Model1_Enter
         {
             /* センサ *************************/
             g.DrawString(string.Format(FormatlabelSensorGeneralKind,
-                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Kind)),
+                PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[4].Kind)),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(5 * MagnifYEnterWindow));                                // センサ種類
             /* センサ情報 *********************/
-            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].SensorInfo),
+            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[4].SensorInfo),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(25 * MagnifYEnterWindow));                               // センサ情報:
             g.DrawString(NamelabelSensorGeneralMaxMin,
@@ -515,35 +515,35 @@ namespace PDAT_Model1_Enter
             g.DrawString(NamelabelSensorGeneralMaxValue,
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                               // 上限値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].DisplayMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[4].Kind, 0),
+                PDAT_E1Parameter.Sensor[4].DisplayMax, PDAT_E1Parameter.Sensor[4].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                              // {0}
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].PermittedMax, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[4].Kind, 0),
+                PDAT_E1Parameter.Sensor[4].PermittedMax, PDAT_E1Parameter.Sensor[4].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(65 * MagnifYEnterWindow));                             // {0}
             g.DrawString(NamelabelSensorGeneralMinValue,
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                               // 下限値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].DisplayMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[4].Kind, 0),
+                PDAT_E1Parameter.Sensor[4].DisplayMin, PDAT_E1Parameter.Sensor[4].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(60 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                              // {0}
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Kind, 0),
-                PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].PermittedMin, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[4].Kind, 0),
+                PDAT_E1Parameter.Sensor[4].PermittedMin, PDAT_E1Parameter.Sensor[4].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(85 * MagnifYEnterWindow));                             // {0}
-            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Unit),
+            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[4].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                              // 単位        {0}
-            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].Percent),
+            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[4].Percent),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(130 * MagnifXEnterWindow), (float)(105 * MagnifYEnterWindow));                            // パーセント:        {0:0.0}%
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].ADCA),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_E1Parameter.Sensor[4].ADCA),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(125 * MagnifYEnterWindow));                              // ADCA値        0.00000000
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_Common_Model1.PDAT_E1Parameter.Sensor[4].ADCB),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_E1Parameter.Sensor[4].ADCB),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 (float)(5 * MagnifXEnterWindow), (float)(145 * MagnifYEnterWindow));                              // ADCB値        0.000000
         }

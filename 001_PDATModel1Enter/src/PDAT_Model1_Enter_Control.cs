@@ -14,26 +14,26 @@ namespace PDAT_Model1_Enter
         /// </summary>
         private void comboBoxNetworkNodeNodeSensor1BasicContent()
         {
-            // Items are added in a fixed order, with Null placed last, so the list position is not
-            // the SensorKind_Type value. For example, Switch is at index 0 but has value 1, and
-            // Null is at index 15 but has value 0. The commit handler maps the choice back by its
+            // Items are added in a fixed order, with None placed last, so the list position is not
+            // the SensorKind_Type value. For example, ThermoCouple is at index 0 but has value 1, and
+            // None is at index 15 but has value 0. The commit handler maps the choice back by its
             // text, so the order matters only for how the list looks.
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Switch));          // = 1
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Digital));         // = 2
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogPress));      // = 3
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogFlow));       // = 4
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogTemp));       // = 5
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogVolume));     // = 6
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseInterval));    // = 7
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseTotal));       // = 8
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseCount));       // = 9
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseContents));    // = 10
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Specific));         // = 11
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmFxdStop));     // = 12
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmFxdCont));     // = 13
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmMvaStop));     // = 14
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmMvaCont));     // = 15
-            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Null));             // = 0
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.ThermoCouple));          // = 1
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Pressure));         // = 2
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Humidity));      // = 3
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Flow));       // = 4
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Current));       // = 5
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Accelerometer));     // = 6
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Degree));    // = 7
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Other));       // = 8
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.ThermoControl));       // = 9
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PressureControl));    // = 10
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.HumidityControl));         // = 11
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.FlowControl));     // = 12
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.OxygenControl));     // = 13
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.DiOxideControl));     // = 14
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.OtherControl));     // = 15
+            this.comboBoxNetworkNodeNodeSensor1.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.None));             // = 0
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace PDAT_Model1_Enter
             case System.Windows.Forms.MouseButtons.Right:
                 // A right-click shows the plain label name while the combo box to its right is
                 // open. The formatted text comes back on commit or on Replace.
-                this.labelNetworkNodeNodeSensor2.Text = this.NamelabelNetworkNodeNodeSensor2;
+                this.labelNetworkNodeNodeSensor2.Text = NamelabelNetworkNodeNodeSensor2;
                 this.Creat_comboBoxNetworkNodeNodeSensor2();
                 break;
             default:
@@ -156,24 +156,24 @@ namespace PDAT_Model1_Enter
         /// </summary>
         private void comboBoxNetworkNodeNodeSensor2BasicContent()
         {
-            // This is the same fixed order as the Sensor1 list, with Null last, so index 0 is
-            // Switch (value 1) and index 15 is Null (value 0).
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Switch));          // = 1
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Digital));         // = 2
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogPress));      // = 3
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogFlow));       // = 4
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogTemp));       // = 5
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AnalogVolume));     // = 6
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseInterval));    // = 7
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseTotal));       // = 8
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseCount));       // = 9
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PulseContents));    // = 10
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Specific));         // = 11
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmFxdStop));     // = 12
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmFxdCont));     // = 13
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmMvaStop));     // = 14
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.AlarmMvaCont));     // = 15
-            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Null));             // = 0
+            // This is the same fixed order as the Sensor1 list, with None last, so index 0 is
+            // ThermoCouple (value 1) and index 15 is None (value 0).
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.ThermoCouple));          // = 1
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Pressure));         // = 2
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Humidity));      // = 3
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Flow));       // = 4
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Current));       // = 5
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Accelerometer));     // = 6
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Degree));    // = 7
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.Other));       // = 8
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.ThermoControl));       // = 9
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.PressureControl));    // = 10
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.HumidityControl));         // = 11
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.FlowControl));     // = 12
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.OxygenControl));     // = 13
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.DiOxideControl));     // = 14
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.OtherControl));     // = 15
+            this.comboBoxNetworkNodeNodeSensor2.Items.Add(PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type.None));             // = 0
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace PDAT_Model1_Enter
                 // The format string is the label name followed by the kind-specific pattern from
                 // EnumFormat_SensorKind, with value as {0} and unit as {1}. For example, name "Max
                 // " plus pattern "{0:F1} {1}" with 12.34 and "kPa" gives "Max 12.3 kPa".
-                this.labelNetworkNodeNodeSensor0PermittedMax.Text = string.Format(this.NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
+                this.labelNetworkNodeNodeSensor0PermittedMax.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
                 this.textBoxNetworkNodeNodeSensor0PermittedMax.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor0PermittedMin != null)
@@ -319,7 +319,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.PermittedMin = x;
                 }
-                this.labelNetworkNodeNodeSensor0PermittedMin.Text = string.Format(this.NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
+                this.labelNetworkNodeNodeSensor0PermittedMin.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
                 this.textBoxNetworkNodeNodeSensor0PermittedMin.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor0DisplayMax != null)
@@ -330,7 +330,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.DisplayMax = x;
                 }
-                this.labelNetworkNodeNodeSensor0DisplayMax.Text = string.Format(this.NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
+                this.labelNetworkNodeNodeSensor0DisplayMax.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
                 this.textBoxNetworkNodeNodeSensor0DisplayMax.Dispose();
             }
             // DisplayMin is saved in the same way, with the label using the same name, pattern and
@@ -341,7 +341,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.DisplayMin = x;
                 }
-                this.labelNetworkNodeNodeSensor0DisplayMin.Text = string.Format(this.NamelabelNetworkNodeNodeSensorDisplayMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.DisplayMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
+                this.labelNetworkNodeNodeSensor0DisplayMin.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.DisplayMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
                 this.textBoxNetworkNodeNodeSensor0DisplayMin.Dispose();
             }
         }
@@ -380,7 +380,7 @@ namespace PDAT_Model1_Enter
                 }
                 // The format uses the label name plus the kind-specific pattern, with value as {0}
                 // and unit as {1}.
-                this.labelNetworkNodeNodeSensor1PermittedMax.Text = string.Format(this.NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
+                this.labelNetworkNodeNodeSensor1PermittedMax.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
                 this.textBoxNetworkNodeNodeSensor1PermittedMax.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor1PermittedMin != null)
@@ -389,7 +389,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.PermittedMin = x;
                 }
-                this.labelNetworkNodeNodeSensor1PermittedMin.Text = string.Format(this.NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
+                this.labelNetworkNodeNodeSensor1PermittedMin.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
                 this.textBoxNetworkNodeNodeSensor1PermittedMin.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor1DisplayMax != null)
@@ -398,7 +398,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.DisplayMax = x;
                 }
-                this.labelNetworkNodeNodeSensor1DisplayMax.Text = string.Format(this.NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
+                this.labelNetworkNodeNodeSensor1DisplayMax.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
                 this.textBoxNetworkNodeNodeSensor1DisplayMax.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor1DisplayMin != null)
@@ -407,7 +407,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.DisplayMin = x;
                 }
-                this.labelNetworkNodeNodeSensor1DisplayMin.Text = string.Format(this.NamelabelNetworkNodeNodeSensorDisplayMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.DisplayMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
+                this.labelNetworkNodeNodeSensor1DisplayMin.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.DisplayMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
                 this.textBoxNetworkNodeNodeSensor1DisplayMin.Dispose();
             }
         }
@@ -446,7 +446,7 @@ namespace PDAT_Model1_Enter
                 }
                 // The format uses the label name plus the kind-specific pattern, with value as {0}
                 // and unit as {1}.
-                this.labelNetworkNodeNodeSensor2PermittedMax.Text = string.Format(this.NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
+                this.labelNetworkNodeNodeSensor2PermittedMax.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
                 this.textBoxNetworkNodeNodeSensor2PermittedMax.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor2PermittedMin != null)
@@ -455,7 +455,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.PermittedMin = x;
                 }
-                this.labelNetworkNodeNodeSensor2PermittedMin.Text = string.Format(this.NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
+                this.labelNetworkNodeNodeSensor2PermittedMin.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
                 this.textBoxNetworkNodeNodeSensor2PermittedMin.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor2DisplayMax != null)
@@ -464,7 +464,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.DisplayMax = x;
                 }
-                this.labelNetworkNodeNodeSensor2DisplayMax.Text = string.Format(this.NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
+                this.labelNetworkNodeNodeSensor2DisplayMax.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
                 this.textBoxNetworkNodeNodeSensor2DisplayMax.Dispose();
             }
             if (this.textBoxNetworkNodeNodeSensor2DisplayMin != null)
@@ -473,7 +473,7 @@ namespace PDAT_Model1_Enter
                 {
                     PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.DisplayMin = x;
                 }
-                this.labelNetworkNodeNodeSensor2DisplayMin.Text = string.Format(this.NamelabelNetworkNodeNodeSensorDisplayMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.DisplayMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
+                this.labelNetworkNodeNodeSensor2DisplayMin.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.DisplayMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
                 this.textBoxNetworkNodeNodeSensor2DisplayMin.Dispose();
             }
         }

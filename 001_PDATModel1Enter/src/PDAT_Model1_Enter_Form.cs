@@ -200,11 +200,11 @@ namespace PDAT_Model1_Enter
             // The combo is new, so clearing has no effect here. The order of the Add calls sets
             // the order shown to the user.
             this.comboBoxNetworkNodeNodeMethod.Items.Clear();
-            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.NOP));
-            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.MIN));
-            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.MAX));
-            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.DAT));
-            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.ALL));
+            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.TimePoll));
+            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.ADCEvent));
+            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.TimerEvent));
+            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.GPIOEvent));
+            this.comboBoxNetworkNodeNodeMethod.Items.Add(PDAT_C1Constant.EnumName_Method(PDAT_C1Constant.Acquisition_Type.Continuous));
             this.comboBoxNetworkNodeNodeMethod.Text = PDAT_C1Constant.EnumName_Method(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Method);
             this.comboBoxNetworkNodeNodeMethod.SelectionChangeCommitted += new EventHandler(this.comboBoxNetworkNodeNodeMethod_SelectionChangeCommitted);
         }
@@ -255,10 +255,10 @@ namespace PDAT_Model1_Enter
             this.comboBoxNetworkNodeNodeHardware.Size = new Size((int)(120f * this.MagnifXEnterWindow), (int)(18f * this.MagnifYEnterWindow));
             this.comboBoxNetworkNodeNodeHardware.Font = new Font("ＭＳ　明朝", 8f * this.MagnifFontSize);
             this.comboBoxNetworkNodeNodeHardware.Items.Clear();
-            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.Telvatec_LPR2430ER));
-            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.LPR3400AN));
-            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.LPR3400AN_LE0));
-            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.LPR2430ERAV2));
+            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.Type0));
+            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.Type1));
+            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.Type2));
+            this.comboBoxNetworkNodeNodeHardware.Items.Add(PDAT_C1Constant.EnumName_NodeHardware(PDAT_C1Constant.NodeHardWare_Type.Type3));
             this.comboBoxNetworkNodeNodeHardware.Text = PDAT_C1Constant.EnumName_NodeHardware(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].NodeHardWare);
             this.comboBoxNetworkNodeNodeHardware.SelectionChangeCommitted += new EventHandler(this.comboBoxNetworkNodeNodeHardware_SelectionChangeCommitted);
         }
@@ -310,27 +310,27 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// This is the fixed list used when the basic setting is on. NONE comes last, so a sensor
+        /// This is the fixed list used when the basic setting is on. None comes last, so a sensor
         /// slot can be cleared.
         /// </summary>
         private void comboBoxNetworkNodeNodeSensor0BasicContent()
         {
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.SDTT));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.DTH));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.RTD));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.RCO));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.RsCO));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCJ));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCK));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCR));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCB));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCS));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCL));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCR2));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCT));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCW5));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.TCW3));
-            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.NONE));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.ThermoCouple));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.Pressure));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.Humidity));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.Flow));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.Current));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.Accelerometer));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.Degree));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.Other));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.ThermoControl));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.PressureControl));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.HumidityControl));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.FlowControl));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.OxygenControl));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.DiOxideControl));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.OtherControl));
+            this.comboBoxNetworkNodeNodeSensor0.Items.Add(PDAT_C1Constant.EnumName_SensorKind(PDAT_C1Constant.SensorKind_Type.None));
         }
 
         /// <summary>

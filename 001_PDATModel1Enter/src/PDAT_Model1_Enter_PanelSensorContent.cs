@@ -120,7 +120,7 @@ namespace PDAT_Model1_Enter
             {
                 // An open kind combo box is only discarded here. The kind changes only through its
                 // SelectionChangeCommitted handler, so the label shows the stored kind.
-                this.labelSensorContent_SensorKind.Text = string.Format(this.FormatlabelSensorGeneralKind, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind));
+                this.labelSensorContent_SensorKind.Text = string.Format(FormatlabelSensorGeneralKind, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind));
             }
 
             //-- textBoxSensorContent_SensorInfo --
@@ -135,7 +135,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo = textBoxSensorContent_SensorInfo.Text;
                 }
                 //-- labelSensorContent_SensorInfo --
-                labelSensorContent_SensorInfo.Text = string.Format(this.FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
+                labelSensorContent_SensorInfo.Text = string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
                 //-- the filthy thing is abolished --
                 this.textBoxSensorContent_SensorInfo.Dispose();
                 // The label was hidden when its text box opened, so it must be shown again.
@@ -144,7 +144,7 @@ namespace PDAT_Model1_Enter
             //-- if only labelSensorContent_SensorInfo --
             if (this.labelSensorContent_SensorInfo != null)
             {
-                this.labelSensorContent_SensorInfo.Text = string.Format(this.FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
+                this.labelSensorContent_SensorInfo.Text = string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
             }
 
             //-- textBoxSensorContent_SensorDisplayMax --
@@ -247,7 +247,7 @@ namespace PDAT_Model1_Enter
             //-- if only labelSensorContent_SensorUnit --
             if (this.labelSensorContent_SensorUnit != null)
             {
-                this.labelSensorContent_SensorUnit.Text = string.Format(this.FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Unit);
+                this.labelSensorContent_SensorUnit.Text = string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Unit);
             }
 
             //-- textBoxSensorContent_SensorPercent --
@@ -267,7 +267,7 @@ namespace PDAT_Model1_Enter
             //-- if only labelSensorContent_SensorPercent --
             if (this.labelSensorContent_SensorPercent != null)
             {
-                this.labelSensorContent_SensorPercent.Text = string.Format(this.FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Percent);
+                this.labelSensorContent_SensorPercent.Text = string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Percent);
             }
 
             //-- textBoxSensorContent_SensorADCA --
@@ -323,7 +323,7 @@ namespace PDAT_Model1_Enter
             //-- if only labelSensorContent_SensorCoefA --
             if (this.labelSensorContent_SensorCoefA != null)
             {
-                this.labelSensorContent_SensorCoefA.Text = string.Format(this.FormatlabelProductSensorContent_SensorCoefA, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefA);
+                this.labelSensorContent_SensorCoefA.Text = string.Format(FormatlabelProductSensorContent_SensorCoefA, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefA);
             }
 
             //-- textBoxSensorContent_SensorCoefB --
@@ -341,7 +341,7 @@ namespace PDAT_Model1_Enter
             //-- if only labelSensorContent_SensorCoefB --
             if (this.labelSensorContent_SensorCoefB != null)
             {
-                this.labelSensorContent_SensorCoefB.Text = string.Format(this.FormatlabelProductSensorContent_SensorCoefB, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefB);
+                this.labelSensorContent_SensorCoefB.Text = string.Format(FormatlabelProductSensorContent_SensorCoefB, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefB);
             }
 
             //-- labelSensorContent_SensorLastCalibrated --
@@ -353,7 +353,7 @@ namespace PDAT_Model1_Enter
             {
                 // The date is passed as three separate numbers, year, month and day, so the format
                 // string picks their order and padding.
-                this.labelSensorContent_SensorLastCalibrated.Text = string.Format(this.FormatlabelSensorGeneralLastCalibrated,
+                this.labelSensorContent_SensorLastCalibrated.Text = string.Format(FormatlabelSensorGeneralLastCalibrated,
                     PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].LastCalibrated.Year,
                     PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].LastCalibrated.Month,
                     PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].LastCalibrated.Day);
@@ -412,11 +412,11 @@ namespace PDAT_Model1_Enter
             this.labelSensorContent_SensorKind = new Label();
             this.panelSensorContent.Controls.Add(this.labelSensorContent_SensorKind);
             this.labelSensorContent_SensorKind.Location = new Point((int)(5 * MagnifXEnterWindow), (int)(5 * MagnifYEnterWindow));
-            this.labelSensorContent_SensorKind.Font = new Font(this.BasicFontName, (float)9 * MagnifFontSize);
+            this.labelSensorContent_SensorKind.Font = new Font(BasicFontName, (float)9 * MagnifFontSize);
             this.labelSensorContent_SensorKind.AutoSize = true;
             //-- change with the type of sensorKind --
             this.labelSensorContent_SensorKind.BackColor = PDAT_C1Constant.EnumColor_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind);
-            this.labelSensorContent_SensorKind.Text = string.Format(this.FormatlabelSensorGeneralKind, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind));
+            this.labelSensorContent_SensorKind.Text = string.Format(FormatlabelSensorGeneralKind, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind));
             this.labelSensorContent_SensorKind.Click += new EventHandler(this.labelSensorContent_SensorKind_Click);
             this.labelSensorContent_SensorKind.Visible = true;
         }
@@ -427,7 +427,7 @@ namespace PDAT_Model1_Enter
         private void labelSensorContent_SensorKind_Click(object sender, EventArgs e)
         {
             //-- "..." --
-            labelSensorContent_SensorKind.Text = this.NamelabelSensorGeneralKind;
+            labelSensorContent_SensorKind.Text = NamelabelSensorGeneralKind;
             //-- make combobox --
             Creat_comboBoxlabelSensorContent_SensorKind();
         }
@@ -446,7 +446,7 @@ namespace PDAT_Model1_Enter
             this.panelSensorContent.Controls.Add(this.comboBoxlabelSensorContent_SensorKind);
             this.comboBoxlabelSensorContent_SensorKind.Location = new Point((int)(100 * MagnifXEnterWindow), (int)(5 * MagnifYEnterWindow));
             this.comboBoxlabelSensorContent_SensorKind.Size = new Size((int)(80 * MagnifXEnterWindow), (int)(20 * MagnifYEnterWindow));
-            this.comboBoxlabelSensorContent_SensorKind.Font = new Font(this.BasicFontName, (float)9 * MagnifFontSize);
+            this.comboBoxlabelSensorContent_SensorKind.Font = new Font(BasicFontName, (float)9 * MagnifFontSize);
             this.comboBoxlabelSensorContent_SensorKind.Items.Clear();
             this.comboBoxlabelSensorContent_SensorKind.Items.Add("K型熱電対");
             this.comboBoxlabelSensorContent_SensorKind.Items.Add("圧力センサ");
@@ -502,10 +502,10 @@ namespace PDAT_Model1_Enter
                 PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Unit);
             
             //-- labelSensorContent_SensorUnit --
-            this.labelSensorContent_SensorUnit.Text = string.Format(this.FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Unit);
+            this.labelSensorContent_SensorUnit.Text = string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Unit);
             
             //-- labelSensorContent_SensorPercent --
-            this.labelSensorContent_SensorPercent.Text = string.Format(this.FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Percent);
+            this.labelSensorContent_SensorPercent.Text = string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Percent);
             
             //-- labelSensorContent_SensorADCA --
             this.labelSensorContent_SensorADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].ADCA);
@@ -514,13 +514,13 @@ namespace PDAT_Model1_Enter
             this.labelSensorContent_SensorADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].ADCB);
             
             //-- labelSensorContent_SensorCoefA --
-            this.labelSensorContent_SensorCoefA.Text = string.Format(this.FormatlabelProductSensorContent_SensorCoefA, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefA);
+            this.labelSensorContent_SensorCoefA.Text = string.Format(FormatlabelProductSensorContent_SensorCoefA, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefA);
             
             //-- labelSensorContent_SensorCoefB --
-            this.labelSensorContent_SensorCoefB.Text = string.Format(this.FormatlabelProductSensorContent_SensorCoefB, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefB);
+            this.labelSensorContent_SensorCoefB.Text = string.Format(FormatlabelProductSensorContent_SensorCoefB, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].CoefB);
             
             //-- labelSensorContent_SensorLastCalibrated --
-            this.labelSensorContent_SensorLastCalibrated.Text = string.Format(this.FormatlabelSensorGeneralLastCalibrated,
+            this.labelSensorContent_SensorLastCalibrated.Text = string.Format(FormatlabelSensorGeneralLastCalibrated,
                 PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].LastCalibrated.Year,
                 PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].LastCalibrated.Month,
                 PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].LastCalibrated.Day);
@@ -545,13 +545,13 @@ namespace PDAT_Model1_Enter
             {
                 // A different kind asks for confirmation first. Answering No changes nothing, and
                 // the label below then shows the old kind.
-                if (MessageBox.Show(string.Format(this.MessagelabelSensorGeneralKind, TemporarySensorKindName), this.CaptionlabelSensorGeneralKind,
+                if (MessageBox.Show(string.Format(MessagelabelSensorGeneralKind, TemporarySensorKindName), CaptionlabelSensorGeneralKind,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     // The kind is set before NeedToBeModifiedSensorContent runs, because that
                     // method loads the defaults for whatever kind is stored.
                     PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind = TemporarySensorKind;
-                    MessageBox.Show(this.MessagelabelSensorGeneralKindDoChange, this.CaptionlabelSensorGeneralKindChange, MessageBoxButtons.OK);
+                    MessageBox.Show(MessagelabelSensorGeneralKindDoChange, CaptionlabelSensorGeneralKindChange, MessageBoxButtons.OK);
                     NeedToBeModifiedSensorContent();
                     PDAT_E1Parameter.ParamChanged = true;
                 }
@@ -559,7 +559,7 @@ namespace PDAT_Model1_Enter
             else if (PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind != TemporarySensorKind)
             {
                 PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind = TemporarySensorKind;
-                MessageBox.Show(this.MessagelabelSensorGeneralKindDoChange, this.CaptionlabelSensorGeneralKindChange, MessageBoxButtons.OK);
+                MessageBox.Show(MessagelabelSensorGeneralKindDoChange, CaptionlabelSensorGeneralKindChange, MessageBoxButtons.OK);
                 NeedToBeModifiedSensorContent();
                 PDAT_E1Parameter.ParamChanged = true;
             }
@@ -567,7 +567,7 @@ namespace PDAT_Model1_Enter
             {
                 // Choosing the same kind again asks whether to reset the sensor to that kind's
                 // defaults.
-                if (MessageBox.Show(this.MessagelabelSensorGeneralKindChange, this.CaptionlabelSensorGeneralKindChange, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                if (MessageBox.Show(MessagelabelSensorGeneralKindChange, CaptionlabelSensorGeneralKindChange, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
                     NeedToBeModifiedSensorContent();
                     PDAT_E1Parameter.ParamChanged = true;
@@ -575,7 +575,7 @@ namespace PDAT_Model1_Enter
             }
             //-- reflection when changed or not changed --
             labelSensorContent_SensorKind.BackColor = PDAT_C1Constant.EnumColor_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind);
-            labelSensorContent_SensorKind.Text = string.Format(this.FormatlabelSensorGeneralKind, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind));
+            labelSensorContent_SensorKind.Text = string.Format(FormatlabelSensorGeneralKind, PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].Kind));
             comboBoxlabelSensorContent_SensorKind.Dispose();
             labelSensorContent_SensorKind.Visible = true;
         }
@@ -591,9 +591,9 @@ namespace PDAT_Model1_Enter
             this.labelSensorContent_SensorInfo = new Label();
             this.panelSensorContent.Controls.Add(this.labelSensorContent_SensorInfo);
             this.labelSensorContent_SensorInfo.Location = new Point((int)(5 * MagnifXEnterWindow), (int)(25 * MagnifYEnterWindow));
-            this.labelSensorContent_SensorInfo.Font = new Font(this.BasicFontName, (float)8 * MagnifFontSize);
+            this.labelSensorContent_SensorInfo.Font = new Font(BasicFontName, (float)8 * MagnifFontSize);
             this.labelSensorContent_SensorInfo.AutoSize = true;
-            this.labelSensorContent_SensorInfo.Text = string.Format(this.FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
+            this.labelSensorContent_SensorInfo.Text = string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
             this.labelSensorContent_SensorInfo.Click += new EventHandler(this.labelSensorContent_SensorInfo_Click);
         }
         private void labelSensorContent_SensorInfo_Click(object sender, EventArgs e)
@@ -613,7 +613,7 @@ namespace PDAT_Model1_Enter
             this.panelSensorContent.Controls.Add(this.textBoxSensorContent_SensorInfo);
             this.textBoxSensorContent_SensorInfo.Location = new Point((int)(5 * MagnifXEnterWindow), (int)(25 * MagnifYEnterWindow));
             this.textBoxSensorContent_SensorInfo.Size = new Size((int)(150 * MagnifXEnterWindow), (int)(20 * MagnifYEnterWindow));
-            this.textBoxSensorContent_SensorInfo.Font = new Font(this.BasicFontName, (float)8 * MagnifFontSize);
+            this.textBoxSensorContent_SensorInfo.Font = new Font(BasicFontName, (float)8 * MagnifFontSize);
             // Starts from the stored description so it can be edited rather than retyped.
             this.textBoxSensorContent_SensorInfo.Text = PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo;
             //-- show at present --
@@ -635,7 +635,7 @@ namespace PDAT_Model1_Enter
                     {
                         //-- 右クリック --
                         //-- return at first --
-                        labelSensorContent_SensorInfo.Text = string.Format(this.FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
+                        labelSensorContent_SensorInfo.Text = string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
                         labelSensorContent_SensorInfo.Visible = true;
                         textBoxSensorContent_SensorInfo.Dispose();
                         break;
@@ -670,7 +670,7 @@ namespace PDAT_Model1_Enter
                     }
             }
             //-- return --
-            labelSensorContent_SensorInfo.Text = string.Format(this.FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
+            labelSensorContent_SensorInfo.Text = string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[PDAT_E1Parameter.Selected_Sensor].SensorInfo);
             labelSensorContent_SensorInfo.Visible = true;
         }
         /// <summary>
@@ -686,9 +686,9 @@ namespace PDAT_Model1_Enter
             this.labelSensorContent_SensorMaxMin = new Label();
             this.panelSensorContent.Controls.Add(this.labelSensorContent_SensorMaxMin);
             this.labelSensorContent_SensorMaxMin.Location = new Point((int)(60 * MagnifXEnterWindow), (int)(45 * MagnifYEnterWindow));
-            this.labelSensorContent_SensorMaxMin.Font = new Font(this.BasicFontName, (float)8 * MagnifFontSize);
+            this.labelSensorContent_SensorMaxMin.Font = new Font(BasicFontName, (float)8 * MagnifFontSize);
             this.labelSensorContent_SensorMaxMin.AutoSize = true;
-            this.labelSensorContent_SensorMaxMin.Text = this.NamelabelSensorGeneralMaxMin;
+            this.labelSensorContent_SensorMaxMin.Text = NamelabelSensorGeneralMaxMin;
         }
         /// <summary>
         /// Caption for the maximum row. Like the other labels it is placed at magnified coordinates
@@ -703,9 +703,9 @@ namespace PDAT_Model1_Enter
             this.labelSensorContent_SensorMaxValue = new Label();
             this.panelSensorContent.Controls.Add(this.labelSensorContent_SensorMaxValue);
             this.labelSensorContent_SensorMaxValue.Location = new Point((int)(5 * MagnifXEnterWindow), (int)(65 * MagnifYEnterWindow));
-            this.labelSensorContent_SensorMaxValue.Font = new Font(this.BasicFontName, (float)8 * MagnifFontSize);
+            this.labelSensorContent_SensorMaxValue.Font = new Font(BasicFontName, (float)8 * MagnifFontSize);
             this.labelSensorContent_SensorMaxValue.AutoSize = true;
-            this.labelSensorContent_SensorMaxValue.Text = this.NamelabelSensorGeneralMaxValue;
+            this.labelSensorContent_SensorMaxValue.Text = NamelabelSensorGeneralMaxValue;
         }
     }
 }

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using System.IO;                // シリアル化やファイル処理のために必要
 using System.Runtime.Serialization; //  シリアル化 に必要なライブラリ
 using System.Runtime.Serialization.Formatters.Binary;   //  バイナリーシリアル化のために必要
-using System.Runtime.Serialization.Formatters.Soap;     //  SOAPシリアル化のために必要
 
-using PDAT_Common_Model1.PDAT_Model1_Parameter;
-using LPR2430ERAV2.Type_t2430_Parameter;
 
 namespace PDAT_Model1_Enter
 {
