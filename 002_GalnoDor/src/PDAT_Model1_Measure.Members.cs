@@ -4,7 +4,8 @@ namespace GalnoDor
     /// The controls, constants and enums that the other parts of the form use and that no part
     /// declared. The controls are made by their Creat_ methods; constant values follow their
     /// siblings (the same name for another node or sensor, or the same screen in the set-up
-    /// program).
+    /// program). Those that other parts read through this. are readonly fields, as are the
+    /// declared constants read that way.
     /// </summary>
     public partial class PDAT_Model1_Measure
     {
