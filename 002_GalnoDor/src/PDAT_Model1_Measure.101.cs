@@ -151,7 +151,7 @@ namespace GalnoDor
                                     PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind) : NamelabelGraphBoxNodeSensorNotActive;
                 sensorName2 = PDAT_M1Parameter.Remote[1].Sensor2.Active ?
                                     PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind) : NamelabelGraphBoxNodeSensorNotActive;
-                labelGraphBoxNode00Sensor.Text = string
+                labelGraphBoxNode01Sensor.Text = string
                     .Format(FormatlabelGraphBoxNodeSensor, sensorName0, sensorName1, sensorName2);
 
                 panelGraphBoxNode01Sensor0.Enabled = PDAT_M1Parameter.Remote[1].Sensor0.Active;

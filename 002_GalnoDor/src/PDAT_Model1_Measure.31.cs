@@ -564,7 +564,7 @@ namespace GalnoDor
                 string sensorname2 = PDAT_M1Parameter.Remote[6].Sensor2.Active ? PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[6].Sensor2.Kind) : NamelabelGraphBoxNodeSensorNotActive;
 
                 // Writes the sensor summary into labelGraphBoxNode00Sensor, not a node-06 label.
-                this.labelGraphBoxNode00Sensor.Text = string.Format(FormatlabelGraphBoxNodeSensor, sensorname0, sensorname1, sensorname2);
+                this.labelGraphBoxNode06Sensor.Text = string.Format(FormatlabelGraphBoxNodeSensor, sensorname0, sensorname1, sensorname2);
 
                 panelGraphBoxNode06Sensor0.Enabled = PDAT_M1Parameter.Remote[6].Sensor0.Active;
                 panelGraphBoxNode06Sensor1.Enabled = PDAT_M1Parameter.Remote[6].Sensor1.Active;

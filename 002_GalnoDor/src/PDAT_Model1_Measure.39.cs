@@ -174,8 +174,8 @@ namespace GalnoDor {
             if (textBoxConNode06Sensor1VoltageMax != null) { textBoxConNode06Sensor1VoltageMax.Dispose(); }
             if (labelConNode06Sensor1VoltageMin != null) { labelConNode06Sensor1VoltageMin.Dispose(); }
             if (textBoxConNode06Sensor1VoltageMin != null) { textBoxConNode06Sensor1VoltageMin.Dispose(); }
-            if (labelConNode06Sensor0AveragePoint != null) { labelConNode06Sensor0AveragePoint.Dispose(); }
-            if (textBoxConNode06Sensor0AveragePoint != null) { textBoxConNode06Sensor0AveragePoint.Dispose(); }
+            if (labelConNode06Sensor1AveragePoint != null) { labelConNode06Sensor1AveragePoint.Dispose(); }
+            if (textBoxConNode06Sensor1AveragePoint != null) { textBoxConNode06Sensor1AveragePoint.Dispose(); }
             if (checkBoxConNode06Sensor1HighElelimation != null) { checkBoxConNode06Sensor1HighElelimation.Dispose(); }
             if (labelConNode06Sensor1AverageCount != null) { labelConNode06Sensor1AverageCount.Dispose(); }
             if (textBoxConNode06Sensor1AverageCount != null) { textBoxConNode06Sensor1AverageCount.Dispose(); }
@@ -345,11 +345,11 @@ namespace GalnoDor {
             }
             #endregion
             #region AveragePoint
-            if (textBoxConNode06Sensor1AveragePoint != null) {
+            if (textBoxConNode06Sensor2AveragePoint != null) {
                 int aaa = 0;
-                if (int.TryParse(textBoxConNode06Sensor1AveragePoint.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor1.AveragePoint = aaa; }
-                textBoxConNode06Sensor1AveragePoint.Dispose();
-                labelConNode06Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[06].Sensor1.AveragePoint);
+                if (int.TryParse(textBoxConNode06Sensor2AveragePoint.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint = aaa; }
+                textBoxConNode06Sensor2AveragePoint.Dispose();
+                labelConNode06Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint);
             }
             // The checkbox state is copied to the model on every call, even if it was not changed.
             if (checkBoxConNode06Sensor2HighElelimation != null) {

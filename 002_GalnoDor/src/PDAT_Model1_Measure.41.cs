@@ -145,7 +145,7 @@ namespace GalnoDor
             Replace_Remote06Sensor1();
             Replace_Remote06Sensor2();
             Replace_Remote06MainPortion();
-            Calcul_Rect(2);
+            Calcul_Rect(6);
 
             // Each control is checked for null first, because only the parts that were built
             // exist.

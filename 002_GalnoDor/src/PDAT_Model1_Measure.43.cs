@@ -195,9 +195,9 @@ private void Creat_labelConNode05ADCBatt()
     labelConNode05ADCBatt.Location = new Point((int)(62 * MagnifXMainWindow), (int)(235 * MagnifYMainWindow));
     labelConNode05ADCBatt.Font = new Font(BasicFontName, 8 * MagnifFontSize);
     labelConNode05ADCBatt.AutoSize = true;
-    // The battery reading combines two entries of ADCBatt, with ADCBatt[5] weighted by 128. For
+    // The battery reading combines two entries of ADCBatt, with ADCBatt[1] weighted by 128. For
     // example 3 and 20 give 3 * 128 + 20 = 404.
-    int temp = PDAT_M1Parameter.Remote[5].ADCBatt[5] * 128 + PDAT_M1Parameter.Remote[5].ADCBatt[0];
+    int temp = PDAT_M1Parameter.Remote[5].ADCBatt[1] * 128 + PDAT_M1Parameter.Remote[5].ADCBatt[0];
     labelConNode05ADCBatt.Text = string.Format(FormatlabelConNodeADCBatt, temp);
 }
 private void Creat_labelConNode05AssignedSensor0()
@@ -407,7 +407,7 @@ private void Replace_Remote05MainPortion()
         string el0 = PDAT_M1Parameter.Remote[5].Sensor0.Active ? PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor0.Kind) : NamelabelGraphBoxNodeSensorNotActive;
         string el1 = PDAT_M1Parameter.Remote[5].Sensor1.Active ? PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind) : NamelabelGraphBoxNodeSensorNotActive;
         string el2 = PDAT_M1Parameter.Remote[5].Sensor2.Active ? PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor2.Kind) : NamelabelGraphBoxNodeSensorNotActive;
-        labelGraphBoxNode00Sensor.Text = string.Format(FormatlabelGraphBoxNodeSensor,
+        labelGraphBoxNode05Sensor.Text = string.Format(FormatlabelGraphBoxNodeSensor,
                                                        el0, el1, el2);
         panelGraphBoxNode05Sensor0.Enabled = PDAT_M1Parameter.Remote[5].Sensor0.Active;
         panelGraphBoxNode05Sensor1.Enabled = PDAT_M1Parameter.Remote[5].Sensor1.Active;

@@ -722,7 +722,7 @@ namespace GalnoDor
 			Replace_Remote05Sensor2() ;
 			Replace_Remote05MainPortion() ;
 			// Layout is recalculated before the panel is released.
-			Calcul_Rect( 1 ) ;
+			Calcul_Rect( 5 ) ;
 			if ( panelConNode05 != null )
 			{
 				panelConNode05.Dispose() ;

@@ -408,10 +408,9 @@ namespace GalnoDor
             labelConNode04NetworkAddress.Location = new Point((int)(2 * MagnifXMainWindow), (int)(32 * MagnifYMainWindow));
             labelConNode04NetworkAddress.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             labelConNode04NetworkAddress.AutoSize = true;
-            // Only elements 1 and 4 of NetworkAddress are shown, so the array must hold at least
-            // five entries.
+            // Elements 1 and 0 of NetworkAddress are shown, high byte first.
             labelConNode04NetworkAddress.Text = string.Format(FormatlabelConNodeNetworkAddress, 
-                PDAT_M1Parameter.Remote[4].NetworkAddress[1], PDAT_M1Parameter.Remote[4].NetworkAddress[4]);
+                PDAT_M1Parameter.Remote[4].NetworkAddress[1], PDAT_M1Parameter.Remote[4].NetworkAddress[0]);
         }
         //---Creat_labelConNode04NetworkAddress
         //-------------------------------------------------------- 

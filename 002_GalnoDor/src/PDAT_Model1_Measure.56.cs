@@ -79,7 +79,7 @@ namespace GalnoDor
             labelConNode04Sampling.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             labelConNode04Sampling.AutoSize = true;
             Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
-            labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[4]);
+            labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);
 
             labelConNode04Sampling.Click += new EventHandler(labelConNode04Sampling_Click);
             labelConNode04Sampling.DoubleClick += new EventHandler(labelConNode04Sampling_DoubleClick);
@@ -97,7 +97,7 @@ namespace GalnoDor
             labelConNode04Sampling.Text = "測定時間";
             Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
             textBoxConNode04SamplingMinute.Text = tIntArray[1].ToString();
-            textBoxConNode04SamplingSecond.Text = tIntArray[4].ToString();
+            textBoxConNode04SamplingSecond.Text = tIntArray[0].ToString();
 
         }
 
@@ -142,7 +142,7 @@ namespace GalnoDor
             if (textBoxConNode04SamplingSecond.IsDisposed)
             {
                 Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
-                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[4]);
+                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);
             }
 
             textBoxConNode04SamplingMinute.Dispose();
@@ -159,7 +159,7 @@ namespace GalnoDor
             textBoxConNode04SamplingSecond.Size = new Size((int)(40 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
             textBoxConNode04SamplingSecond.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
-            textBoxConNode04SamplingSecond.Text = string.Format("{0}", tIntArray[4]);
+            textBoxConNode04SamplingSecond.Text = string.Format("{0}", tIntArray[0]);
             textBoxConNode04SamplingSecond.DoubleClick += new EventHandler(textBoxConNode04SamplingSecond_DoubleClick);
 
         }
@@ -190,7 +190,7 @@ namespace GalnoDor
             if (textBoxConNode04SamplingMinute.IsDisposed)
             {
                 Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
-                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[4]);
+                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);
             }
 
             textBoxConNode04SamplingSecond.Dispose();
@@ -252,7 +252,7 @@ namespace GalnoDor
             }
 
             Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
-            labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[4]);
+            labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);
             comboBoxBoxConNode04SamplingMinute.Dispose();
 
         }
@@ -302,7 +302,7 @@ namespace GalnoDor
             if (comboBoxBoxConNode04SamplingMinute == null)
             {
                 Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
-                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[4]);
+                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);
             }
         }
 
@@ -344,7 +344,7 @@ namespace GalnoDor
         }
 
         /// <summary>
-        /// Shows the battery reading built from two ADCBatt elements. Example: [1] = 3 and [4] = 20
+        /// Shows the battery reading built from two ADCBatt elements. Example: [1] = 3 and [0] = 20
         /// give 3*128 + 20 = 404.
         /// </summary>
         private void Creat_labelConNode04ADCBatt()
@@ -356,7 +356,7 @@ namespace GalnoDor
             labelConNode04ADCBatt.Location = new Point((int)(62 * MagnifXMainWindow), (int)(235 * MagnifYMainWindow));
             labelConNode04ADCBatt.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             labelConNode04ADCBatt.AutoSize = true;
-            Int32 tInt = PDAT_M1Parameter.Remote[4].ADCBatt[1] * 128 + PDAT_M1Parameter.Remote[4].ADCBatt[4];
+            Int32 tInt = PDAT_M1Parameter.Remote[4].ADCBatt[1] * 128 + PDAT_M1Parameter.Remote[4].ADCBatt[0];
             labelConNode04ADCBatt.Text = string.Format(FormatlabelConNodeADCBatt, tInt);
         }
 
@@ -486,15 +486,15 @@ namespace GalnoDor
                 }
                 textBoxConNode04LotNumber.Dispose();
             }
-            if (textBoxConNode03ProductName != null)
+            if (textBoxConNode04ProductName != null)
             {
-                if (textBoxConNode03ProductName.Text != "")
+                if (textBoxConNode04ProductName.Text != "")
                 {
-                    PDAT_M1Parameter.Remote[4].ProductName = textBoxConNode03ProductName.Text;
-                    labelConNode03ProductName.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[4].ProductName);
-                    labelProductName03.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[4].ProductName);
+                    PDAT_M1Parameter.Remote[4].ProductName = textBoxConNode04ProductName.Text;
+                    labelConNode04ProductName.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[4].ProductName);
+                    labelProductName04.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[4].ProductName);
                 }
-                textBoxConNode03ProductName.Dispose();
+                textBoxConNode04ProductName.Dispose();
             }
 
             if (comboBoxConNode04Method != null)
@@ -546,7 +546,7 @@ namespace GalnoDor
 
             if (labelConNode04Sampling != null)
             {
-                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[4]);
+                labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);
             }
 
             // The graph span is recomputed only when something changed. 2048*Sampling/1040 is
@@ -571,7 +571,7 @@ namespace GalnoDor
                     ? PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind) : NamelabelGraphBoxNodeSensorNotActive;
                 string tSensor2 = (PDAT_M1Parameter.Remote[4].Sensor2.Active == true)
                     ? PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[4].Sensor2.Kind) : NamelabelGraphBoxNodeSensorNotActive;
-                labelGraphBoxNode00Sensor.Text = string.Format(FormatlabelGraphBoxNodeSensor, tSensor0, tSensor1, tSensor2);
+                labelGraphBoxNode04Sensor.Text = string.Format(FormatlabelGraphBoxNodeSensor, tSensor0, tSensor1, tSensor2);
 
                 panelGraphBoxNode04Sensor0.Enabled = PDAT_M1Parameter.Remote[4].Sensor0.Active;
                 panelGraphBoxNode04Sensor1.Enabled = PDAT_M1Parameter.Remote[4].Sensor1.Active;

@@ -419,7 +419,7 @@ namespace GalnoDor
                 string SensorName2 = (PDAT_M1Parameter.Remote[7].Sensor2.Active == true) ? PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind) : NamelabelGraphBoxNodeSensorNotActive;
                 // This writes to the node 00 label, not the node 07 one, while every other control
                 // in this block belongs to node 07.
-                labelGraphBoxNode00Sensor.Text = String.Format(FormatlabelGraphBoxNodeSensor, SensorName0, SensorName1, SensorName2);
+                labelGraphBoxNode07Sensor.Text = String.Format(FormatlabelGraphBoxNodeSensor, SensorName0, SensorName1, SensorName2);
 
                 //ノードタブのセンサー1～3の色
                 panelGraphBoxNode07Sensor0.Enabled = PDAT_M1Parameter.Remote[7].Sensor0.Active;

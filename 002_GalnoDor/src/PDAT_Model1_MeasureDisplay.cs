@@ -95,7 +95,7 @@ namespace GalnoDor
 		}
 
 		/// <summary>
-		/// Runs the Replace_ steps and Calcul_Rect(0) before any control is disposed, so they still
+		/// Runs the Replace_ steps and Calcul_Rect(4) before any control is disposed, so they still
 		/// see the live controls. Only after that are the panels and their contents released.
 		/// </summary>
 		private void Dispose_panelConNode04()
@@ -104,7 +104,7 @@ namespace GalnoDor
 			this.Replace_Remote04Sensor1();
 			this.Replace_Remote04Sensor2();
 			this.Replace_Remote04MainPortion();
-			this.Calcul_Rect(0);
+			this.Calcul_Rect(4);
 
 			if( this.panelConNode04 != null )
 				this.panelConNode04.Dispose();

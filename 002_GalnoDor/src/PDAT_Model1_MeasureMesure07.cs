@@ -82,10 +82,10 @@ namespace GalnoDor
                 labelConNode07Sensor2VoltageMin.Dispose();
             if (textBoxConNode07Sensor2VoltageMin != null)
                 textBoxConNode07Sensor2VoltageMin.Dispose();
-            if (labelConNode06Sensor2AveragePoint != null)
-                labelConNode06Sensor2AveragePoint.Dispose();
-            if (textBoxConNode06Sensor2AveragePoint != null)
-                textBoxConNode06Sensor2AveragePoint.Dispose();
+            if (labelConNode07Sensor2AveragePoint != null)
+                labelConNode07Sensor2AveragePoint.Dispose();
+            if (textBoxConNode07Sensor2AveragePoint != null)
+                textBoxConNode07Sensor2AveragePoint.Dispose();
             if (checkBoxConNode07Sensor2HighElelimation != null)
                 checkBoxConNode07Sensor2HighElelimation.Dispose();
             if (labelConNode07Sensor2AverageCount != null)
@@ -302,7 +302,7 @@ namespace GalnoDor
             Replace_Remote07Sensor1();
             Replace_Remote07Sensor2();
             Replace_Remote07MainPortion();
-            Calcul_Rect(3);
+            Calcul_Rect(7);
             // Disposing a container in Windows Forms also disposes its child controls. The later
             // per-field Dispose calls may therefore reach controls that are already disposed,
             // which is harmless.

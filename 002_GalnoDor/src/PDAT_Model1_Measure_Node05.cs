@@ -428,10 +428,10 @@ namespace GalnoDor
                 this.BasicFontName,
                 8F * this.MagnifFontSize);
             labelConNode05NetworkAddress.AutoSize = true;
-            // Two entries of NetworkAddress fill the format, element 05 first and then element 00.
+            // Two entries of NetworkAddress fill the format, element 01 first and then element 00.
             labelConNode05NetworkAddress.Text = string.Format(
                 FormatlabelConNodeNetworkAddress,
-                PDAT_M1Parameter.Remote[05].NetworkAddress[05],
+                PDAT_M1Parameter.Remote[05].NetworkAddress[01],
                 PDAT_M1Parameter.Remote[05].NetworkAddress[00]);
         }
         private void Creat_labelConNode05MacAddress()
