@@ -80,13 +80,13 @@ namespace GalnoDor
             // assigned with destination 3 and then its flag is cleared, so it is handled once.
             if (this.ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 this.ProductButtonDropped = false;
             }
             if (this.NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 Assign_RemoteNode();
                 this.NodeButtonDropped = false;
                 // After a node drop, the selection panels are torn down once the assignment has
@@ -96,7 +96,7 @@ namespace GalnoDor
             }
             if (this.LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 3;
+                PDAT_M1Parameter.DestinationLot = 7;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 this.LotNumberButtonDropped = false;
             }

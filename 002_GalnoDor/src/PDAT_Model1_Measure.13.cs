@@ -308,13 +308,13 @@ namespace GalnoDor
         {
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 // After a node or sensor assignment, the selection and content panels it came from
                 // are closed.
                 Assign_RemoteNode();
@@ -324,13 +324,13 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 3;
+                PDAT_M1Parameter.DestinationLot = 7;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
             if (SensorButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 PDAT_M1Parameter.DestinationSensor = 0;
                 Assign_RemoteSensor();
                 SensorButtonDropped = false;

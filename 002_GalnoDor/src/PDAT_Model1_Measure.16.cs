@@ -16,13 +16,13 @@ namespace GalnoDor
             // assignment, so further hovers do nothing until another button is dropped.
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 // The selection panels are closed only after Assign_RemoteNode has run, so that
@@ -33,13 +33,13 @@ namespace GalnoDor
             if (LotNumberButtonDropped)
             {
                 // A lot drop goes to DestinationLot and leaves DestinationRemote untouched.
-                PDAT_M1Parameter.DestinationLot = 3;
+                PDAT_M1Parameter.DestinationLot = 7;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
             if (SensorButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 // A sensor drop also sets the sensor index, because Assign_RemoteSensor needs both
                 // the remote and the sensor slot.
                 PDAT_M1Parameter.DestinationSensor = 1;

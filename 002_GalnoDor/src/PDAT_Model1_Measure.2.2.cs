@@ -39,7 +39,7 @@ namespace GalnoDor
             //商品機器のセレクトメニューが開いていて, 別の商品機器選択メニューを選択したとき
             if (this.ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 this.Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 this.ProductButtonDropped = false;
             }
@@ -47,7 +47,7 @@ namespace GalnoDor
             //ノード型のセレクトメニューが開いていて, 別のノード型選択メニューを選択したとき
             if (this.NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 this.Assign_RemoteNode();
                 this.NodeButtonDropped = false;
 
@@ -61,7 +61,7 @@ namespace GalnoDor
             //ロット番号のセレクトメニューが開いていて， 別のロット番号を選択したとき．
             if (this.LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 0;
+                PDAT_M1Parameter.DestinationLot = 4;
                 this.Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 this.LotNumberButtonDropped = false;
             }
@@ -69,9 +69,8 @@ namespace GalnoDor
             //センサーのセレクトメニューが開いていて, 別のセンサー様構造選択メニューを選択したとき．
             if (this.SensorButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
-                // The sensor destination is reset to 1, not 0, unlike the remote and lot
-                // destinations.
+                PDAT_M1Parameter.DestinationRemote = 4;
+                // The sensor destination is set to 1, this panel's sensor.
                 PDAT_M1Parameter.DestinationSensor = 1;
                 this.Assign_RemoteSensor();
                 this.SensorButtonDropped = false;

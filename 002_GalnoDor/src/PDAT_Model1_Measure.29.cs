@@ -106,14 +106,14 @@ namespace GalnoDor
 			{
 				// The destination is set before the call because Assign_ProductCondition takes it
 				// as its argument.
-				PDAT_M1Parameter.DestinationRemote = 2;
+				PDAT_M1Parameter.DestinationRemote = 6;
 				Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
 				ProductButtonDropped = false;
 			}
 
 			if(NodeButtonDropped)
 			{
-				PDAT_M1Parameter.DestinationRemote = 2;
+				PDAT_M1Parameter.DestinationRemote = 6;
 				Assign_RemoteNode();
 				NodeButtonDropped = false;
 				// After a node is assigned, the node selection and content panels are removed.
@@ -125,7 +125,7 @@ namespace GalnoDor
 			{
 				// The lot assignment uses its own destination field, DestinationLot, not
 				// DestinationRemote.
-				PDAT_M1Parameter.DestinationLot = 2;
+				PDAT_M1Parameter.DestinationLot = 6;
 				Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
 				LotNumberButtonDropped = false;
 			}

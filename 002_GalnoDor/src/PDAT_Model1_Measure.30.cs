@@ -259,7 +259,7 @@ namespace GalnoDor
 			if(ProductButtonDropped == true)
 			{
 				// 選択された行数を格納する FORMEND(6-)2010/09/11
-				PDAT_M1Parameter.DestinationRemote = 2;
+				PDAT_M1Parameter.DestinationRemote = 6;
 				// 製品情報の表示のための変数を変更する FORMEND(6-)2010/09/11
 				Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
 				// 製品情報リストが展開されていない状態にする
@@ -269,7 +269,7 @@ namespace GalnoDor
 			if(NodeButtonDropped == true)
 			{
 				// 選択された行数を格納する FORMEND(6-)2010/09/11
-				PDAT_M1Parameter.DestinationRemote = 2;
+				PDAT_M1Parameter.DestinationRemote = 6;
 				// リモートノードを表示のための変数を変更する
 				Assign_RemoteNode();
 				// 設備情報リストが展開されていない状態にする
@@ -283,7 +283,7 @@ namespace GalnoDor
 			if(LotNumberButtonDropped == true)
 			{
 				// 選択された行数を格納する FORMEND(6-)2010/09/11
-				PDAT_M1Parameter.DestinationLot = 2;
+				PDAT_M1Parameter.DestinationLot = 6;
 				// ロット番号の表示のための変数を変更する FORMEND(6-)2010/09/11
 				Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
 				// ロット番号リストが展開されていない状態にする

@@ -403,15 +403,14 @@ namespace GalnoDor
             // panel and its flag cleared. Sensor drops are only cleared, never applied.
             if (ProductButtonDropped)
             {
-                // Destination index 2 is written here even though this panel edits Remote[6].
-                // Assign_* then acts on that index.
-                PDAT_M1Parameter.DestinationRemote = 2;
+                // Destination index 6, the remote this panel edits. Assign_* then acts on that index.
+                PDAT_M1Parameter.DestinationRemote = 6;
                 this.Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 2;
+                PDAT_M1Parameter.DestinationRemote = 6;
                 this.Assign_RemoteNode();
                 NodeButtonDropped = false;
                 // The node select and content panels close only after Assign_RemoteNode has read
@@ -421,7 +420,7 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 2;
+                PDAT_M1Parameter.DestinationLot = 6;
                 this.Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }

@@ -494,15 +494,14 @@ namespace GalnoDor
 		{
 			if ( ProductButtonDropped )
 			{
-				// The destination written here is remote 2 with sensor 0, even though this panel
-				// shows Remote[6].
-				PDAT_M1Parameter.DestinationRemote = 2;
+				// The destination written here is remote 6 with sensor 0, the remote this panel shows.
+				PDAT_M1Parameter.DestinationRemote = 6;
 				Assign_ProductCondition( PDAT_M1Parameter.DestinationRemote );
 				ProductButtonDropped = false;
 			}
 			if ( NodeButtonDropped )
 			{
-				PDAT_M1Parameter.DestinationRemote = 2;
+				PDAT_M1Parameter.DestinationRemote = 6;
 				Assign_RemoteNode();
 				NodeButtonDropped = false;
 
@@ -511,13 +510,13 @@ namespace GalnoDor
 			}
 			if ( LotNumberButtonDropped )
 			{
-				PDAT_M1Parameter.DestinationLot = 2;
+				PDAT_M1Parameter.DestinationLot = 6;
 				Assign_LotNumberCondition( PDAT_M1Parameter.DestinationLot );
 				LotNumberButtonDropped = false;
 			}
 			if ( SensorButtonDropped )
 			{
-				PDAT_M1Parameter.DestinationRemote = 2;
+				PDAT_M1Parameter.DestinationRemote = 6;
 				PDAT_M1Parameter.DestinationSensor = 0;
 				Assign_RemoteSensor();
 				SensorButtonDropped = false;

@@ -278,7 +278,7 @@ namespace GalnoDor
         {
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 2;
+                PDAT_M1Parameter.DestinationRemote = 6;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
@@ -286,7 +286,7 @@ namespace GalnoDor
             {
                 // The destination must be set before Assign_RemoteNode runs, because that method
                 // receives no argument.
-                PDAT_M1Parameter.DestinationRemote = 2;
+                PDAT_M1Parameter.DestinationRemote = 6;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 Dispose_panelRemoteNodeSelect();
@@ -295,7 +295,7 @@ namespace GalnoDor
 
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 2;
+                PDAT_M1Parameter.DestinationLot = 6;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
@@ -304,7 +304,7 @@ namespace GalnoDor
             {
                 // Remote and sensor destinations are both set before Assign_RemoteSensor reads
                 // them. Sensor 1 is the sensor this panel is for.
-                PDAT_M1Parameter.DestinationRemote = 2;
+                PDAT_M1Parameter.DestinationRemote = 6;
                 PDAT_M1Parameter.DestinationSensor = 1;
                 Assign_RemoteSensor();
                 SensorButtonDropped = false;

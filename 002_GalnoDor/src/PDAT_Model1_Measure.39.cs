@@ -400,12 +400,12 @@ namespace GalnoDor {
         private void panelConNode06Sensor2_MouseHover(object sender, EventArgs e) {
             if (ProductButtonDropped) {
                 // The destination index is set before the assign call, which reads it.
-                PDAT_M1Parameter.DestinationRemote = 2;
+                PDAT_M1Parameter.DestinationRemote = 6;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote); // ボタン変更
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped) {
-                PDAT_M1Parameter.DestinationRemote = 2;
+                PDAT_M1Parameter.DestinationRemote = 6;
                 Assign_RemoteNode();
                 // The flag is cleared before the selection panels are disposed, so the drop is not
                 // handled twice if disposal raises further events.
@@ -414,14 +414,14 @@ namespace GalnoDor {
                 Dispose_panelRemoteNodeContent();
             }
             if (LotNumberButtonDropped) {
-                PDAT_M1Parameter.DestinationLot = 2;
+                PDAT_M1Parameter.DestinationLot = 6;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot); // ボタン変更
                 LotNumberButtonDropped = false;
             }
             if (SensorButtonDropped) {
                 // A sensor drop sets both the remote and sensor destinations before
                 // Assign_RemoteSensor runs.
-                PDAT_M1Parameter.DestinationRemote = 2;
+                PDAT_M1Parameter.DestinationRemote = 6;
                 PDAT_M1Parameter.DestinationSensor = 2;
                 Assign_RemoteSensor();
                 SensorButtonDropped = false;

@@ -689,13 +689,13 @@ namespace GalnoDor
         {
             if (ProductButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 // After a node is assigned, the node selection panels are closed.
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
@@ -704,7 +704,7 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationLot = 1;
+                PDAT_M1Parameter.DestinationLot = 5;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
@@ -718,7 +718,7 @@ namespace GalnoDor
             // not running.
             if (PDAT_M1Parameter.Remote[5].Active == true && PDAT_M1Parameter.Go_Measure == false)
             {
-                PDAT_M1Parameter.SelectedRemote = 1;
+                PDAT_M1Parameter.SelectedRemote = 5;
                 PDAT_M1Parameter.SelectProductforAll = false;
                 // The status text shows the index plus one, so it is counted from one.
                 toolStripStatusLabelComment.Text = String.Format(FormattoolStripStatusLabelRemote, PDAT_M1Parameter.SelectedRemote + 1);

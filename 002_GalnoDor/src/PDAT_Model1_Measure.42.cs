@@ -41,9 +41,9 @@ namespace GalnoDor
         // 子機を選択した
         private void panelNode05_Click(object sender, EventArgs e)
         {
-            // The remote index is zero-based, while the status text shows it plus one. With 1
-            // stored here, the text reads "子機番号 2".
-            PDAT_M1Parameter.SelectedRemote = 1;
+            // The remote index is zero-based, while the status text shows it plus one. With 5
+            // stored here, the text reads "子機番号 6".
+            PDAT_M1Parameter.SelectedRemote = 5;
             // Selecting a single unit ends any "apply product to all units" selection.
             PDAT_M1Parameter.SelectProductforAll = false;
             toolStripStatusLabelComment.Text =
@@ -485,7 +485,7 @@ namespace GalnoDor
             // unit. Each flag is cleared after use, so a drop is applied only once.
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
@@ -494,7 +494,7 @@ namespace GalnoDor
                 // The destination must be set before Assign_RemoteNode, which takes no argument.
                 // The node-select and node-content panels are disposed only after the assignment
                 // has been made.
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 Dispose_panelRemoteNodeSelect();
@@ -504,7 +504,7 @@ namespace GalnoDor
             {
                 // Lot drops set DestinationLot rather than DestinationRemote, but they use the
                 // same value for this unit.
-                PDAT_M1Parameter.DestinationLot = 1;
+                PDAT_M1Parameter.DestinationLot = 5;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }

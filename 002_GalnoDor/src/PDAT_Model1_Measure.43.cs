@@ -267,13 +267,13 @@ private void panelConNode05_MouseHover(object sender, EventArgs e)
     // so a later hover does not apply the same drop again.
     if (ProductButtonDropped)
     {
-        PDAT_M1Parameter.DestinationRemote = 1;
+        PDAT_M1Parameter.DestinationRemote = 5;
         Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
         ProductButtonDropped = false;
     }
     if (NodeButtonDropped)
     {
-        PDAT_M1Parameter.DestinationRemote = 1;
+        PDAT_M1Parameter.DestinationRemote = 5;
         Assign_RemoteNode();
         NodeButtonDropped = false;
         Dispose_panelRemoteNodeSelect();
@@ -281,7 +281,7 @@ private void panelConNode05_MouseHover(object sender, EventArgs e)
     }
     if (LotNumberButtonDropped)
     {
-        PDAT_M1Parameter.DestinationLot = 1;
+        PDAT_M1Parameter.DestinationLot = 5;
         Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
         LotNumberButtonDropped = false;
     }

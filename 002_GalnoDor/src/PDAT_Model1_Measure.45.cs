@@ -401,15 +401,15 @@ namespace GalnoDor
             {
                 // A hover over this panel is what completes a drop. Each flag is cleared after its
                 // assignment so one drop is applied only once, even though MouseHover fires again
-                // on later hovers. The destination indices are array positions, so 1 here means
-                // Remote or Sensor slot 1, not a displayed number.
-                PDAT_M1Parameter.DestinationRemote = 1;   // RemoteNode番号は配列位置
+                // on later hovers. The destination indices are array positions, so 5 here means
+                // Remote slot 5 and 1 Sensor slot 1, not displayed numbers.
+                PDAT_M1Parameter.DestinationRemote = 5;   // RemoteNode番号は配列位置
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;   // RemoteNode番号は配列位置
+                PDAT_M1Parameter.DestinationRemote = 5;   // RemoteNode番号は配列位置
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 Dispose_panelRemoteNodeSelect();
@@ -417,13 +417,13 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 1;
+                PDAT_M1Parameter.DestinationLot = 5;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
             if (SensorButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;   // RemoteNode番号は配列位置
+                PDAT_M1Parameter.DestinationRemote = 5;   // RemoteNode番号は配列位置
                 PDAT_M1Parameter.DestinationSensor = 1;   // Sensor番号は配列位置
                 Assign_RemoteSensor();
                 SensorButtonDropped = false;

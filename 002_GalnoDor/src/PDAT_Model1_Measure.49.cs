@@ -225,13 +225,13 @@ namespace GalnoDor
         {
             if (ProductButtonDropped) 
             { 
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false; 
             }
             if (NodeButtonDropped) 
             { 
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 // After a node assignment, the selection and content panels for remote nodes are
@@ -241,13 +241,13 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped) 
             { 
-                PDAT_M1Parameter.DestinationLot = 1;
+                PDAT_M1Parameter.DestinationLot = 5;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
             if (SensorButtonDropped) 
             { 
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 PDAT_M1Parameter.DestinationSensor = 2;
                 Assign_RemoteSensor();
                 SensorButtonDropped = false;

@@ -417,13 +417,13 @@ namespace GalnoDor
         {
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 // The remote selection panels are closed only after the remote assignment has been
@@ -433,7 +433,7 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 0;
+                PDAT_M1Parameter.DestinationLot = 4;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
@@ -446,7 +446,7 @@ namespace GalnoDor
             // running.
             if (PDAT_M1Parameter.Remote[4].Active && !PDAT_M1Parameter.Go_Measure)
             {
-                PDAT_M1Parameter.SelectedRemote = 0;
+                PDAT_M1Parameter.SelectedRemote = 4;
                 PDAT_M1Parameter.SelectProductforAll = false;
                 // The index is zero-based, so 1 is added for display.
                 toolStripStatusLabelComment.Text = string.Format(FormattoolStripStatusLabelRemote, (PDAT_M1Parameter.SelectedRemote + 1));
@@ -455,7 +455,7 @@ namespace GalnoDor
         }
         private void panelNode04_Click(object sender, EventArgs e)
         {
-            PDAT_M1Parameter.SelectedRemote = 0;
+            PDAT_M1Parameter.SelectedRemote = 4;
             PDAT_M1Parameter.SelectProductforAll = false;
             toolStripStatusLabelComment.Text = string.Format(FormattoolStripStatusLabelRemote, (PDAT_M1Parameter.SelectedRemote + 1));
         }

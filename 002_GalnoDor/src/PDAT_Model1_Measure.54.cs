@@ -173,13 +173,13 @@ namespace GalnoDor
         {
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 // After the node assignment, the node selection and node content panels are
                 // disposed.
                 Assign_RemoteNode();
@@ -189,7 +189,7 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 0;
+                PDAT_M1Parameter.DestinationLot = 4;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }

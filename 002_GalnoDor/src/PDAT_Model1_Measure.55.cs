@@ -260,11 +260,11 @@ namespace GalnoDor
             // A mouse hover over the node text box ends any pending drag. Each drop flag resets
             // its destination to 0 and reassigns before the flag is cleared, so the assign call
             // sees the reset destination.
-            if (ProductButtonDropped) { PDAT_M1Parameter.DestinationRemote = 0; Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote); ProductButtonDropped = false; }
+            if (ProductButtonDropped) { PDAT_M1Parameter.DestinationRemote = 4; Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote); ProductButtonDropped = false; }
             // A node drop also disposes the selection and content panels after the reassignment.
             // The sensor flag is cleared unconditionally because it has no assignment step of its
             // own.
-            if (NodeButtonDropped) { PDAT_M1Parameter.DestinationRemote = 0; Assign_RemoteNode(); NodeButtonDropped = false; Dispose_panelRemoteNodeSelect(); Dispose_panelRemoteNodeContent(); } if (LotNumberButtonDropped) { PDAT_M1Parameter.DestinationLot = 0; Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot); LotNumberButtonDropped = false; } SensorButtonDropped = false;
+            if (NodeButtonDropped) { PDAT_M1Parameter.DestinationRemote = 4; Assign_RemoteNode(); NodeButtonDropped = false; Dispose_panelRemoteNodeSelect(); Dispose_panelRemoteNodeContent(); } if (LotNumberButtonDropped) { PDAT_M1Parameter.DestinationLot = 4; Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot); LotNumberButtonDropped = false; } SensorButtonDropped = false;
         }
         /////////////////////////////////////////////////////////////////////////////
         //---------------------------------------------------------- PanelNode04 initializer

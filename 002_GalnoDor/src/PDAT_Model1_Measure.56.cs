@@ -431,13 +431,13 @@ namespace GalnoDor
         {
             if (ProductButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 // After a node drop, the node selection and content panels are removed.
@@ -447,7 +447,7 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationLot = 0;
+                PDAT_M1Parameter.DestinationLot = 4;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }

@@ -453,15 +453,15 @@ namespace GalnoDor
         {
             if (ProductButtonDropped)
             {
-                // Every drop onto this panel sets destination index 0; the sensor index is also
+                // Every drop onto this panel sets destination index 4; the sensor index is
                 // forced to 0 because this panel belongs to sensor 0.
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 Dispose_panelRemoteNodeSelect();
@@ -469,13 +469,13 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 0;
+                PDAT_M1Parameter.DestinationLot = 4;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
             if (SensorButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 PDAT_M1Parameter.DestinationSensor = 0;
                 Assign_RemoteSensor();
                 SensorButtonDropped = false;

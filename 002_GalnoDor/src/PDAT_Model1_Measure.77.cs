@@ -730,15 +730,15 @@ namespace GalnoDor
         {
             if (ProductButtonDropped)
             {
-                // Product and node drops both target remote 1 through DestinationRemote, while a
+                // Product and node drops both target remote 3 through DestinationRemote, and a
                 // lot number drop targets lot 3.
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 3;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 3;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 // After a node is assigned, both remote node selection panels are removed.

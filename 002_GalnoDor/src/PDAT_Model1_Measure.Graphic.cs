@@ -179,7 +179,7 @@ namespace GalnoDor
             // though hover can fire again.
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
 
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
 
@@ -191,7 +191,7 @@ namespace GalnoDor
             // exist.
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
 
                 Assign_RemoteNode();
 
@@ -203,7 +203,7 @@ namespace GalnoDor
 
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 3;
+                PDAT_M1Parameter.DestinationLot = 7;
 
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
 
@@ -221,7 +221,7 @@ namespace GalnoDor
             // measurement is not running. A plain click below still selects the unit in any state.
             if (PDAT_M1Parameter.Remote[7].Active && (!PDAT_M1Parameter.Go_Measure))
             {
-                PDAT_M1Parameter.SelectedRemote = 3;
+                PDAT_M1Parameter.SelectedRemote = 7;
 
                 PDAT_M1Parameter.SelectProductforAll = false;
 
@@ -235,7 +235,7 @@ namespace GalnoDor
 
         private void panelNode07_Click(object sender, EventArgs e)
         {
-            PDAT_M1Parameter.SelectedRemote = 3;
+            PDAT_M1Parameter.SelectedRemote = 7;
 
             PDAT_M1Parameter.SelectProductforAll = false;
 
@@ -722,7 +722,7 @@ namespace GalnoDor
             // the panel's hover handler. Keep both copies in step.
             if (ProductButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
 
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
 
@@ -731,7 +731,7 @@ namespace GalnoDor
 
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 3;
+                PDAT_M1Parameter.DestinationRemote = 7;
 
                 Assign_RemoteNode();
 
@@ -743,7 +743,7 @@ namespace GalnoDor
 
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 3;
+                PDAT_M1Parameter.DestinationLot = 7;
 
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
 

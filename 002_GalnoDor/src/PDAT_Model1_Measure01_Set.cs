@@ -291,14 +291,14 @@ namespace GalnoDor
         {
             if (ProductButtonDropped == true)
             {
-                // The destination indexes set here are fixed values, not 7.
-                PDAT_M1Parameter.DestinationRemote = 1;
+                // The destination indexes set here are fixed values, 7.
+                PDAT_M1Parameter.DestinationRemote = 7;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 7;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 Dispose_panelRemoteNodeSelect();
@@ -306,7 +306,7 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationLot = 3;
+                PDAT_M1Parameter.DestinationLot = 7;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }

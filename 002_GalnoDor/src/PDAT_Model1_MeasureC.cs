@@ -767,9 +767,9 @@ namespace GalnoDor
             // fire repeatedly.
             if (ProductButtonDropped)
             {
-                // The destination remote is set to 0 before the assignment call, and that call
+                // The destination remote is set to 4 before the assignment call, and that call
                 // reads it as its argument.
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
 
                 ProductButtonDropped = false;
@@ -777,7 +777,7 @@ namespace GalnoDor
 
             if (NodeButtonDropped)
             {
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 Assign_RemoteNode();
 
                 NodeButtonDropped = false;
@@ -790,7 +790,7 @@ namespace GalnoDor
 
             if (LotNumberButtonDropped)
             {
-                PDAT_M1Parameter.DestinationLot = 0;
+                PDAT_M1Parameter.DestinationLot = 4;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
 
                 LotNumberButtonDropped = false;
@@ -800,7 +800,7 @@ namespace GalnoDor
             {
                 // A sensor drop targets sensor slot 2 on the remote set just above. Both
                 // destination fields must be set before Assign_RemoteSensor reads them.
-                PDAT_M1Parameter.DestinationRemote = 0;
+                PDAT_M1Parameter.DestinationRemote = 4;
                 PDAT_M1Parameter.DestinationSensor = 2;
                 Assign_RemoteSensor();
 

@@ -320,7 +320,7 @@ namespace GalnoDor
 			// use, so a drop is applied once only.
 			if (this.ProductButtonDropped == true)
 			{
-				PDAT_M1Parameter.DestinationRemote = 3;
+				PDAT_M1Parameter.DestinationRemote = 7;
 				this.Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
 				this.ProductButtonDropped = false;
 			}
@@ -328,7 +328,7 @@ namespace GalnoDor
 
 			if (this.NodeButtonDropped)
 			{
-				PDAT_M1Parameter.DestinationRemote = 3;
+				PDAT_M1Parameter.DestinationRemote = 7;
 				this.Assign_RemoteNode();
 				this.NodeButtonDropped = false;
 
@@ -340,7 +340,7 @@ namespace GalnoDor
 
 			if (this.LotNumberButtonDropped == true)
 			{
-				PDAT_M1Parameter.DestinationLot = 3;
+				PDAT_M1Parameter.DestinationLot = 7;
 				this.Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
 				this.LotNumberButtonDropped = false;
 			}
@@ -348,7 +348,7 @@ namespace GalnoDor
 
 			if (this.SensorButtonDropped == true)
 			{
-				PDAT_M1Parameter.DestinationRemote = 3;
+				PDAT_M1Parameter.DestinationRemote = 7;
 				// A sensor drop records both the destination node slot and sensor number 2 before
 				// assigning.
 				PDAT_M1Parameter.DestinationSensor = 2;

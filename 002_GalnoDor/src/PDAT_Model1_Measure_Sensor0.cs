@@ -368,13 +368,13 @@ namespace GalnoDor
         {
             if (ProductButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 Assign_ProductCondition(PDAT_M1Parameter.DestinationRemote);
                 ProductButtonDropped = false;
             }
             if (NodeButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 Assign_RemoteNode();
                 NodeButtonDropped = false;
                 Dispose_panelRemoteNodeSelect();
@@ -382,7 +382,7 @@ namespace GalnoDor
             }
             if (LotNumberButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationLot = 1;
+                PDAT_M1Parameter.DestinationLot = 5;
                 Assign_LotNumberCondition(PDAT_M1Parameter.DestinationLot);
                 LotNumberButtonDropped = false;
             }
@@ -390,7 +390,7 @@ namespace GalnoDor
             // reads the destination.
             if (SensorButtonDropped == true)
             {
-                PDAT_M1Parameter.DestinationRemote = 1;
+                PDAT_M1Parameter.DestinationRemote = 5;
                 PDAT_M1Parameter.DestinationSensor = 0;
                 Assign_RemoteSensor();
                 SensorButtonDropped = false;
