@@ -87,6 +87,7 @@ namespace GalnoDor
 			Parameter.Sending.NwkAddr[0] = PDAT_M1Parameter.Remote[Remote_Number].NetworkAddress[0];
 			Parameter.Sending.NwkAddr[1] = PDAT_M1Parameter.Remote[Remote_Number].NetworkAddress[1];
 			Parameter.Remote.Bank02.CurrNwkAddress = Parameter.Sending.NwkAddr;
+			Parameter.Sending.Bank = 5;
 			Parameter.received = false;
 			switch (SensorNumber)
 			{
@@ -99,9 +100,8 @@ namespace GalnoDor
 					do
 					{
 						Count = Count + 1;
-						// Each sensor has its own 2-byte register: 6 for sensor 0, 8 for sensor 1,
-						// and 10 for sensor 2. Bank is not set here, so the last value left in
-						// Sending.Bank is used.
+						// Each sensor has its own 2-byte register of bank 5: 6 for sensor 0, 8 for
+						// sensor 1, and 10 for sensor 2.
 						Parameter.Sending.Reg = 6;
 						Parameter.Sending.Span = 2;
 						Parameter.Send_Buffer_Length = Transmitter.Command_GetRemoteRegister (Parameter.Sending.NwkAddr, (byte)Parameter.Sending.Reg, (byte)Parameter.Sending.Bank, Parameter.Sending.Span);

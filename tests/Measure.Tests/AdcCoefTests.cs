@@ -1,0 +1,104 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using PDAT_Common_Model1;
+using Xunit;
+
+namespace Measure.Tests
+{
+    // Job M14: ADC coefficients of a remote's sensor from readings measured through the radio.
+    public class AdcCoefTests
+    {
+        // Two points measured on node 2's ADC0 (held near 1000, then near 3000 counts) for the
+        // reference values 0 and 1000: the fit gives about 0.5 and -500, which the remote takes;
+        // the readings are saved to the remote's reading file and loaded back.
+        [Fact]
+        public void MeasuredPointsGiveTheRemoteNewCoefficients()
+        {
+            Gui.WriteSystemFiles();
+            var node = LPR2430ERAV2.Simulator.Nodes[1];
+            var form = Gui.Start();
+            try
+            {
+                Gui.Remote[1].Sampling = 10;   // a reading every 10 ms, not every minute
+                Gui.Event(form, "panelNode01_Click");
+                Gui.Event(form, "toolStripMenuItemADCCoefSet_Click");
+                var times = Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Times");
+                times.SelectedIndex = 1;
+                Gui.Event(form, "ComboBoxADCCoefSensor0Times_SelectionChangeCommitted");
+
+                LPR2430ERAV2.Parameter.Sending.Bank = 1;   // as the base-station commands of the parameters page leave it
+                node.Level[0] = 1000;
+                Gui.Get<TextBox>(form, "TextBoxADCCoefSensor0Measure0").Text = "0";
+                Gui.Event(form, "ButtonADCCoefSensor0Measure0_Click");
+                node.Level[0] = 3000;
+                Gui.Get<TextBox>(form, "TextBoxADCCoefSensor0Measure1").Text = "1000";
+                Gui.Event(form, "ButtonADCCoefSensor0Measure1_Click");
+                double low = double.Parse(Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Measure0").Text);
+                double high = double.Parse(Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Measure1").Text);
+                Assert.InRange(low, 950, 1050);
+                Assert.InRange(high, 2850, 3150);
+                Assert.Equal(10, Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Measure1").Items.Count);
+
+                Gui.Event(form, "ButtonADCCoefSensor0GoCalcul_Click");
+                Assert.Single(Gui.Answering("Yes", () => Gui.Call(form, "PanelADCCoefSetSensor0_MouseDoubleClick", form, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0))));
+                double adca = Gui.Remote[1].Sensor0.ADCA, adcb = Gui.Remote[1].Sensor0.ADCB;
+                Assert.Equal(1000 / (Math.Truncate(high) - Math.Truncate(low)), adca, 6);
+                Assert.Equal(-adca * Math.Truncate(low), adcb, 3);
+
+                Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "ButtonADCCoefSaveNewRead_Click")));
+                Assert.True(File.Exists(PDAT_C1FileSystem.ADCReadValue_FileName(node.Mac)));
+                Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Measure0").Text = "";
+                Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "ButtonADCCoefLoadOldRead_Click")));
+                Assert.Equal(low, double.Parse(Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Measure0").Text));
+
+                form = Gui.Restart(form);
+                Assert.Equal(adca, Gui.Remote[1].Sensor0.ADCA);
+                Assert.Equal(adcb, Gui.Remote[1].Sensor0.ADCB);
+            }
+            finally
+            {
+                Gui.Stop(form);
+                node.Level[0] = 900;
+            }
+        }
+
+        // The fit is the least-squares line through the completed points only (reading on x,
+        // reference value on y); fewer than two points are refused, and readings that are all
+        // alike leave the remote's coefficients.
+        [Fact]
+        public void TheFitIsTheLeastSquaresLineOfTheCompletedPoints()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            try
+            {
+                Gui.Event(form, "panelNode00_Click");
+                Gui.Event(form, "toolStripMenuItemADCCoefSet_Click");
+                Action<int, string, string> point = (i, x, y) =>
+                {
+                    Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Measure" + i).Text = x;
+                    Gui.Get<TextBox>(form, "TextBoxADCCoefSensor0Measure" + i).Text = y;
+                    Gui.Call(form, "Validate_LabelADCCoefSensor0Measure", i, false);   // as after a measurement
+                };
+                Func<string> result = () => Gui.Get<Label>(form, "LabelADCCoefSetSensor0NewADCCoefs").Text;
+
+                point(0, "1000", "450");
+                Assert.Single(Gui.Answering("OK", () => Gui.Event(form, "ButtonADCCoefSensor0GoCalcul_Click")));
+                point(1, "3000", "1450");
+                point(2, "2000", "950");
+                point(3, "2500", "abc");                                 // not a number: left out
+                point(4, "1500", "710");
+                Gui.Call(form, "Validate_LabelADCCoefSensor0Measure", 4, true);   // reopened: left out
+                Gui.Event(form, "ButtonADCCoefSensor0GoCalcul_Click");
+                var expected = form.GetType().GetField("FormatLabelADCCoefSetSensorNewADCCoefs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static).GetValue(form) as string;
+                Assert.Equal(string.Format(expected, 0.5, -50.0), result());
+
+                for (int i = 0; i < 3; i++) point(i, "2000", (100 * i).ToString());
+                Gui.Event(form, "ButtonADCCoefSensor0GoCalcul_Click");
+                Assert.Equal(string.Format(expected, Gui.Remote[0].Sensor0.ADCA, Gui.Remote[0].Sensor0.ADCB), result());
+            }
+            finally { Gui.Stop(form); }
+        }
+    }
+}
