@@ -93,9 +93,19 @@ namespace LPR2430ERAV2
             for (int i = 1; i <= count; i++) Nodes.Add(new Node(i));
             BaseRegisters[4, 0] = (byte)Constant.ProtocolMode.LPR;
             BaseRegisters[1, 17] = 0x1F; BaseRegisters[1, 18] = 0x8F;   // channel mask
+            BaseRegisters[1, 16] = WorkingChannel();                    // current channel (11 = 2405 MHz)
             byte[] mac = { 0x00, 0x00, 0x00, 0x24, 0x30, 0x52, 0x50, 0x4C };
             for (int i = 0; i < 8; i++) BaseRegisters[2, i] = mac[i];
             reporter = new Timer(Report, null, 50, 50);
+        }
+
+        // The lowest channel that the mask of bank 1 regs 17-18 allows: bit 0 of reg 17 is channel
+        // 11 (2405 MHz), bit 6 of reg 18 channel 25 (2475 MHz); 0 when the mask allows none.
+        static byte WorkingChannel()
+        {
+            for (int i = 0; i < 15; i++)
+                if ((BaseRegisters[1, 17 + i / 8] & (1 << (i % 8))) != 0) return (byte)(11 + i);
+            return 0;
         }
 
         public static Node Find(byte[] nwk)
@@ -117,6 +127,8 @@ namespace LPR2430ERAV2
                         if (c.Kind == Kind.SetBase && c.Val != null && i < c.Val.Length) BaseRegisters[c.Bank, c.Reg + i] = c.Val[i];
                         val[i] = BaseRegisters[c.Bank, c.Reg + i];
                     }
+                    // Bank 0xFF reg 0x00 ends a restart: the base then works on a channel of its mask.
+                    if (c.Kind == Kind.SetBase && c.Bank == 0xFF && c.Reg == 0x00) BaseRegisters[1, 16] = WorkingChannel();
                     Reply(val, c.Span);
                     return;
                 }
