@@ -10,9 +10,11 @@ namespace VelvoVel
     /// </summary>
     class PDAT_A1FileSystem : PDAT_C1FileSystem
     {
+        static readonly string Sep = Path.DirectorySeparatorChar.ToString();
+
         /// <summary>
-        /// Substring(0, 2) keeps only the drive letter and colon, so "C:\" becomes "C:", matching
-        /// the form stored in AssignedDrive.
+        /// The trailing backslash is cut, so "C:\" becomes "C:", matching the form stored in
+        /// AssignedDrive; on Linux the one drive stays "/".
         /// </summary>
         internal static string[] Get_LogicalDrives()
         {
@@ -20,7 +22,7 @@ namespace VelvoVel
 
             for (int i = 0; i < drives.Length; i++)
             {
-                drives[i] = drives[i].Substring(0, 2); ;
+                drives[i] = drives[i].TrimEnd('\\'); ;
             }
 
             return drives;
@@ -34,8 +36,8 @@ namespace VelvoVel
         {
             string FolderName;
 
-            FolderName = PDAT_A1Parameter.DaySearchParam.AssignedDrive;
-            FolderName += @"\PDATSystem1";
+            FolderName = PDAT_A1Parameter.DaySearchParam.AssignedDrive.TrimEnd('/');
+            FolderName += Sep + "PDATSystem1";
 
             return FolderName;
         }
@@ -45,7 +47,7 @@ namespace VelvoVel
             string FolderName;
 
             FolderName = Main_Dir_DataFolderName();
-            FolderName += @"\DataFiles";
+            FolderName += Sep + "DataFiles";
 
             return FolderName;
         }
@@ -86,7 +88,7 @@ namespace VelvoVel
             string FolderName;
 
             FolderName = Data_Dir_DataFolderName();
-            FolderName = FolderName + "\\" + PDAT_A1Parameter.DaySearchParam.AssignedYear;
+            FolderName = FolderName + Sep + PDAT_A1Parameter.DaySearchParam.AssignedYear;
 
             return FolderName;
         }
@@ -126,7 +128,7 @@ namespace VelvoVel
             string FolderName;
 
             FolderName = Year_DataFolderName();
-            FolderName = FolderName + "\\" + PDAT_A1Parameter.DaySearchParam.AssignedMonth;
+            FolderName = FolderName + Sep + PDAT_A1Parameter.DaySearchParam.AssignedMonth;
 
             return FolderName;
         }
@@ -169,7 +171,7 @@ namespace VelvoVel
             FolderName = Month_DataFolderName();
             // The {0:00} format applies only to numeric arguments. AssignedMonth and AssignedDay
             // are strings, so they are inserted as is; for example "5月" and "3日" give "5月3日".
-            FolderName = FolderName + "\\" + string.Format("{0:00}{1:00}",
+            FolderName = FolderName + Sep + string.Format("{0:00}{1:00}",
                 PDAT_A1Parameter.DaySearchParam.AssignedMonth, PDAT_A1Parameter.DaySearchParam.AssignedDay);
 
             return FolderName;
@@ -213,7 +215,7 @@ namespace VelvoVel
             string FileName;
 
             FileName = Day_DataFolderName();
-            FileName = FileName + "\\" +
+            FileName = FileName + Sep +
                 string.Format("{0}", PDAT_A1Parameter.DaySearchParam.AssignedMAC);
 
             // Directory.GetFiles throws if the device folder does not exist; the exception reaches

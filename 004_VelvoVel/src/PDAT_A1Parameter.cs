@@ -380,19 +380,19 @@ namespace VelvoVel
         }
 
         /// <summary>
-        /// The suffixes 年, 月 and 日 are appended so the values match folder names directly; numbers
-        /// are not zero-padded, so May gives "5月".
+        /// The suffixes 年, 月 and 日 are appended so the values match folder names directly; month
+        /// and day are zero-padded as the writer's folders are, so May gives "05月".
         /// </summary>
         internal static void Init_DaySearchParam()
         {
             DaySearchParam = new DaySearchParam_Type();
-            // The default drive "C:" has the same two-character form produced by
-            // Get_LogicalDrives.
-            DaySearchParam.AssignedDrive = "C:";
+            // The default drive is the writer's ("C:" on Windows), in the form Get_LogicalDrives
+            // produces.
+            DaySearchParam.AssignedDrive = PDAT_C1FileSystem.Main_Disk;
             DaySearchParam.MainFolderName = "";
             DaySearchParam.AssignedYear = System.DateTime.Now.Year.ToString() + "年";
-            DaySearchParam.AssignedMonth = System.DateTime.Now.Month.ToString() + "月";
-            DaySearchParam.AssignedDay = System.DateTime.Now.Day.ToString() + "日";
+            DaySearchParam.AssignedMonth = System.DateTime.Now.Month.ToString("00") + "月";
+            DaySearchParam.AssignedDay = System.DateTime.Now.Day.ToString("00") + "日";
             DaySearchParam.AssignedMAC = "";
         }
 

@@ -187,7 +187,7 @@ namespace VelvoVel
 				// MagnifYAnalysisWindow 1, DisplayMin 0 and DisplayMax 50, the scale is 350 / 50 =
 				// 7 px per unit. If DisplayMax equals DisplayMin, the float division gives
 				// infinity.
-				PDAT_A1Parameter.DispRect.S0Y = (float)(350f * MagnifYAnalysisWindow) / (PDAT_A1Parameter.DispRemote.Sensor0.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor0.DisplayMin);			
+				PDAT_A1Parameter.DispRect.S0Y = (float)(350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote.Sensor0.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor0.DisplayMin);			
 			}
 			else
 			{
@@ -201,7 +201,7 @@ namespace VelvoVel
 			if(PDAT_A1Parameter.DispRemote.Sensor1.Active == true)
 			{
 				PDAT_A1Parameter.DispRect.S1X = (float)(348f * MagnifXAnalysisWindow) / PDAT_A1Parameter.DispRemote.CurrentPosition;		
-				PDAT_A1Parameter.DispRect.S1Y = (float)(350f * MagnifYAnalysisWindow) / (PDAT_A1Parameter.DispRemote.Sensor1.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor1.DisplayMin);			
+				PDAT_A1Parameter.DispRect.S1Y = (float)(350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote.Sensor1.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor1.DisplayMin);			
 			}
 			else
 			{
@@ -213,7 +213,7 @@ namespace VelvoVel
 			if(PDAT_A1Parameter.DispRemote.Sensor2.Active == true)
 			{
 				PDAT_A1Parameter.DispRect.S2X = (float)(348f * MagnifXAnalysisWindow) / PDAT_A1Parameter.DispRemote.CurrentPosition;		
-				PDAT_A1Parameter.DispRect.S2Y = (float)(350f * MagnifYAnalysisWindow) / (PDAT_A1Parameter.DispRemote.Sensor2.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor2.DisplayMin);			
+				PDAT_A1Parameter.DispRect.S2Y = (float)(350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote.Sensor2.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor2.DisplayMin);			
 			}
 			else
 			{
@@ -233,7 +233,7 @@ namespace VelvoVel
 				// The divisor is Stop - Start - 1. For example, with Start 100, Stop 201 and a
 				// magnification of 1, the scale is 348 / 100 = 3.48 px per sample.
 				PDAT_A1Parameter.DispRect.S0X = (float)(348f * MagnifXAnalysisWindow) / (Stop - Start-1);		
-				PDAT_A1Parameter.DispRect.S0Y = (float)(350f * MagnifYAnalysisWindow) / (PDAT_A1Parameter.DispRemote.Sensor0.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor0.DisplayMin);			
+				PDAT_A1Parameter.DispRect.S0Y = (float)(350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote.Sensor0.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor0.DisplayMin);			
 			}
 			return;
 		}
@@ -257,7 +257,7 @@ namespace VelvoVel
 			if(PDAT_A1Parameter.DispRemote.Sensor1.Active == true)
 			{
 				PDAT_A1Parameter.DispRect.S1X = (float)(348f * MagnifXAnalysisWindow) / (Stop - Start-1);		
-				PDAT_A1Parameter.DispRect.S1Y = (float)(350f * MagnifYAnalysisWindow) / (PDAT_A1Parameter.DispRemote.Sensor1.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor1.DisplayMin);			
+				PDAT_A1Parameter.DispRect.S1Y = (float)(350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote.Sensor1.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor1.DisplayMin);			
 			}
 			return;
 		}
@@ -277,7 +277,7 @@ namespace VelvoVel
 				// For sensor 2 the divisor is Stop - Start, without subtracting 1. For example,
 				// with Start 100 and Stop 200, the scale is 348 / 100 = 3.48.
 				PDAT_A1Parameter.DispRect.S2X = (float)(348f * MagnifXAnalysisWindow) / (Stop - Start);		
-				PDAT_A1Parameter.DispRect.S2Y = (float)(350f * MagnifYAnalysisWindow) / (PDAT_A1Parameter.DispRemote.Sensor2.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor2.DisplayMin);			
+				PDAT_A1Parameter.DispRect.S2Y = (float)(350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote.Sensor2.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor2.DisplayMin);			
 			}
 			return;
 		}

@@ -431,11 +431,11 @@ public partial class VelvoVel : Form
         // panelSensorCondition0 must be created first, because this label is placed inside it.
         this.panelSensorCondition0.Controls.Add(this.labelSensorKind0);
         this.labelSensorKind0.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(5.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorKind0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorKind0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorKind0.AutoSize = true;
         // BringToFront keeps the label above any sibling controls in the panel.
         this.labelSensorKind0.BringToFront();
-        this.labelSensorKind0.Text = string.Format(this.FormatlabelSensorKind,
+        this.labelSensorKind0.Text = string.Format(FormatlabelSensorKind,
                                                 PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote.Sensor0.Kind));
     }
 
@@ -452,10 +452,10 @@ public partial class VelvoVel : Form
         // The X position of 160 puts the second item to the right of the kind label on the same
         // row.
         this.labelSensorInfo0.Location = new System.Drawing.Point((int)(160.0 * this.MagnifXAnalysisWindow), (int)(5.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorInfo0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorInfo0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorInfo0.AutoSize = true;
         this.labelSensorInfo0.BringToFront();
-        this.labelSensorInfo0.Text = string.Format(this.FormatlabelSensorInfo,
+        this.labelSensorInfo0.Text = string.Format(FormatlabelSensorInfo,
                                                 PDAT_A1Parameter.DispRemote.Sensor0.SensorInfo);
     }
     
@@ -470,7 +470,7 @@ public partial class VelvoVel : Form
         this.panelSensorCondition0.Controls.Add(this.labelSensorLocation0);
         // Y is 25, which puts this item on the second row below the kind and info labels.
         this.labelSensorLocation0.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(25.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorLocation0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorLocation0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorLocation0.AutoSize = true;
         this.labelSensorLocation0.BringToFront();
         this.labelSensorLocation0.Text = string.Format("設置場所: {0}",
@@ -492,7 +492,7 @@ public partial class VelvoVel : Form
         this.panelSensorStatistics0.Location = new System.Drawing.Point((int)(250.0 * this.MagnifXAnalysisWindow), (int)(625.0 * this.MagnifYAnalysisWindow));
         this.panelSensorStatistics0.Size = new System.Drawing.Size((int)(170.0 * this.MagnifXAnalysisWindow), (int)(150.0 * this.MagnifYAnalysisWindow));
         this.panelSensorStatistics0.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-        this.panelSensorStatistics0.BackColor = Color.FromName(this.BackColorpanelSensorStatistics);
+        this.panelSensorStatistics0.BackColor = Color.FromName(BackColorpanelSensorStatistics);
         // A new panel is created on every call, so this handler is attached once per panel.
         this.panelSensorStatistics0.MouseClick += new MouseEventHandler(panelSensorStatistics0_MouseClick);
     }
@@ -519,9 +519,9 @@ public partial class VelvoVel : Form
         // The statistics rows are spaced 25 units apart, at 5, 30, 55, 80 and 105. They fit within
         // the panel height of 150.
         this.labelSensorTotal0.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(5.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorTotal0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorTotal0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorTotal0.AutoSize = true;
-        this.labelSensorTotal0.Text = string.Format(this.FormatlabelSensorTotal,
+        this.labelSensorTotal0.Text = string.Format(FormatlabelSensorTotal,
                                                 PDAT_A1Parameter.Statistics[0].Number);
         
     }
@@ -537,7 +537,7 @@ public partial class VelvoVel : Form
        
         this.panelSensorStatistics0.Controls.Add(this.labelSensorRecordedMax0);
         this.labelSensorRecordedMax0.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(30.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorRecordedMax0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorRecordedMax0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorRecordedMax0.AutoSize = true;
         this.labelSensorRecordedMax0.Text = string.Format(FormatlabelSensorRecordedMax,
                                                 PDAT_A1Parameter.Statistics[0].Maximum);
@@ -554,7 +554,7 @@ public partial class VelvoVel : Form
 
         this.panelSensorStatistics0.Controls.Add(this.labelSensorRecordedMin0);
         this.labelSensorRecordedMin0.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(55.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorRecordedMin0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorRecordedMin0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorRecordedMin0.AutoSize = true;
         this.labelSensorRecordedMin0.Text = string.Format(FormatlabelSensorRecordedMin,
                                                 PDAT_A1Parameter.Statistics[0].Minimum);
@@ -571,7 +571,7 @@ public partial class VelvoVel : Form
 
         this.panelSensorStatistics0.Controls.Add(this.labelSensorAverage0);
         this.labelSensorAverage0.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(80.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorAverage0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorAverage0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorAverage0.AutoSize = true;
         this.labelSensorAverage0.Text = string.Format(FormatlabelSensorAverage,
                                                 PDAT_A1Parameter.Statistics[0].Average);
@@ -588,7 +588,7 @@ public partial class VelvoVel : Form
 
         this.panelSensorStatistics0.Controls.Add(this.labelSensorSigma0);
         this.labelSensorSigma0.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(105.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorSigma0.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorSigma0.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorSigma0.AutoSize = true;
         this.labelSensorSigma0.Text = string.Format(FormatlabelSensorSigma,
                                                 PDAT_A1Parameter.Statistics[0].Sigma);
@@ -608,7 +608,7 @@ public partial class VelvoVel : Form
         this.panelGraphSensor0.Controls.Add(this.buttonGraph0AllData);
         this.buttonGraph0AllData.Location = new System.Drawing.Point((int)(250.0 * this.MagnifXAnalysisWindow), (int)(490.0 * this.MagnifYAnalysisWindow));
         this.buttonGraph0AllData.Size = new System.Drawing.Size((int)(75.0 * this.MagnifXAnalysisWindow), (int)(40.0 * this.MagnifYAnalysisWindow));
-        this.buttonGraph0AllData.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize, FontStyle.Bold);
+        this.buttonGraph0AllData.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize, FontStyle.Bold);
         this.buttonGraph0AllData.Text = NamebuttonGraphAllData;
         this.buttonGraph0AllData.Click += new EventHandler(buttonGraph0AllData_Click);
     }
@@ -642,7 +642,7 @@ public partial class VelvoVel : Form
         this.panelGraphSensor0.Controls.Add(this.buttonGraph0AbnormalList);
         this.buttonGraph0AbnormalList.Location = new System.Drawing.Point((int)(250.0 * this.MagnifXAnalysisWindow), (int)(535.0 * this.MagnifYAnalysisWindow));
         this.buttonGraph0AbnormalList.Size = new System.Drawing.Size((int)(75.0 * this.MagnifXAnalysisWindow), (int)(40.0 * this.MagnifYAnalysisWindow));
-        this.buttonGraph0AbnormalList.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize, FontStyle.Bold);
+        this.buttonGraph0AbnormalList.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize, FontStyle.Bold);
         this.buttonGraph0AbnormalList.Text = NamebuttonGraphAbnormalList;
         this.buttonGraph0AbnormalList.Click += new EventHandler(buttonGraph0AbnormalList_Click);
     }
@@ -675,7 +675,7 @@ public partial class VelvoVel : Form
         // This button is 35 units tall, while the other two are 40. At Y 580 it ends at 615, just
         // above the statistics panel at 625.
         this.buttonGraph0NormalList.Size = new System.Drawing.Size((int)(75.0 * this.MagnifXAnalysisWindow), (int)(35.0 * this.MagnifYAnalysisWindow));
-        this.buttonGraph0NormalList.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.buttonGraph0NormalList.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.buttonGraph0NormalList.Text = NamebuttonGraphNormalList;
         this.buttonGraph0NormalList.Click += new EventHandler(buttonGraph0NormalList_Click);
     }
@@ -722,10 +722,10 @@ public partial class VelvoVel : Form
         // panelSensorCondition1 must be created first, because this label is placed inside it.
         this.panelSensorCondition1.Controls.Add(this.labelSensorKind1);
         this.labelSensorKind1.Location = new System.Drawing.Point((int)(5.0 * this.MagnifXAnalysisWindow), (int)(5.0 * this.MagnifYAnalysisWindow));
-        this.labelSensorKind1.Font = new System.Drawing.Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+        this.labelSensorKind1.Font = new System.Drawing.Font(BasicFontName, 9.0f * this.MagnifFontSize);
         this.labelSensorKind1.AutoSize = true;
         this.labelSensorKind1.BringToFront();
-        this.labelSensorKind1.Text = string.Format(this.FormatlabelSensorKind,
+        this.labelSensorKind1.Text = string.Format(FormatlabelSensorKind,
                                                 PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote.Sensor1.Kind));
     }
 

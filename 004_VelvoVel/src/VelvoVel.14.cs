@@ -670,9 +670,9 @@ namespace VelvoVel
             // scaled by the same magnification as the panel.
             labelRemoteGeneral1Title.Location = new Point((int)(5.0f * this.MagnifXAnalysisWindow),
                 (int)(6.0f * this.MagnifYAnalysisWindow));
-            labelRemoteGeneral1Title.Font = new Font(this.BasicFontName, 10.0f * this.MagnifFontSize, FontStyle.Bold);
+            labelRemoteGeneral1Title.Font = new Font(BasicFontName, 10.0f * this.MagnifFontSize, FontStyle.Bold);
             labelRemoteGeneral1Title.AutoSize = true;
-            labelRemoteGeneral1Title.Text = this.NamelabelRemoteGeneralTitle;
+            labelRemoteGeneral1Title.Text = NamelabelRemoteGeneralTitle;
         }
 
 
@@ -689,11 +689,11 @@ namespace VelvoVel
 
             labelRemoteGeneral1NetworkAddress.Location = new Point((int)(100.0f * this.MagnifXAnalysisWindow),
                 (int)(10.0f * this.MagnifYAnalysisWindow));
-            labelRemoteGeneral1NetworkAddress.Font = new Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+            labelRemoteGeneral1NetworkAddress.Font = new Font(BasicFontName, 9.0f * this.MagnifFontSize);
             labelRemoteGeneral1NetworkAddress.AutoSize = true;
             // NetworkAddress[1] is passed as {0} and NetworkAddress[0] as {1}, so the format
             // string must place them in that order.
-            labelRemoteGeneral1NetworkAddress.Text = String.Format(this.FormatlabelRemoteGeneralNetworkAddress,
+            labelRemoteGeneral1NetworkAddress.Text = String.Format(FormatlabelRemoteGeneralNetworkAddress,
                 PDAT_A1Parameter.DispRemote1.NetworkAddress[1] ,
                 PDAT_A1Parameter.DispRemote1.NetworkAddress[0]);
         }
@@ -712,9 +712,9 @@ namespace VelvoVel
 
             labelRemoteGeneral1MacAddress.Location = new Point((int)(220.0f * this.MagnifXAnalysisWindow),
                 (int)(10.0f * this.MagnifYAnalysisWindow));
-            labelRemoteGeneral1MacAddress.Font = new Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+            labelRemoteGeneral1MacAddress.Font = new Font(BasicFontName, 9.0f * this.MagnifFontSize);
             labelRemoteGeneral1MacAddress.AutoSize = true;
-            labelRemoteGeneral1MacAddress.Text = String.Format(this.FormatlabelRemoteGeneralMacAddress,
+            labelRemoteGeneral1MacAddress.Text = String.Format(FormatlabelRemoteGeneralMacAddress,
                PDAT_C1Constant.EnumName_MAC(PDAT_A1Parameter.DispRemote1.MacAddress));    
         }
 
@@ -731,9 +731,9 @@ namespace VelvoVel
 
             labelRemoteGeneral1RemoteName.Location = new Point((int)(390.0f * this.MagnifXAnalysisWindow),
                 (int)(10.0f * this.MagnifYAnalysisWindow));
-            labelRemoteGeneral1RemoteName.Font = new Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+            labelRemoteGeneral1RemoteName.Font = new Font(BasicFontName, 9.0f * this.MagnifFontSize);
             labelRemoteGeneral1RemoteName.AutoSize = true;
-            labelRemoteGeneral1RemoteName.Text = String.Format(this.FormatlabelRemoteGeneralRemoteName,
+            labelRemoteGeneral1RemoteName.Text = String.Format(FormatlabelRemoteGeneralRemoteName,
                 PDAT_A1Parameter.DispRemote1.RemoteName);               
         }
 
@@ -751,9 +751,9 @@ namespace VelvoVel
 
             labelRemoteGeneral1RemoteSite.Location = new Point((int)(560.0f * this.MagnifXAnalysisWindow),
                 (int)(10.0f * this.MagnifYAnalysisWindow));
-            labelRemoteGeneral1RemoteSite.Font = new Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+            labelRemoteGeneral1RemoteSite.Font = new Font(BasicFontName, 9.0f * this.MagnifFontSize);
             labelRemoteGeneral1RemoteSite.AutoSize = true;
-            labelRemoteGeneral1RemoteSite.Text = String.Format(this.FormatlabelRemoteGeneralRemoteSite,
+            labelRemoteGeneral1RemoteSite.Text = String.Format(FormatlabelRemoteGeneralRemoteSite,
                 PDAT_A1Parameter.DispRemote1.RemoteSite);      
         }
 
@@ -770,9 +770,9 @@ namespace VelvoVel
 
             labelRemoteGeneral1LotNumber.Location = new Point((int)(720.0f * this.MagnifXAnalysisWindow),
                 (int)(10.0f * this.MagnifYAnalysisWindow));
-            labelRemoteGeneral1LotNumber.Font = new Font(this.BasicFontName, 9.0f * this.MagnifFontSize);
+            labelRemoteGeneral1LotNumber.Font = new Font(BasicFontName, 9.0f * this.MagnifFontSize);
             labelRemoteGeneral1LotNumber.AutoSize = true;
-            labelRemoteGeneral1LotNumber.Text = String.Format(this.FormatlabelRemoteGeneralLotNumber,
+            labelRemoteGeneral1LotNumber.Text = String.Format(FormatlabelRemoteGeneralLotNumber,
             PDAT_A1Parameter.DispRemote1.LotNumber); 
         }
 

@@ -24,7 +24,7 @@ namespace VelvoVel
 			labelRemoteGeneral1Method.Font = new Font(BasicFontName, 9*MagnifFontSize);
 			labelRemoteGeneral1Method.AutoSize = true;
 			//変換処理
-			labelRemoteGeneral1Method.Text = string.Format(FormatlabelRemoteGeneralMethod,PDAT_C1Constant.EnumName_Method((PDAT_C1Constant.Enum_Method)PDAT_A1Parameter.DispRemote1.Method));
+			labelRemoteGeneral1Method.Text = string.Format(FormatlabelRemoteGeneralMethod,PDAT_C1Constant.EnumName_Method((PDAT_C1Constant.Acquisition_Type)PDAT_A1Parameter.DispRemote1.Method));
 		}
 
 		private void Creat_labelRemoteGeneral1ProductName()
@@ -48,7 +48,7 @@ namespace VelvoVel
 			labelRemoteGeneral1DataStatus.Font = new Font(BasicFontName, 9*MagnifFontSize);
 			labelRemoteGeneral1DataStatus.AutoSize = true;
 			//変換処理
-			labelRemoteGeneral1DataStatus.Text = string.Format(FormatlabelRemoteGeneralDataStatus,PDAT_C1Parameter.EnumName_Data_Status((PDAT_C1Constant.Enum_Data_Status)PDAT_A1Parameter.DispRemote1.DataStatus));
+			labelRemoteGeneral1DataStatus.Text = string.Format(FormatlabelRemoteGeneralDataStatus,PDAT_C1Parameter.EnumName_Data_Status((PDAT_C1Parameter.Data_Status_Type)PDAT_A1Parameter.DispRemote1.DataStatus));
 		}
 		private void Creat_labelRemoteGeneral1Sampling()
 		{
@@ -126,9 +126,9 @@ namespace VelvoVel
 			labelRemoteGeneral1AssignedSensor.AutoSize = true;
 			//変換処理
 			labelRemoteGeneral1AssignedSensor.Text = string.Format(FormatlabelRemoteGeneralAssignedSensor,
-			                                                     PDAT_C1Constant.EnumName_SensorKind((PDAT_C1Constant.Enum_SensorKind)PDAT_A1Parameter.DispRemote1.AssignedSensor.Sensor0),
-			                                                     PDAT_C1Constant.EnumName_SensorKind((PDAT_C1Constant.Enum_SensorKind)PDAT_A1Parameter.DispRemote1.AssignedSensor.Sensor1),
-			                                                     PDAT_C1Constant.EnumName_SensorKind((PDAT_C1Constant.Enum_SensorKind)PDAT_A1Parameter.DispRemote1.AssignedSensor.Sensor2));
+			                                                     PDAT_C1Constant.EnumName_SensorKind((PDAT_C1Constant.SensorKind_Type)PDAT_A1Parameter.DispRemote1.AssignedSensor.Sensor0),
+			                                                     PDAT_C1Constant.EnumName_SensorKind((PDAT_C1Constant.SensorKind_Type)PDAT_A1Parameter.DispRemote1.AssignedSensor.Sensor1),
+			                                                     PDAT_C1Constant.EnumName_SensorKind((PDAT_C1Constant.SensorKind_Type)PDAT_A1Parameter.DispRemote1.AssignedSensor.Sensor2));
 		}
 		private void Creat_buttonRemoteGeneral1ReportPrint()
 		{

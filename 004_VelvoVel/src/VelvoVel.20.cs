@@ -9,8 +9,6 @@ namespace VelvoVel
 {
     public partial class VelvoVel : System.Windows.Forms.Form
     {
-        const string NamelabelRemoteGeneralTitle = "測定子機情報";
-        const string FormatlabelRemoteGeneralMacAddress = "製造番号： {0}";
 
         /// <summary>
         /// Fills the print scale factors for the first remote's three sensors. Inactive sensors
@@ -65,19 +63,6 @@ namespace VelvoVel
             }
         }
 
-        const int TopXlabelGraphPermittedMin = 270;
-        const string FontNamePrintDocument = "ＭＳ Ｐ 明朝";
-        const string PrintPenColor = "black";
-        const string NamePrintReportTitle = "製造データ解析報告書";
-        const string NamePrintDayReported = "報告日：　{0}年{1}月{2}日報告";
-        const string NamePrintgraphBoxAbsoluteMax = "表示上限";
-        const string NamePrintgraphBoxAbsoluteMin = "表示下限";
-        const string NamePrintgraphBoxPermittedMin = "許容下限：";
-        const string NamePrintgraphBoxPermittedMax = "許容上限：";
-        const string NamePrintgraphBoxADCA = "ADC A値";
-        const string NamePrintgraphBoxADCB = "ADC B値";
-        const string NamePrintgraphBoxCalibA = "検量線係数A";
-        const string NamePrintgraphBoxCalibB = "検量線係数B";
 
         /// <summary>
         /// Draws the report title and the current local date on one line. The date sits 300 units

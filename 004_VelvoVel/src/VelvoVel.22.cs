@@ -176,27 +176,13 @@ namespace VelvoVel
         /// Every printed line uses this font at 11 points. The fixed 20-unit line steps assume that
         /// size.
         /// </summary>
-        const string FontNamePrintDocument = "ＭＳ Ｐ 明朝";
-        const string PrintPenColor = "black";
 
         /// <summary>
         /// These strings are printed as is, and the box width of 250 is sized to hold them.
         /// </summary>
-        const string NamePrintAbnormaldataTitle = "異常値データ情報";
-        const string NamePrintAbnormaldataCH0 = "第１チャンネル異常値データ情報";
-        const string NamePrintAbnormaldataCH1 = "第２チャンネル異常値データ情報";
-        const string NamePrintAbnormaldataCH2 = "第３チャンネル異常値データ情報";
-        const string NamePrintNoUpAbnormalData = "上限逸脱値はありませんでした";
-        const string NamePrintNoLowAbnormalData = "下限逸脱値はありませんでした";
 
-        const string FormatOutOfBoundUpperLimitOffNumber = "上限逸脱回数　　{0} 回";
-        const string NameOutOfBoundUpperLimitOffValue = "上限逸脱最高値 ";
 
-        const string FormatOutOfBoundLowerLimitOffNumber = "下限逸脱回数　　{0} 回";
-        const string NameOutOfBoundLowerLimitOffValue = "下限逸脱最低値 ";
 
-        const string FormatOutOfBoundZeroValueNumber = "ゼロ測定値応答　{0} 回";
-        const string FormatOutOfBoundOutCommunicationNumber = "通信エラー回数　{0} 回";
 
         /// <summary>
         /// Draws the channel 0 box from OutOfBound. The box starts 25 below TopY and is 110 high,

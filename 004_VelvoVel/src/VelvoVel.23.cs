@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PDAT_Model1_Common;
 
 namespace VelvoVel
 {

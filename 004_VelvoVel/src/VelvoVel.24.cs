@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Drawing.Drawing2D;
 
-using PDAT_Common_Class;
+using PDAT_Common_Class = VelvoVel;
 
 namespace VelvoVel
 { 
@@ -18,53 +18,12 @@ namespace VelvoVel
         /// month 3 and day 7 print as 3 and 7, not 03 and 07. Placeholders {0} to {3} must stay in
         /// this order to match the arguments passed in Show_panelNetworkNodeNodeContent.
         /// </summary>
-        private const string FormatbuttonSearchDateAbnormal = "{0}年{1}月{2}日" + "\n" + "子機番号： {3}";
 
         /// <summary>
         /// There is one button per candidate slot. The two-digit suffix is the AbnormalCand index
         /// that Show_panelNetworkNodeNodeContent writes into this button. Like all reference
         /// fields, these start out null.
         /// </summary>
-        private Button buttonSearchDate00Abnormal;
-        private Button buttonSearchDate01Abnormal;
-        private Button buttonSearchDate02Abnormal;
-        private Button buttonSearchDate03Abnormal;
-        private Button buttonSearchDate04Abnormal;
-        private Button buttonSearchDate05Abnormal;
-        private Button buttonSearchDate06Abnormal;
-        private Button buttonSearchDate07Abnormal;
-        private Button buttonSearchDate08Abnormal;
-        private Button buttonSearchDate09Abnormal;
-        private Button buttonSearchDate10Abnormal;
-        private Button buttonSearchDate11Abnormal;
-        private Button buttonSearchDate12Abnormal;
-        private Button buttonSearchDate13Abnormal;
-        private Button buttonSearchDate14Abnormal;
-        private Button buttonSearchDate15Abnormal;
-        private Button buttonSearchDate16Abnormal;
-        private Button buttonSearchDate17Abnormal;
-        private Button buttonSearchDate18Abnormal;
-        private Button buttonSearchDate19Abnormal;
-        private Button buttonSearchDate20Abnormal;
-        private Button buttonSearchDate21Abnormal;
-        private Button buttonSearchDate22Abnormal;
-        private Button buttonSearchDate23Abnormal;
-        private Button buttonSearchDate24Abnormal;
-        private Button buttonSearchDate25Abnormal;
-        private Button buttonSearchDate26Abnormal;
-        private Button buttonSearchDate27Abnormal;
-        private Button buttonSearchDate28Abnormal;
-        private Button buttonSearchDate29Abnormal;
-        private Button buttonSearchDate30Abnormal;
-        private Button buttonSearchDate31Abnormal;
-        private Button buttonSearchDate32Abnormal;
-        private Button buttonSearchDate33Abnormal;
-        private Button buttonSearchDate34Abnormal;
-        private Button buttonSearchDate35Abnormal;
-        private Button buttonSearchDate36Abnormal;
-        private Button buttonSearchDate37Abnormal;
-        private Button buttonSearchDate38Abnormal;
-        private Button buttonSearchDate39Abnormal;
 
         /// <summary>
         /// Fills in and reveals the button for one candidate, reading AbnormalCand[CandNumber].

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-using CommonPDAT;
 #endregion "Using"
 
 

@@ -2,13 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PDAT_Common1;
 
-using PDAT_Model1_ConstNumber;
-using PDAT_Model1_HDLink_Socket;
-using PDAT_Model1_Job_HDMake;
 using VelvoVel;
-using PDAT_Model1_Parameter;
 
 namespace VelvoVel
 {

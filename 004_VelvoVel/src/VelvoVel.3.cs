@@ -202,13 +202,13 @@ namespace VelvoVel
 
         /// <summary>
         /// Loads the recorded data and prepares the display state. With TwoRemote and Number 1, the
-        /// loaded set is kept as the second unit's data; with TwoRemote and any other Number, only
-        /// the load and the button refresh run. Without TwoRemote, the first record is shown.
+        /// loaded set is kept as the second unit's data; otherwise (the second pick, or one unit) the
+        /// first record is shown.
         /// </summary>
         private void Load_SelectedData (bool TwoRemote, int Number)
         {
             PDAT_A1FileSystem.Load_Acquired_Data();
-            if (TwoRemote)
+            if (TwoRemote && Number == 1)
             {
                 if (Number == 1)
                 {

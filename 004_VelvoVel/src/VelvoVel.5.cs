@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using PDAT_Common;
 
 namespace VelvoVel
 {

@@ -4,13 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using PDAT_Common_Model1;
-using PDAT_A1_Class_Param;
-using PDAT_A1_InOut;
-using PDAT_A1_RTDS_Cmd;
-using PDAT_A1_RTDS_Dtave;
-using PDAT_A1_PlantData;
-using PDAT_Common_Model1_RecordData;
-using PDAT_Common_Model1_AnalysisWindow;
 
 namespace VelvoVel
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using PDAT_A1_Parameter;
 
 namespace VelvoVel
 {

@@ -268,7 +268,7 @@ namespace VelvoVel
                         // can be chosen. The radio button takes the name of the unit just loaded,
                         // which is why this assignment must come after Load_SelectedData.
                         Init_SelectedSensorGraph1();
-                        radioButtonFirstRemote.Text = PDAT_A1Parameter.DispRemote.RemoteName;
+                        radioButtonFirstRemote.Text = PDAT_A1Parameter.DispRemote1.RemoteName;
                         radioButtonFirstRemote.Checked = true;
                         break;
                     case 2:

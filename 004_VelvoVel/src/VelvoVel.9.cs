@@ -188,7 +188,7 @@ namespace VelvoVel
 	}
 	private void GraphSensor1_MouseClick(object sender, MouseEventArgs e)//左クリックで点指定モードで拡大
 	{
-		PDAT_StructLib.st_DispParam DispRect = PDAT_A1Parameter.DispRect;
+		PDAT_A1Parameter.DispRect_Type DispRect = PDAT_A1Parameter.DispRect;
 		
 		// Converts the click's X pixel to a sample index: pixels divided by the per-sample width
 		// S1X, offset by the first drawn sample. With S1X = 2.0, StartDrawPoint[1] = 100 and e.X =

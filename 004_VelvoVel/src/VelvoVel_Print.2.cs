@@ -7,46 +7,29 @@ namespace VelvoVel
 {
     public partial class VelvoVel : Form
     {
-        private const string NamebuttonGraphOnePointMag = "１点拡大";
         /// <summary>
         /// Every print font is built from this face, at 11 points for normal text and 12 points
         /// bold for titles, each divided by FactorX.
         /// </summary>
-        private const string FontNamePrintDocument = "ＭＳ Ｐ 明朝";      //グラフ描画やテキスト割り当て設定に使われるフォント
         /// <summary>
         /// This is resolved through Color.FromName for the box outlines. The limit lines and curve
         /// use their own red, orange and black pens.
         /// </summary>
-        private const string PrintPenColor = "black";                    //印刷するペンの色
         /// <summary>
         /// This is the graph box width at factor 1. The box starts at x 120, so its right edge is
         /// 760, the end point used for the limit lines.
         /// </summary>
-        private const int SizeXgraphBoxSensor = 640;                     //グラフのXのサイズ
 
-        private const string NamePrintgraphBox0Title = "第１チャンネル図";
-        private const string NamePrintgraphBox1Title = "第２チャンネル図";
-        private const string NamePrintgraphBox2Title = "第３チャンネル図";
-        private const string NamePrintgraphBoxPermittedMin = "許容下限：";
-        private const string NamePrintgraphBoxPermittedMax = "許容上限：";
 
-        private const string NamePrintchannelInfoTitle = "測定子チャンネル情報";
         /// <summary>
         /// This takes one argument, the device kind name. The graph labels use a per-kind format
         /// instead of this one.
         /// </summary>
-        private const string FormatPrintchannelInfoKind = "測定器種類: {0}";            //device kind
-        private const string FormatPrintchannelInfoInfo = "チャンネル情報: {0}";         //channel information
-        private const string FormatPrintchannelInfoUnit = "表示単位: {0}";               //channel information 2011/07/08
 
-        private const string NamePrintchannelInfoHighElim = "雑音シュート除去係数";
-        private const string NamePrintchannelInfoNotHighElim = "雑音シュート除去法は未使用";
         /// <summary>
         /// This is printed only when noise-shoot elimination is on, together with the ADC tolerance
         /// line.
         /// </summary>
-        private const string FormatPrintchannelInfoAverageCount = "移動平均測定点数: {0} pts";
-        private const string FormatPrintchannelInfoADCPermit = "ADC点数許容値: {0} pts";
 
         #region "Print_Graph"
         /// <summary>

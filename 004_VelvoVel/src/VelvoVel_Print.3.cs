@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using PDAT_Common_Model1;
-using PDAT_Configuration_Model1;
 
 namespace VelvoVel
 {

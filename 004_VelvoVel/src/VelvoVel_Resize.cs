@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using PDAT_Common_Model1;
-using PDAT_Configuration_Model1;
 
 namespace VelvoVel
 {

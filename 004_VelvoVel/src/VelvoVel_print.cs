@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using MIBEVIO_Common_Model1;
+using MIBEVIO_A1Parameter = VelvoVel.PDAT_A1Parameter;
+using MIBEVIO_C1Constant = PDAT_Common_Model1.PDAT_C1Constant;
 
 namespace VelvoVel
 {
