@@ -709,7 +709,7 @@ namespace GalnoDor
             buttonTest07.Enabled = false;
             for (int i = 0; i < 10; i++)
             {
-                Blink_Remote(3);
+                Blink_Remote(7);
                 System.Threading.Thread.Sleep(200);
                 toolStripProgressBarMain.Value = i + 1;
             }

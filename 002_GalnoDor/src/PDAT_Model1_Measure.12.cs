@@ -133,6 +133,7 @@ namespace GalnoDor
             Creat_labelGraphBoxNode07Sensor();
             Creat_GraphBoxNode07Sensor();
             Creat_richTextBoxNode07();
+            Creat_panelLargeWarning07();
         }
         void Dispose_PanelNode07()
         {

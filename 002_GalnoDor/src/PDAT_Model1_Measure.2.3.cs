@@ -42,6 +42,7 @@ namespace GalnoDor
       Creat_labelGraphBoxNode03Sensor();
       Creat_GraphBoxNode03Sensor();
       Creat_richTextBoxNode03();
+      Creat_panelLargeWarning03();
     }
 
     /// <summary>

@@ -915,8 +915,7 @@ namespace GalnoDor
 
             for ( i = 0; i < 10; i++ )
             {
-                // Blink_Remote is given 2 here, not the node number 6.
-                Blink_Remote( 2 );
+                Blink_Remote( 6 );
                 System.Threading.Thread.Sleep( 200 );
                 toolStripProgressBarMain.Value = i + 1;
             }

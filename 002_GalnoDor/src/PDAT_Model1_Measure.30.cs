@@ -344,6 +344,7 @@ namespace GalnoDor
 			Creat_GraphBoxNode06Sensor();
 			// リッチテキストの表示のための変数を設定する FORMEND(6)2010/09/11
 			Creat_richTextBoxNode06();
+			Creat_panelLargeWarning06();
 		}
 		/// <summary>
 		/// 見方セレクタ(6)のメモリを開放する FORMEND(6)2010/09/07

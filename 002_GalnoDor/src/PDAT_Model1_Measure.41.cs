@@ -350,7 +350,7 @@ namespace GalnoDor
             this.buttonTest05.Enabled = false;
             for (short P = 0; P < 10; P++)
             {
-                this.Blink_Remote(1);
+                this.Blink_Remote(5);
                 System.Threading.Thread.Sleep(200);
                 // Progress runs from 1 to 10, matching Maximum 10.
                 this.toolStripProgressBarMain.Value = P + 1;
@@ -652,7 +652,7 @@ namespace GalnoDor
             {
                 // The scale is recalculated before drawing, so SX and SY match the current sensor
                 // and size.
-                Calcul_Rect(1);
+                Calcul_Rect(5);
                 Graphics g = e.Graphics;
                 g.Clear(Color.FromName("LightGray"));
                 Draw_LimitLineMainRemote05(g);

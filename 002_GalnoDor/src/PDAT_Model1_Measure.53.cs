@@ -88,7 +88,7 @@ namespace GalnoDor
             buttonTest04.Enabled = false;
             for (int MM = 0; MM < 10; MM++)
             {
-                Blink_Remote(0);
+                Blink_Remote(4);
                 System.Threading.Thread.Sleep(200);
                 toolStripProgressBarMain.Value = (MM + 1);
             }
@@ -386,7 +386,7 @@ namespace GalnoDor
             if (GraphBoxNode04.Visible)
             {
                 // The scale must be current before either drawing routine reads SX and SY.
-                Calcul_Rect(0);
+                Calcul_Rect(4);
                 Graphics g = e.Graphics;
                 g.Clear(Color.FromName("LightGray"));
                 Draw_LimitLineMainRemote04(g);

@@ -847,7 +847,7 @@ namespace GalnoDor
                         // bank 6 at registers 0, 3 and 30. Their results are not checked, so a
                         // missing reply does not change the return value.
                         LPR2430ERAV2.Parameter.Sending.Val[0] = 0x20;  //0b00100000;
-                        LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_GetRemoteRegister(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Reg, LPR2430ERAV2.Parameter.Sending.Bank, LPR2430ERAV2.Parameter.Sending.Span);
+                        LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_SetRemoteRegister(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Reg, LPR2430ERAV2.Parameter.Sending.Bank, LPR2430ERAV2.Parameter.Sending.Span, LPR2430ERAV2.Parameter.Sending.Val);
                         LPR2430ERAV2.Transmitter.Send_Network_Command();      //まずc1900mで_send_buffer_length長さの送信
                         result = LPR2430ERAV2.Utillities.Received_or_Timeout(5, 300, false);
                         LPR2430ERAV2.Parameter.received = false;
@@ -856,7 +856,7 @@ namespace GalnoDor
                         LPR2430ERAV2.Parameter.Sending.Reg = 3;
                         LPR2430ERAV2.Parameter.Sending.Span = 1;
                         LPR2430ERAV2.Parameter.Sending.Val[0] = 0x04;  //0b00000100;
-                        LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_GetRemoteRegister(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Reg, LPR2430ERAV2.Parameter.Sending.Bank, LPR2430ERAV2.Parameter.Sending.Span);
+                        LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_SetRemoteRegister(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Reg, LPR2430ERAV2.Parameter.Sending.Bank, LPR2430ERAV2.Parameter.Sending.Span, LPR2430ERAV2.Parameter.Sending.Val);
                         LPR2430ERAV2.Transmitter.Send_Network_Command();      //まずc1900mで_send_buffer_length長さの送信
                         result = LPR2430ERAV2.Utillities.Received_or_Timeout(5, 300, false);
                         LPR2430ERAV2.Parameter.received = false;
@@ -865,7 +865,7 @@ namespace GalnoDor
                         LPR2430ERAV2.Parameter.Sending.Reg = 30;
                         LPR2430ERAV2.Parameter.Sending.Span = 1;
                         LPR2430ERAV2.Parameter.Sending.Val[0] = 0x04;  //0b00000100;
-                        LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_GetRemoteRegister(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Reg, LPR2430ERAV2.Parameter.Sending.Bank, LPR2430ERAV2.Parameter.Sending.Span);
+                        LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_SetRemoteRegister(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Reg, LPR2430ERAV2.Parameter.Sending.Bank, LPR2430ERAV2.Parameter.Sending.Span, LPR2430ERAV2.Parameter.Sending.Val);
                         LPR2430ERAV2.Transmitter.Send_Network_Command();      //まずc1900mで_send_buffer_length長さの送信
                         result = LPR2430ERAV2.Utillities.Received_or_Timeout(5, 300, false);
                         LPR2430ERAV2.Parameter.received = false;

@@ -157,6 +157,7 @@ namespace GalnoDor
         {
             // This fills IO_ReportTrigger for this remote. When no trigger bit is set, nothing at
             // all is sent to the node.
+            PDAT_M1Parameter.IO_ReportTrigger = PDAT_M1Parameter.Init_IO_ReportTrigger();
             PDAT_M1Parameter.Set_IO_ReportTrigger(Remote_Num);
 
             if (PDAT_M1Parameter.IO_ReportTrigger.IO_ReportTrigger != 0)
@@ -464,6 +465,7 @@ namespace GalnoDor
                 }
                 else
                 {
+                    Return_Value = false;
                     do
                     {
                         // Only the first address byte is compared. The Active flag is not checked

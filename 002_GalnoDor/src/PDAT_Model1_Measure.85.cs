@@ -316,6 +316,8 @@ namespace GalnoDor
 							// A header is written only for remotes whose MeasureStatus is set.
 							if (PDAT_M1Parameter.Remote[i].MeasureStatus)
 								PDAT_M1FileSystem.Save_Acquired_Header(i);
+							// 子機のイベント送信開始
+							if (PDAT_M1Parameter.Remote[i].MeasureStatus) Set_EventAcqusition(i, true);
 						}
 
 						toolStripProgressBarMain.Style = ProgressBarStyle.Marquee;
@@ -362,6 +364,8 @@ namespace GalnoDor
 					{
 						// Data is saved for all 16 slots without checking Active or MeasureStatus.
 						PDAT_M1FileSystem.Save_Acquired_Data(i);
+						// 子機のイベント送信停止
+						if (PDAT_M1Parameter.Remote[i].MeasureStatus) Set_EventAcqusition(i, false);
 
 						// Node alarms are switched off only when both NodeAlarm and DoAlarm are
 						// set. The AlarmStopReceived flags are reset either way.

@@ -222,12 +222,13 @@ namespace GalnoDor
             Creat_labelGraphBoxNode02Sensor();
             Creat_GraphBoxNode02Sensor();
             Creat_richTextBoxNode02();
+            Creat_panelLargeWarning02();
         }
 
         /// <summary>
         /// Disposes every control that Init_PanelNode02 may have created, each one guarded against
-        /// null. The warning panel and the node-name label are disposed here even though
-        /// Init_PanelNode02 does not create them. Fields keep their references after disposal, so a
+        /// null. The node-name label is disposed here even though Init_PanelNode02 does not
+        /// create it. Fields keep their references after disposal, so a
         /// later Creat_ call will dispose them a second time; Control.Dispose accepts being called
         /// more than once.
         /// </summary>

@@ -128,7 +128,7 @@ namespace GalnoDor
                 const int NodeSensorNumber = 0;
 
               // 矩形を描く
-                Calcul_Rect(3);
+                Calcul_Rect(7);
 
                 Graphics g;
                 g = e.Graphics;
