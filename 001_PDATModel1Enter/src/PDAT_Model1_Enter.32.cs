@@ -614,7 +614,7 @@ namespace PDAT_Model1_Enter
                 if (!PDAT_E1Parameter.NetworkNodeDone)
                 {
                     // [Node.1] Set but Communication is not available
-                    g.DrawString(string.Format(NamelabelNetworkNodeNodeFound, 0x00 + 2), new Font(BasicFontName, 8 * MagnifFontSize, FontStyle.Bold), Brushes.Black, 10.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
+                    g.DrawString(string.Format(NamelabelNetworkNodeNodeFound, 0x00 + 1), new Font(BasicFontName, 8 * MagnifFontSize, FontStyle.Bold), Brushes.Black, 10.0f * MagnifXEnterWindow, 20.0f * MagnifYEnterWindow);
                 }
                 else
                 { 

@@ -167,12 +167,13 @@ namespace PDAT_Model1_Enter
                     Dispose_panelExternalAlarm();
                     Init_panelParameter();
                     break;
-                // The voice screen keeps the parameter panel and builds two panels together, the
-                // voice register and the external alarm.
+                // The voice screen builds two panels together, the voice register and the
+                // external alarm.
                 case PDAT_E1Constant.DisplayMenu_Type.VoiceRegister:
                     Dispose_panelProductCreation();
                     Dispose_panelNetworkNodeCreation();
                     Dispose_panelSensor();
+                    Dispose_panelParameter();
                     Dispose_EnterSelect();
                     Init_panelVoiceRegister();
                     Init_panelExternalAlarm();

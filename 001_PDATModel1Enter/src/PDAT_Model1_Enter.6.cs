@@ -87,9 +87,9 @@ namespace PDAT_Model1_Enter
 
       void comboBoxExternalAlarmSelect_SelectionChangeCommitted(Object sender, System.EventArgs e)
       {
-         // The stored index is the position in the combo list. For real nodes this counts only the
-         // slots where Exist is true, so it need not equal the node slot number.
-         PDAT_E1Parameter.SelectedAlarmNode = comboBoxExternalAlarmSelect.SelectedIndex;
+         // The stored address is one-based by position in the combo list, as for the voice
+         // remote. For real nodes this counts only the slots where Exist is true.
+         PDAT_E1Parameter.SelectedAlarmNode = comboBoxExternalAlarmSelect.SelectedIndex + 1;
          // This copies the picked item into the editable text so it matches the selection.
          comboBoxExternalAlarmSelect.Text = comboBoxExternalAlarmSelect.Items[comboBoxExternalAlarmSelect.SelectedIndex].ToString();
       }

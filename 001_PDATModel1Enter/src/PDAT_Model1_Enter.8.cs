@@ -39,9 +39,8 @@ namespace PDAT_Model1_Enter
                 PDAT_E1Parameter.VoiceMessage.UserDefineMessage[0].MessageContent = textBoxUserDefineMessage0.Text;
             }
             textBoxUserDefineMessage0.Dispose();
-            // The radio button text here is built from DisplayContent, while Redisp_VoiceMessage
-            // builds it from MessageContent.
-            radioButtonUserDefineMessage0.Text = string.Format(FormatradioButtonUserDefineMessage0, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[0].DisplayContent);
+            // The radio button text is built from MessageContent, as in Redisp_VoiceMessage.
+            radioButtonUserDefineMessage0.Text = string.Format(FormatradioButtonUserDefineMessage0, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[0].MessageContent);
             radioButtonUserDefineMessage0.Enabled = true;
         }
         private void Creat_textBoxUserDefineMessage1()
@@ -66,7 +65,7 @@ namespace PDAT_Model1_Enter
                 PDAT_E1Parameter.VoiceMessage.UserDefineMessage[1].MessageContent = textBoxUserDefineMessage1.Text;
             }
             textBoxUserDefineMessage1.Dispose();
-            radioButtonUserDefineMessage1.Text = string.Format(FormatradioButtonUserDefineMessage1, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[1].DisplayContent);
+            radioButtonUserDefineMessage1.Text = string.Format(FormatradioButtonUserDefineMessage1, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[1].MessageContent);
             radioButtonUserDefineMessage1.Enabled = false;
         }
         private void Creat_textBoxUserDefineMessage2()
@@ -91,7 +90,7 @@ namespace PDAT_Model1_Enter
                 PDAT_E1Parameter.VoiceMessage.UserDefineMessage[2].MessageContent = textBoxUserDefineMessage2.Text;
             }
             textBoxUserDefineMessage2.Dispose();
-            radioButtonUserDefineMessage2.Text = string.Format(FormatradioButtonUserDefineMessage2, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[2].DisplayContent);
+            radioButtonUserDefineMessage2.Text = string.Format(FormatradioButtonUserDefineMessage2, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[2].MessageContent);
             radioButtonUserDefineMessage2.Enabled = false;
         }
         private void Creat_textBoxUserDefineMessage3()
@@ -116,7 +115,7 @@ namespace PDAT_Model1_Enter
                 PDAT_E1Parameter.VoiceMessage.UserDefineMessage[3].MessageContent = textBoxUserDefineMessage3.Text;
             }
             textBoxUserDefineMessage3.Dispose();
-            radioButtonUserDefineMessage3.Text = string.Format(FormatradioButtonUserDefineMessage3, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[3].DisplayContent);
+            radioButtonUserDefineMessage3.Text = string.Format(FormatradioButtonUserDefineMessage3, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[3].MessageContent);
             radioButtonUserDefineMessage3.Enabled = false;
         }
         private void Creat_textBoxUserDefineMessage4()
@@ -141,7 +140,7 @@ namespace PDAT_Model1_Enter
                 PDAT_E1Parameter.VoiceMessage.UserDefineMessage[4].MessageContent = textBoxUserDefineMessage4.Text;
             }
             textBoxUserDefineMessage4.Dispose();
-            radioButtonUserDefineMessage4.Text = string.Format(FormatradioButtonUserDefineMessage4, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[4].DisplayContent);
+            radioButtonUserDefineMessage4.Text = string.Format(FormatradioButtonUserDefineMessage4, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[4].MessageContent);
             radioButtonUserDefineMessage4.Enabled = false;
         }
         private void Creat_labelMessageRemoteSelect()
@@ -441,8 +440,9 @@ namespace PDAT_Model1_Enter
         }
         private void buttonVoiceMessageLoad_Click(object sender, EventArgs e)
         {
-            // Loading only runs the file call; the message controls are not redrawn here.
+            // true selects loading; the message controls are then redrawn from what was read.
             PDAT_E1FileSystem.VoiceMessage_File(true);
+            Redisp_VoiceMessage();
         }
         private void Init_panelVoiceRegister()
         {

@@ -31,12 +31,10 @@ namespace PDAT_Model1_Enter
 
             //ノードアドレス来歴データセット
 
-            LPR2430ERAV2.Parameter.Sending.NwkAddr[0] = (byte)((NodeNumber + 1) % 0x100);
-            // Auto-baud addresses node NodeNumber + 1, split little-endian. Example: NodeNumber
-            // 299 gives 300, so NwkAddr[0] = 0x2C (44) and NwkAddr[1] = 0x01. The other two
-            // senders use NodeNumber itself, so callers must pass the same index to all three and
-            // let this method add the one.
-            LPR2430ERAV2.Parameter.Sending.NwkAddr[1] = (byte)((NodeNumber + 1) / 0x100);
+            LPR2430ERAV2.Parameter.Sending.NwkAddr[0] = (byte)(NodeNumber % 0x100);
+            // Auto-baud addresses node NodeNumber, split little-endian, as the other two senders
+            // do. Example: NodeNumber 300 gives NwkAddr[0] = 0x2C (44) and NwkAddr[1] = 0x01.
+            LPR2430ERAV2.Parameter.Sending.NwkAddr[1] = (byte)(NodeNumber / 0x100);
 
 
             //デバイス制御コマンドデータセット
@@ -153,12 +151,7 @@ namespace PDAT_Model1_Enter
             LPR2430ERAV2.Parameter.Sending.Reg = 5;
             LPR2430ERAV2.Parameter.Sending.Span = 1;
 
-            // Send_Buffer_Length is assigned twice in a row. Only the value from the second
-            // assignment is in effect when Send_Network_Command runs.
             LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_SetRemoteRegister(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Reg, LPR2430ERAV2.Parameter.Sending.Bank, LPR2430ERAV2.Parameter.Sending.Span, LPR2430ERAV2.Parameter.Sending.Data);
-
-            //コマンドパケットを構成する｡
-            LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_TxData(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Data);
 
             //送信コマンド実行
             Result = LPR2430ERAV2.Transmitter.Send_Network_Command();

@@ -130,8 +130,8 @@ namespace PDAT_Model1_Enter
         private void labelNetworkNodeNodeSensor2_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // These two flags are set before the button is checked, so any mouse button, including
-            // middle, marks sensor 2 as selected and the parameters as changed.
-            PDAT_E1Parameter.Selected_Sensor = 2;
+            // middle, marks sensor 2 as the destination and the parameters as changed.
+            PDAT_E1Parameter.Destinated_Sensor = 2;
             PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {

@@ -289,15 +289,15 @@ namespace PDAT_Model1_Enter
 
         private void labelNetworkNodeNodeSensor0_MouseClick(object sender, MouseEventArgs e)
         {
-            // These are set before looking at the button, so any mouse button marks sensor 0 as
-            // selected and the parameters as changed, even one that opens no editor.
-            PDAT_E1Parameter.Selected_Sensor = 0;
+            // These are set before looking at the button, so any mouse button marks sensor 0 as the
+            // destination and the parameters as changed, even one that opens no editor.
+            PDAT_E1Parameter.Destinated_Sensor = 0;
             PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
                 case MouseButtons.Left:
-                    // A left click switches to the product sensor selection panel, which relies on
-                    // Selected_Sensor having just been set.
+                    // A left click switches to the product sensor selection panel, which assigns to
+                    // the Destinated_Sensor just set.
                     this.Init_panelProductSensorSelect();
                     return;
 
@@ -403,7 +403,7 @@ namespace PDAT_Model1_Enter
         {
             // These are set for any mouse button before the branch, including ones that open no
             // editor.
-            PDAT_E1Parameter.Selected_Sensor = 1;
+            PDAT_E1Parameter.Destinated_Sensor = 1;
             PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
