@@ -376,12 +376,13 @@ namespace PDAT_Model1_Enter
             LPR2430ERAV2.Parameter.Sending.Reg = 28;
             LPR2430ERAV2.Parameter.Sending.Span = 16;
             int jp_count;
-            // Each char is narrowed to one byte, so non-ASCII characters lose their high bits. A
-            // name longer than 16 chars throws IndexOutOfRange, and one of 15 or 16 chars has its
+            // The name is written in Shift_JIS, the encoding GetNetworkNodes reads it back with. A
+            // name longer than 16 bytes throws IndexOutOfRange, and one of 15 or 16 bytes has its
             // tail overwritten by the mode bytes.
-            for (jp_count = 0; jp_count < PDAT_E1Parameter.Node[NodeNumber].Name.Length; jp_count++)
+            byte[] jp_name = Encoding.GetEncoding("Shift_JIS").GetBytes(PDAT_E1Parameter.Node[NodeNumber].Name);
+            for (jp_count = 0; jp_count < jp_name.Length; jp_count++)
             {
-               a_byte[jp_count] = (byte)PDAT_E1Parameter.Node[NodeNumber].Name[jp_count];
+               a_byte[jp_count] = jp_name[jp_count];
             }
             ho_node.HardWare = PDAT_E1Parameter.Node[NodeNumber].NodeHardWare;
             ho_node.Method = PDAT_E1Parameter.Node[NodeNumber].Method;

@@ -71,18 +71,18 @@ namespace Enter.Tests
         {
             var f = NodeScreenFound();
             var nodes = P<PDAT_C1Parameter.Node_Type[]>("Node");
-            nodes[0].Name = "Alpha";
+            nodes[0].Name = "炉Alpha";
             nodes[0].Method = C.Acquisition_Type.GPIOEvent;
             nodes[0].NodeHardWare = C.NodeHardWare_Type.Type2;
             nodes[0].Sensor0 = PDAT_C1Parameter.EnumData_SensorKind(C.SensorKind_Type.Pressure);
             nodes[0].Sensor2 = PDAT_C1Parameter.EnumData_SensorKind(C.SensorKind_Type.OtherControl);
             f.Click("buttonNetworkNodeSetNode_Click");
-            Assert.Equal("Alpha", Encoding.ASCII.GetString(Enumerable.Range(28, 5).Select(r => Simulator.Nodes[0].Registers[0, r]).ToArray()));
+            Assert.Equal("炉Alpha", Encoding.GetEncoding("Shift_JIS").GetString(Enumerable.Range(28, 7).Select(r => Simulator.Nodes[0].Registers[0, r]).ToArray()));
 
             nodes[0] = PDAT_C1Parameter.Init_SingleNode();
             f.Click("buttonNetworkNodeGetNode_Click");
             nodes = P<PDAT_C1Parameter.Node_Type[]>("Node");
-            Assert.Equal("Alpha", nodes[0].Name);
+            Assert.Equal("炉Alpha", nodes[0].Name);
             Assert.Equal(C.Acquisition_Type.GPIOEvent, nodes[0].Method);
             Assert.Equal(C.NodeHardWare_Type.Type2, nodes[0].NodeHardWare);
             Assert.Equal(C.SensorKind_Type.Pressure, nodes[0].Sensor0.Kind);
