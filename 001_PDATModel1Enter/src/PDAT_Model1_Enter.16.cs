@@ -427,7 +427,7 @@ namespace PDAT_Model1_Enter
 			panelProductContentNode3ControlSensor0.Location = new Point((int)(0f * MagnifXEnterWindow), (int)(40f * MagnifYEnterWindow));
 			panelProductContentNode3ControlSensor0.Size = new Size((int)(249f * MagnifXEnterWindow), (int)(96f * MagnifYEnterWindow));
 			panelProductContentNode3ControlSensor0.BorderStyle = BorderStyle.Fixed3D;
-			panelProductContentNode3ControlSensor0.BackColor = (PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Assigned == true)?Color.FromName("LemonChiffon"):Color.FromName("Transparent");
+			panelProductContentNode3ControlSensor0.BackColor = (PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Assigned == true)?Color.FromName("LemonChiffon"):Color.FromName("Transparent");
 			// The sensor panel registers its own click, double-click and hover handlers. Events on
 			// the sensor area go to these handlers instead of the node panel's.
 			panelProductContentNode3ControlSensor0.DoubleClick += new System.EventHandler(panelProductContentNode3ControlSensor0_DoubleClick);

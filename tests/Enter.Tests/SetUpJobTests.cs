@@ -85,6 +85,8 @@ namespace Enter.Tests
             f.Mouse("panelNetworkNodeNodeSensor2_MouseClick", Right);
             f.Mouse("panelNetworkNodeNodeSensor2_MouseClick", Left);
             f.Click("buttonProductSensorSelect13_Click");
+            f.Click("labelNetworkNodeNodeSensor0PermittedMax_Click");
+            f.Edit("textBoxNetworkNodeNodeSensor0PermittedMax", "7.5", "textBoxNetworkNodeNodeSensor0PermittedMax_DoubleClick");
             f.Click("panelNetworkNodeNodeModif_DoubleClick");
 
             var node = Read(FS.Node_FileName(), FS.Read_Node, 20)[1];
@@ -93,7 +95,8 @@ namespace Enter.Tests
             Assert.Equal("Bravo", node.Name);
             Assert.Equal(C.Acquisition_Type.GPIOEvent, node.Method);
             Assert.Equal(sensors[4].Kind, node.Sensor0.Kind);
-            Assert.Equal(sensors[4].PermittedMax, node.Sensor0.PermittedMax);
+            Assert.Equal(sensors[4].PermittedMin, node.Sensor0.PermittedMin);
+            Assert.Equal(7.5, node.Sensor0.PermittedMax);
             Assert.Equal(sensors[13].Kind, node.Sensor2.Kind);
             Assert.Equal(C.SensorKind_Type.None, node.Sensor1.Kind);
         }
