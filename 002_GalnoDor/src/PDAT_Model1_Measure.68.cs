@@ -306,7 +306,7 @@ namespace GalnoDor
             ContextMenuRegistration.Text = NametoolStripMenuItemRegistration;
 
             //クリック時処理先
-            ContextMenuRegistration.Click += new EventHandler(toolStripMenuItemProductChoice_Click);
+            ContextMenuRegistration.Click += new EventHandler(toolStripMenuItemRegistration_Click);
         }
         #endregion
 

@@ -194,6 +194,10 @@ namespace Measure.Tests
             Assert.Equal(0x04, Simulator.Nodes[0].Registers[6, 30]);
 
             Simulator.Nodes[1].Silent = false;
+            Click("buttonRegistrationDone_Click");
+            F<ToolStripMenuItem>("ContextMenuRegistration").PerformClick();   // the right-click menu
+            Assert.False(F<Panel>("panelRegistration").IsDisposed);
+            Assert.Null(F<Panel>("panelProductSelect"));
             Click("buttonRegistrationAgain_Click");
             Assert.True(Remote[1].Active && Remote[1].MeasureStatus);
             Assert.Equal(3, Parameter.Registered_Remote);
