@@ -533,7 +533,7 @@ namespace GalnoDor
             // The shown sensor is stored first, because the highlight, the labels and the scale
             // all read it.
             PDAT_M1Parameter.Remote[5].DispSensor = 0;
-            PDAT_M1Parameter.SelectedRemote = 1;
+            PDAT_M1Parameter.SelectedRemote = 5;
             TurnOn_SensorButtonPanel05(PDAT_M1Parameter.Remote[5].DispSensor);
             Display_Remote05SensorLavel();
             Calcul_Rect(PDAT_M1Parameter.SelectedRemote);
@@ -550,7 +550,7 @@ namespace GalnoDor
         private void buttonR05S1_Click(object sender, EventArgs e)
         {
             PDAT_M1Parameter.Remote[5].DispSensor = 1;
-            PDAT_M1Parameter.SelectedRemote = 1;
+            PDAT_M1Parameter.SelectedRemote = 5;
             TurnOn_SensorButtonPanel05(PDAT_M1Parameter.Remote[5].DispSensor);
             Display_Remote05SensorLavel();
             Calcul_Rect(PDAT_M1Parameter.SelectedRemote);
@@ -567,7 +567,7 @@ namespace GalnoDor
         private void buttonR05S2_Click(object sender, EventArgs e)
         {
             PDAT_M1Parameter.Remote[5].DispSensor = 2;
-            PDAT_M1Parameter.SelectedRemote = 1;
+            PDAT_M1Parameter.SelectedRemote = 5;
             TurnOn_SensorButtonPanel05(PDAT_M1Parameter.Remote[5].DispSensor);
             Display_Remote05SensorLavel();
             Calcul_Rect(PDAT_M1Parameter.SelectedRemote);

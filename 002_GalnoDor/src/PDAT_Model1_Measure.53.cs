@@ -286,7 +286,7 @@ namespace GalnoDor
             // The chosen sensor is stored first, because the highlight, the sensor labels and
             // Calcul_Rect all read DispSensor.
             PDAT_M1Parameter.Remote[4].DispSensor = 0;
-            PDAT_M1Parameter.SelectedRemote = 0;
+            PDAT_M1Parameter.SelectedRemote = 4;
             TurnOn_SensorButtonPanel04(PDAT_M1Parameter.Remote[4].DispSensor);
             Display_Remote04SensorLavel();
             // The scale is recalculated after the sensor changes, since SX and SY depend on the
@@ -303,7 +303,7 @@ namespace GalnoDor
         private void buttonR04S1_Click(object sender, EventArgs e)
         {
             PDAT_M1Parameter.Remote[4].DispSensor = 1;
-            PDAT_M1Parameter.SelectedRemote = 0;
+            PDAT_M1Parameter.SelectedRemote = 4;
             TurnOn_SensorButtonPanel04(PDAT_M1Parameter.Remote[4].DispSensor);
             Display_Remote04SensorLavel();
             Calcul_Rect(PDAT_M1Parameter.SelectedRemote);
@@ -318,7 +318,7 @@ namespace GalnoDor
         private void buttonR04S2_Click(object sender, EventArgs e)
         {
             PDAT_M1Parameter.Remote[4].DispSensor = 2;
-            PDAT_M1Parameter.SelectedRemote = 0;
+            PDAT_M1Parameter.SelectedRemote = 4;
             TurnOn_SensorButtonPanel04(PDAT_M1Parameter.Remote[4].DispSensor);
             Display_Remote04SensorLavel();
             Calcul_Rect(PDAT_M1Parameter.SelectedRemote);

@@ -31,7 +31,7 @@ namespace GalnoDor
             PDAT_M1Parameter.Remote[7].DispSensor = 2;
 
           // 画面に子機ＮＯ表示
-            PDAT_M1Parameter.SelectedRemote = 3;
+            PDAT_M1Parameter.SelectedRemote = 7;
 
           // 計測位置ボタンを点灯する
             TurnOn_SensorButtonPanel07(PDAT_M1Parameter.Remote[7].DispSensor);

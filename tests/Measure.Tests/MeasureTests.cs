@@ -107,11 +107,16 @@ namespace Measure.Tests
             Click("buttonNewNetworkDone_Click");
         }
 
-        void StartRegistered()
+        void StartRegistered(int nodes = 3)
         {
+            for (int n = Simulator.Nodes.Count + 1; n <= nodes; n++)
+            {
+                Simulator.Nodes.Add(new Simulator.Node(n));
+                Commission(Simulator.Nodes[n - 1]);
+            }
             StartNewNetwork();
             Click("toolStripMenuItemRegistration_Click");
-            Assert.Equal(3, Parameter.Registered_Remote);
+            Assert.Equal(nodes, Parameter.Registered_Remote);
         }
 
         void StartMeasuring()
@@ -302,18 +307,22 @@ namespace Measure.Tests
         [Fact]
         public void M6_SensorChoiceRescalesTheTrendGraphAndItsLimitLines()
         {
-            StartRegistered();
+            StartRegistered(5);
             StartMeasuring();
             Tick(20);
-            Click("buttonR00S1_Click");
-            Assert.Equal(1, Remote[0].DispSensor);
-            Assert.Equal(Color.FromName("LightBlue").ToArgb(), F<Button>("buttonR00S1").BackColor.ToArgb());
-            Assert.Contains("1.50", F<Label>("labelPermitMax00").Text);
             var s1 = Remote[0].Sensor1;
-            object rect = ((Array)M1<object>("Rect")).GetValue(0);
-            float sy = (float)rect.GetType().GetField("SY", Any).GetValue(rect);
-            Assert.Equal(270f * F<float>("MagnifYMainWindow") / (float)(s1.DisplayMax - s1.DisplayMin), sy);
-            int bottom = (int)(270f * F<float>("MagnifYMainWindow"));
+            float magY = F<float>("MagnifYMainWindow");
+            foreach (int remote in new[] { 0, 4 })
+            {
+                Click(string.Format("buttonR{0:00}S1_Click", remote));
+                Assert.Equal(1, Remote[remote].DispSensor);
+                Assert.Equal(Color.FromName("LightBlue").ToArgb(), F<Button>(string.Format("buttonR{0:00}S1", remote)).BackColor.ToArgb());
+                Assert.Contains("1.50", F<Label>(string.Format("labelPermitMax{0:00}", remote)).Text);
+                object rect = ((Array)M1<object>("Rect")).GetValue(remote);
+                Assert.Equal(270f * magY / (float)(s1.DisplayMax - s1.DisplayMin), (float)rect.GetType().GetField("SY", Any).GetValue(rect));
+            }
+            float sy = 270f * magY / (float)(s1.DisplayMax - s1.DisplayMin);
+            int bottom = (int)(270f * magY);
 
             var box = F<PictureBox>("GraphBoxNode00");
             using (var bmp = new Bitmap(box.Width, box.Height))
@@ -335,13 +344,7 @@ namespace Measure.Tests
         [Fact]
         public void M7_RangeCheckBlinksTheNodeOfItsOwnPanel()
         {
-            Simulator.Nodes.Add(new Simulator.Node(4));
-            Simulator.Nodes.Add(new Simulator.Node(5));
-            Commission(Simulator.Nodes[3]);
-            Commission(Simulator.Nodes[4]);
-            StartNewNetwork();
-            Click("toolStripMenuItemRegistration_Click");
-            Assert.Equal(5, Parameter.Registered_Remote);
+            StartRegistered(5);
 
             foreach (int remote in new[] { 0, 4 })
             {
