@@ -602,7 +602,7 @@ namespace GalnoDor
 
         private void Draw_panelSmallWarningInfo05(Graphics g)
         {
-            g.DrawString(Set_SmallAbnormalString(1), new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow);
+            g.DrawString(Set_SmallAbnormalString(5), new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow);
         }
 
         private void panelSmallWarning05_Paint(object sender, PaintEventArgs e)

@@ -406,9 +406,7 @@ namespace GalnoDor
             Font drawfont = new Font(BasicFontName, 18 * MagnifFontSize, FontStyle.Bold);
             Point p = new Point((int)(50 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
 
-            // The message drawn comes from Set_LargeAbnormalString with argument 1, the same value
-            // this file writes to SelectedRemote and DestinationRemote for this panel.
-            g.DrawString(Set_LargeAbnormalString(1), drawfont, mBrush, p);
+            g.DrawString(Set_LargeAbnormalString(5), drawfont, mBrush, p);
 
             // This Dispose call applies to whatever Graphics is passed in, so callers must not use
             // g after this method returns.

@@ -349,7 +349,7 @@ namespace GalnoDor
         }
         private void Draw_panelSmallWarningInfo04(Graphics g)
         {
-            g.DrawString(Set_SmallAbnormalString(0), new Font(BasicFontName, 8f *MagnifFontSize), Brushes.Black, 5f *MagnifXMainWindow, 5f *MagnifYMainWindow);
+            g.DrawString(Set_SmallAbnormalString(4), new Font(BasicFontName, 8f *MagnifFontSize), Brushes.Black, 5f *MagnifXMainWindow, 5f *MagnifYMainWindow);
         }
         private void panelSmallWarning04_Paint(object sender, PaintEventArgs e)
         {

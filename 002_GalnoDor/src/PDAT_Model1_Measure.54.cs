@@ -99,7 +99,7 @@ namespace GalnoDor
             Point pt = new Point((int)(50f * MagnifXMainWindow), (int)(50f * MagnifYMainWindow));
 
             //文字表示
-            g.DrawString(Set_LargeAbnormalString(0), fontSensor, brush, pt);
+            g.DrawString(Set_LargeAbnormalString(4), fontSensor, brush, pt);
             g.Dispose();
         }
 

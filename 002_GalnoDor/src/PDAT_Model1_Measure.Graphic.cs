@@ -73,7 +73,7 @@ namespace GalnoDor
         private void Draw_panelSmallWarningInfo07(Graphics g)
         {
             // 文字列表示
-            g.DrawString(Set_SmallAbnormalString(3),
+            g.DrawString(Set_SmallAbnormalString(7),
                          new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black, 5 * MagnifXMainWindow, 5 * MagnifYMainWindow);
         }
 
@@ -639,9 +639,8 @@ namespace GalnoDor
 
             // 文字列表示出力
             Point point = new Point((int)(50 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-            // The text comes from Set_LargeAbnormalString(3), drawn in bold white at (50,50)
-            // scaled by the window magnification.
-            g.DrawString(Set_LargeAbnormalString(3), WarningFont, aBrush, point);
+            // The text is drawn in bold white at (50,50) scaled by the window magnification.
+            g.DrawString(Set_LargeAbnormalString(7), WarningFont, aBrush, point);
             
             g.Dispose();
         }
