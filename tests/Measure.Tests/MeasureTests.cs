@@ -62,7 +62,12 @@ namespace Measure.Tests
 
         public void Dispose()
         {
-            if (form != null && !form.IsDisposed) { form.Close(); form.Dispose(); }
+            if (form != null && !form.IsDisposed)
+            {
+                F<System.Windows.Forms.Timer>("timer").Stop();   // a form that was never shown does not close
+                form.Close();
+                form.Dispose();
+            }
             while (Simulator.Nodes.Count > 3) Simulator.Nodes.RemoveAt(3);
             foreach (var n in Simulator.Nodes) Commission(n);
         }
