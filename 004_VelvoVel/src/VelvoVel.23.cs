@@ -608,6 +608,7 @@ namespace VelvoVel
 
             // Same drawing loop as in the Go handler. Page 1 draws indices 40 to 79, and page 2
             // draws 80 to 119.
+            Init_panelSearchDateAbnormal();
             for (int iDisplay = 0; iDisplay < 40; iDisplay++)
             {
                 Show_panelNetworkNodeNodeContent(iDisplay + AbnormalDispPage * 40);

@@ -33,11 +33,10 @@ namespace VelvoVel
         /// </summary>
         private void Show_panelNetworkNodeNodeContent(int CandNumber)
         {
-            // Only 0 to 39 are handled. Any other value, whether negative or 40 and above, matches
-            // no case, so the method returns without touching a button or reading AbnormalCand.
-            // Supporting more candidates means adding a field, a case here and a creator call in
-            // Init_panelSearchDateAbnormal.
-            switch (CandNumber)
+            // Candidate CandNumber goes to button CandNumber % 40 of the page; a candidate that
+            // holds no result leaves its button as it is.
+            if (!PDAT_A1Parameter.AbnormalCand[CandNumber].Valid) return;
+            switch (CandNumber % 40)
             {
                 case 0:
                     // This case sets Visible before Text, while the others set it after. Both

@@ -329,7 +329,7 @@ namespace VelvoVel
         /// </summary>
         private void buttonSearchAbnormalGobyday_Click(object sender, EventArgs e)
         {
-            Init_SearchAbnormalGobyday();
+            Show_AbnormalDay(0);
             buttonSearchAbnormalGobyday.Enabled = false;
         }
 
@@ -468,6 +468,9 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalFoundDay_Click(object sender, EventArgs e)
         {
+            // The next candidate day after the one shown.
+            for (int j = PDAT_A1Parameter.SelectedAbnormalDate + 1; j < PDAT_A1Parameter.AbnormalCand.Length && PDAT_A1Parameter.AbnormalCand[j].Valid; j++)
+                if (PDAT_A1Parameter.AbnormalCand[j].OccuredDate > PDAT_A1Parameter.AbnormalCand[PDAT_A1Parameter.SelectedAbnormalDate].OccuredDate) { Show_AbnormalDay(j); break; }
         }
 
         private void Creat_buttonSearchAbnormalGoBackOne()
@@ -488,6 +491,9 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalGoBackOne_Click(object sender, EventArgs e)
         {
+            // The candidate day before the one shown.
+            for (int j = 0; j < PDAT_A1Parameter.SelectedAbnormalDate; j++)
+                if (PDAT_A1Parameter.AbnormalCand[j].OccuredDate == PDAT_A1Parameter.AbnormalCand[PDAT_A1Parameter.SelectedAbnormalDate - 1].OccuredDate) { Show_AbnormalDay(j); break; }
         }
 
         private void Creat_buttonSearchAbnormalStopday()
@@ -508,6 +514,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalStopday_Click(object sender, EventArgs e)
         {
+            Dispose_SearchAbnormalGobyday();
         }
 
         /// <summary>
@@ -541,6 +548,7 @@ namespace VelvoVel
         private void checkBoxSearchAbnormalTwoRemote_Click(object sender, EventArgs e)
         {
             PDAT_A1Parameter.ShowTwoRemote = checkBoxSearchAbnormalTwoRemote.Checked;
+            PDAT_A1Parameter.NumberRemoteSelected = 0;
         }
 
         /// <summary>
@@ -577,6 +585,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote00_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(0);
         }
 
         private void Creat_buttonSearchAbnormalDayRemote01()
@@ -602,6 +611,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote01_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(1);
         }
 
         private void Creat_buttonSearchAbnormalDayRemote02()
@@ -627,6 +637,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote02_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(2);
         }
 
         private void Creat_buttonSearchAbnormalDayRemote03()
@@ -652,6 +663,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote03_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(3);
         }
 
         private void Creat_buttonSearchAbnormalDayRemote04()
@@ -679,6 +691,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote04_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(4);
         }
 
         private void Creat_buttonSearchAbnormalDayRemote05()
@@ -704,6 +717,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote05_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(5);
         }
 
         private void Creat_buttonSearchAbnormalDayRemote06()
@@ -729,6 +743,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote06_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(6);
         }
 
         private void Creat_buttonSearchAbnormalDayRemote07()
@@ -754,6 +769,7 @@ namespace VelvoVel
 
         private void buttonSearchAbnormalDayRemote07_Click(object sender, EventArgs e)
         {
+            Open_AbnormalDayRemote(7);
         }
         #endregion "Search Abnormal"
     }

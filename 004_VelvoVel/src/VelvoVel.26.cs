@@ -55,6 +55,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote08_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(8);
 		}
 
 		private void Creat_buttonSearchAbnormalDayRemote09()
@@ -78,6 +79,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote09_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(9);
 		}
 
 		private void Creat_buttonSearchAbnormalDayRemote10()
@@ -101,6 +103,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote10_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(10);
 		}
 
 		private void Creat_buttonSearchAbnormalDayRemote11()
@@ -124,6 +127,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote11_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(11);
 		}
 		
 
@@ -148,6 +152,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote12_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(12);
 		}
 
 		private void Creat_buttonSearchAbnormalDayRemote13()
@@ -171,6 +176,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote13_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(13);
 		}
 
 		private void Creat_buttonSearchAbnormalDayRemote14()
@@ -194,6 +200,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote14_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(14);
 		}
 
 		private void Creat_buttonSearchAbnormalDayRemote15()
@@ -217,6 +224,7 @@ namespace VelvoVel
 
 		private void buttonSearchAbnormalDayRemote15_Click(object sender, EventArgs e)
 		{
+			Open_AbnormalDayRemote(15);
 		}
 
 		/// <summary>

@@ -69,6 +69,7 @@ namespace VelvoVel
 
             // Each page holds 40 result slots, so page 1 redraws slots 40 to 79 and page 0 redraws
             // slots 0 to 39.
+            Init_panelSearchDateAbnormal();
             for (panelnumber = 0; panelnumber < 40; panelnumber++)
             {
                 // The slot index is the position on the page plus 40 times the page. For page 2,
@@ -88,12 +89,11 @@ namespace VelvoVel
             // The main folder name is a fixed constant here. It is reset on every call, so any
             // other value set earlier is replaced.
             PDAT_A1Parameter.DaySearchParam.MainFolderName = "PDATSystem1";
-            // The year, month and day strings are built from the current search date with no zero
-            // padding. Month 3 becomes "3月", not "03月", and day 7 becomes "7日". Folder names on
-            // disk must match this form to be found.
+            // The year, month and day strings are built from the current search date, month and
+            // day zero-padded as the writer's folders are: month 3 becomes "03月" and day 7 "07日".
             PDAT_A1Parameter.DaySearchParam.AssignedYear = PDAT_A1Parameter.AbnormalSearchCurrentDate.Year.ToString() + "年";
-            PDAT_A1Parameter.DaySearchParam.AssignedMonth = PDAT_A1Parameter.AbnormalSearchCurrentDate.Month.ToString() + "月";
-            PDAT_A1Parameter.DaySearchParam.AssignedDay = PDAT_A1Parameter.AbnormalSearchCurrentDate.Day.ToString() + "日";
+            PDAT_A1Parameter.DaySearchParam.AssignedMonth = PDAT_A1Parameter.AbnormalSearchCurrentDate.Month.ToString("00") + "月";
+            PDAT_A1Parameter.DaySearchParam.AssignedDay = PDAT_A1Parameter.AbnormalSearchCurrentDate.Day.ToString("00") + "日";
         }
 
         //以上
@@ -113,10 +113,12 @@ namespace VelvoVel
             DataFolderVacant = PDAT_A1Constant.DataFolderVacant_TYpe.AllExist;     //検索対象となるフォルダが存在することを示す変数に設定する
 
             //ドライブが0個の場合
-            PDAT_A1Parameter.DriveFolderName = PDAT_A1FileSystem.Get_LogicalDrives();           //論理ドライブ名を取得
+            // The lists are read into locals: the shared name arrays keep the fixed sizes that the
+            // Find*Canedates methods fill, and a level that cannot be listed (null) counts as empty.
+            string[] FolderName = PDAT_A1FileSystem.Get_LogicalDrives();           //論理ドライブ名を取得
             // The number of logical drives is stored in FileFolderMax, so other code can use it as
             // a loop limit.
-            PDAT_A1Parameter.FileFolderMax.DriveFolderMax = PDAT_A1Parameter.DriveFolderName.Length;     //論理ドライブ名の総数を取得
+            PDAT_A1Parameter.FileFolderMax.DriveFolderMax = FolderName.Length;     //論理ドライブ名の総数を取得
             if (PDAT_A1Parameter.FileFolderMax.DriveFolderMax == 0)        //論理ドライブ名の総数がゼロの場合
             {
                 // With no drives, the year, month, day and remote arrays keep whatever they held
@@ -127,11 +129,11 @@ namespace VelvoVel
             //年のフォルダが0個の場合
             if (DataFolderVacant == PDAT_A1Constant.DataFolderVacant_TYpe.AllExist)     //ドライブ数に異常が無い場合
             {
-                PDAT_A1Parameter.YearFolderName = PDAT_A1FileSystem.Get_MonthFolderNames();                 //フォルダ名を配列PDAT_A1Parameter.YearFolderNameに取得
+                FolderName = PDAT_A1FileSystem.Get_YearFolderName() ?? new string[0];                 //フォルダ名を配列PDAT_A1Parameter.YearFolderNameに取得
                 // Every count in FileFolderMax is the Length of the array just fetched. An array
                 // and its count stay in step only for the levels that were actually read on this
                 // call.
-                PDAT_A1Parameter.FileFolderMax.YearFolderMax = PDAT_A1Parameter.YearFolderName.Length;       //取得したフォルダの総数を取得
+                PDAT_A1Parameter.FileFolderMax.YearFolderMax = FolderName.Length;       //取得したフォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.YearFolderMax == 0)                                       //年フォルダが0個の場合
                 {
                     DataFolderVacant = PDAT_A1Constant.DataFolderVacant_TYpe.NoYear;      //表示対象とする年のフォルダの総数が0であることを示す変数に設定する
@@ -141,8 +143,8 @@ namespace VelvoVel
             //月のフォルダが0個の場合
             if (DataFolderVacant == PDAT_A1Constant.DataFolderVacant_TYpe.AllExist)     //年のフォルダ数に異常が無い場合
             {
-                PDAT_A1Parameter.MonthFolderName = PDAT_A1FileSystem.Get_MonthFolderNames();                 //月フォルダ名を配列PDAT_A1Parameter.MonthFolderNameに取得
-                PDAT_A1Parameter.FileFolderMax.MonthFolderMax = PDAT_A1Parameter.MonthFolderName.Length;    //月フォルダの総数を取得
+                FolderName = PDAT_A1FileSystem.Get_MonthFolderNames() ?? new string[0];                 //月フォルダ名を配列PDAT_A1Parameter.MonthFolderNameに取得
+                PDAT_A1Parameter.FileFolderMax.MonthFolderMax = FolderName.Length;    //月フォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.MonthFolderMax == 0)                                      //月フォルダが0個の場合
                 {
                     DataFolderVacant = PDAT_A1Constant.DataFolderVacant_TYpe.NoMonth;     //表示対象とする月のフォルダの総数が0であることを示す変数に設定する
@@ -152,8 +154,8 @@ namespace VelvoVel
             //日のフォルダが0個の場合
             if (DataFolderVacant == PDAT_A1Constant.DataFolderVacant_TYpe.AllExist)     //月フォルダ数に異常が無い場合
             {
-                PDAT_A1Parameter.DayFolderName = PDAT_A1FileSystem.Get_DayFolderNames();                     //日フォルダ名を配列PDAT_A1Parameter.DayFolderNameに取得
-                PDAT_A1Parameter.FileFolderMax.DayFolderMax = PDAT_A1Parameter.DayFolderName.Length;       //日フォルダの総数を取得
+                FolderName = PDAT_A1FileSystem.Get_DayFolderNames() ?? new string[0];                     //日フォルダ名を配列PDAT_A1Parameter.DayFolderNameに取得
+                PDAT_A1Parameter.FileFolderMax.DayFolderMax = FolderName.Length;       //日フォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.DayFolderMax == 0)                                        //日フォルダが0個の場合
                 {
                     DataFolderVacant = PDAT_A1Constant.DataFolderVacant_TYpe.NoDay;       //表示対象とする日のフォルダの総数が0であることを示す変数に設定する
@@ -165,8 +167,8 @@ namespace VelvoVel
             {
                 // The remote level is read last. Its folders are named by unit MAC address,
                 // according to the existing comments.
-                PDAT_A1Parameter.RemoteFolderName = PDAT_A1FileSystem.Get_MACFolderNames();                  //子機MACアドレスフォルダ名を配列PDAT_A1Parameter.RemoteFolderNameに取得
-                PDAT_A1Parameter.FileFolderMax.RemoteFolderMax = PDAT_A1Parameter.RemoteFolderName.Length;  //MACアドレスフォルダの総数を取得
+                FolderName = PDAT_A1FileSystem.Get_MACFolderNames() ?? new string[0];                  //子機MACアドレスフォルダ名を配列PDAT_A1Parameter.RemoteFolderNameに取得
+                PDAT_A1Parameter.FileFolderMax.RemoteFolderMax = FolderName.Length;  //MACアドレスフォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.RemoteFolderMax == 0)                                     //MACアドレスフォルダが0個の場合
                 {
                     DataFolderVacant = PDAT_A1Constant.DataFolderVacant_TYpe.NoRemote;    //表示対象とするMACアドレスのフォルダの総数が0であることを示す変数に設定する
@@ -184,8 +186,12 @@ namespace VelvoVel
 
         private bool CompareCurrenttoEndDate()
         {
-            // This method returns false as written.
+            // The search moves on to the next day; true while that day is not past the end date.
             bool CompareResult = false;
+
+            PDAT_A1Parameter.AbnormalSearchCurrentDate = PDAT_A1Parameter.AbnormalSearchCurrentDate.AddDays(1);
+            Assign_SearchDay();
+            CompareResult = PDAT_A1Parameter.AbnormalSearchCurrentDate.Date <= PDAT_A1Parameter.AbnormalSearchEndDate.Date;
 
             return CompareResult;
         }
@@ -204,6 +210,11 @@ namespace VelvoVel
             PDAT_A1Constant.DataFolderVacant_TYpe DataFolderVacant = new PDAT_A1Constant.DataFolderVacant_TYpe();
             bool Judge_Compare = false;
             bool Judge_Vacant = false;
+            int Found = 0;
+
+            // A new search starts with no candidates and empty result rows.
+            for (int i = 0; i < PDAT_A1Parameter.AbnormalCand.Length; i++) PDAT_A1Parameter.AbnormalCand[i].Valid = false;
+            Init_panelSearchDateAbnormal();
 
             //現在の日付情報をコピーする
             PDAT_A1Parameter.AbnormalSearchCurrentDate = PDAT_A1Parameter.AbnormalSearchStartDate;
@@ -222,8 +233,8 @@ namespace VelvoVel
                 {
                     //ドライブが0個の場合
                     case PDAT_A1Constant.DataFolderVacant_TYpe.NoDrive:
-                        // Only NoDrive and NoYear set Judge_Vacant. The other results leave both
-                        // flags as they already were.
+                        // Only NoDrive and NoYear set Judge_Vacant: there is no data at all, so the
+                        // search stops. The other results go on with the next day.
                         Judge_Vacant = true;
                         break;
 
@@ -234,6 +245,15 @@ namespace VelvoVel
 
                     //データ部分が不足していない場合
                     case PDAT_A1Constant.DataFolderVacant_TYpe.AllExist:
+                        // Each remote of the day with a record of the chosen kind is a candidate.
+                        Fill_AbnormalRemoteList();
+                        for (int i = 0; i < 16 && Found < PDAT_A1Parameter.AbnormalCand.Length; i++)
+                        {
+                            if (!PDAT_A1Parameter.AbnormalRemoteList[i].Found) continue;
+                            PDAT_A1Parameter.AbnormalCand[Found].OccuredDate = PDAT_A1Parameter.AbnormalSearchCurrentDate.Date;
+                            PDAT_A1Parameter.AbnormalCand[Found].MAC = PDAT_A1Parameter.AbnormalRemoteList[i].MAC;
+                            PDAT_A1Parameter.AbnormalCand[Found++].Valid = true;
+                        }
                         break;
 
                     //リモートのフォルダが0個の場合
@@ -252,7 +272,15 @@ namespace VelvoVel
                         Judge_Compare = CompareCurrenttoEndDate();
                         break;
                 }
-            } while ((Judge_Compare == true) || (Judge_Vacant == true));
+                Judge_Compare = CompareCurrenttoEndDate();
+            } while ((Judge_Compare == true) && (Judge_Vacant == false));
+
+            // A range without data says so in the first result row.
+            if (Found == 0)
+            {
+                buttonSearchDate00Abnormal.Text = AnalysisDataContentFound;
+                buttonSearchDate00Abnormal.Visible = true;
+            }
 
             //年候補を探索する処理
             FindYearCanedates();
@@ -351,7 +379,84 @@ namespace VelvoVel
         //【異常となるデータを検出する処理】
         private void LookForAbnormalData(int Number)
         {
+            // A result row opens its remote on its day, as the date search opens a remote.
+            if (!PDAT_A1Parameter.AbnormalCand[Number].Valid) return;
+            PDAT_A1Parameter.NumberRemoteSelected = 0;
+            Open_AbnormalRemote(PDAT_A1Parameter.AbnormalCand[Number].OccuredDate, PDAT_A1Parameter.AbnormalCand[Number].MAC);
+        }
 
+        // True when a record's status (0x01/0x02 CH1 over/under, 0x04/0x08 CH2, 0x10/0x20 CH3,
+        // 0x40 zero reading, 0x80 no reply) is of the chosen abnormal kind.
+        private bool Match_AbnormalKind(byte Status)
+        {
+            int Kind = (int)PDAT_A1Parameter.SelectedAbnormalKind;
+            int Bits;
+            switch (Kind & 0xF0)
+            {
+                case 0x10: Bits = 0x15; break;
+                case 0x20: Bits = 0x2A; break;
+                case 0x30: return (Status & 0x40) > 0;
+                case 0x40: return (Status & 0x80) > 0;
+                default: return Status != 0;
+            }
+            if ((Kind & 0x0F) > 0) Bits &= 0x03 << (2 * ((Kind & 0x0F) - 1));
+            return (Status & Bits) > 0;
+        }
+
+        // Fills AbnormalRemoteList with the remotes of the day in DaySearchParam (at most 16):
+        // name, folder and the number of records of the chosen kind.
+        private void Fill_AbnormalRemoteList()
+        {
+            string[] Remotes = PDAT_A1FileSystem.Get_MACFolderNames() ?? new string[0];
+            PDAT_A1Parameter.Init_AbnormalRemoteList();
+            for (int i = 0; i < 16; i++)
+            {
+                PDAT_A1Parameter.AbnormalRemoteList[i].Exist = i < Remotes.Length;
+                if (i >= Remotes.Length) continue;
+                PDAT_A1Parameter.DaySearchParam.AssignedMAC = Remotes[i];
+                PDAT_A1Parameter.DispData = PDAT_A1Parameter.Init_SingleDispData();
+                PDAT_A1Parameter.Data = PDAT_A1Parameter.Init_Data();
+                int Last = PDAT_A1FileSystem.Load_Acquired_Data();
+                PDAT_A1Parameter.AbnormalRemoteList[i].MAC = Remotes[i];
+                PDAT_A1Parameter.AbnormalRemoteList[i].RemoteName = PDAT_A1Parameter.AnalyticalRemote[0].RemoteName;
+                for (int m = 0; m <= Last; m++)
+                    foreach (byte Status in PDAT_A1Parameter.Data[m].MeasuredStatus)
+                        if (Match_AbnormalKind(Status)) PDAT_A1Parameter.AbnormalRemoteList[i].Occured++;
+                PDAT_A1Parameter.AbnormalRemoteList[i].Found = PDAT_A1Parameter.AbnormalRemoteList[i].Occured > 0;
+            }
+        }
+
+        // Shows one remote of one day with the date search's own screens. With two remotes chosen,
+        // the day-by-day panel stays for the second pick.
+        private void Open_AbnormalRemote(DateTime Day, string MAC)
+        {
+            PDAT_A1Parameter.AbnormalSearchCurrentDate = Day;
+            Assign_SearchDay();
+            PDAT_A1Parameter.DaySearchParam.AssignedMAC = MAC;
+            if (PDAT_A1Parameter.NumberRemoteSelected == 0 || !PDAT_A1Parameter.ShowTwoRemote) Init_panelSearchDate();
+            PDAT_A1Parameter.DispData = PDAT_A1Parameter.Init_SingleDispData();
+            Select_2Remotes();
+            if (PDAT_A1Parameter.ShowTwoRemote && PDAT_A1Parameter.NumberRemoteSelected == 1 && panelSearchAnbormalGobyday != null && !panelSearchAnbormalGobyday.IsDisposed)
+                panelSearchAnbormalGobyday.BringToFront();
+            else
+                Dispose_AbnormalSearch();
+        }
+
+        // The day-by-day panel on the day of candidate Cand, with that day's remotes.
+        private void Show_AbnormalDay(int Cand)
+        {
+            PDAT_A1Parameter.SelectedAbnormalDate = Cand;
+            PDAT_A1Parameter.NumberRemoteSelected = 0;
+            PDAT_A1Parameter.AbnormalSearchCurrentDate = PDAT_A1Parameter.AbnormalCand[Cand].OccuredDate;
+            Assign_SearchDay();
+            Fill_AbnormalRemoteList();
+            Init_SearchAbnormalGobyday();
+            buttonSearchAbnormalFoundDay.Text = PDAT_A1Parameter.AbnormalCand[Cand].Valid ? string.Format(FormatbuttonSearchAbnormalFoundDay, PDAT_A1Parameter.AbnormalCand[Cand].OccuredDate.ToString("yyyy/MM/dd")) : AnalysisDataContentFound;
+        }
+
+        private void Open_AbnormalDayRemote(int Number)
+        {
+            Open_AbnormalRemote(PDAT_A1Parameter.AbnormalCand[PDAT_A1Parameter.SelectedAbnormalDate].OccuredDate, PDAT_A1Parameter.AbnormalRemoteList[Number].MAC);
         }
 
         //以上
