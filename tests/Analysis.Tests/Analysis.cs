@@ -27,8 +27,8 @@ namespace Analysis.Tests
             r.Sensor0 = PDAT_C1Parameter.EnumData_SensorKind(k0);
             r.Sensor1 = PDAT_C1Parameter.EnumData_SensorKind(k1);
             r.Sensor2 = PDAT_C1Parameter.EnumData_SensorKind(k2);
-            string dir = PDAT_C1FileSystem.RemoteData_FolderName(r);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            foreach (var day in new[] { DateTime.Today, DateTime.Today.AddDays(-1) })
+                if (Directory.Exists(Dir(r, day))) Directory.Delete(Dir(r, day), true);
             return r;
         }
 
@@ -50,8 +50,8 @@ namespace Analysis.Tests
                 d.MeasuredStatus[i] = (byte)(v > r.Sensor0.PermittedMax ? 0x01 : 0);
             }
             r.CurrentPosition = n - 1;
-            Directory.CreateDirectory(PDAT_C1FileSystem.RemoteData_FolderName(r));
-            string fn = PDAT_C1FileSystem.Binary_DataFileName(r);
+            Directory.CreateDirectory(Dir(r, start));
+            string fn = Path.Combine(Dir(r, start), Path.GetFileName(PDAT_C1FileSystem.Binary_DataFileName(r)));
             bool exists = File.Exists(fn);
             using (var w = new BinaryWriter(new FileStream(fn, exists ? FileMode.Append : FileMode.Create, FileAccess.Write)))
             {
@@ -61,9 +61,14 @@ namespace Analysis.Tests
             return values;
         }
 
+        // The writer's remote folder (RemoteData_FolderName) for another day than today.
+        static string Dir(PDAT_C1Parameter.Remote_Type r, DateTime day) => Path.Combine(PDAT_C1FileSystem.Data_Dir_FolderName(),
+            day.ToString("yyyy") + "年", day.ToString("MM") + "月", day.ToString("MM月dd日"), Folder(r));
+
         public static string Folder(PDAT_C1Parameter.Remote_Type r) => Path.GetFileName(PDAT_C1FileSystem.RemoteData_FolderName(r));
 
         public static object Static(string name) => P.GetField(name, Any).GetValue(null);
+        public static void SetStatic(string name, object v) => P.GetField(name, Any).SetValue(null, v);
         public static object Field(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
         public static object CallStatic(string name) => FS.GetMethod(name, Any).Invoke(null, null);
         public static void Init_DaySearchParam() => P.GetMethod("Init_DaySearchParam", Any).Invoke(null, null);
@@ -72,7 +77,7 @@ namespace Analysis.Tests
     class Ui : IDisposable
     {
         public readonly Form F = new VelvoVel.VelvoVel();
-        public Ui() { Call("VelvoVel_Load", null, EventArgs.Empty); }
+        public Ui() { F.Show(); }   // Show raises Load (VelvoVel_Load)
         public void Dispose() => F.Dispose();
 
         public object Call(string m, params object[] a) => typeof(VelvoVel.VelvoVel).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, a);
