@@ -359,7 +359,7 @@ namespace VelvoVel
         /// Counts and tracks the out-of-limit readings for one channel (Number 0 to 2), then
         /// recounts zero and communication-failure readings across all samples. Any other Number
         /// skips the per-channel part, but the shared counts below are still reset and recounted.
-        /// MeasuredStatus and the channel's MeasuredData array must be at least as long as
+        /// MeasuredStatus and the channel's CalculatedData array must be at least as long as
         /// MeasuredTime. The channel's CalculatedData array must have at least one element, because
         /// element 0 is read before the loop.
         /// </summary>
@@ -393,18 +393,18 @@ namespace VelvoVel
                         if ((2 & PDAT_A1Parameter.DispData.MeasuredStatus[IC]) > 0)
                         {
                             PDAT_A1Parameter.OutOfBound.Channel0.LowerLimitOffNumber++;
-                            if (PDAT_A1Parameter.OutOfBound.Channel0.LowerLimitOffValue < WK)
+                            if (PDAT_A1Parameter.DispData.CalculatedData0[IC] < WK)
                             {
-                                WK = PDAT_A1Parameter.OutOfBound.Channel0.LowerLimitOffValue;
+                                WK = PDAT_A1Parameter.DispData.CalculatedData0[IC];
                             }
                         }
                         if ((1 & PDAT_A1Parameter.DispData.MeasuredStatus[IC]) > 0)
                         {
                             PDAT_A1Parameter.OutOfBound.Channel0.UpperLimitOffNumber++;
-                            if (PDAT_A1Parameter.DispData.MeasuredData0[IC] > PDAT_A1Parameter.OutOfBound.Channel0.UpperLimitOffValue)
+                            if (PDAT_A1Parameter.DispData.CalculatedData0[IC] > PDAT_A1Parameter.OutOfBound.Channel0.UpperLimitOffValue)
                             {
                                 PDAT_A1Parameter.OutOfBound.Channel0.UpperLimitOffValue =
-                                    PDAT_A1Parameter.DispData.MeasuredData0[IC];
+                                    PDAT_A1Parameter.DispData.CalculatedData0[IC];
                             }
                         }
                     }
@@ -428,18 +428,18 @@ namespace VelvoVel
                         if ((8 & PDAT_A1Parameter.DispData.MeasuredStatus[IC]) > 0)
                         {
                             PDAT_A1Parameter.OutOfBound.Channel1.LowerLimitOffNumber++;
-                            if (PDAT_A1Parameter.OutOfBound.Channel1.LowerLimitOffValue < WK)
+                            if (PDAT_A1Parameter.DispData.CalculatedData1[IC] < WK)
                             {
-                                WK = PDAT_A1Parameter.OutOfBound.Channel1.LowerLimitOffValue;
+                                WK = PDAT_A1Parameter.DispData.CalculatedData1[IC];
                             }
                         }
                         if ((4 & PDAT_A1Parameter.DispData.MeasuredStatus[IC]) > 0)
                         {
                             PDAT_A1Parameter.OutOfBound.Channel1.UpperLimitOffNumber++;
-                            if (PDAT_A1Parameter.DispData.MeasuredData1[IC] > PDAT_A1Parameter.OutOfBound.Channel1.UpperLimitOffValue)
+                            if (PDAT_A1Parameter.DispData.CalculatedData1[IC] > PDAT_A1Parameter.OutOfBound.Channel1.UpperLimitOffValue)
                             {
                                 PDAT_A1Parameter.OutOfBound.Channel1.UpperLimitOffValue =
-                                    PDAT_A1Parameter.DispData.MeasuredData1[IC];
+                                    PDAT_A1Parameter.DispData.CalculatedData1[IC];
                             }
                         }
                     }
@@ -463,18 +463,18 @@ namespace VelvoVel
                         if ((32 & PDAT_A1Parameter.DispData.MeasuredStatus[IC]) > 0)
                         {
                             PDAT_A1Parameter.OutOfBound.Channel2.LowerLimitOffNumber++;
-                            if (PDAT_A1Parameter.OutOfBound.Channel2.LowerLimitOffValue < WK)
+                            if (PDAT_A1Parameter.DispData.CalculatedData2[IC] < WK)
                             {
-                                WK = PDAT_A1Parameter.OutOfBound.Channel2.LowerLimitOffValue;
+                                WK = PDAT_A1Parameter.DispData.CalculatedData2[IC];
                             }
                         }
                         if ((16 & PDAT_A1Parameter.DispData.MeasuredStatus[IC]) > 0)
                         {
                             PDAT_A1Parameter.OutOfBound.Channel2.UpperLimitOffNumber++;
-                            if (PDAT_A1Parameter.DispData.MeasuredData2[IC] > PDAT_A1Parameter.OutOfBound.Channel2.UpperLimitOffValue)
+                            if (PDAT_A1Parameter.DispData.CalculatedData2[IC] > PDAT_A1Parameter.OutOfBound.Channel2.UpperLimitOffValue)
                             {
                                 PDAT_A1Parameter.OutOfBound.Channel2.UpperLimitOffValue =
-                                    PDAT_A1Parameter.DispData.MeasuredData2[IC];
+                                    PDAT_A1Parameter.DispData.CalculatedData2[IC];
                             }
                         }
                     }

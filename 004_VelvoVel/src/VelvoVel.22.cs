@@ -39,7 +39,7 @@ namespace VelvoVel
                     PDAT_A1Parameter.OutOfBound1.Channel0.LowerLimitOffValue = (Double)PDAT_A1Parameter.DispRemote1.Sensor0.DisplayMax;
 
                     // MeasuredTime.Length sets the record count, so MeasuredStatus and
-                    // MeasuredData0 must each hold at least that many entries. With no records,
+                    // CalculatedData0 must each hold at least that many entries. With no records,
                     // both counts stay 0 and the limit values keep their seeds.
                     for (Index = 0; Index < PDAT_A1Parameter.DispData1.MeasuredTime.Length; Index++)
                     {
@@ -48,18 +48,18 @@ namespace VelvoVel
                         {
                             PDAT_A1Parameter.OutOfBound1.Channel0.LowerLimitOffNumber++;
 
-                            if (PDAT_A1Parameter.OutOfBound1.Channel0.LowerLimitOffValue < CountData)
+                            if (PDAT_A1Parameter.DispData1.CalculatedData0[Index] < CountData)
                             {
-                                CountData = PDAT_A1Parameter.OutOfBound1.Channel0.LowerLimitOffValue;
+                                CountData = PDAT_A1Parameter.DispData1.CalculatedData0[Index];
                             }
                         }
                         // 上限逸脱
                         if ((PDAT_A1Parameter.DispData1.MeasuredStatus[Index] & 0x01) > 0)
                         {
                             PDAT_A1Parameter.OutOfBound1.Channel0.UpperLimitOffNumber++;
-                            if (PDAT_A1Parameter.DispData1.MeasuredData0[Index] > PDAT_A1Parameter.OutOfBound1.Channel0.UpperLimitOffValue)
+                            if (PDAT_A1Parameter.DispData1.CalculatedData0[Index] > PDAT_A1Parameter.OutOfBound1.Channel0.UpperLimitOffValue)
                             {
-                                PDAT_A1Parameter.OutOfBound1.Channel0.UpperLimitOffValue = PDAT_A1Parameter.DispData1.MeasuredData0[Index];
+                                PDAT_A1Parameter.OutOfBound1.Channel0.UpperLimitOffValue = PDAT_A1Parameter.DispData1.CalculatedData0[Index];
                             }
                         }
                     }
@@ -87,9 +87,9 @@ namespace VelvoVel
                         {
                             PDAT_A1Parameter.OutOfBound1.Channel1.LowerLimitOffNumber++;
 
-                            if (PDAT_A1Parameter.OutOfBound1.Channel1.LowerLimitOffValue < CountData)
+                            if (PDAT_A1Parameter.DispData1.CalculatedData1[Index] < CountData)
                             {
-                                CountData = PDAT_A1Parameter.OutOfBound1.Channel1.LowerLimitOffValue;
+                                CountData = PDAT_A1Parameter.DispData1.CalculatedData1[Index];
                             }
                         }
 
@@ -98,9 +98,9 @@ namespace VelvoVel
                         {
                             PDAT_A1Parameter.OutOfBound1.Channel1.UpperLimitOffNumber++;
 
-                            if (PDAT_A1Parameter.DispData1.MeasuredData1[Index] > PDAT_A1Parameter.OutOfBound1.Channel1.UpperLimitOffValue)
+                            if (PDAT_A1Parameter.DispData1.CalculatedData1[Index] > PDAT_A1Parameter.OutOfBound1.Channel1.UpperLimitOffValue)
                             {
-                                PDAT_A1Parameter.OutOfBound1.Channel1.UpperLimitOffValue = PDAT_A1Parameter.DispData1.MeasuredData1[Index];
+                                PDAT_A1Parameter.OutOfBound1.Channel1.UpperLimitOffValue = PDAT_A1Parameter.DispData1.CalculatedData1[Index];
                             }
                         }
                     }
@@ -126,9 +126,9 @@ namespace VelvoVel
                         {
                             PDAT_A1Parameter.OutOfBound1.Channel2.LowerLimitOffNumber++;
 
-                            if (PDAT_A1Parameter.OutOfBound1.Channel2.LowerLimitOffValue < CountData)
+                            if (PDAT_A1Parameter.DispData1.CalculatedData2[Index] < CountData)
                             {
-                                CountData = PDAT_A1Parameter.OutOfBound1.Channel2.LowerLimitOffValue;
+                                CountData = PDAT_A1Parameter.DispData1.CalculatedData2[Index];
                             }
                         }
 
@@ -137,9 +137,9 @@ namespace VelvoVel
                         {
                             PDAT_A1Parameter.OutOfBound1.Channel2.UpperLimitOffNumber++;
 
-                            if (PDAT_A1Parameter.DispData1.MeasuredData2[Index] > PDAT_A1Parameter.OutOfBound1.Channel2.UpperLimitOffValue)
+                            if (PDAT_A1Parameter.DispData1.CalculatedData2[Index] > PDAT_A1Parameter.OutOfBound1.Channel2.UpperLimitOffValue)
                             {
-                                PDAT_A1Parameter.OutOfBound1.Channel2.UpperLimitOffValue = PDAT_A1Parameter.DispData1.MeasuredData2[Index];
+                                PDAT_A1Parameter.OutOfBound1.Channel2.UpperLimitOffValue = PDAT_A1Parameter.DispData1.CalculatedData2[Index];
                             }
                         }
                     }

@@ -76,8 +76,14 @@ namespace Analysis.Tests
 
     class Ui : IDisposable
     {
-        public readonly Form F = new VelvoVel.VelvoVel();
-        public Ui() { F.Show(); }   // Show raises Load (VelvoVel_Load)
+        public readonly Form F;
+        public Ui()
+        {
+            // A fresh program start: the analysis statics as a new process has them.
+            typeof(VelvoVel.VelvoVel).Assembly.GetType("VelvoVel.PDAT_A1Parameter").TypeInitializer.Invoke(null, null);
+            F = new VelvoVel.VelvoVel();
+            F.Show();   // raises Load (VelvoVel_Load)
+        }
         public void Dispose() => F.Dispose();
 
         public object Call(string m, params object[] a) => typeof(VelvoVel.VelvoVel).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F, a);
