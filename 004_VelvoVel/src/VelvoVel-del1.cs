@@ -492,11 +492,11 @@ namespace VelvoVel
                             gCNT.Dispose();
                         }
 
-                        // Convert the left edge of the selection from pixels to a data index
-                        // relative to the current start, using the same pixel-to-point mapping as
-                        // a click.
-                        PDAT_A1Parameter.StartDrawPoint[0] = (int)(AreaRect[0].Left / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0];
+                        // Convert both edges of the selection from pixels to data indexes relative
+                        // to the current start, using the same pixel-to-point mapping as a click;
+                        // the end first, while the start is still the old one.
                         PDAT_A1Parameter.EndDrawPoint[0] = (int)(AreaRect[0].Right / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0];
+                        PDAT_A1Parameter.StartDrawPoint[0] = (int)(AreaRect[0].Left / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0];
 
                         // The rectangle's bottom and top pixel rows are passed along, so the
                         // vertical range is zoomed as well as the horizontal one.

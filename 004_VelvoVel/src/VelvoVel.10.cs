@@ -61,7 +61,7 @@ namespace VelvoVel
 
                         // The draw rectangle is recomputed from the new start and end points
                         // before the nodes are rebuilt and the data summary is refreshed.
-                        Calcul_MagniRect1(PDAT_A1Parameter.StartDrawPoint[2], PDAT_A1Parameter.EndDrawPoint[2]);
+                        Calcul_MagniRect2(PDAT_A1Parameter.StartDrawPoint[2], PDAT_A1Parameter.EndDrawPoint[2]);
                         GraphBoxNodeSensor(2);
                         richTextGraph2DataBox.Text = DispDataString(2);
                     }

@@ -126,7 +126,7 @@ namespace VelvoVel
 						buttonGraph12OnePointMag.Text = String.Format( FormatbuttonGraphOnePointMag, PDAT_A1Parameter.PointRange1[2].Magnification );
 						// The drawing rectangle is recomputed from the new start and end before
 						// the graph data is rebuilt, so the rebuild uses the new scaling.
-						Calcul_MagniRect11( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
+						Calcul_MagniRect12( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
 						GraphBoxNodeSensor1( 2 );
 						// The list box follows the zoom and shows only the samples in the new
 						// window.

@@ -73,7 +73,7 @@ namespace Analysis.Tests
         [Fact]
         public void A4_ZoomListsAndStatistics()
         {
-            var a = Analysis.Remote("A4remote", 0x51, K.ThermoCouple, K.None, K.None);
+            var a = Analysis.Remote("A4remote", 0x51, K.ThermoCouple, K.None, K.Humidity);
             double[] v = Analysis.Write(a, Start, 200, 10, 150);
             using (var ui = new Ui())
             {
@@ -100,6 +100,14 @@ namespace Analysis.Tests
                 int s = ((int[])Analysis.Static("StartDrawPoint"))[0], e = ((int[])Analysis.Static("EndDrawPoint"))[0];
                 Assert.InRange(s, 45, 55);
                 Assert.Equal(100, e - s);
+
+                // The same zoom on channel 2 rescales channel 2's own graph to the new range.
+                ui.Click("buttonGraph2OnePointMag_Click");
+                box = ui.Get<PictureBox>("GraphSensor2");
+                ui.Call("GraphSensor2_MouseClick", box, new MouseEventArgs(MouseButtons.Left, 1, box.Width / 2, 50, 0));
+                s = ((int[])Analysis.Static("StartDrawPoint"))[2]; e = ((int[])Analysis.Static("EndDrawPoint"))[2];
+                float s2x = (float)Analysis.Field(Analysis.Static("DispRect"), "S2X");
+                Assert.Equal(348f * ui.Get<float>("MagnifXAnalysisWindow") / (e - s), s2x, 3);
             }
         }
     }
