@@ -14,7 +14,6 @@ namespace PDAT_Common_Model1
     {
         public const int Max_Sensor = PDAT_C1Constant.Max_Sensor;
         public const int Max_Remote = PDAT_C1Constant.Max_Remote;
-        public const int Max_Node = PDAT_C1Constant.Max_Node;
         public const int Max_Product = PDAT_C1Constant.Max_Product;
         public const int Max_LotNumber = PDAT_C1Constant.Max_LotNumber;
         //データは測定子機ごと
@@ -509,12 +508,13 @@ namespace PDAT_Common_Model1
         #endregion
 
         #region Node mode
-        // The node-mode word of radio bank 0, register 28, bytes 14-15. The layout is this
-        // program's own: bits 0-3 Sensor0, 4-7 Sensor1, 8-11 Sensor2 (SensorKind_Type 0-15),
-        // bits 12-13 HardWare (Type0-3), bits 14-15 Method (TimePoll to GPIOEvent; Continuous does
-        // not fit and reads back as TimePoll). SetByte_NodeMode gives it low byte first, as it is
-        // written to bytes 14, 15; the readers pass {Val[15], Val[14]}, high byte first, to
-        // GetType_NodeMode.
+        // The node-mode word of radio bank 0, register 28, bytes 14-15, as the readers and writers
+        // fix it: 16 bits, where 3 sensor kinds, 4 hardware types and 5 methods would need 17. The
+        // layout is this program's own: bits 0-3 Sensor0, 4-7 Sensor1, 8-11 Sensor2 (SensorKind_Type
+        // 0-15; Voltage, Status and Reed (16-18) read back as other kinds), bits 12-13 HardWare (Type0-3),
+        // bits 14-15 Method (TimePoll to GPIOEvent; Continuous reads back as TimePoll).
+        // SetByte_NodeMode gives it low byte first, as it is written to bytes 14, 15; the readers
+        // pass {Val[15], Val[14]}, high byte first, to GetType_NodeMode.
         public static byte[] SetByte_NodeMode(NodeMode_Type Mode)
         {
             int w = ((int)Mode.Sensor0 & 0x0F) | (((int)Mode.Sensor1 & 0x0F) << 4) | (((int)Mode.Sensor2 & 0x0F) << 8)

@@ -20,11 +20,12 @@ namespace LPR2430ERAV2
             CHANNEL11 = CurrentChannel_2405, CHANNEL12 = CurrentChannel_2410, CHANNEL13 = CurrentChannel_2415,
             CHANNEL14 = CurrentChannel_2420, CHANNEL15 = CurrentChannel_2425
         }
-        public enum DeviceMode { Base, Remote }
-        public enum ChannelList { Channel0 }
-        public enum TxPower { Normal, High }
-        public enum SerialRate { BPS9600, BPS19200 }
-        public enum SerialParam { None8Bit1Stop }
-        public enum USBWait_Type { Normal }
+        // The radio settings file keeps these as numbers; the programs name no member.
+        public enum DeviceMode { }
+        public enum ChannelList { }
+        public enum TxPower { }
+        public enum SerialRate { }
+        public enum SerialParam { }
+        public enum USBWait_Type { }
     }
 }
