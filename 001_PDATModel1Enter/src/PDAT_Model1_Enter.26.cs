@@ -98,15 +98,16 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect01_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            // Setting this flag marks that this selection ended with a drop, as distinct from a
+            // click: only a drag leaves the button off the panel. A click (Click has already
+            // assigned the sensor) leaves the flag clear. It is set before the panels are disposed.
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect01.Location);
             // The button goes back into the panel at its layout position, so it always returns to
             // its grid cell wherever it was dropped. This position must match the one used in
             // Creat_buttonProductSensorSelect01.
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect01);
             buttonProductSensorSelect01.Location = new System.Drawing.Point((int)(97 * MagnifXEnterWindow), (int)(50 * MagnifYEnterWindow));
             buttonProductSensorSelect01.BringToFront();
-            // Setting this flag marks that this selection ended with a drop, as distinct from a
-            // click. It is set before the panels are disposed.
-            SensorButtonDropped = true;
 
             // A drop closes the selection panel and the details panel in the same way that Click
             // does, but it does not call Assign_ProductSensor.
@@ -204,12 +205,12 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect02_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            // This marks that the selection ended by a drop, before the panels are closed.
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect02.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect02);
             // This must equal the creation position of button 2 so the button returns to its cell.
             buttonProductSensorSelect02.Location = new System.Drawing.Point((int)(5 * MagnifXEnterWindow), (int)(102 * MagnifYEnterWindow));
             buttonProductSensorSelect02.BringToFront();
-            // This marks that the selection ended by a drop, before the panels are closed.
-            SensorButtonDropped = true;
 
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
@@ -293,12 +294,12 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect03_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            // This marks that the selection ended by a drop.
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect03.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect03);
             // This must equal the creation position of button 3.
             buttonProductSensorSelect03.Location = new System.Drawing.Point((int)(97 * MagnifXEnterWindow), (int)(102 * MagnifYEnterWindow));
             buttonProductSensorSelect03.BringToFront();
-            // This marks that the selection ended by a drop.
-            SensorButtonDropped = true;
 
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
@@ -381,11 +382,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect04_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect04.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect04);
             // This must equal the creation position of button 4.
             buttonProductSensorSelect04.Location = new System.Drawing.Point((int)(5 * MagnifXEnterWindow), (int)(154 * MagnifYEnterWindow));
             buttonProductSensorSelect04.BringToFront();
-            SensorButtonDropped = true;
 
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
@@ -468,11 +469,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect05_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect05.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect05);
             // This must equal the creation position of button 5.
             buttonProductSensorSelect05.Location = new System.Drawing.Point((int)(97 * MagnifXEnterWindow), (int)(154 * MagnifYEnterWindow));
             buttonProductSensorSelect05.BringToFront();
-            SensorButtonDropped = true;
 
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
@@ -555,11 +556,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect06_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect06.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect06);
             // This must equal the creation position of button 6.
             buttonProductSensorSelect06.Location = new System.Drawing.Point((int)(5 * MagnifXEnterWindow), (int)(206 * MagnifYEnterWindow));
             buttonProductSensorSelect06.BringToFront();
-            SensorButtonDropped = true;
 
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
@@ -642,11 +643,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect07_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect07.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect07);
             // This must equal the creation position of button 7.
             buttonProductSensorSelect07.Location = new System.Drawing.Point((int)(97 * MagnifXEnterWindow), (int)(206 * MagnifYEnterWindow));
             buttonProductSensorSelect07.BringToFront();
-            SensorButtonDropped = true;
 
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();

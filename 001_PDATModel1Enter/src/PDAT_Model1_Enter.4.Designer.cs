@@ -58,10 +58,10 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect08_MouseUp(object sender, MouseEventArgs e)
         {
             this.buttonSensorMoving = false;
+            this.SensorButtonDropped = !this.panelProductSensorSelect.Bounds.Contains(this.buttonProductSensorSelect08.Location);
             this.panelProductSensorSelect.Controls.Add(this.buttonProductSensorSelect08);
             this.buttonProductSensorSelect08.Location = new Point((int)(5 * this.MagnifXEnterWindow), (int)(258 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect08.BringToFront();
-            this.SensorButtonDropped = true;
             this.Dispose_panelProductSensorSelect();
             this.Dispose_panelProductSensorContent();
         }
@@ -139,10 +139,10 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect09_MouseUp(object sender, MouseEventArgs e)
         {
             this.buttonSensorMoving = false;
+            this.SensorButtonDropped = !this.panelProductSensorSelect.Bounds.Contains(this.buttonProductSensorSelect09.Location);
             this.panelProductSensorSelect.Controls.Add(this.buttonProductSensorSelect09);
             this.buttonProductSensorSelect09.Location = new Point((int)(97 * this.MagnifXEnterWindow), (int)(258 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect09.BringToFront();
-            this.SensorButtonDropped = true;
             this.Dispose_panelProductSensorSelect();
             this.Dispose_panelProductSensorContent();
         }
@@ -220,10 +220,10 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect10_MouseUp(object sender, MouseEventArgs e)
         {
             this.buttonSensorMoving = false;
+            this.SensorButtonDropped = !this.panelProductSensorSelect.Bounds.Contains(this.buttonProductSensorSelect10.Location);
             this.panelProductSensorSelect.Controls.Add(this.buttonProductSensorSelect10);
             this.buttonProductSensorSelect10.Location = new Point((int)(5 * this.MagnifXEnterWindow), (int)(310 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect10.BringToFront();
-            this.SensorButtonDropped = true;
             this.Dispose_panelProductSensorSelect();
             this.Dispose_panelProductSensorContent();
         }
@@ -301,10 +301,10 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect11_MouseUp(object sender, MouseEventArgs e)
         {
             this.buttonSensorMoving = false;
+            this.SensorButtonDropped = !this.panelProductSensorSelect.Bounds.Contains(this.buttonProductSensorSelect11.Location);
             this.panelProductSensorSelect.Controls.Add(this.buttonProductSensorSelect11);
             this.buttonProductSensorSelect11.Location = new Point((int)(97 * this.MagnifXEnterWindow), (int)(310 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect11.BringToFront();
-            this.SensorButtonDropped = true;
             this.Dispose_panelProductSensorSelect();
             this.Dispose_panelProductSensorContent();
         }
@@ -382,10 +382,10 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect12_MouseUp(object sender, MouseEventArgs e)
         {
             this.buttonSensorMoving = false;
+            this.SensorButtonDropped = !this.panelProductSensorSelect.Bounds.Contains(this.buttonProductSensorSelect12.Location);
             this.panelProductSensorSelect.Controls.Add(this.buttonProductSensorSelect12);
             this.buttonProductSensorSelect12.Location = new Point((int)(5 * this.MagnifXEnterWindow), (int)(362 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect12.BringToFront();
-            this.SensorButtonDropped = true;
             this.Dispose_panelProductSensorSelect();
             this.Dispose_panelProductSensorContent();
         }
@@ -463,10 +463,10 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect13_MouseUp(object sender, MouseEventArgs e)
         {
             this.buttonSensorMoving = false;
+            this.SensorButtonDropped = !this.panelProductSensorSelect.Bounds.Contains(this.buttonProductSensorSelect13.Location);
             this.panelProductSensorSelect.Controls.Add(this.buttonProductSensorSelect13);
             this.buttonProductSensorSelect13.Location = new Point((int)(97 * this.MagnifXEnterWindow), (int)(362 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect13.BringToFront();
-            this.SensorButtonDropped = true;
             this.Dispose_panelProductSensorSelect();
             this.Dispose_panelProductSensorContent();
         }
@@ -544,10 +544,10 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect14_MouseUp(object sender, MouseEventArgs e)
         {
             this.buttonSensorMoving = false;
+            this.SensorButtonDropped = !this.panelProductSensorSelect.Bounds.Contains(this.buttonProductSensorSelect14.Location);
             this.panelProductSensorSelect.Controls.Add(this.buttonProductSensorSelect14);
             this.buttonProductSensorSelect14.Location = new Point((int)(5 * this.MagnifXEnterWindow), (int)(414 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect14.BringToFront();
-            this.SensorButtonDropped = true;
             this.Dispose_panelProductSensorSelect();
             this.Dispose_panelProductSensorContent();
         }

@@ -88,15 +88,15 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect15_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            // The flag is set before the selection panel is disposed, so code run during or after
+            // that disposal can tell that a drop took place.
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect15.Location);
             // Moving the button back to the panel makes Location panel-relative again. That is why
             // the home point from Creat is reapplied next.
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect15);
             buttonProductSensorSelect15.Location = new System.Drawing.Point((int)(97 * MagnifXEnterWindow), (int)(414 * MagnifYEnterWindow));
             buttonProductSensorSelect15.BringToFront();
 
-            // The flag is set before the selection panel is disposed, so code run during or after
-            // that disposal can tell that a drop took place.
-            SensorButtonDropped = true;
             // Disposing the selection panel may take this button with it as a child control.
             // Nothing below in this method touches the button after this.
             Dispose_panelProductSensorSelect();
@@ -180,11 +180,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect16_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect16.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect16);
             buttonProductSensorSelect16.Location = new System.Drawing.Point((int)(5 * MagnifXEnterWindow), (int)(466 * MagnifYEnterWindow));
             buttonProductSensorSelect16.BringToFront();
 
-            SensorButtonDropped = true;
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
         }
@@ -250,11 +250,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect17_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect17.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect17);
             buttonProductSensorSelect17.Location = new System.Drawing.Point((int)(97 * MagnifXEnterWindow), (int)(466 * MagnifYEnterWindow));
             buttonProductSensorSelect17.BringToFront();
 
-            SensorButtonDropped = true;
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
         }
@@ -320,11 +320,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect18_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect18.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect18);
             buttonProductSensorSelect18.Location = new System.Drawing.Point((int)(5 * MagnifXEnterWindow), (int)(518 * MagnifYEnterWindow));
             buttonProductSensorSelect18.BringToFront();
 
-            SensorButtonDropped = true;
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
         }
@@ -390,11 +390,11 @@ namespace PDAT_Model1_Enter
         private void buttonProductSensorSelect19_MouseUp(object sender, MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect19.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect19);
             buttonProductSensorSelect19.Location = new System.Drawing.Point((int)(97 * MagnifXEnterWindow), (int)(518 * MagnifYEnterWindow));
             buttonProductSensorSelect19.BringToFront();
 
-            SensorButtonDropped = true;
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
         }

@@ -159,17 +159,19 @@ namespace PDAT_Model1_Enter
 
         /// <summary>
         /// Ending a drag always returns the button to its home slot on the panel. The drop flag is
-        /// then set for the target view to act on, and the panel and content popup are closed.
+        /// set for the target view to act on only when the button was dragged off the panel; a
+        /// click (Click fires first and has assigned the sensor) leaves it clear. The panel and
+        /// content popup are closed.
         /// </summary>
         void buttonProductSensorSelect00_MouseUp(object sender,MouseEventArgs e)
         {
             buttonSensorMoving = false;
+            SensorButtonDropped = !panelProductSensorSelect.Bounds.Contains(buttonProductSensorSelect00.Location);
             panelProductSensorSelect.Controls.Add(buttonProductSensorSelect00);
             // This is the same position used in Creat_buttonProductSensorSelect00. The two must
             // match, or the button ends up somewhere else after a drag.
             buttonProductSensorSelect00.Location = new Point((int)(5F * MagnifXEnterWindow), (int)(50F * MagnifYEnterWindow));
             buttonProductSensorSelect00.BringToFront();
-            SensorButtonDropped = true;
             Dispose_panelProductSensorSelect();
             Dispose_panelProductSensorContent();
         }
