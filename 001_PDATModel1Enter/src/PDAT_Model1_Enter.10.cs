@@ -25,7 +25,7 @@ namespace PDAT_Model1_Enter
                 // it commits has to be stored by its own handler before this method runs.
                 comboBoxProductContentNode2ControlSensor2Kind.Dispose();
             }
-            if (textBoxProductContentNode2ControlSensor2AllowedMaximum != null)
+            if (textBoxProductContentNode2ControlSensor2AllowedMaximum != null && !textBoxProductContentNode2ControlSensor2AllowedMaximum.IsDisposed)
             {
                 // Text that will not parse, including an empty box, is dropped without a message.
                 // The stored limit keeps its old value, the label below shows that old value, and
@@ -48,7 +48,7 @@ namespace PDAT_Model1_Enter
                 // shows the committed value, never the raw typed text.
                 textBoxProductContentNode2ControlSensor2AllowedMaximum.Dispose();
             }
-            if (textBoxProductContentNode2ControlSensor2AllowedMinimum != null)
+            if (textBoxProductContentNode2ControlSensor2AllowedMinimum != null && !textBoxProductContentNode2ControlSensor2AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor2AllowedMinimum.Text, out Signal_D))
                 {
@@ -62,7 +62,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Unit);
                 textBoxProductContentNode2ControlSensor2AllowedMinimum.Dispose();
             }
-            if (textBoxProductContentNode2ControlSensor2DisplayMaximum != null)
+            if (textBoxProductContentNode2ControlSensor2DisplayMaximum != null && !textBoxProductContentNode2ControlSensor2DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor2DisplayMaximum.Text, out Signal_D))
                 {
@@ -76,7 +76,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Unit);
                 textBoxProductContentNode2ControlSensor2DisplayMaximum.Dispose();
             }
-            if (textBoxProductContentNode2ControlSensor2DisplayMinimum != null)
+            if (textBoxProductContentNode2ControlSensor2DisplayMinimum != null && !textBoxProductContentNode2ControlSensor2DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor2DisplayMinimum.Text, out Signal_D))
                 {
@@ -104,7 +104,7 @@ namespace PDAT_Model1_Enter
             {
                 comboBoxProductContentNode3ControlSensor0Kind.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor0AllowedMaximum != null)
+            if (textBoxProductContentNode3ControlSensor0AllowedMaximum != null && !textBoxProductContentNode3ControlSensor0AllowedMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor0AllowedMaximum.Text, out Signal_D))
                 {
@@ -118,7 +118,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Unit);
                 textBoxProductContentNode3ControlSensor0AllowedMaximum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor0AllowedMinimum != null)
+            if (textBoxProductContentNode3ControlSensor0AllowedMinimum != null && !textBoxProductContentNode3ControlSensor0AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor0AllowedMinimum.Text, out Signal_D))
                 {
@@ -132,7 +132,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Unit);
                 textBoxProductContentNode3ControlSensor0AllowedMinimum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor0DisplayMaximum != null)
+            if (textBoxProductContentNode3ControlSensor0DisplayMaximum != null && !textBoxProductContentNode3ControlSensor0DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor0DisplayMaximum.Text, out Signal_D))
                 {
@@ -146,7 +146,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Unit);
                 textBoxProductContentNode3ControlSensor0DisplayMaximum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor0DisplayMinimum != null)
+            if (textBoxProductContentNode3ControlSensor0DisplayMinimum != null && !textBoxProductContentNode3ControlSensor0DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor0DisplayMinimum.Text, out Signal_D))
                 {
@@ -173,7 +173,7 @@ namespace PDAT_Model1_Enter
             {
                 comboBoxProductContentNode3ControlSensor1Kind.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor1AllowedMaximum != null)
+            if (textBoxProductContentNode3ControlSensor1AllowedMaximum != null && !textBoxProductContentNode3ControlSensor1AllowedMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor1AllowedMaximum.Text, out Signal_D))
                 {
@@ -187,7 +187,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
                 textBoxProductContentNode3ControlSensor1AllowedMaximum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor1AllowedMinimum != null)
+            if (textBoxProductContentNode3ControlSensor1AllowedMinimum != null && !textBoxProductContentNode3ControlSensor1AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor1AllowedMinimum.Text, out Signal_D))
                 {
@@ -201,7 +201,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
                 textBoxProductContentNode3ControlSensor1AllowedMinimum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor1DisplayMaximum != null)
+            if (textBoxProductContentNode3ControlSensor1DisplayMaximum != null && !textBoxProductContentNode3ControlSensor1DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor1DisplayMaximum.Text, out Signal_D))
                 {
@@ -215,7 +215,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
                 textBoxProductContentNode3ControlSensor1DisplayMaximum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor1DisplayMinimum != null)
+            if (textBoxProductContentNode3ControlSensor1DisplayMinimum != null && !textBoxProductContentNode3ControlSensor1DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor1DisplayMinimum.Text, out Signal_D))
                 {
@@ -242,7 +242,7 @@ namespace PDAT_Model1_Enter
             {
                 comboBoxProductContentNode3ControlSensor2Kind.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor2AllowedMaximum != null)
+            if (textBoxProductContentNode3ControlSensor2AllowedMaximum != null && !textBoxProductContentNode3ControlSensor2AllowedMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor2AllowedMaximum.Text, out Signal_D))
                 {
@@ -256,7 +256,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit);
                 textBoxProductContentNode3ControlSensor2AllowedMaximum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor2AllowedMinimum != null)
+            if (textBoxProductContentNode3ControlSensor2AllowedMinimum != null && !textBoxProductContentNode3ControlSensor2AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor2AllowedMinimum.Text, out Signal_D))
                 {
@@ -270,7 +270,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit);
                 textBoxProductContentNode3ControlSensor2AllowedMinimum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor2DisplayMaximum != null)
+            if (textBoxProductContentNode3ControlSensor2DisplayMaximum != null && !textBoxProductContentNode3ControlSensor2DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor2DisplayMaximum.Text, out Signal_D))
                 {
@@ -284,7 +284,7 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit);
                 textBoxProductContentNode3ControlSensor2DisplayMaximum.Dispose();
             }
-            if (textBoxProductContentNode3ControlSensor2DisplayMinimum != null)
+            if (textBoxProductContentNode3ControlSensor2DisplayMinimum != null && !textBoxProductContentNode3ControlSensor2DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode3ControlSensor2DisplayMinimum.Text, out Signal_D))
                 {

@@ -525,7 +525,7 @@ namespace PDAT_Model1_Enter
 
         private void Replace_panelParameterLotNumberContent()
         {
-            if (textBoxParameterLotNumberContentLotNumber != null)
+            if (textBoxParameterLotNumberContentLotNumber != null && !textBoxParameterLotNumberContentLotNumber.IsDisposed)
             {
                 // An empty text box leaves the stored lot number unchanged, so a field can never
                 // be cleared from this panel. The label below is still refreshed from the stored
@@ -539,7 +539,7 @@ namespace PDAT_Model1_Enter
                 // committed value in its place.
                 textBoxParameterLotNumberContentLotNumber.Dispose();
             }
-            if (textBoxParameterLotNumberContentProductName != null)
+            if (textBoxParameterLotNumberContentProductName != null && !textBoxParameterLotNumberContentProductName.IsDisposed)
             {
                 // An empty product name keeps the old value, the same rule as the lot number.
                 if (textBoxParameterLotNumberContentProductName.Text != "")
@@ -561,7 +561,7 @@ namespace PDAT_Model1_Enter
                 labelParameterLotNumberContentEffectiveDate.Text = string.Format("有効日 {0}年{1}月{2}日", PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].EffectiveDate.Year, PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].EffectiveDate.Month, PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].EffectiveDate.Day);
                 dateTimePickerParameterLotNumberContentEffectiveDate.Dispose();
             }
-            if (textBoxParameterLotNumberContentCustomerID != null)
+            if (textBoxParameterLotNumberContentCustomerID != null && !textBoxParameterLotNumberContentCustomerID.IsDisposed)
             {
                 // An empty customer ID keeps the old value, the same rule as the other text
                 // fields.

@@ -497,11 +497,11 @@ public partial class PDAT_Model1_Enter : Form
 
     /// <summary>
     /// This closes every open inline editor on the auto-lot panel and writes its value back into
-    /// ParameterAutoLot. An editor whose field is null is skipped.
+    /// ParameterAutoLot. An editor whose field is null or already closed (disposed) is skipped.
     /// </summary>
     private void Replace_panelParameterAutoLot()
     {
-        if (textBoxParameterLotHeader != null)
+        if (textBoxParameterLotHeader != null && !textBoxParameterLotHeader.IsDisposed)
         {
             // Empty text keeps the previous value. The label is still refreshed and the editor
             // removed.
@@ -514,7 +514,7 @@ public partial class PDAT_Model1_Enter : Form
             textBoxParameterLotHeader.Dispose();
         }
 
-        if (DateTimePickerParameterLotToday != null)
+        if (DateTimePickerParameterLotToday != null && !DateTimePickerParameterLotToday.IsDisposed)
         {
             // The picker value is taken unconditionally, because the picker always holds a valid
             // date.
@@ -525,7 +525,7 @@ public partial class PDAT_Model1_Enter : Form
             DateTimePickerParameterLotToday.Dispose();
         }
 
-        if (comboBoxParameterLotYearDigits != null)
+        if (comboBoxParameterLotYearDigits != null && !comboBoxParameterLotYearDigits.IsDisposed)
         {
             // A combo box is committed only while visible. Otherwise its label is left unchanged.
             if (comboBoxParameterLotYearDigits.Visible == true)
@@ -541,7 +541,7 @@ public partial class PDAT_Model1_Enter : Form
             }
         }
 
-        if (comboBoxParameterLotMonthDigits != null)
+        if (comboBoxParameterLotMonthDigits != null && !comboBoxParameterLotMonthDigits.IsDisposed)
         {
             if (comboBoxParameterLotMonthDigits.Visible == true)
             {
@@ -553,7 +553,7 @@ public partial class PDAT_Model1_Enter : Form
             }
         }
 
-        if (textBoxParameterLotRenban != null)
+        if (textBoxParameterLotRenban != null && !textBoxParameterLotRenban.IsDisposed)
         {
             // An empty serial field keeps the old Renban.
             if (textBoxParameterLotRenban.Text != "")
@@ -565,7 +565,7 @@ public partial class PDAT_Model1_Enter : Form
             textBoxParameterLotRenban.Dispose();
         }
 
-        if (textBoxParameterLotProduct != null)
+        if (textBoxParameterLotProduct != null && !textBoxParameterLotProduct.IsDisposed)
         {
             if (textBoxParameterLotProduct.Text != "")
             {
@@ -576,7 +576,7 @@ public partial class PDAT_Model1_Enter : Form
             textBoxParameterLotProduct.Dispose();
         }
 
-        if (textBoxParameterCustomerID != null)
+        if (textBoxParameterCustomerID != null && !textBoxParameterCustomerID.IsDisposed)
         {
             if (textBoxParameterCustomerID.Text != "")
             {
@@ -589,7 +589,7 @@ public partial class PDAT_Model1_Enter : Form
 
         // The effective date is read only if its picker is visible. Its label is made visible and
         // refreshed whenever the picker field exists.
-        if (DateTimePickerParameterDate != null)
+        if (DateTimePickerParameterDate != null && !DateTimePickerParameterDate.IsDisposed)
         {
             if (DateTimePickerParameterDate.Visible == true)
             {

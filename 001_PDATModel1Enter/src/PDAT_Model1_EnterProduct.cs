@@ -306,7 +306,7 @@ namespace PDAT_Model1_Enter
         //panelProductContentの入替
         private void Replace_panelProductContent()
         {
-            if (textBoxProductContentProductName != null)
+            if (textBoxProductContentProductName != null && !textBoxProductContentProductName.IsDisposed)
             {
                 // An empty name is not saved and the previous name stays. The label is refreshed
                 // and the text box disposed either way.
@@ -319,7 +319,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentProductName.Dispose();
             }
 
-            if (textBoxProductContentProductionCatagory != null)
+            if (textBoxProductContentProductionCatagory != null && !textBoxProductContentProductionCatagory.IsDisposed)
             {
                 // An empty category is treated the same way as an empty name: the old value is
                 // kept.
@@ -341,7 +341,7 @@ namespace PDAT_Model1_Enter
 
             // Minutes are written before seconds. The seconds block below re-reads Sampling, so it
             // starts from the minute just stored, and the saved result carries both edits.
-            if (textBoxProductContentSamplingMinutes != null)
+            if (textBoxProductContentSamplingMinutes != null && !textBoxProductContentSamplingMinutes.IsDisposed)
             {
                 Int32[] Time;
                 Int32 Minute = 0;
@@ -366,7 +366,7 @@ namespace PDAT_Model1_Enter
                 }
             }
 
-            if (textBoxProductContentSamplingSeconds != null)
+            if (textBoxProductContentSamplingSeconds != null && !textBoxProductContentSamplingSeconds.IsDisposed)
             {
                 Int32[] Time;
                 Int32 Second = 0;
@@ -425,7 +425,7 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode0ControlSensor0Kind.Dispose();
             }
 
-            if (textBoxProductContentNode0ControlSensor0AllowedMaximum != null)
+            if (textBoxProductContentNode0ControlSensor0AllowedMaximum != null && !textBoxProductContentNode0ControlSensor0AllowedMaximum.IsDisposed)
             {
                 // Double.TryParse with no format provider uses the current culture. Whether a
                 // comma or a dot counts as the decimal separator therefore depends on the
@@ -444,7 +444,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode0ControlSensor0AllowedMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode0ControlSensor0AllowedMinimum != null)
+            if (textBoxProductContentNode0ControlSensor0AllowedMinimum != null && !textBoxProductContentNode0ControlSensor0AllowedMinimum.IsDisposed)
             {
                 // Minimum and maximum are parsed independently, and nothing here checks that the
                 // minimum stays below the maximum.
@@ -460,7 +460,7 @@ namespace PDAT_Model1_Enter
             }
 
 
-            if (textBoxProductContentNode0ControlSensor0DisplayMaximum != null)
+            if (textBoxProductContentNode0ControlSensor0DisplayMaximum != null && !textBoxProductContentNode0ControlSensor0DisplayMaximum.IsDisposed)
             {
                 // The display range is kept separate from the allowed range, and the two are not
                 // compared with each other.
@@ -475,7 +475,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode0ControlSensor0DisplayMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode0ControlSensor0DisplayMinimum != null)
+            if (textBoxProductContentNode0ControlSensor0DisplayMinimum != null && !textBoxProductContentNode0ControlSensor0DisplayMinimum.IsDisposed)
             {
                 if (Double.TryParse(textBoxProductContentNode0ControlSensor0DisplayMinimum.Text, out dt))
                 {

@@ -236,7 +236,8 @@ namespace PDAT_Model1_Enter
         {
             // This copies any open edit controls back into the selected node, then returns the
             // panel to labels only. Each section is guarded by a null check because its control
-            // exists only after it has been created once.
+            // exists only after it has been created once, and by IsDisposed because a closed box
+            // keeps its field and its old text.
             if (this.textBoxNetworkNodeNodeName != null)
             {
                 // The text is read only while the box is still live. A box disposed earlier keeps
@@ -285,7 +286,7 @@ namespace PDAT_Model1_Enter
             }
             this.labelNetworkNodeNodeSensor0.Text = string.Format(FormatlabelNetworkNodeNodeSensor0, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind));
 
-            if (this.textBoxNetworkNodeNodeSensor0SensorInfo != null)
+            if (this.textBoxNetworkNodeNodeSensor0SensorInfo != null && !this.textBoxNetworkNodeNodeSensor0SensorInfo.IsDisposed)
             {
                 // Empty text keeps the previous SensorInfo, so this path cannot clear the notes to
                 // an empty value.
@@ -296,7 +297,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor0SensorInfo.Text = string.Format(FormatlabelNetworkNodeNodeSensorSensorInfo, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.SensorInfo);
                 this.textBoxNetworkNodeNodeSensor0SensorInfo.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor0PermittedMax != null)
+            if (this.textBoxNetworkNodeNodeSensor0PermittedMax != null && !this.textBoxNetworkNodeNodeSensor0PermittedMax.IsDisposed)
             {
                 // TryParse uses the current culture. Text that does not parse, including empty
                 // text, leaves PermittedMax unchanged, while the label below still shows the
@@ -311,7 +312,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor0PermittedMax.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
                 this.textBoxNetworkNodeNodeSensor0PermittedMax.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor0PermittedMin != null)
+            if (this.textBoxNetworkNodeNodeSensor0PermittedMin != null && !this.textBoxNetworkNodeNodeSensor0PermittedMin.IsDisposed)
             {
                 // Minimum and maximum are stored separately, with no check that the minimum stays
                 // at or below the maximum.
@@ -322,7 +323,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor0PermittedMin.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor0.Unit);
                 this.textBoxNetworkNodeNodeSensor0PermittedMin.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor0DisplayMax != null)
+            if (this.textBoxNetworkNodeNodeSensor0DisplayMax != null && !this.textBoxNetworkNodeNodeSensor0DisplayMax.IsDisposed)
             {
                 // The display range follows the same rule as the permitted range: a failed parse
                 // keeps the old value.
@@ -335,7 +336,7 @@ namespace PDAT_Model1_Enter
             }
             // DisplayMin is saved in the same way, with the label using the same name, pattern and
             // unit layout.
-            if (this.textBoxNetworkNodeNodeSensor0DisplayMin != null)
+            if (this.textBoxNetworkNodeNodeSensor0DisplayMin != null && !this.textBoxNetworkNodeNodeSensor0DisplayMin.IsDisposed)
             {
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor0DisplayMin.Text, out x))
                 {
@@ -361,7 +362,7 @@ namespace PDAT_Model1_Enter
             }
             this.labelNetworkNodeNodeSensor1.Text = string.Format(FormatlabelNetworkNodeNodeSensor1, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind));
 
-            if (this.textBoxNetworkNodeNodeSensor1SensorInfo != null)
+            if (this.textBoxNetworkNodeNodeSensor1SensorInfo != null && !this.textBoxNetworkNodeNodeSensor1SensorInfo.IsDisposed)
             {
                 // Empty text keeps the previous Sensor1 notes.
                 if (this.textBoxNetworkNodeNodeSensor1SensorInfo.Text != "")
@@ -371,7 +372,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor1SensorInfo.Text = string.Format(FormatlabelNetworkNodeNodeSensorSensorInfo, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.SensorInfo);
                 this.textBoxNetworkNodeNodeSensor1SensorInfo.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor1PermittedMax != null)
+            if (this.textBoxNetworkNodeNodeSensor1PermittedMax != null && !this.textBoxNetworkNodeNodeSensor1PermittedMax.IsDisposed)
             {
                 // Text that does not parse leaves PermittedMax unchanged.
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor1PermittedMax.Text, out x))
@@ -383,7 +384,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor1PermittedMax.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
                 this.textBoxNetworkNodeNodeSensor1PermittedMax.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor1PermittedMin != null)
+            if (this.textBoxNetworkNodeNodeSensor1PermittedMin != null && !this.textBoxNetworkNodeNodeSensor1PermittedMin.IsDisposed)
             {
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor1PermittedMin.Text, out x))
                 {
@@ -392,7 +393,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor1PermittedMin.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
                 this.textBoxNetworkNodeNodeSensor1PermittedMin.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor1DisplayMax != null)
+            if (this.textBoxNetworkNodeNodeSensor1DisplayMax != null && !this.textBoxNetworkNodeNodeSensor1DisplayMax.IsDisposed)
             {
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor1DisplayMax.Text, out x))
                 {
@@ -401,7 +402,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor1DisplayMax.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor1.Unit);
                 this.textBoxNetworkNodeNodeSensor1DisplayMax.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor1DisplayMin != null)
+            if (this.textBoxNetworkNodeNodeSensor1DisplayMin != null && !this.textBoxNetworkNodeNodeSensor1DisplayMin.IsDisposed)
             {
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor1DisplayMin.Text, out x))
                 {
@@ -426,7 +427,7 @@ namespace PDAT_Model1_Enter
             }
             this.labelNetworkNodeNodeSensor2.Text = string.Format(FormatlabelNetworkNodeNodeSensor2, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind));
 
-            if (this.textBoxNetworkNodeNodeSensor2SensorInfo != null)
+            if (this.textBoxNetworkNodeNodeSensor2SensorInfo != null && !this.textBoxNetworkNodeNodeSensor2SensorInfo.IsDisposed)
             {
                 // Empty text keeps the previous Sensor2 notes.
                 if (this.textBoxNetworkNodeNodeSensor2SensorInfo.Text != "")
@@ -436,7 +437,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor2SensorInfo.Text = string.Format(FormatlabelNetworkNodeNodeSensorSensorInfo, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.SensorInfo);
                 this.textBoxNetworkNodeNodeSensor2SensorInfo.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor2PermittedMax != null)
+            if (this.textBoxNetworkNodeNodeSensor2PermittedMax != null && !this.textBoxNetworkNodeNodeSensor2PermittedMax.IsDisposed)
             {
                 // Text that does not parse leaves PermittedMax unchanged, and the label still
                 // refreshes from the stored value.
@@ -449,7 +450,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor2PermittedMax.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.PermittedMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
                 this.textBoxNetworkNodeNodeSensor2PermittedMax.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor2PermittedMin != null)
+            if (this.textBoxNetworkNodeNodeSensor2PermittedMin != null && !this.textBoxNetworkNodeNodeSensor2PermittedMin.IsDisposed)
             {
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor2PermittedMin.Text, out x))
                 {
@@ -458,7 +459,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor2PermittedMin.Text = string.Format(NamelabelNetworkNodeNodeSensorPermittedMin + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.PermittedMin, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
                 this.textBoxNetworkNodeNodeSensor2PermittedMin.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor2DisplayMax != null)
+            if (this.textBoxNetworkNodeNodeSensor2DisplayMax != null && !this.textBoxNetworkNodeNodeSensor2DisplayMax.IsDisposed)
             {
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor2DisplayMax.Text, out x))
                 {
@@ -467,7 +468,7 @@ namespace PDAT_Model1_Enter
                 this.labelNetworkNodeNodeSensor2DisplayMax.Text = string.Format(NamelabelNetworkNodeNodeSensorDisplayMax + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Kind, 0), PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.DisplayMax, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Sensor2.Unit);
                 this.textBoxNetworkNodeNodeSensor2DisplayMax.Dispose();
             }
-            if (this.textBoxNetworkNodeNodeSensor2DisplayMin != null)
+            if (this.textBoxNetworkNodeNodeSensor2DisplayMin != null && !this.textBoxNetworkNodeNodeSensor2DisplayMin.IsDisposed)
             {
                 if (double.TryParse(this.textBoxNetworkNodeNodeSensor2DisplayMin.Text, out x))
                 {

@@ -21,9 +21,9 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode0ControlSensor1Kind.Dispose();
             }
 
-            // Each limit is handled on its own. If a text box is null, its stored value and its
-            // label text are both left as they were.
-            if (textBoxProductContentNode0ControlSensor1AllowedMaximum != null)
+            // Each limit is handled on its own. If a text box is null or already closed, its
+            // stored value and its label text are both left as they were.
+            if (textBoxProductContentNode0ControlSensor1AllowedMaximum != null && !textBoxProductContentNode0ControlSensor1AllowedMaximum.IsDisposed)
             {
                 // TryParse uses the current culture, so the decimal and group separators follow
                 // the user's regional settings. Empty text, stray characters and values beyond the
@@ -52,7 +52,7 @@ namespace PDAT_Model1_Enter
 
             // Same handling as the allowed maximum: keep a parsed value, otherwise keep the stored
             // one.
-            if (textBoxProductContentNode0ControlSensor1AllowedMinimum != null)
+            if (textBoxProductContentNode0ControlSensor1AllowedMinimum != null && !textBoxProductContentNode0ControlSensor1AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode0ControlSensor1AllowedMinimum.Text, out AsDouble))
                 {
@@ -67,7 +67,7 @@ namespace PDAT_Model1_Enter
             // The display limits follow the same rules. Nothing here checks them against each
             // other or against the allowed limits, so a minimum above the maximum is stored as
             // typed.
-            if (textBoxProductContentNode0ControlSensor1DisplayMaximum != null)
+            if (textBoxProductContentNode0ControlSensor1DisplayMaximum != null && !textBoxProductContentNode0ControlSensor1DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode0ControlSensor1DisplayMaximum.Text, out AsDouble))
                 {
@@ -81,7 +81,7 @@ namespace PDAT_Model1_Enter
 
             // The display minimum is the last of the four, and the steps are the same. Text that
             // does not parse keeps the earlier DisplayMinimum.
-            if (textBoxProductContentNode0ControlSensor1DisplayMinimum != null)
+            if (textBoxProductContentNode0ControlSensor1DisplayMinimum != null && !textBoxProductContentNode0ControlSensor1DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode0ControlSensor1DisplayMinimum.Text, out AsDouble))
                 {
@@ -107,7 +107,7 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode0ControlSensor2Kind.Dispose();
             }
 
-            if (textBoxProductContentNode0ControlSensor2AllowedMaximum != null)
+            if (textBoxProductContentNode0ControlSensor2AllowedMaximum != null && !textBoxProductContentNode0ControlSensor2AllowedMaximum.IsDisposed)
             {
                 // A failed parse keeps the stored AllowedMaximum, and the label repeats it.
                 if (double.TryParse(textBoxProductContentNode0ControlSensor2AllowedMaximum.Text, out AsDouble))
@@ -119,7 +119,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode0ControlSensor2AllowedMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode0ControlSensor2AllowedMinimum != null)
+            if (textBoxProductContentNode0ControlSensor2AllowedMinimum != null && !textBoxProductContentNode0ControlSensor2AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode0ControlSensor2AllowedMinimum.Text, out AsDouble))
                 {
@@ -129,7 +129,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode0ControlSensor2AllowedMinimum.Dispose();
             }
 
-            if (textBoxProductContentNode0ControlSensor2DisplayMaximum != null)
+            if (textBoxProductContentNode0ControlSensor2DisplayMaximum != null && !textBoxProductContentNode0ControlSensor2DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode0ControlSensor2DisplayMaximum.Text, out AsDouble))
                 {
@@ -139,7 +139,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode0ControlSensor2DisplayMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode0ControlSensor2DisplayMinimum != null)
+            if (textBoxProductContentNode0ControlSensor2DisplayMinimum != null && !textBoxProductContentNode0ControlSensor2DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode0ControlSensor2DisplayMinimum.Text, out AsDouble))
                 {
@@ -164,7 +164,7 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode1ControlSensor0Kind.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor0AllowedMaximum != null)
+            if (textBoxProductContentNode1ControlSensor0AllowedMaximum != null && !textBoxProductContentNode1ControlSensor0AllowedMaximum.IsDisposed)
             {
                 // The parse depends on the current culture. Input that is empty, not a number or
                 // beyond the double range keeps the stored value.
@@ -178,7 +178,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor0AllowedMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor0AllowedMinimum != null)
+            if (textBoxProductContentNode1ControlSensor0AllowedMinimum != null && !textBoxProductContentNode1ControlSensor0AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor0AllowedMinimum.Text, out AsDouble))
                 {
@@ -188,7 +188,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor0AllowedMinimum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor0DisplayMaximum != null)
+            if (textBoxProductContentNode1ControlSensor0DisplayMaximum != null && !textBoxProductContentNode1ControlSensor0DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor0DisplayMaximum.Text, out AsDouble))
                 {
@@ -198,7 +198,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor0DisplayMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor0DisplayMinimum != null)
+            if (textBoxProductContentNode1ControlSensor0DisplayMinimum != null && !textBoxProductContentNode1ControlSensor0DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor0DisplayMinimum.Text, out AsDouble))
                 {
@@ -210,8 +210,8 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Same steps for Node1 sensor 1. Each of the four text boxes is checked for null
-        /// separately.
+        /// Same steps for Node1 sensor 1. Each of the four text boxes is checked for null and
+        /// for being closed separately.
         /// </summary>
         private void Replace_panelProductNode1Sensor1()
         {
@@ -222,7 +222,7 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode1ControlSensor1Kind.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor1AllowedMaximum != null)
+            if (textBoxProductContentNode1ControlSensor1AllowedMaximum != null && !textBoxProductContentNode1ControlSensor1AllowedMaximum.IsDisposed)
             {
                 // A parsed value replaces AllowedMaximum; otherwise the old value stays.
                 if (double.TryParse(textBoxProductContentNode1ControlSensor1AllowedMaximum.Text, out AsDouble))
@@ -234,7 +234,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor1AllowedMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor1AllowedMinimum != null)
+            if (textBoxProductContentNode1ControlSensor1AllowedMinimum != null && !textBoxProductContentNode1ControlSensor1AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor1AllowedMinimum.Text, out AsDouble))
                 {
@@ -244,7 +244,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor1AllowedMinimum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor1DisplayMaximum != null)
+            if (textBoxProductContentNode1ControlSensor1DisplayMaximum != null && !textBoxProductContentNode1ControlSensor1DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor1DisplayMaximum.Text, out AsDouble))
                 {
@@ -254,7 +254,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor1DisplayMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor1DisplayMinimum != null)
+            if (textBoxProductContentNode1ControlSensor1DisplayMinimum != null && !textBoxProductContentNode1ControlSensor1DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor1DisplayMinimum.Text, out AsDouble))
                 {
@@ -277,7 +277,7 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode1ControlSensor2Kind.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor2AllowedMaximum != null)
+            if (textBoxProductContentNode1ControlSensor2AllowedMaximum != null && !textBoxProductContentNode1ControlSensor2AllowedMaximum.IsDisposed)
             {
                 // A failed parse leaves AllowedMaximum unchanged.
                 if (double.TryParse(textBoxProductContentNode1ControlSensor2AllowedMaximum.Text, out AsDouble))
@@ -290,7 +290,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor2AllowedMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor2AllowedMinimum != null)
+            if (textBoxProductContentNode1ControlSensor2AllowedMinimum != null && !textBoxProductContentNode1ControlSensor2AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor2AllowedMinimum.Text, out AsDouble))
                 {
@@ -300,7 +300,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor2AllowedMinimum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor2DisplayMaximum != null)
+            if (textBoxProductContentNode1ControlSensor2DisplayMaximum != null && !textBoxProductContentNode1ControlSensor2DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor2DisplayMaximum.Text, out AsDouble))
                 {
@@ -310,7 +310,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode1ControlSensor2DisplayMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode1ControlSensor2DisplayMinimum != null)
+            if (textBoxProductContentNode1ControlSensor2DisplayMinimum != null && !textBoxProductContentNode1ControlSensor2DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode1ControlSensor2DisplayMinimum.Text, out AsDouble))
                 {
@@ -334,7 +334,7 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode2ControlSensor0Kind.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor0AllowedMaximum != null)
+            if (textBoxProductContentNode2ControlSensor0AllowedMaximum != null && !textBoxProductContentNode2ControlSensor0AllowedMaximum.IsDisposed)
             {
                 // Text that does not parse as a double in the current culture is ignored.
                 if (double.TryParse(textBoxProductContentNode2ControlSensor0AllowedMaximum.Text, out AsDouble))
@@ -346,7 +346,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode2ControlSensor0AllowedMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor0AllowedMinimum != null)
+            if (textBoxProductContentNode2ControlSensor0AllowedMinimum != null && !textBoxProductContentNode2ControlSensor0AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor0AllowedMinimum.Text, out AsDouble))
                 {
@@ -356,7 +356,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode2ControlSensor0AllowedMinimum.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor0DisplayMaximum != null)
+            if (textBoxProductContentNode2ControlSensor0DisplayMaximum != null && !textBoxProductContentNode2ControlSensor0DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor0DisplayMaximum.Text, out AsDouble))
                 {
@@ -366,7 +366,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode2ControlSensor0DisplayMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor0DisplayMinimum != null)
+            if (textBoxProductContentNode2ControlSensor0DisplayMinimum != null && !textBoxProductContentNode2ControlSensor0DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor0DisplayMinimum.Text, out AsDouble))
                 {
@@ -389,7 +389,7 @@ namespace PDAT_Model1_Enter
                 comboBoxProductContentNode2ControlSensor1Kind.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor1AllowedMaximum != null)
+            if (textBoxProductContentNode2ControlSensor1AllowedMaximum != null && !textBoxProductContentNode2ControlSensor1AllowedMaximum.IsDisposed)
             {
                 // A parsed value replaces the stored one; a failed parse keeps it.
                 if (double.TryParse(textBoxProductContentNode2ControlSensor1AllowedMaximum.Text, out AsDouble))
@@ -402,7 +402,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode2ControlSensor1AllowedMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor1AllowedMinimum != null)
+            if (textBoxProductContentNode2ControlSensor1AllowedMinimum != null && !textBoxProductContentNode2ControlSensor1AllowedMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor1AllowedMinimum.Text, out AsDouble))
                 {
@@ -412,7 +412,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode2ControlSensor1AllowedMinimum.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor1DisplayMaximum != null)
+            if (textBoxProductContentNode2ControlSensor1DisplayMaximum != null && !textBoxProductContentNode2ControlSensor1DisplayMaximum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor1DisplayMaximum.Text, out AsDouble))
                 {
@@ -422,7 +422,7 @@ namespace PDAT_Model1_Enter
                 textBoxProductContentNode2ControlSensor1DisplayMaximum.Dispose();
             }
 
-            if (textBoxProductContentNode2ControlSensor1DisplayMinimum != null)
+            if (textBoxProductContentNode2ControlSensor1DisplayMinimum != null && !textBoxProductContentNode2ControlSensor1DisplayMinimum.IsDisposed)
             {
                 if (double.TryParse(textBoxProductContentNode2ControlSensor1DisplayMinimum.Text, out AsDouble))
                 {

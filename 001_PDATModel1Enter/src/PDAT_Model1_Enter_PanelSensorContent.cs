@@ -125,7 +125,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorInfo --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorInfo != null)
+            if (this.textBoxSensorContent_SensorInfo != null && !this.textBoxSensorContent_SensorInfo.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (textBoxSensorContent_SensorInfo.Text != "")
@@ -149,7 +149,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorDisplayMax --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorDisplayMax != null)
+            if (this.textBoxSensorContent_SensorDisplayMax != null && !this.textBoxSensorContent_SensorDisplayMax.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorDisplayMax.Text, out TemporaryDouble))
@@ -173,7 +173,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorDisplayMin --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorDisplayMin != null)
+            if (this.textBoxSensorContent_SensorDisplayMin != null && !this.textBoxSensorContent_SensorDisplayMin.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorDisplayMin.Text, out TemporaryDouble))
@@ -194,7 +194,7 @@ namespace PDAT_Model1_Enter
             
             //-- textBoxSensorContent_SensorPermittedMax --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorPermittedMax != null)
+            if (this.textBoxSensorContent_SensorPermittedMax != null && !this.textBoxSensorContent_SensorPermittedMax.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorPermittedMax.Text, out TemporaryDouble))
@@ -215,7 +215,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorPermittedMin --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorPermittedMin != null)
+            if (this.textBoxSensorContent_SensorPermittedMin != null && !this.textBoxSensorContent_SensorPermittedMin.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorPermittedMin.Text, out TemporaryDouble))
@@ -252,7 +252,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorPercent --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorPercent != null)
+            if (this.textBoxSensorContent_SensorPercent != null && !this.textBoxSensorContent_SensorPercent.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 float TemporaryPercent = 0.0f;
@@ -272,7 +272,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorADCA --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorADCA != null)
+            if (this.textBoxSensorContent_SensorADCA != null && !this.textBoxSensorContent_SensorADCA.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorADCA.Text, out TemporaryDouble))
@@ -292,7 +292,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorADCB --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorADCB != null)
+            if (this.textBoxSensorContent_SensorADCB != null && !this.textBoxSensorContent_SensorADCB.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorADCB.Text, out TemporaryDouble))
@@ -310,7 +310,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorCoefA --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorCoefA != null)
+            if (this.textBoxSensorContent_SensorCoefA != null && !this.textBoxSensorContent_SensorCoefA.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorCoefA.Text, out TemporaryDouble))
@@ -328,7 +328,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorCoefB --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorCoefB != null)
+            if (this.textBoxSensorContent_SensorCoefB != null && !this.textBoxSensorContent_SensorCoefB.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 if (double.TryParse(textBoxSensorContent_SensorCoefB.Text, out TemporaryDouble))
@@ -361,7 +361,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorVoltageMax --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorVoltageMax != null)
+            if (this.textBoxSensorContent_SensorVoltageMax != null && !this.textBoxSensorContent_SensorVoltageMax.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 float TemporaryVoltageMax = 0.0f;
@@ -382,7 +382,7 @@ namespace PDAT_Model1_Enter
 
             //-- textBoxSensorContent_SensorVoltageMin --
             //-- panel was parts falling apart? --
-            if (this.textBoxSensorContent_SensorVoltageMin != null)
+            if (this.textBoxSensorContent_SensorVoltageMin != null && !this.textBoxSensorContent_SensorVoltageMin.IsDisposed)
             {
                 //-- because it is datatype, the data also takes over --
                 float TemporaryVoltageMin = 0.0f;
