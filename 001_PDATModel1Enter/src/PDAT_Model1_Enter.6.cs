@@ -108,13 +108,13 @@ namespace PDAT_Model1_Enter
 
       void buttonExternalAlarmOnOff_Click(Object sender, System.EventArgs e)
       {
-         // The current state is passed to Send_ExternalAlarm before it is toggled. When AlarmIsOn
-         // is true the call passes true, and the flag then flips to false.
+         // The state is toggled first and the new state is sent, so the first press switches
+         // the alarm on.
+         PDAT_E1Parameter.AlarmIsOn = !PDAT_E1Parameter.AlarmIsOn;
          if (PDAT_E1Parameter.AlarmIsOn)
             Send_ExternalAlarm(PDAT_E1Parameter.SelectedAlarmNode, true);
          else
             Send_ExternalAlarm(PDAT_E1Parameter.SelectedAlarmNode, false);
-         PDAT_E1Parameter.AlarmIsOn = !PDAT_E1Parameter.AlarmIsOn;
       }
 
       void Init_panelExternalAlarm()
@@ -342,9 +342,10 @@ namespace PDAT_Model1_Enter
       }
       void Init_USBConnection()
       {
-         // FindBaseStationComPort fills this array of 10 entries. Every entry is added to the menu
-         // combo box, including any left null.
+         // FindBaseStationComPort fills this array of 10 entries. The menu combo box is emptied
+         // and every entry is added to it, including any left null.
          string[] ports0 = new string[10];
+         toolStripComboBoxComPortSelect.Items.Clear();
          LPR2430ERAV2.Parameter.Set_VirtualComport(LPR2430ERAV2.Constant.BaudRate.BPS9600, System.IO.Ports.Parity.None, System.IO.Ports.StopBits.One);
          // The serial settings (9600 bps, no parity, one stop bit) must be set before the search,
          // because the search uses them to probe ports.
@@ -376,11 +377,10 @@ namespace PDAT_Model1_Enter
             LPR2430ERAV2.Parameter.Sending.Reg = 28;
             LPR2430ERAV2.Parameter.Sending.Span = 16;
             int jp_count;
-            // The name is written in Shift_JIS, the encoding GetNetworkNodes reads it back with. A
-            // name longer than 16 bytes throws IndexOutOfRange, and one of 15 or 16 bytes has its
-            // tail overwritten by the mode bytes.
+            // The name is written in Shift_JIS, the encoding GetNetworkNodes reads it back with.
+            // Only its first 14 bytes are written, the bytes 0 to 13 the readers take as the name.
             byte[] jp_name = Encoding.GetEncoding("Shift_JIS").GetBytes(PDAT_E1Parameter.Node[NodeNumber].Name);
-            for (jp_count = 0; jp_count < jp_name.Length; jp_count++)
+            for (jp_count = 0; jp_count < jp_name.Length && jp_count < 14; jp_count++)
             {
                a_byte[jp_count] = jp_name[jp_count];
             }
