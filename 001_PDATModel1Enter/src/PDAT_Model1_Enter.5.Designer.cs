@@ -12,7 +12,7 @@ namespace PDAT_Model1_Enter
         private float MagnifXEnterWindow = 1.000f;
         private float MagnifYEnterWindow = 1.000f;
         private float MagnifFontSize = 1.000f;
-        private PDAT_E1Parameter.ParameterAutoLot_Type ParameterAutoLot = PDAT_E1Parameter.Init_ParameterAutoLot();
+        private ref PDAT_E1Parameter.ParameterAutoLot_Type ParameterAutoLot => ref PDAT_E1Parameter.ParameterAutoLot;
 
         public PDAT_Model1_Enter()
         {
