@@ -38,9 +38,10 @@ namespace Enter.Tests
             string port = Simulator.BasePort;
             var f = new Form();
             Simulator.BasePort = "COM4";
-            try { f.Do("Init_USBConnection"); }
+            try { f.Do("Init_USBConnection"); f.Do("Init_USBConnection"); }
             finally { Simulator.BasePort = port; }
             var combo = f.Field<ToolStripComboBox>("toolStripComboBoxComPortSelect");
+            Assert.Equal(combo.Items.Cast<string>().Distinct().Count(), combo.Items.Count);
             Assert.Contains(port, combo.Items.Cast<string>());
             Transmitter.ComPort_Close();
             combo.SelectedIndex = combo.Items.IndexOf(port);
@@ -71,18 +72,18 @@ namespace Enter.Tests
         {
             var f = NodeScreenFound();
             var nodes = P<PDAT_C1Parameter.Node_Type[]>("Node");
-            nodes[0].Name = "炉Alpha";
+            nodes[0].Name = "第一工場乾燥炉温度";
             nodes[0].Method = C.Acquisition_Type.GPIOEvent;
             nodes[0].NodeHardWare = C.NodeHardWare_Type.Type2;
             nodes[0].Sensor0 = PDAT_C1Parameter.EnumData_SensorKind(C.SensorKind_Type.Pressure);
             nodes[0].Sensor2 = PDAT_C1Parameter.EnumData_SensorKind(C.SensorKind_Type.OtherControl);
             f.Click("buttonNetworkNodeSetNode_Click");
-            Assert.Equal("炉Alpha", Encoding.GetEncoding("Shift_JIS").GetString(Enumerable.Range(28, 7).Select(r => Simulator.Nodes[0].Registers[0, r]).ToArray()));
+            Assert.Equal("第一工場乾燥炉", Encoding.GetEncoding("Shift_JIS").GetString(Enumerable.Range(28, 14).Select(r => Simulator.Nodes[0].Registers[0, r]).ToArray()));
 
             nodes[0] = PDAT_C1Parameter.Init_SingleNode();
             f.Click("buttonNetworkNodeGetNode_Click");
             nodes = P<PDAT_C1Parameter.Node_Type[]>("Node");
-            Assert.Equal("炉Alpha", nodes[0].Name);
+            Assert.Equal("第一工場乾燥炉", nodes[0].Name);
             Assert.Equal(C.Acquisition_Type.GPIOEvent, nodes[0].Method);
             Assert.Equal(C.NodeHardWare_Type.Type2, nodes[0].NodeHardWare);
             Assert.Equal(C.SensorKind_Type.Pressure, nodes[0].Sensor0.Kind);
@@ -115,10 +116,9 @@ namespace Enter.Tests
             f.Click("toolStripMenuItemVoiceRegister_Click");
             f.Pick("comboBoxExternalAlarmSelect", 2);
             f.Click("buttonExternalAlarmOnOff_Click");
-            byte first = Simulator.Nodes[2].Registers[6, 5];
+            Assert.Equal(1, Simulator.Nodes[2].Registers[6, 5]);
             f.Click("buttonExternalAlarmOnOff_Click");
-            Assert.NotEqual(first, Simulator.Nodes[2].Registers[6, 5]);
-            Assert.Equal(new byte[] { 0, 1 }, new[] { first, Simulator.Nodes[2].Registers[6, 5] }.OrderBy(b => b));
+            Assert.Equal(0, Simulator.Nodes[2].Registers[6, 5]);
 
             f.Click("buttonSendMelody0_Click");
             Assert.Equal(3, Simulator.Nodes[0].Messages.Count);

@@ -66,6 +66,17 @@ namespace Enter.Tests
             Assert.Equal(PDAT_C1Parameter.Set_PresetSensor(1)[0].PermittedMin, saved[0].PermittedMin);
             Assert.Equal(pressureActive, saved[1].Active);
             Assert.NotEqual(PDAT_C1Parameter.Set_PresetSensor(1)[1].Active, saved[1].Active);
+
+            // sensor 5 next, another field only: the boxes closed for sensor 0 are not read again
+            f.Mouse("panelSensorAccelerometer_MouseClick", Left);
+            f.Click("labelSensorContent_SensorDisplayMax_Click");
+            f.Edit("textBoxSensorContent_SensorDisplayMax", "9", "textBoxSensorContent_SensorDisplayMax_MouseDoubleClick");
+            f.Mouse("panelSensorContent_MouseClick", Left);
+            f.Click("panelSensorContent_DoubleClick");
+            var five = Read(FS.Sensor_FileName(), FS.Read_Sensor, 16)[5];
+            Assert.Equal(9, five.DisplayMax);
+            Assert.Equal(PDAT_C1Parameter.Set_PresetSensor(1)[5].SensorInfo, five.SensorInfo);
+            Assert.Equal(PDAT_C1Parameter.Set_PresetSensor(1)[5].PermittedMax, five.PermittedMax);
         }
 
         [Fact]
@@ -99,6 +110,16 @@ namespace Enter.Tests
             Assert.Equal(7.5, node.Sensor0.PermittedMax);
             Assert.Equal(sensors[13].Kind, node.Sensor2.Kind);
             Assert.Equal(C.SensorKind_Type.None, node.Sensor1.Kind);
+
+            // node 2 next, its name only: node 1's limit stays with node 1
+            f.Mouse("panelNetworkNodeNode02_MouseClick", Right);
+            f.Mouse("panelNetworkNodeNode02_MouseClick", Left);
+            f.Click("labelNetworkNodeNodeName_Click");
+            f.Edit("textBoxNetworkNodeNodeName", "Charlie", "textBoxNetworkNodeNodeName_DoubleClick");
+            f.Click("panelNetworkNodeNodeModif_DoubleClick");
+            var two = Read(FS.Node_FileName(), FS.Read_Node, 20)[2];
+            Assert.Equal("Charlie", two.Name);
+            Assert.NotEqual(7.5, two.Sensor0.PermittedMax);
         }
 
         [Fact]
@@ -123,7 +144,11 @@ namespace Enter.Tests
             f.Click("buttonProductNodeSelect01_Click");
             f.Mouse("panelProductContentNode0ControlSensor1_MouseClick", Right);
             f.Mouse("panelProductContentNode0ControlSensor1_MouseClick", Left);
+            // a click on the sensor button, as the events come: no drop is left for the next hover
+            f.Mouse("buttonProductSensorSelect04_MouseDown", Left);
             f.Click("buttonProductSensorSelect04_Click");
+            f.Mouse("buttonProductSensorSelect04_MouseUp", Left);
+            f.Click("panelProductContentNode0ControlSensor2_MouseHover");
             f.Click("panelProductContent_DoubleClick");
 
             var p = Read(FS.Product_FileName(), FS.Read_Product, 20)[2];
@@ -136,6 +161,18 @@ namespace Enter.Tests
             Assert.True(p.Node0.ControlSensor1.Assigned);
             Assert.Equal(sensors[4].Kind, p.Node0.ControlSensor1.Kind);
             Assert.Equal(sensors[4].PermittedMin, p.Node0.ControlSensor1.AllowedMinimum);
+            Assert.NotEqual(sensors[4].Kind, p.Node0.ControlSensor2.Kind);
+
+            // product 4 next, its category only: product 2's name and sampling stay with product 2
+            f.Mouse("panelProductEnterUnit04_MouseClick", Left);
+            f.Click("labelProductContentProductionCatagory_Click");
+            f.Edit("textBoxProductContentProductionCatagory", "Food", "textBoxProductContentProductionCatagory_DoubleClick");
+            f.Mouse("panelProductContent_MouseClick", Left);
+            f.Click("panelProductContent_DoubleClick");
+            var four = Read(FS.Product_FileName(), FS.Read_Product, 20)[4];
+            Assert.Equal("Food", four.ProductionCatagory);
+            Assert.NotEqual("Widget", four.ProductName);
+            Assert.NotEqual(p.Sampling, four.Sampling);
         }
 
         [Fact]
@@ -148,13 +185,16 @@ namespace Enter.Tests
             f.Field<CheckBox>("checkBoxParameterAlarmLargeAlarm").Checked = true;
             f.Click("checkBoxParameterAlarmLargeAlarm_Click");
             f.Click("labelParameterLotHeader_Click");
-            f.Field<TextBox>("textBoxParameterLotHeader").Text = "QA";
+            f.Edit("textBoxParameterLotHeader", "QA", "textBoxParameterLotHeader_DoubleClick");
             f.Click("labelParameterLotRenban_Click");
             f.Field<TextBox>("textBoxParameterLotRenban").Text = "098";
             f.Click("buttonParameterLotAutoCreat_Click");
             f.Mouse("panelParameterLotNumber05_MouseClick", Left);
             f.Click("labelParameterLotNumberContentCustomerID_Click");
             f.Edit("textBoxParameterLotNumberContentCustomerID", "CUST-9", "panelParameterLotNumberContent_MouseDoubleClick");
+            f.Mouse("panelParameterLotNumber06_MouseClick", Left);
+            f.Click("labelParameterLotNumberContentProductName_Click");
+            f.Edit("textBoxParameterLotNumberContentProductName", "Jam", "panelParameterLotNumberContent_MouseDoubleClick");
             f.Do("PDAT_Model1_Enter_FormClosing", f.F, new FormClosingEventArgs(CloseReason.UserClosing, false));
 
             var lots = Read(FS.LotNumber_FileName(), FS.Read_LotNumber, 24);
@@ -162,6 +202,8 @@ namespace Enter.Tests
             Assert.Equal(Enumerable.Range(98, 24).Select(n => prefix + n.ToString("000")), lots.Select(l => l.LotNumber));
             Assert.All(lots, l => Assert.True(l.Assigned));
             Assert.Equal("CUST-9", lots[5].CustomerID);
+            Assert.Equal("Jam", lots[6].ProductName);
+            Assert.NotEqual("CUST-9", lots[6].CustomerID);
             Assert.True(Read(FS.MeasureSetting_FileName(), FS.Read_MeasureSetting, 1)[0].DoAverage);
             Assert.True(Read(FS.AlarmSetting_FileName(), FS.Read_AlarmSetting, 1)[0].LargeAlarm);
         }
