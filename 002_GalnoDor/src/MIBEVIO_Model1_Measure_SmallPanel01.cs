@@ -528,9 +528,10 @@ namespace GalnoDor
 		}
 		private void panelNode01_MouseHover(object sender, EventArgs e)
 		{
-			// Drag and drop is finished on hover, not on drop. If a product, node or lot button
-			// was dropped before the pointer reaches this panel, it is assigned to node 1 here and
-			// its flag is cleared, so it is applied only once.
+			// Drag and drop is finished on hover, not on drop. If a product or lot button was
+			// dropped before the pointer reaches this panel, it is assigned to node 1 here and its
+			// flag is cleared, so it is applied only once. A node button is not assigned here
+			// (only an open condition panel takes it); its flag is cleared all the same.
 			if(ProductButtonDropped)
 			{
 				PDAT_M1Parameter.DestinationRemote = 1;

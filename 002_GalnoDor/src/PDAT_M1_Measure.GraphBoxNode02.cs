@@ -34,7 +34,8 @@ namespace GalnoDor
     private void GraphBoxNode02_MouseHover(object sender, EventArgs e)
     {
       // Hovering over this node's graph closes any open product, node or lot dropdown and applies
-      // it to node 2. Each flag is cleared after use, so a second hover does nothing.
+      // a product or lot to node 2 (a node goes only to an open condition panel). Each flag is
+      // cleared after use, so a second hover does nothing.
       if (ProductButtonDropped == true)
       {
         // DestinationRemote is set before the Assign call reads it, which ties the choice to node

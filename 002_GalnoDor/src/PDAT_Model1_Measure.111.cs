@@ -118,6 +118,7 @@ namespace GalnoDor
             // Shows the unit's current coefficients in the label that otherwise holds the fitted
             // ones, so after a reset it reflects what is on the unit.
             LabelADCCoefSetSensor0NewADCCoefs.Text = string.Format(FormatLabelADCCoefSetSensorNewADCCoefs, PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor0.ADCA, PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor0.ADCB);
+            LabelADCCoefSetSensor0Title.Text = string.Format(FormatLabelADCCoefSetSensorTitle, 1, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor0.Kind));
         }
         private void Creat_LabelADCCoefSetSensor0NewADCCoefs()
         {

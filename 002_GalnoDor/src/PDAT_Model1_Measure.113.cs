@@ -81,6 +81,7 @@ namespace GalnoDor
                 FormatLabelADCCoefSetSensorNewADCCoefs,
                 PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor1.ADCA,
                 PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor1.ADCB);
+            LabelADCCoefSetSensor1Title.Text = String.Format(FormatLabelADCCoefSetSensorTitle, 2, PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor1.Kind));
         }
 
         #region <<  LabelADCCoefSetSensor1NewADCCoefs  >>

@@ -479,6 +479,7 @@ namespace GalnoDor
         {
             // Shows the ADCA and ADCB held for Sensor2 on the selected remote.
             LabelADCCoefSetSensor2NewADCCoefs.Text = string.Format(FormatLabelADCCoefSetSensorNewADCCoefs, PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCA, PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCB);
+            LabelADCCoefSetSensor2Title.Text = string.Format(FormatLabelADCCoefSetSensorTitle, 3, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.Kind));
         }
 
         private void Creat_LabelADCCoefSetSensor2NewADCCoefs()

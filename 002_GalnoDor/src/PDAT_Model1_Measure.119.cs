@@ -168,9 +168,9 @@ namespace GalnoDor
         }
         private void panelNode00_MouseHover(object sender, EventArgs e)
         {
-            // A pending drop of a product, unit or lot button is applied here when the pointer
-            // comes to rest over this unit's panel. Each flag is cleared once its assignment is
-            // made, so a drop is applied only once.
+            // A pending drop of a product or lot button is applied here when the pointer comes to
+            // rest over this unit's panel; a unit button is not (only an open condition panel takes
+            // it). Each flag is cleared once it is handled, so a drop is applied only once.
             if (ProductButtonDropped) {
                 PDAT_M1Parameter.DestinationRemote = 0;
                 Assign_ProductCondition (PDAT_M1Parameter.DestinationRemote);

@@ -76,8 +76,9 @@ namespace GalnoDor
 
         void richTextBoxNode07_MouseHover(object sender, EventArgs e)
         {
-            // Hovering over node 7's overlay completes any pending drop. Each drop type is
-            // assigned with destination 3 and then its flag is cleared, so it is handled once.
+            // Hovering over node 7's overlay completes any pending drop. A product or lot is
+            // assigned with destination 7 (a node only on an open condition panel) and each flag is
+            // then cleared, so it is handled once.
             if (this.ProductButtonDropped)
             {
                 PDAT_M1Parameter.DestinationRemote = 7;

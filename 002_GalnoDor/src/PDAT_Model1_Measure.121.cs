@@ -98,8 +98,9 @@ namespace GalnoDor
         private void richTextBoxNode00_MouseHover(object sender, EventArgs e)
         {
             // The drop flags are consumed when the pointer hovers over this node's text box, which
-            // assigns the dropped item to remote 0 or lot slot 0. Each flag is cleared after it is
-            // used, so one drop is applied only once.
+            // assigns a dropped product or lot to remote 0 or lot slot 0 (a node goes only to an
+            // open condition panel). Each flag is cleared after it is used, so one drop is applied
+            // only once.
             if (ProductButtonDropped == true)
             {
                 PDAT_M1Parameter.DestinationRemote = 0;

@@ -428,8 +428,9 @@ namespace GalnoDor
         }
 
         /// <summary>
-        /// Finishing a drag and drop happens on hover. Whichever drop flag is set is applied to
-        /// node 6 and then cleared, so each drop is applied only once.
+        /// Finishing a drag and drop happens on hover. A product or lot drop is applied to node 6
+        /// (a node drop only to an open condition panel) and each flag is then cleared, so each
+        /// drop is applied only once.
         /// </summary>
         private void panelNode06_MouseHover( object sender, EventArgs e )
         {

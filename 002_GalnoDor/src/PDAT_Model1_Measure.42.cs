@@ -479,8 +479,9 @@ namespace GalnoDor
         {
 
             // Drag and drop is finished on hover: a product, node or lot button dropped elsewhere
-            // sets its flag, and the next hover over this graph box applies that setting to this
-            // unit. Each flag is cleared after use, so a drop is applied only once.
+            // sets its flag, and the next hover over this graph box applies a product or lot to
+            // this unit (a node goes only to an open condition panel). Each flag is cleared after
+            // use, so a drop is applied only once.
             if (ProductButtonDropped)
             {
                 PDAT_M1Parameter.DestinationRemote = 5;

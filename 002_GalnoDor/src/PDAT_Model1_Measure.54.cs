@@ -166,8 +166,9 @@ namespace GalnoDor
         }
 
         /// <summary>
-        /// A dragged product, lot or node button is applied when the pointer hovers over this graph
-        /// box. Each flag is cleared after it is applied, so further hovers do not apply it again.
+        /// A dragged product or lot button is applied when the pointer hovers over this graph box
+        /// (a node button only on an open condition panel). Each flag is cleared after it is
+        /// handled, so further hovers do not apply it again.
         /// </summary>
         private void GraphBoxNode04_MouseHover(object sender, EventArgs e)
         {

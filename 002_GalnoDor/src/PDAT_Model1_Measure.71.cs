@@ -228,10 +228,18 @@ namespace GalnoDor
 
 		/// <summary>
 		/// Copies the node in SelectedNode into display slot DestinationRemote and redraws it.
-		/// SelectedNode and DestinationRemote must both be valid indexes before this is called.
+		/// SelectedNode must be a valid index before this is called. Only a remote whose
+		/// condition panel is open takes the node: a click in the catalogue (DestinationRemote
+		/// -1) or a drop on a main panel changes nothing.
 		/// </summary>
 		void Assign_RemoteNode ()
 		{
+			System.Windows.Forms.Panel[] panelConNode = { panelConNode00, panelConNode01, panelConNode02, panelConNode03, panelConNode04, panelConNode05, panelConNode06, panelConNode07 };
+			if
+				(PDAT_M1Parameter.DestinationRemote < 0 || panelConNode[PDAT_M1Parameter.DestinationRemote] == null || panelConNode[PDAT_M1Parameter.DestinationRemote].IsDisposed)
+			{
+				return;
+			}
 			// The array reference is shared, so the remote slot and the node entry now point to
 			// one address array.
 			PDAT_M1Parameter.Remote[PDAT_M1Parameter.DestinationRemote].NetworkAddress = PDAT_M1Parameter.Node[PDAT_M1Parameter.SelectedNode].NetAddress;
@@ -431,8 +439,8 @@ namespace GalnoDor
 		}
 
 		/// <summary>
-		/// A plain click assigns node 0 to the current destination slot and then closes the
-		/// selection panel.
+		/// A plain click assigns node 0 to the current destination slot, if any (none while the
+		/// panel is open: DestinationRemote is -1), and then closes the selection panel.
 		/// </summary>
 		void buttonRemoteNodeSelect00_Click (object sender, System.EventArgs e)
 		{

@@ -368,7 +368,7 @@ namespace GalnoDor
 
     /// <summary>
     /// テキストボックス面にマウスポインターが重なると実行される。
-    /// 製品、現場ノード、ロット番号の各指示ボタンがドロップされていれば、その内容をノードリモート０３へ反映する。
+    /// 製品、ロット番号の各指示ボタンがドロップされていれば、その内容をノードリモート０３へ反映する（現場ノードは条件パネルにのみ反映）。
     /// </summary>
     private void richTextBoxNode03_MouseHover(object sender, EventArgs e)
     {

@@ -353,7 +353,7 @@ namespace GalnoDor
                 ProductButtonDropped = false;
             }
 
-            //選択したノードをno02に割当
+            //選択したノードは条件パネルにのみ割当（ここでは割り当てない）
             if (NodeButtonDropped == true)
             {
                 PDAT_M1Parameter.DestinationRemote = 2;

@@ -157,8 +157,9 @@ namespace GalnoDor
         /// <summary>
         /// A drag from the product, node or lot-number buttons sets one of the Dropped flags, and
         /// the drop is completed when the pointer hovers over this node's text box. Hovering here
-        /// makes node 2 the destination and applies the dragged item to it. Each flag is cleared
-        /// once it has been handled, so one drag applies only once.
+        /// makes node 2 the destination and applies a dragged product or lot to it (a node goes
+        /// only to an open condition panel). Each flag is cleared once it has been handled, so
+        /// one drag applies only once.
         /// </summary>
         private void richTextBoxNode02_MouseHover(object sender, System.EventArgs e)
         {

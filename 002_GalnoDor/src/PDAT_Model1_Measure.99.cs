@@ -597,7 +597,8 @@ namespace GalnoDor
 			//Product setting
 			if( NodeButtonDropped )
 			{
-				// After a node drop, the node is assigned and both selection panels are disposed.
+				// After a node drop both selection panels are disposed; the node is assigned only
+				// to an open condition panel, so not here.
 				PDAT_M1Parameter.DestinationRemote = Const_RemoteNode01;
 				Assign_RemoteNode();
 				NodeButtonDropped = false;

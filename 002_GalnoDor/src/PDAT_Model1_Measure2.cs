@@ -95,12 +95,12 @@ namespace GalnoDor
             // entry can be corrected.
             if (Judge)
             {
-                // Each measured reading is divided by the current CoefA and then CoefB is
-                // subtracted. The new line is fitted against these converted values, not the typed
+                // Each measured reading has the current CoefB subtracted and is then divided by
+                // CoefA. The new line is fitted against these converted values, not the typed
                 // ones. This step must run before CoefA and CoefB are overwritten below. If CoefA
                 // is 0, the double division gives Infinity or NaN rather than an exception.
-                FMh = ((FMh / DummySensor.CoefA) - DummySensor.CoefB);
-                FMl = ((FMl / DummySensor.CoefA) - DummySensor.CoefB);
+                FMh = ((FMh - DummySensor.CoefB) / DummySensor.CoefA);
+                FMl = ((FMl - DummySensor.CoefB) / DummySensor.CoefA);
                 // Two equal converted readings would make the slope divide by zero. In that case
                 // the coefficients and ParamChanged are left alone, but the label is still
                 // refreshed and the panel still closes.

@@ -161,11 +161,11 @@ namespace GalnoDor
         private void buttonRemoteNodeSelect09_Click(object sender, EventArgs e)
         {
             // The node is set again here rather than relying on MouseDown, so a click on its own
-            // still assigns the right node.
+            // still names the right node (a click has no destination, so nothing is assigned).
             PDAT_M1Parameter.SelectedNode = 9;
             Assign_RemoteNode();
-            // The selection panel is closed once a node is assigned, so a single click both
-            // chooses and ends the selection.
+            // The selection panel is closed after the click, so a single click ends the
+            // selection.
             Dispose_panelRemoteNodeSelect();
         }
      

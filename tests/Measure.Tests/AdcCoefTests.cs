@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using PDAT_Common_Model1;
 using Xunit;
+using K = PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type;
 
 namespace Measure.Tests
 {
@@ -97,6 +98,14 @@ namespace Measure.Tests
                 for (int i = 0; i < 3; i++) point(i, "2000", (100 * i).ToString());
                 Gui.Event(form, "ButtonADCCoefSensor0GoCalcul_Click");
                 Assert.Equal(string.Format(expected, Gui.Remote[0].Sensor0.ADCA, Gui.Remote[0].Sensor0.ADCB), result());
+
+                // Another remote chosen: the three titles name its sensor kinds.
+                var kinds = new[] { K.Humidity, K.ThermoCouple, K.Pressure };
+                Gui.Remote[1].Sensor0.Kind = kinds[0]; Gui.Remote[1].Sensor1.Kind = kinds[1]; Gui.Remote[1].Sensor2.Kind = kinds[2];
+                Gui.Get<ComboBox>(form, "ComboBoxADCCoefRemoteSelect").SelectedIndex = 1;
+                Gui.Event(form, "ComboBoxADCCoefRemoteSelect_SelectionChangeCommitted");
+                for (int i = 0; i < 3; i++)
+                    Assert.Contains(PDAT_C1Constant.EnumName_SensorKind(kinds[i]), Gui.Get<Label>(form, "LabelADCCoefSetSensor" + i + "Title").Text);
             }
             finally { Gui.Stop(form); }
         }

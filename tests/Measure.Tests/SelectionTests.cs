@@ -72,8 +72,9 @@ namespace Measure.Tests
             finally { Gui.Stop(form); }
         }
 
-        // M12: a node of the catalogue dragged onto a remote's panel, a sensor of the catalogue
-        // dragged onto a sensor of a remote's condition panel.
+        // M12: a node of the catalogue dragged onto a remote's condition panel (dropped on a main
+        // panel or clicked, it goes nowhere), a sensor of the catalogue dragged onto a sensor of
+        // a remote's condition panel.
         [Fact]
         public void ANodeAndASensorFromTheCatalogueGoToARemote()
         {
@@ -81,6 +82,14 @@ namespace Measure.Tests
             var form = Gui.Start();
             try
             {
+                Gui.Event(form, "toolStripMenuItemSelectNode_Click");
+                Gui.Mouse(form, "buttonRemoteNodeSelect01_MouseDown");
+                Gui.Mouse(form, "buttonRemoteNodeSelect01_MouseUp");
+                Gui.Event(form, "panelNode00_MouseHover");
+                Gui.Event(form, "toolStripMenuItemSelectNode_Click");
+                Gui.Event(form, "buttonRemoteNodeSelect01_Click");
+                Assert.Equal(LPR2430ERAV2.Simulator.Nodes[0].Mac, Gui.Remote[0].MacAddress);
+
                 Gui.Event(form, "panelNode00_DoubleClick");
                 Gui.Event(form, "toolStripMenuItemSelectNode_Click");
                 Gui.Mouse(form, "buttonRemoteNodeSelect01_MouseDown");
