@@ -45,8 +45,9 @@ namespace Measure.Tests
             finally { Gui.Stop(form); }
         }
 
-        // The eight panels are near-copies: each must commit its editors into its own remote,
-        // label its own graph and rescale its own graph when it closes.
+        // The eight panels are near-copies: each of the panels 1-7 (panel 0 is the test above)
+        // must commit its editors into its own remote, label its own graph and rescale its own
+        // graph when it closes.
         [Fact]
         public void EachNodePanelKeepsToItsOwnRemote()
         {
@@ -55,7 +56,7 @@ namespace Measure.Tests
             var form = Gui.Start();
             try
             {
-                for (int k = 0; k < 8; k++)
+                for (int k = 1; k < 8; k++)
                 {
                     string nn = k.ToString("00");
                     Gui.Event(form, "panelNode" + nn + "_DoubleClick");

@@ -46,7 +46,7 @@ namespace Measure.Tests
         public static PDAT_C1Parameter.Remote_Type[] Remote { get { return M1<PDAT_C1Parameter.Remote_Type[]>("Remote"); } }
 
         // Runs the action and answers each modal box it opens with the button of that text (OK,
-        // Yes, No); returns their captions.
+        // Yes, No; null closes it); returns their captions.
         public static List<string> Answering(string button, Action action)
         {
             var captions = new List<string>();

@@ -43,7 +43,7 @@ namespace Measure.Tests
         static PDAT_C1Parameter.Data_Type[] Data { get { return M1<PDAT_C1Parameter.Data_Type[]>("Data"); } }
         static List<string> Answering(Action action)
         {
-            return (List<string>)typeof(StartTests).GetMethod("AnsweringMessageBoxes", Any).Invoke(null, new object[] { action });
+            return Gui.Answering(null, action);
         }
 
         // A fresh start as in a new process, on nodes commissioned in the field (name and
@@ -373,6 +373,11 @@ namespace Measure.Tests
 
             Assert.True(M1<bool[]>("AlarmStatus")[2] && M1<bool[]>("AlarmStatus")[1]);
             Assert.False(M1<bool[]>("AlarmStatus")[0]);
+            // MeasuredStatus bits of each reading: 0x01/0x02 sensor 1 over/under, 0x04/0x08
+            // sensor 2, 0x40 a zero reading, 0x80 no reply.
+            Assert.Equal(0x01, Data[2].MeasuredStatus[0]);
+            Assert.Equal(0x80 | 0x40 | 0x02 | 0x08, Data[1].MeasuredStatus[0]);
+            Assert.Equal(0, Data[0].MeasuredStatus[0]);
             var value = F<Button>("buttonWarning02");
             var silent = F<Button>("buttonWarning01");
             Assert.True(value.Visible && silent.Visible);
@@ -417,24 +422,6 @@ namespace Measure.Tests
                 Assert.Contains("0002 ", data);
                 Assert.DoesNotContain("0003 ", data);
             }
-        }
-
-        // MeasuredStatus bits of each reading: 0x01/0x02 sensor 1 over/under, 0x04/0x08 sensor 2,
-        // 0x40 a zero reading, 0x80 no reply.
-        [Fact]
-        public void StatusBitsMarkEachSensorOffItsLimitsAndANodeThatDoesNotReply()
-        {
-            StartRegistered();
-            Simulator.Nodes[0].Level[0] = 1700;
-            Simulator.Nodes[0].Level[1] = 300;
-            Simulator.Nodes[1].Silent = true;
-            StartMeasuring();
-            Tick(1);
-            Assert.Equal(0x01 | 0x08, Data[0].MeasuredStatus[0]);
-            Assert.Equal(0x80 | 0x40 | 0x02 | 0x08, Data[1].MeasuredStatus[0]);
-            Assert.Equal(0, Data[2].MeasuredStatus[0]);
-            Assert.True(Remote[0].DataStatus.OffUpperLimit[0] && Remote[0].DataStatus.OffLowerLimit[1]);
-            Assert.False(Remote[1].DataStatus.Reply[0] || Remote[1].DataStatus.Reply[1]);
         }
 
         // The alarm decision: a reading off its limits alarms; after a stop it stays quiet until

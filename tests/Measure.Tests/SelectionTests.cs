@@ -117,7 +117,8 @@ namespace Measure.Tests
             finally { Gui.Stop(form); }
         }
 
-        // What is dropped on a node's panels goes to that node's remote, for all eight panels.
+        // What is dropped on a node's panels goes to that node's remote, for the panels 1-7 (panel
+        // 0 is in the tests above).
         [Fact]
         public void DropsLandOnTheRemoteOfThePanelTheyAreDroppedOn()
         {
@@ -126,7 +127,7 @@ namespace Measure.Tests
             var form = Gui.Start();
             try
             {
-                for (int k = 0; k < 8; k++)
+                for (int k = 1; k < 8; k++)
                 {
                     string nn = k.ToString("00");
                     Gui.Event(form, "toolStripMenuItemLotNumber_Click");

@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GalnoDor;
 using PDAT_Common_Model1;
@@ -16,40 +13,6 @@ namespace Measure.Tests
     // against the radio stand-in.
     public class StartTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        static readonly Type M1Parameter = typeof(PDAT_Model1_Measure).Assembly.GetType("GalnoDor.PDAT_M1Parameter");
-
-        static void Handler(PDAT_Model1_Measure form, string name)
-        {
-            typeof(PDAT_Model1_Measure).GetMethod(name, Any).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            return (T)typeof(PDAT_Model1_Measure).GetField(name, Any).GetValue(form);
-        }
-
-        static object M1(string name)
-        {
-            return M1Parameter.GetField(name, Any).GetValue(null);
-        }
-
-        // Runs the action and closes each message box it opens; returns their captions.
-        static List<string> AnsweringMessageBoxes(Action action)
-        {
-            var captions = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal && !(f is PDAT_Model1_Measure)) { captions.Add(f.Text); f.Close(); }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return captions;
-        }
-
         // System files as the project's own writer makes them: sixteen vacant remotes and a
         // product file whose first product has a name.
         static void WriteSystemFiles(string productName)
@@ -74,18 +37,18 @@ namespace Measure.Tests
             var form = new PDAT_Model1_Measure();
             try
             {
-                Handler(form, "PDAT_Model1_Measure_Load");
+                Gui.Event(form, "PDAT_Model1_Measure_Load");
                 Assert.True(LPR2430ERAV2.Parameter.connected);
-                Assert.Equal("接続中 COM3", Field<ToolStripMenuItem>(form, "toolStripMenuItemComPortName").Text);
-                Assert.True((bool)M1("BaseExist"));
-                var radio = (PDAT_C1Parameter.RadioSetting_Type)M1("RadioSetting");
+                Assert.Equal("接続中 COM3", Gui.Get<ToolStripMenuItem>(form, "toolStripMenuItemComPortName").Text);
+                Assert.True(Gui.M1<bool>("BaseExist"));
+                var radio = Gui.M1<PDAT_C1Parameter.RadioSetting_Type>("RadioSetting");
                 Assert.Equal(new byte[] { 0, 0, 0, 0x24, 0x30, 0x52, 0x50, 0x4C }, radio.BaseMACAddress);
-                Assert.Equal("試験製品", ((PDAT_C1Parameter.Product_Type[])M1("Product"))[0].ProductName);
-                Assert.True((bool)M1("NewNetworktoBuild"));
+                Assert.Equal("試験製品", Gui.M1<PDAT_C1Parameter.Product_Type[]>("Product")[0].ProductName);
+                Assert.True(Gui.M1<bool>("NewNetworktoBuild"));
 
-                var captions = AnsweringMessageBoxes(() => Handler(form, "PDAT_Model1_Measure_Shown"));
+                var captions = Gui.Answering(null, () => Gui.Event(form, "PDAT_Model1_Measure_Shown"));
                 Assert.Single(captions);
-                var nodes = (PDAT_C1Parameter.Node_Type[])M1("Node");
+                var nodes = Gui.M1<PDAT_C1Parameter.Node_Type[]>("Node");
                 Assert.True(nodes[0].Exist && nodes[1].Exist && nodes[2].Exist);
                 Assert.False(nodes[3].Exist);
                 Assert.Equal(LPR2430ERAV2.Simulator.Nodes[1].Mac, nodes[1].MAC);
@@ -97,13 +60,13 @@ namespace Measure.Tests
         public void WithoutABaseStationItSaysSoAndCloses()
         {
             LPR2430ERAV2.Simulator.BasePort = "";
-            M1Parameter.GetField("BaseExist", Any).SetValue(null, false);   // as in a new process
+            Gui.SetM1("BaseExist", false);   // as in a new process
             var form = new PDAT_Model1_Measure();
             try
             {
                 var closed = false;
                 form.FormClosed += (s, e) => closed = true;
-                var captions = AnsweringMessageBoxes(() =>
+                var captions = Gui.Answering(null, () =>
                 {
                     form.Show();
                     while (!closed) Application.DoEvents();
