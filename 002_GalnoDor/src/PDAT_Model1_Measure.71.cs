@@ -235,8 +235,7 @@ namespace GalnoDor
 		void Assign_RemoteNode ()
 		{
 			System.Windows.Forms.Panel[] panelConNode = { panelConNode00, panelConNode01, panelConNode02, panelConNode03, panelConNode04, panelConNode05, panelConNode06, panelConNode07 };
-			if
-				(PDAT_M1Parameter.DestinationRemote < 0 || panelConNode[PDAT_M1Parameter.DestinationRemote] == null || panelConNode[PDAT_M1Parameter.DestinationRemote].IsDisposed)
+			if (PDAT_M1Parameter.DestinationRemote < 0 || panelConNode[PDAT_M1Parameter.DestinationRemote] == null || panelConNode[PDAT_M1Parameter.DestinationRemote].IsDisposed)
 			{
 				return;
 			}

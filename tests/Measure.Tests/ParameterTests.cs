@@ -43,7 +43,16 @@ namespace Measure.Tests
                 Assert.True(Gui.Get<CheckBox>(form, "checkBoxParameterChannel2475").Checked);
                 Assert.False(Gui.Get<CheckBox>(form, "checkBoxParameterChannel2405").Checked);
 
+                // Frequency: 2460 MHz alone goes to the base as its mask; reading back finds the base's channel.
+                Gui.Get<RadioButton>(form, "radioButtonParameterFrequency2460").Checked = true;
+                Gui.Event(form, "radioButtonParameterFrequency2460_Click");
+                Gui.Event(form, "buttonParameterFrequencySetFrequency_Click");
+                Assert.Equal(0x00, Simulator.BaseRegisters[1, 17]);
+                Assert.Equal(0x08, Simulator.BaseRegisters[1, 18]);
                 Simulator.BaseRegisters[1, 16] = 22;   // the base works on channel 22 (2460 MHz)
+                Gui.Get<RadioButton>(form, "radioButtonParameterFrequency2405").Checked = true;
+                Gui.Event(form, "buttonParameterFrequencyGetFrequency_Click");
+                Assert.True(Gui.Get<RadioButton>(form, "radioButtonParameterFrequency2460").Checked);
                 Gui.Event(form, "buttonParameterRadioSetGetBase_Click");
                 Assert.Equal(string.Format(PDAT_C1Constant.FormatlabelParameterRadioSetCurrentChannel, Constant.CurrentChannel_Type.CurrentChannel_2460),
                     Gui.Get<Label>(form, "labelParameterRadioSetCurrentChannel").Text);
