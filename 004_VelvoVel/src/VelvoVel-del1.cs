@@ -498,9 +498,8 @@ namespace VelvoVel
                         PDAT_A1Parameter.EndDrawPoint[0] = (int)(AreaRect[0].Right / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0];
                         PDAT_A1Parameter.StartDrawPoint[0] = (int)(AreaRect[0].Left / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0];
 
-                        // The rectangle's bottom and top pixel rows are passed along, so the
-                        // vertical range is zoomed as well as the horizontal one.
-                        Calcul_MagniRect0(PDAT_A1Parameter.StartDrawPoint[0], PDAT_A1Parameter.EndDrawPoint[0], AreaRect[0].Bottom, AreaRect[0].Top);
+                        // Only the span of samples is zoomed; the height keeps the display range.
+                        Calcul_MagniRect0(PDAT_A1Parameter.StartDrawPoint[0], PDAT_A1Parameter.EndDrawPoint[0]);
 
                         GraphBoxNodeSensor(0);
                         // Clear the flag so each zoom needs a fresh press. A release without a

@@ -126,7 +126,7 @@ namespace VelvoVel
 
         /// <summary>
         /// On release in either zoom mode, marks the first point as set and saves the release
-        /// position.
+        /// position; in two-point mode the span dragged from the press is drawn first.
         /// </summary>
         private void GraphSensor2_MouseUp(object sender, MouseEventArgs e)
         {
@@ -138,6 +138,11 @@ namespace VelvoVel
             }
             if (PDAT_A1Parameter.TwoPointMagMode[2])
             {
+                int Start = PDAT_A1Parameter.StartDrawPoint[2];
+                PDAT_A1Parameter.StartDrawPoint[2] = (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start;
+                PDAT_A1Parameter.EndDrawPoint[2] = (int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start;
+                Calcul_MagniRect2(PDAT_A1Parameter.StartDrawPoint[2], PDAT_A1Parameter.EndDrawPoint[2]);
+                GraphBoxNodeSensor(2);
                 PDAT_A1Parameter.FirstPointSet[2] = true;
                 HoldPosX = e.X;
                 HoldPosY = e.Y;

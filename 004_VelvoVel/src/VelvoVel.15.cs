@@ -467,9 +467,8 @@ namespace VelvoVel
 						PDAT_A1Parameter.StartDrawPoint1[0] = (int)((double)AreaRect[0].Left/PDAT_A1Parameter.DispRect1.S0X) +PreviousStartDrawPoint;
 						PDAT_A1Parameter.EndDrawPoint1[0] =(int)((double)AreaRect[0].Right/PDAT_A1Parameter.DispRect1.S0X) +PreviousStartDrawPoint;
 						
-						// Top and bottom pixel edges are passed as well, so the Y range zooms
-						// along with the X range.
-						Calcul_MagniRect10(PDAT_A1Parameter.StartDrawPoint1[0], PDAT_A1Parameter.EndDrawPoint1[0], AreaRect[0].Bottom, AreaRect[0].Top);
+						// Only the span of samples is zoomed; the height keeps the display range.
+						Calcul_MagniRect10(PDAT_A1Parameter.StartDrawPoint1[0], PDAT_A1Parameter.EndDrawPoint1[0]);
 						GraphBoxNodeSensor1(0);
 						// Clearing the flag means a MouseUp without a matching MouseDown in
 						// two-point mode does nothing.

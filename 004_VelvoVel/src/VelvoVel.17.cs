@@ -109,7 +109,8 @@ namespace VelvoVel
 		void GraphSensor11_MouseUp(object sender, MouseEventArgs e)
 		{
 			// In either zoom mode, releasing the button records that point as the first one and
-			// overwrites the drag origin set in MouseDown.
+			// overwrites the drag origin set in MouseDown; in two-point mode the span dragged from
+			// that origin is drawn first.
 			if ( PDAT_A1Parameter.OnePointMagMode1[1] )
 			{
 				PDAT_A1Parameter.FirstPointSet1[1]=true;
@@ -118,6 +119,11 @@ namespace VelvoVel
 			}
 			if ( PDAT_A1Parameter.TwoPointMagMode1[1] )
 			{
+				int Start=PDAT_A1Parameter.StartDrawPoint1[1];
+				PDAT_A1Parameter.StartDrawPoint1[1]=(int)(Math.Min(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;
+				PDAT_A1Parameter.EndDrawPoint1[1]=(int)(Math.Max(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;
+				Calcul_MagniRect11(PDAT_A1Parameter.StartDrawPoint1[1],PDAT_A1Parameter.EndDrawPoint1[1]);
+				GraphBoxNodeSensor1(1);
 				PDAT_A1Parameter.FirstPointSet1[1]=true;
 				HoldPosX=e.X;
 				HoldPosY=e.Y;

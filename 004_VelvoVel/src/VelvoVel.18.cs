@@ -180,7 +180,7 @@ namespace VelvoVel
 		private void GraphSensor12_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// In either zoom mode the release point becomes the stored anchor and marks a first
-			// point as set.
+			// point as set; in two-point mode the span dragged from the old anchor is drawn first.
 			if( PDAT_A1Parameter.OnePointMagMode1[2] == true )
 			{
 				PDAT_A1Parameter.FirstPointSet1[2] = true;
@@ -189,6 +189,11 @@ namespace VelvoVel
 			}
 			if( PDAT_A1Parameter.TwoPointMagMode1[2] == true )
 			{
+				int Start = PDAT_A1Parameter.StartDrawPoint1[2];
+				PDAT_A1Parameter.StartDrawPoint1[2] = (int)( Math.Min( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;
+				PDAT_A1Parameter.EndDrawPoint1[2] = (int)( Math.Max( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;
+				Calcul_MagniRect12( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
+				GraphBoxNodeSensor1( 2 );
 				PDAT_A1Parameter.FirstPointSet1[2] = true;
 				HoldPosX = e.X;
 				HoldPosY = e.Y;

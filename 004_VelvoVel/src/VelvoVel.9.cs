@@ -289,6 +289,12 @@ namespace VelvoVel
 		}
 		if(PDAT_A1Parameter.TwoPointMagMode[1])//2点指定での拡大描画
 		{
+			// The span dragged from the press to here is drawn across the graph, as on graph 0.
+			int Start = PDAT_A1Parameter.StartDrawPoint[1];
+			PDAT_A1Parameter.StartDrawPoint[1] = (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + Start;
+			PDAT_A1Parameter.EndDrawPoint[1] = (int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + Start;
+			Calcul_MagniRect1 (PDAT_A1Parameter.StartDrawPoint[1], PDAT_A1Parameter.EndDrawPoint[1]);
+			GraphBoxNodeSensor (1);
 			PDAT_A1Parameter.FirstPointSet[1] = true;
 			HoldPosX = e.X;
 			HoldPosY = e.Y;
