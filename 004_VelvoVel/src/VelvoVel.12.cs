@@ -624,9 +624,8 @@ public partial class VelvoVel : Form
         // any range set earlier for graph 0, and the graph uses that same range the next time it
         // is drawn.
         PDAT_A1Parameter.StartDrawPoint[0] = 0;
-        // With the half-open loop in the string builders, the sample at index Length - 1 is not
-        // listed.
-        PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+        // The string builders stop before EndDrawPoint, so Length lists the last sample too.
+        PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
         this.richTextGraph0DataBox.Text = this.DispDataString(0);
     }
 
@@ -657,7 +656,7 @@ public partial class VelvoVel : Form
         // The range is reset in the same way as for the full list, so the filter is applied to the
         // whole data set.
         PDAT_A1Parameter.StartDrawPoint[0] = 0;
-        PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+        PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
         this.richTextGraph0DataBox.Text = this.DispAbnormalDataString(0);
     }
 
@@ -690,7 +689,7 @@ public partial class VelvoVel : Form
         // The range is reset in the same way as for the full list, so the filter is applied to the
         // whole data set.
         PDAT_A1Parameter.StartDrawPoint[0] = 0;
-        PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+        PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
         this.richTextGraph0DataBox.Text = this.DispNormalDataString(0);
     }
 

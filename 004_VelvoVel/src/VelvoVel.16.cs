@@ -375,7 +375,7 @@ namespace VelvoVel
 			// The list always covers the whole record. This also discards any zoomed draw range,
 			// so with 100 samples the range becomes 0 to 99.
 			PDAT_A1Parameter.StartDrawPoint1[ 0 ] = 0;
-			PDAT_A1Parameter.EndDrawPoint1[ 0 ] = ( PDAT_A1Parameter.DispData1.MeasuredTime.Length ) - 1 ;
+			PDAT_A1Parameter.EndDrawPoint1[ 0 ] = ( PDAT_A1Parameter.DispData1.MeasuredTime.Length );
 			richTextGraph10DataBox.Text = DispDataString1( 0 );
 		}
 
@@ -399,7 +399,7 @@ namespace VelvoVel
 			// The range is reset to the whole record before the abnormal values are collected, so
 			// values outside a zoomed range are included too.
 			PDAT_A1Parameter.StartDrawPoint1[ 0 ] = 0;
-			PDAT_A1Parameter.EndDrawPoint1[ 0 ] = ( PDAT_A1Parameter.DispData1.MeasuredTime.Length ) - 1 ;
+			PDAT_A1Parameter.EndDrawPoint1[ 0 ] = ( PDAT_A1Parameter.DispData1.MeasuredTime.Length );
 			richTextGraph10DataBox.Text = DispAbnormalDataString1( 0 );
 		}
 
@@ -422,8 +422,8 @@ namespace VelvoVel
 		{
 			// The range is reset to the whole record before the normal values are listed.
 			PDAT_A1Parameter.StartDrawPoint1[ 0 ] = 0;
-			PDAT_A1Parameter.EndDrawPoint1[ 0 ] = ( PDAT_A1Parameter.DispData1.MeasuredTime.Length ) - 1 ;
-			richTextGraph10DataBox.Text = DispNormalDataString( 0 );
+			PDAT_A1Parameter.EndDrawPoint1[ 0 ] = ( PDAT_A1Parameter.DispData1.MeasuredTime.Length );
+			richTextGraph10DataBox.Text = DispNormalDataString1( 0 );
 		}
 
 #endregion

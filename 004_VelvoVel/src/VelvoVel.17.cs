@@ -556,7 +556,7 @@ namespace VelvoVel
 			// list. The graph is not redrawn and the zoom factor is not reset.
 			PDAT_A1Parameter.StartDrawPoint1[1]=0;
 			PDAT_A1Parameter.EndDrawPoint1[1]=
-				PDAT_A1Parameter.DispData1.MeasuredTime.Length-1;
+				PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			richTextGraph11DataBox.Text=DispDataString1(1);
 		}
 
@@ -580,7 +580,7 @@ namespace VelvoVel
 		void buttonGraph11AbnormalList_Click(Object sender,EventArgs e)
 		{
 			PDAT_A1Parameter.StartDrawPoint1[1]=0;
-			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length-1;
+			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			// The list shows only the readings that DispAbnormalDataString1 selects over the full
 			// range just set.
 			richTextGraph11DataBox.Text=DispAbnormalDataString1(1);
@@ -606,8 +606,8 @@ namespace VelvoVel
 		void buttonGraph11NormalList_Click(Object sender,EventArgs e)
 		{
 			PDAT_A1Parameter.StartDrawPoint1[1]=0;
-			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length-1;
-			richTextGraph11DataBox.Text=DispNormalDataString(1);
+			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length;
+			richTextGraph11DataBox.Text=DispNormalDataString1(1);
 		}
 
 		///<summary>SensorData Graph 表示枠 設定</summary>

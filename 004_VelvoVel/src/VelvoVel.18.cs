@@ -530,7 +530,7 @@ namespace VelvoVel
 			// Showing all data resets the drawn range to the full series, which a later zoom or
 			// redraw will also use.
 			PDAT_A1Parameter.StartDrawPoint1[2] = 0;
-			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length - 1;
+			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			richTextGraph12DataBox.Text = DispDataString1( 2 );
 		}
 		private void Creat_buttonGraph12AbnormalList()
@@ -550,7 +550,7 @@ namespace VelvoVel
 		{
 			// The abnormal list is built over the full series, so the drawn range is reset first.
 			PDAT_A1Parameter.StartDrawPoint1[2] = 0;
-			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length - 1;
+			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			richTextGraph12DataBox.Text = DispAbnormalDataString1( 2 );
 		}
 	}

@@ -20,14 +20,12 @@ namespace VelvoVel
         private void buttonGraph12NormalList_Click(object sender, System.EventArgs e)
         {
             // Channel index 2 is the third sensor, the one this button's panel belongs to. Start 0
-            // and end Length-1 put every recorded sample in the list, so the range is inclusive:
-            // with 100 samples it runs from 0 to 99.
+            // and end Length put every recorded sample in the list, as the end is exclusive: with
+            // 100 samples it runs from 0 to 99.
             PDAT_A1Parameter.StartDrawPoint1[2] = 0;
-            // This end point is the last valid index, unlike Reset_DrawPoint1, which stores the
-            // full length. Code reading EndDrawPoint1 therefore sees a value one lower after this
-            // button is pressed.
-            PDAT_A1Parameter.EndDrawPoint1[2] = (PDAT_A1Parameter.DispData1.MeasuredTime.Length-1);
-            richTextGraph12DataBox.Text = DispNormalDataString(2);
+            // This end point is the full length, as Reset_DrawPoint1 stores it.
+            PDAT_A1Parameter.EndDrawPoint1[2] = (PDAT_A1Parameter.DispData1.MeasuredTime.Length);
+            richTextGraph12DataBox.Text = DispNormalDataString1(2);
         }
         /// <summary>
         /// Builds the status marks for sample i as seen from one sensor. The result always starts

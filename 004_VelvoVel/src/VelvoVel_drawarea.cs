@@ -178,8 +178,8 @@ namespace VelvoVel
         {
             //全データ
             PDAT_A1Parameter.StartDrawPoint[1] = 0;
-            // With an empty MeasuredTime array this sets the end index to -1.
-            PDAT_A1Parameter.EndDrawPoint[1] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+            // The end is one past the last index, as the string builders stop before it.
+            PDAT_A1Parameter.EndDrawPoint[1] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
 
             // Writes into richTextGraph1DataBox, so Creat_richTextGraph1DataBox must already have
             // run.
@@ -211,7 +211,7 @@ namespace VelvoVel
         {
             //異常のみ
             PDAT_A1Parameter.StartDrawPoint[1] = 0;
-            PDAT_A1Parameter.EndDrawPoint[1] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+            PDAT_A1Parameter.EndDrawPoint[1] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
 
             richTextGraph1DataBox.Text = DispAbnormalDataString(1);
         }
@@ -242,7 +242,7 @@ namespace VelvoVel
         {
             //正常のみ
             PDAT_A1Parameter.StartDrawPoint[1] = 0;
-            PDAT_A1Parameter.EndDrawPoint[1] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+            PDAT_A1Parameter.EndDrawPoint[1] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
 
             richTextGraph1DataBox.Text = DispNormalDataString(1);
         }
@@ -439,7 +439,7 @@ namespace VelvoVel
         {
             //全データ
             PDAT_A1Parameter.StartDrawPoint[2] = 0;
-            PDAT_A1Parameter.EndDrawPoint[2] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+            PDAT_A1Parameter.EndDrawPoint[2] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
 
             richTextGraph2DataBox.Text = DispDataString(2);
         }
@@ -466,7 +466,7 @@ namespace VelvoVel
         {
             //異常のみ
             PDAT_A1Parameter.StartDrawPoint[2] = 0;
-            PDAT_A1Parameter.EndDrawPoint[2] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+            PDAT_A1Parameter.EndDrawPoint[2] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
 
             richTextGraph2DataBox.Text = DispAbnormalDataString(2);
         }
@@ -493,7 +493,7 @@ namespace VelvoVel
         {
             //正常のみ
             PDAT_A1Parameter.StartDrawPoint[2] = 0;
-            PDAT_A1Parameter.EndDrawPoint[2] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+            PDAT_A1Parameter.EndDrawPoint[2] = PDAT_A1Parameter.DispData.MeasuredTime.Length;
 
             richTextGraph2DataBox.Text = DispNormalDataString(2);
         }
@@ -748,8 +748,7 @@ namespace VelvoVel
         {
             //Sensor 0
             PDAT_A1Parameter.StartDrawPoint[0] = 0;
-            // This end value is the array length, while the list button handlers use Length - 1;
-            // for 100 samples that is 100 here against 99 there.
+            // The end value is the array length, one past the last index, as the list buttons set it.
             PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispRemote.Sensor0.Active ? PDAT_A1Parameter.DispData.MeasuredTime.Length : 1;
 
             //Sensor 1
