@@ -766,10 +766,9 @@ namespace VelvoVel
         const int TopYlabelSensorSigma = 105;
         const string NamelabelSensorSigma = "標準偏差";
         /// <summary>
-        /// Sigma is shown as a zero-padded whole number of nine digits, e.g. 42.7 shows as
-        /// 000000043.
+        /// Sigma is shown to one decimal place as well, e.g. 4.574 shows as 4.6.
         /// </summary>
-        const string FormatlabelSensorSigma = "標準偏差：　{0:000000000}";
+        const string FormatlabelSensorSigma = "標準偏差：　{0:0.0}";
         #endregion
 
         #region DatePanel:異常値

@@ -181,11 +181,11 @@ namespace VelvoVel
                     double Error = PDAT_A1Parameter.DispData.CalculatedData0[i] - PDAT_A1Parameter.Statistics[SensorNum].Average;
                     PDAT_A1Parameter.Statistics[SensorNum].Sigma += Error * Error;
                 }
-                // Sigma is the square root of the summed squared deviations, divided by the count.
-                // For example, samples 1 and 3 give average 2 and squared sum 2, so Sigma = 1.414
-                // / 2 = 0.707.
-                PDAT_A1Parameter.Statistics[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics[SensorNum].Sigma);
+                // Sigma is the square root of the summed squared deviations over the count. For
+                // example, samples 1 and 3 give average 2 and squared sum 2, so Sigma = sqrt(2 / 2)
+                // = 1.
                 PDAT_A1Parameter.Statistics[SensorNum].Sigma = PDAT_A1Parameter.Statistics[SensorNum].Sigma / PDAT_A1Parameter.Statistics[SensorNum].Number;
+                PDAT_A1Parameter.Statistics[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics[SensorNum].Sigma);
                 break;
             // Same steps as case 0, applied to CalculatedData1.
             case 1:
@@ -204,8 +204,8 @@ namespace VelvoVel
                     double Error = PDAT_A1Parameter.DispData.CalculatedData1[i] - PDAT_A1Parameter.Statistics[SensorNum].Average;
                     PDAT_A1Parameter.Statistics[SensorNum].Sigma += Error * Error;
                 }
-                PDAT_A1Parameter.Statistics[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics[SensorNum].Sigma);
                 PDAT_A1Parameter.Statistics[SensorNum].Sigma = PDAT_A1Parameter.Statistics[SensorNum].Sigma / PDAT_A1Parameter.Statistics[SensorNum].Number;
+                PDAT_A1Parameter.Statistics[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics[SensorNum].Sigma);
                 break;
             // Same steps as case 0, applied to CalculatedData2.
             case 2:
@@ -224,8 +224,8 @@ namespace VelvoVel
                     double Error = PDAT_A1Parameter.DispData.CalculatedData2[i] - PDAT_A1Parameter.Statistics[SensorNum].Average;
                     PDAT_A1Parameter.Statistics[SensorNum].Sigma += Error * Error;
                 }
-                PDAT_A1Parameter.Statistics[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics[SensorNum].Sigma);
                 PDAT_A1Parameter.Statistics[SensorNum].Sigma = PDAT_A1Parameter.Statistics[SensorNum].Sigma / PDAT_A1Parameter.Statistics[SensorNum].Number;
+                PDAT_A1Parameter.Statistics[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics[SensorNum].Sigma);
                 break;
             }
         }
@@ -260,10 +260,10 @@ namespace VelvoVel
                     double Error = PDAT_A1Parameter.DispData1.CalculatedData0[i] - PDAT_A1Parameter.Statistics1[SensorNum].Average;
                     PDAT_A1Parameter.Statistics1[SensorNum].Sigma += Error * Error;
                 }
-                // Sigma is computed the same way as in Calculate_Stat: the square root of the
-                // squared-deviation sum, then divided by the count.
-                PDAT_A1Parameter.Statistics1[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics1[SensorNum].Sigma);
+                // Sigma is computed the same way as in Calculate_Stat: the squared-deviation sum
+                // divided by the count, then its square root.
                 PDAT_A1Parameter.Statistics1[SensorNum].Sigma = PDAT_A1Parameter.Statistics1[SensorNum].Sigma / PDAT_A1Parameter.Statistics1[SensorNum].Number;
+                PDAT_A1Parameter.Statistics1[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics1[SensorNum].Sigma);
                 break;
             case 1:
                 PDAT_A1Parameter.Statistics1[SensorNum].Minimum = PDAT_A1Parameter.DispData1.CalculatedData1[0];
@@ -281,8 +281,8 @@ namespace VelvoVel
                     double Error = PDAT_A1Parameter.DispData1.CalculatedData1[i] - PDAT_A1Parameter.Statistics1[SensorNum].Average;
                     PDAT_A1Parameter.Statistics1[SensorNum].Sigma += Error * Error;
                 }
-                PDAT_A1Parameter.Statistics1[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics1[SensorNum].Sigma);
                 PDAT_A1Parameter.Statistics1[SensorNum].Sigma = PDAT_A1Parameter.Statistics1[SensorNum].Sigma / PDAT_A1Parameter.Statistics1[SensorNum].Number;
+                PDAT_A1Parameter.Statistics1[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics1[SensorNum].Sigma);
                 break;
             case 2:
                 PDAT_A1Parameter.Statistics1[SensorNum].Minimum = PDAT_A1Parameter.DispData1.CalculatedData2[0];
@@ -300,8 +300,8 @@ namespace VelvoVel
                     double Error = PDAT_A1Parameter.DispData1.CalculatedData2[i] - PDAT_A1Parameter.Statistics1[SensorNum].Average;
                     PDAT_A1Parameter.Statistics1[SensorNum].Sigma += Error * Error;
                 }
-                PDAT_A1Parameter.Statistics1[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics1[SensorNum].Sigma);
                 PDAT_A1Parameter.Statistics1[SensorNum].Sigma = PDAT_A1Parameter.Statistics1[SensorNum].Sigma / PDAT_A1Parameter.Statistics1[SensorNum].Number;
+                PDAT_A1Parameter.Statistics1[SensorNum].Sigma = Math.Sqrt(PDAT_A1Parameter.Statistics1[SensorNum].Sigma);
                 break;
             }
         }
