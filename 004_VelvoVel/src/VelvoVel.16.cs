@@ -294,9 +294,9 @@ namespace VelvoVel
 			labelSensorTotal10.Location = new Point( (Int32)( 5 * MagnifXAnalysisWindow ), (Int32)(   5 * MagnifYAnalysisWindow ) );
 			labelSensorTotal10.Font = new Font( BasicFontName, 9F * MagnifFontSize );
 			labelSensorTotal10.AutoSize = true;
-			// The statistics labels read Statistics[0] once, at creation. They show new values
+			// The statistics labels read Statistics1[0] once, at creation. They show new values
 			// only after they are created again.
-			labelSensorTotal10.Text = String.Format( FormatlabelSensorTotal, ( PDAT_A1Parameter.Statistics[ 0 ].Number ) );
+			labelSensorTotal10.Text = String.Format( FormatlabelSensorTotal, ( PDAT_A1Parameter.Statistics1[ 0 ].Number ) );
 		}
 
 		private void Creat_labelSensorRecordedMax10()
@@ -310,7 +310,7 @@ namespace VelvoVel
 			labelSensorRecordedMax10.Location = new Point( (Int32)( 5 * MagnifXAnalysisWindow ), (Int32)(  30 * MagnifYAnalysisWindow ) );
 			labelSensorRecordedMax10.Font = new Font( BasicFontName, 9F * MagnifFontSize );
 			labelSensorRecordedMax10.AutoSize = true;
-			labelSensorRecordedMax10.Text = String.Format( FormatlabelSensorRecordedMax, ( PDAT_A1Parameter.Statistics[ 0 ].Maximum ) );
+			labelSensorRecordedMax10.Text = String.Format( FormatlabelSensorRecordedMax, ( PDAT_A1Parameter.Statistics1[ 0 ].Maximum ) );
 		}
 
 		private void Creat_labelSensorRecordedMin10()
@@ -324,7 +324,7 @@ namespace VelvoVel
 			labelSensorRecordedMin10.Location = new Point( (Int32)( 5 * MagnifXAnalysisWindow ), (Int32)(  55 * MagnifYAnalysisWindow ) );
 			labelSensorRecordedMin10.Font = new Font( BasicFontName, 9F * MagnifFontSize );
 			labelSensorRecordedMin10.AutoSize = true;
-			labelSensorRecordedMin10.Text = String.Format( FormatlabelSensorRecordedMin, ( PDAT_A1Parameter.Statistics[ 0 ].Minimum ) );
+			labelSensorRecordedMin10.Text = String.Format( FormatlabelSensorRecordedMin, ( PDAT_A1Parameter.Statistics1[ 0 ].Minimum ) );
 		}
 
 		private void Creat_labelSensorAverage10()
@@ -338,7 +338,7 @@ namespace VelvoVel
 			labelSensorAverage10.Location = new Point( (Int32)( 5 * MagnifXAnalysisWindow ), (Int32)(  80 * MagnifYAnalysisWindow ) );
 			labelSensorAverage10.Font = new Font( BasicFontName, 9F * MagnifFontSize );
 			labelSensorAverage10.AutoSize = true;
-			labelSensorAverage10.Text = String.Format( FormatlabelSensorAverage, ( PDAT_A1Parameter.Statistics[ 0 ].Average ) );
+			labelSensorAverage10.Text = String.Format( FormatlabelSensorAverage, ( PDAT_A1Parameter.Statistics1[ 0 ].Average ) );
 		}
 
 		private void Creat_labelSensorSigma10()
@@ -352,7 +352,7 @@ namespace VelvoVel
 			labelSensorSigma10.Location = new Point( (Int32)(   5 * MagnifXAnalysisWindow ), (Int32)( 105 * MagnifYAnalysisWindow ) );
 			labelSensorSigma10.Font = new Font( BasicFontName, 9F * MagnifFontSize );
 			labelSensorSigma10.AutoSize = true;
-			labelSensorSigma10.Text = String.Format( FormatlabelSensorSigma, ( PDAT_A1Parameter.Statistics[ 0 ].Sigma ) );
+			labelSensorSigma10.Text = String.Format( FormatlabelSensorSigma, ( PDAT_A1Parameter.Statistics1[ 0 ].Sigma ) );
 		}
 
 		private void Creat_buttonGraph10AllData()

@@ -470,7 +470,7 @@ namespace VelvoVel
 			labelSensorTotal11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorTotal11.AutoSize=true;
 			labelSensorTotal11.Text=string.Format(FormatlabelSensorTotal,
-				PDAT_A1Parameter.Statistics[1].Number);
+				PDAT_A1Parameter.Statistics1[1].Number);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 最大値 設定</summary>
@@ -485,7 +485,7 @@ namespace VelvoVel
 			labelSensorRecordedMax11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorRecordedMax11.AutoSize=true;
 			labelSensorRecordedMax11.Text=string.Format(
-				FormatlabelSensorRecordedMax,PDAT_A1Parameter.Statistics[1].Maximum);
+				FormatlabelSensorRecordedMax,PDAT_A1Parameter.Statistics1[1].Maximum);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 最小値 設定</summary>
@@ -500,7 +500,7 @@ namespace VelvoVel
 			labelSensorRecordedMin11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorRecordedMin11.AutoSize=true;
 			labelSensorRecordedMin11.Text=string.Format(
-				FormatlabelSensorRecordedMin,PDAT_A1Parameter.Statistics[1].Minimum);
+				FormatlabelSensorRecordedMin,PDAT_A1Parameter.Statistics1[1].Minimum);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 平均値 設定</summary>
@@ -515,7 +515,7 @@ namespace VelvoVel
 			labelSensorAverage11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorAverage11.AutoSize=true;
 			labelSensorAverage11.Text=string.Format(
-				FormatlabelSensorAverage,PDAT_A1Parameter.Statistics[1].Average);
+				FormatlabelSensorAverage,PDAT_A1Parameter.Statistics1[1].Average);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 標準偏差 設定</summary>
@@ -530,7 +530,7 @@ namespace VelvoVel
 			labelSensorSigma11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorSigma11.AutoSize=true;
 			labelSensorSigma11.Text=string.Format(
-				FormatlabelSensorSigma, PDAT_A1Parameter.Statistics[1].Sigma);
+				FormatlabelSensorSigma, PDAT_A1Parameter.Statistics1[1].Sigma);
 		}
 
 		///<summary>Sensor Data Graph 全データ表示 ボタン　設定設定</summary>

@@ -458,7 +458,7 @@ namespace VelvoVel
 		  labelSensorTotal12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 5.0F * MagnifYAnalysisWindow));
 		  labelSensorTotal12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorTotal12.AutoSize = true;
-		  labelSensorTotal12.Text = String.Format( FormatlabelSensorTotal, PDAT_A1Parameter.Statistics[2].Number);
+		  labelSensorTotal12.Text = String.Format( FormatlabelSensorTotal, PDAT_A1Parameter.Statistics1[2].Number);
 		}
 
 		private void Creat_labelSensorRecordedMax12()
@@ -471,7 +471,7 @@ namespace VelvoVel
 		  labelSensorRecordedMax12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 30.0F * MagnifYAnalysisWindow));
 		  labelSensorRecordedMax12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorRecordedMax12.AutoSize = true;
-		  labelSensorRecordedMax12.Text = String.Format( FormatlabelSensorRecordedMax, PDAT_A1Parameter.Statistics[2].Maximum);
+		  labelSensorRecordedMax12.Text = String.Format( FormatlabelSensorRecordedMax, PDAT_A1Parameter.Statistics1[2].Maximum);
 		}
 		
 		private void Creat_labelSensorRecordedMin12()
@@ -484,7 +484,7 @@ namespace VelvoVel
 		  labelSensorRecordedMin12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 55.0F * MagnifYAnalysisWindow));
 		  labelSensorRecordedMin12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorRecordedMin12.AutoSize = true;
-		  labelSensorRecordedMin12.Text = String.Format( FormatlabelSensorRecordedMin, PDAT_A1Parameter.Statistics[2].Minimum);
+		  labelSensorRecordedMin12.Text = String.Format( FormatlabelSensorRecordedMin, PDAT_A1Parameter.Statistics1[2].Minimum);
 		}
 		
 		private void Creat_labelSensorAverage12()
@@ -497,7 +497,7 @@ namespace VelvoVel
 		  labelSensorAverage12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 80.0F * MagnifYAnalysisWindow));
 		  labelSensorAverage12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorAverage12.AutoSize = true;
-		  labelSensorAverage12.Text = String.Format( FormatlabelSensorAverage, PDAT_A1Parameter.Statistics[2].Average);
+		  labelSensorAverage12.Text = String.Format( FormatlabelSensorAverage, PDAT_A1Parameter.Statistics1[2].Average);
 		}
 		
 		private void Creat_labelSensorSigma12()
@@ -510,7 +510,7 @@ namespace VelvoVel
 		  labelSensorSigma12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 105.0F * MagnifYAnalysisWindow));
 		  labelSensorSigma12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorSigma12.AutoSize = true;
-		  labelSensorSigma12.Text = String.Format( FormatlabelSensorSigma, PDAT_A1Parameter.Statistics[2].Sigma);
+		  labelSensorSigma12.Text = String.Format( FormatlabelSensorSigma, PDAT_A1Parameter.Statistics1[2].Sigma);
 		}
 		private void Creat_buttonGraph12AllData()
 		{

@@ -277,6 +277,7 @@ namespace VelvoVel
                         // the print panel is raised last so that it sits on top of the graphs.
                         Init_SelectedSensorGraph();
                         radioButtonSecondRemote.Text = PDAT_A1Parameter.DispRemote.RemoteName;
+                        radioButtonSecondRemote.Checked = true;
                         panelRemoteGeneralInfo.BringToFront();
                         panelGraphSensor0.BringToFront();
                         panelGraphSensor1.BringToFront();

@@ -294,13 +294,13 @@ namespace VelvoVel
 
         private void radioButtonFirstRemote_Click(object sender, EventArgs e)
         {
-            // The panels are brought to the front in this order: the info panel first and the
-            // three graph panels last, so the graphs end up above the info panel where the two
-            // overlap.
-            panelRemoteGeneralInfo.BringToFront();
-            panelGraphSensor0.BringToFront();
-            panelGraphSensor1.BringToFront();
-            panelGraphSensor2.BringToFront();
+            // The panels of the first pick (DispRemote1) are brought to the front in this order:
+            // the info panel first and the three graph panels last, so the graphs end up above the
+            // info panel where the two overlap.
+            panelRemoteGeneral1Info.BringToFront();
+            panelGraphSensor10.BringToFront();
+            panelGraphSensor11.BringToFront();
+            panelGraphSensor12.BringToFront();
         }
         #endregion
 
@@ -330,12 +330,12 @@ namespace VelvoVel
 
         private void radioButtonSecondRemote_Click(object sender, EventArgs e)
         {
-            // This is the same order as for the first remote, but it uses the second remote's info
-            // panel and graph panels 10 to 12.
-            panelRemoteGeneral1Info.BringToFront();
-            panelGraphSensor10.BringToFront();
-            panelGraphSensor11.BringToFront();
-            panelGraphSensor12.BringToFront();
+            // This is the same order as for the first remote, but it uses the second pick's
+            // (DispRemote) info panel and graph panels 0 to 2.
+            panelRemoteGeneralInfo.BringToFront();
+            panelGraphSensor0.BringToFront();
+            panelGraphSensor1.BringToFront();
+            panelGraphSensor2.BringToFront();
         }
         #endregion
 
