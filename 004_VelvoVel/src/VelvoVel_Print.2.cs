@@ -182,7 +182,7 @@ namespace VelvoVel
         }
 
         /// <summary>
-        /// 第１チャンネルのグラフを描画する関数
+        /// 第３チャンネルのグラフを描画する関数
         /// </summary>
         /// <param name="e">描画するためのGraphicsオブジェクト</param>
         /// <param name="TopX">X方向の描画オフセット</param>
@@ -216,7 +216,7 @@ namespace VelvoVel
                 #endregion "--- 単位や表示範囲の整理 ---"
 
                 #region "--- 外枠、各文字の描画 ---"
-                e.DrawString(NamePrintgraphBox0Title, printFont, printBrush, 5 / FactorX + TopX, 5 / FactorY + TopY);
+                e.DrawString(NamePrintgraphBox2Title, printFont, printBrush, 5 / FactorX + TopX, 5 / FactorY + TopY);
                 e.DrawRectangle(printPen, 120 / FactorX + TopX, 32 / FactorY + TopY, SizeXgraphBoxSensor / FactorX, 400 / FactorY);
 
                 if (PDAT_A1Parameter.PointRange1[2].Magnification > 1)
@@ -294,7 +294,7 @@ namespace VelvoVel
             }
             else
             {
-                e.DrawString(NamePrintgraphBox1Title, printFont, printBrush, 5 / FactorX + TopX, 5 / FactorY + TopY);
+                e.DrawString(NamePrintgraphBox2Title, printFont, printBrush, 5 / FactorX + TopX, 5 / FactorY + TopY);
                 e.DrawString("このチャンネルは未設定です", printFont, printBrush, 20 / FactorX + TopX, 40 / FactorY + TopY);
             }
         }
