@@ -121,18 +121,17 @@ namespace VelvoVel
             PDAT_A1Parameter.FileFolderMax.DriveFolderMax = FolderName.Length;     //論理ドライブ名の総数を取得
             if (PDAT_A1Parameter.FileFolderMax.DriveFolderMax == 0)        //論理ドライブ名の総数がゼロの場合
             {
-                // With no drives, the year, month, day and remote arrays keep whatever they held
-                // from an earlier call. Their stored counts are not reset.
+                // With no drives, the later levels are not read, and their counts in FileFolderMax
+                // keep whatever they held from an earlier call.
                 DataFolderVacant = PDAT_A1Constant.DataFolderVacant_TYpe.NoDrive;      //表示対象とのドライブ数が0であることを示す変数に設定する
             }
 
             //年のフォルダが0個の場合
             if (DataFolderVacant == PDAT_A1Constant.DataFolderVacant_TYpe.AllExist)     //ドライブ数に異常が無い場合
             {
-                FolderName = PDAT_A1FileSystem.Get_YearFolderName() ?? new string[0];                 //フォルダ名を配列PDAT_A1Parameter.YearFolderNameに取得
-                // Every count in FileFolderMax is the Length of the array just fetched. An array
-                // and its count stay in step only for the levels that were actually read on this
-                // call.
+                FolderName = PDAT_A1FileSystem.Get_YearFolderName() ?? new string[0];                 //年フォルダ名をローカル配列FolderNameに取得
+                // Every count in FileFolderMax is the Length of the list just fetched into the
+                // local; only the levels actually read on this call get a new count.
                 PDAT_A1Parameter.FileFolderMax.YearFolderMax = FolderName.Length;       //取得したフォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.YearFolderMax == 0)                                       //年フォルダが0個の場合
                 {
@@ -143,7 +142,7 @@ namespace VelvoVel
             //月のフォルダが0個の場合
             if (DataFolderVacant == PDAT_A1Constant.DataFolderVacant_TYpe.AllExist)     //年のフォルダ数に異常が無い場合
             {
-                FolderName = PDAT_A1FileSystem.Get_MonthFolderNames() ?? new string[0];                 //月フォルダ名を配列PDAT_A1Parameter.MonthFolderNameに取得
+                FolderName = PDAT_A1FileSystem.Get_MonthFolderNames() ?? new string[0];                 //月フォルダ名をローカル配列FolderNameに取得
                 PDAT_A1Parameter.FileFolderMax.MonthFolderMax = FolderName.Length;    //月フォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.MonthFolderMax == 0)                                      //月フォルダが0個の場合
                 {
@@ -154,7 +153,7 @@ namespace VelvoVel
             //日のフォルダが0個の場合
             if (DataFolderVacant == PDAT_A1Constant.DataFolderVacant_TYpe.AllExist)     //月フォルダ数に異常が無い場合
             {
-                FolderName = PDAT_A1FileSystem.Get_DayFolderNames() ?? new string[0];                     //日フォルダ名を配列PDAT_A1Parameter.DayFolderNameに取得
+                FolderName = PDAT_A1FileSystem.Get_DayFolderNames() ?? new string[0];                     //日フォルダ名をローカル配列FolderNameに取得
                 PDAT_A1Parameter.FileFolderMax.DayFolderMax = FolderName.Length;       //日フォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.DayFolderMax == 0)                                        //日フォルダが0個の場合
                 {
@@ -167,7 +166,7 @@ namespace VelvoVel
             {
                 // The remote level is read last. Its folders are named by unit MAC address,
                 // according to the existing comments.
-                FolderName = PDAT_A1FileSystem.Get_MACFolderNames() ?? new string[0];                  //子機MACアドレスフォルダ名を配列PDAT_A1Parameter.RemoteFolderNameに取得
+                FolderName = PDAT_A1FileSystem.Get_MACFolderNames() ?? new string[0];                  //子機MACアドレスフォルダ名をローカル配列FolderNameに取得
                 PDAT_A1Parameter.FileFolderMax.RemoteFolderMax = FolderName.Length;  //MACアドレスフォルダの総数を取得
                 if (PDAT_A1Parameter.FileFolderMax.RemoteFolderMax == 0)                                     //MACアドレスフォルダが0個の場合
                 {
