@@ -90,6 +90,34 @@ namespace Analysis.Tests
         public void Click(string handler) => Call(handler, null, EventArgs.Empty);
         public T Get<T>(string field) => (T)typeof(VelvoVel.VelvoVel).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(F);
 
+        // Clicks graph n's list button (AllData, AbnormalList, NormalList); the rows it lists.
+        public int Rows(int n, string list)
+        {
+            Click("buttonGraph" + n + list + "_Click");
+            return Get<RichTextBox>("richTextGraph" + n + "DataBox").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+        }
+
+        // 2点拡大 on graph n (0-2, or 10-12 for the other remote): a drag from x 50 to x 150 shows
+        // that span across the whole graph, at the same height scale.
+        public void TwoPointZoom(int n)
+        {
+            string r = n < 10 ? "" : "1";
+            int ch = n % 10;
+            Func<string, float> scale = s => (float)Analysis.Field(Analysis.Static("DispRect" + r), "S" + ch + s);
+            Func<string, int> point = s => ((int[])Analysis.Static(s + "DrawPoint" + r))[ch];
+            Click("buttonGraph" + n + "TwoPointMag_Click");
+            float sx = scale("X"), sy = scale("Y");
+            int from = point("Start");
+            var box = Get<PictureBox>("GraphSensor" + n);
+            Call("GraphSensor" + n + "_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 50, 100, 0));
+            Call("GraphSensor" + n + "_MouseMove", box, new MouseEventArgs(MouseButtons.Left, 0, 150, 200, 0));
+            Call("GraphSensor" + n + "_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, 150, 200, 0));
+            Xunit.Assert.Equal(from + (int)(50 / sx), point("Start"));
+            Xunit.Assert.Equal(from + (int)(150 / sx), point("End"));
+            Xunit.Assert.InRange(scale("X") * (point("End") - point("Start")) / (348 * Get<float>("MagnifXAnalysisWindow")), 1, 1.1);
+            Xunit.Assert.Equal(sy, scale("Y"));
+        }
+
         // Clicks the button of the level whose folder name is 'name', as a user picks it.
         public void Pick(string level, string name)
         {

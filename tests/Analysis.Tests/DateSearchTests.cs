@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PDAT_Common_Model1;
 using Xunit;
@@ -48,7 +49,7 @@ namespace Analysis.Tests
         [Fact]
         public void A3_TwoRemotesAreShownTogether()
         {
-            var a = Analysis.Remote("A3first", 0x31, K.ThermoCouple, K.None, K.None);
+            var a = Analysis.Remote("A3first", 0x31, K.ThermoCouple, K.Humidity, K.Pressure);
             var b = Analysis.Remote("A3second", 0x41, K.Pressure, K.Flow, K.None);
             Analysis.Write(a, Start, 90);
             Analysis.Write(b, Start, 60);
@@ -67,14 +68,36 @@ namespace Analysis.Tests
                 Assert.Equal(60, ((DateTime[])Analysis.Field(Analysis.Static("DispData"), "MeasuredTime")).Length);
                 Assert.Equal("A3first", ui.Get<RadioButton>("radioButtonFirstRemote").Text);
                 Assert.Equal("A3second", ui.Get<RadioButton>("radioButtonSecondRemote").Text);
+                Assert.True(ui.Get<RadioButton>("radioButtonSecondRemote").Checked, "the shown second pick's button is marked");
+
+                // The first pick's panels show its own statistics and records, and zoom.
+                foreach (int n in new[] { 0, 1, 2 })
+                {
+                    foreach (var label in new[] { "Total Number", "RecordedMax Maximum", "RecordedMin Minimum", "Average Average", "Sigma Sigma" })
+                    {
+                        string[] l = label.Split(' ');
+                        var format = typeof(VelvoVel.VelvoVel).GetField("FormatlabelSensor" + l[0], BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                        var stat = ((Array)Analysis.Static("Statistics1")).GetValue(n);
+                        Assert.Equal(string.Format((string)format, Analysis.Field(stat, l[1])), ui.Get<Label>("labelSensor" + l[0] + "1" + n).Text);
+                    }
+                    Assert.Equal(90, ui.Rows(10 + n, "AllData"));
+                    Assert.Equal(90, ui.Rows(10 + n, "NormalList"));
+                    ui.TwoPointZoom(10 + n);
+                }
+                // Each radio button brings up the graphs of the remote it is named after.
+                Func<string, int> depth = p => ui.Get<Panel>(p).Parent.Controls.GetChildIndex(ui.Get<Panel>(p));
+                ui.Click("radioButtonFirstRemote_Click");
+                Assert.True(depth("panelGraphSensor10") < depth("panelGraphSensor0"), "first pick's graphs in front");
+                ui.Click("radioButtonSecondRemote_Click");
+                Assert.True(depth("panelGraphSensor0") < depth("panelGraphSensor10"), "second pick's graphs in front");
             }
         }
 
         [Fact]
         public void A4_ZoomListsAndStatistics()
         {
-            var a = Analysis.Remote("A4remote", 0x51, K.ThermoCouple, K.None, K.Humidity);
-            double[] v = Analysis.Write(a, Start, 200, 10, 150);
+            var a = Analysis.Remote("A4remote", 0x51, K.ThermoCouple, K.Humidity, K.Humidity);
+            double[] v = Analysis.Write(a, Start, 200, 10, 150, 199);
             using (var ui = new Ui())
             {
                 ui.OpenDay(DateTime.Today);
@@ -85,13 +108,19 @@ namespace Analysis.Tests
                 Assert.Equal(v.Max(), (double)Analysis.Field(stat, "Maximum"), 6);
                 Assert.Equal(v.Min(), (double)Analysis.Field(stat, "Minimum"), 6);
                 Assert.Equal(v.Average(), (double)Analysis.Field(stat, "Average"), 6);
+                double sd = Math.Sqrt(v.Select(x => (x - v.Average()) * (x - v.Average())).Average());
+                Assert.Equal(sd, (double)Analysis.Field(stat, "Sigma"), 6);
+                Assert.EndsWith(sd.ToString("0.0"), ui.Get<Label>("labelSensorSigma0").Text);
 
-                ui.Click("buttonGraph0AbnormalList_Click");
-                string[] rows = ui.Get<RichTextBox>("richTextGraph0DataBox").Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
-                Assert.Equal(2, rows.Length);
+                // Each list holds every record of its kind, the last one too.
+                Assert.Equal(3, ui.Rows(0, "AbnormalList"));
+                string[] rows = ui.Get<RichTextBox>("richTextGraph0DataBox").Text.Split('\n');
                 Assert.Contains(Start.AddMinutes(150).ToString("HH時mm分"), rows[1]);
-                ui.Click("buttonGraph0NormalList_Click");
+                Assert.Contains(Start.AddMinutes(199).ToString("HH時mm分"), rows[2]);
+                Assert.Equal(197, ui.Rows(0, "NormalList"));
                 Assert.DoesNotContain(Start.AddMinutes(10).ToString("HH時mm分00秒"), ui.Get<RichTextBox>("richTextGraph0DataBox").Text);
+                foreach (int n in new[] { 0, 1, 2 }) Assert.Equal(200, ui.Rows(n, "AllData"));
+                Assert.Equal(197, ui.Rows(2, "NormalList"));
 
                 // One-point zoom: a click in the graph halves the range around that point.
                 ui.Click("buttonGraph0OnePointMag_Click");
@@ -108,6 +137,8 @@ namespace Analysis.Tests
                 s = ((int[])Analysis.Static("StartDrawPoint"))[2]; e = ((int[])Analysis.Static("EndDrawPoint"))[2];
                 float s2x = (float)Analysis.Field(Analysis.Static("DispRect"), "S2X");
                 Assert.Equal(348f * ui.Get<float>("MagnifXAnalysisWindow") / (e - s), s2x, 3);
+
+                foreach (int n in new[] { 0, 1, 2 }) ui.TwoPointZoom(n);
             }
         }
     }

@@ -13,7 +13,8 @@ namespace Analysis.Tests
     {
         // Prints the form's own document with one of its PrintPage handlers through a print
         // controller that draws the pages into images (the stand-in printer), as Print_Report etc.
-        // do after their printer dialog.
+        // do after their printer dialog. The image keeps the page's size: a pixel per 1/100 inch,
+        // the handlers' own unit.
         static Bitmap PrintPage(Ui ui, string handler)
         {
             ui.Call("Init_PrintResorces");
@@ -24,8 +25,8 @@ namespace Analysis.Tests
                 typeof(VelvoVel.VelvoVel).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance));
             doc.Print();
             var page = preview.GetPreviewPageInfo().Single().Image;
-            var bmp = new Bitmap(850, 1100);
-            using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.White); g.DrawImage(page, 0, 0, 850, 1100); }
+            var bmp = new Bitmap(page.Width, page.Height);
+            using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.White); g.DrawImage(page, 0, 0, page.Width, page.Height); }
             return bmp;
         }
 
@@ -39,7 +40,7 @@ namespace Analysis.Tests
         [Fact]
         public void A6_ReportGraphAndSixGraphPagesShowTheLoadedRemotes()
         {
-            var a = Analysis.Remote("A6first", 0x81, K.ThermoCouple, K.Humidity, K.None);
+            var a = Analysis.Remote("A6first", 0x81, K.ThermoCouple, K.Humidity, K.Pressure);
             var b = Analysis.Remote("A6second", 0x91, K.Pressure, K.None, K.None);
             double[] v = Analysis.Write(a, DateTime.Today.AddHours(1), 100, 20, 70);
             Analysis.Write(b, DateTime.Today.AddHours(1), 100);
@@ -70,7 +71,12 @@ namespace Analysis.Tests
                 ui.Pick("Remote", Analysis.Folder(a));
                 ui.Pick("Remote", Analysis.Folder(b));
                 using (var six = PrintPage(ui, "graphToPrint_Print6Graphs"))
+                {
                     Assert.True(Count(six, dark) > graphOnly, "both remotes' graphs");
+                    // Each graph of the first pick (right) is titled as the same channel's on the left.
+                    for (int y = 150; y <= 810; y += 330)
+                        Assert.True(Enumerable.Range(0, 60 * 13).All(i => six.GetPixel(10 + i % 60, y + i / 60) == six.GetPixel(410 + i % 60, y + i / 60)), "title at " + y);
+                }
             }
         }
     }
