@@ -109,7 +109,8 @@ namespace VelvoVel
 		void GraphSensor11_MouseUp(object sender, MouseEventArgs e)
 		{
 			// In either zoom mode, releasing the button records that point as the first one and
-			// overwrites the drag origin set in MouseDown.
+			// overwrites the drag origin set in MouseDown; in two-point mode the span dragged from
+			// that origin is drawn first.
 			if ( PDAT_A1Parameter.OnePointMagMode1[1] )
 			{
 				PDAT_A1Parameter.FirstPointSet1[1]=true;
@@ -118,6 +119,11 @@ namespace VelvoVel
 			}
 			if ( PDAT_A1Parameter.TwoPointMagMode1[1] )
 			{
+				int Start=PDAT_A1Parameter.StartDrawPoint1[1];
+				PDAT_A1Parameter.StartDrawPoint1[1]=(int)(Math.Min(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;
+				PDAT_A1Parameter.EndDrawPoint1[1]=(int)(Math.Max(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;
+				Calcul_MagniRect11(PDAT_A1Parameter.StartDrawPoint1[1],PDAT_A1Parameter.EndDrawPoint1[1]);
+				GraphBoxNodeSensor1(1);
 				PDAT_A1Parameter.FirstPointSet1[1]=true;
 				HoldPosX=e.X;
 				HoldPosY=e.Y;
@@ -464,7 +470,7 @@ namespace VelvoVel
 			labelSensorTotal11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorTotal11.AutoSize=true;
 			labelSensorTotal11.Text=string.Format(FormatlabelSensorTotal,
-				PDAT_A1Parameter.Statistics[1].Number);
+				PDAT_A1Parameter.Statistics1[1].Number);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 最大値 設定</summary>
@@ -479,7 +485,7 @@ namespace VelvoVel
 			labelSensorRecordedMax11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorRecordedMax11.AutoSize=true;
 			labelSensorRecordedMax11.Text=string.Format(
-				FormatlabelSensorRecordedMax,PDAT_A1Parameter.Statistics[1].Maximum);
+				FormatlabelSensorRecordedMax,PDAT_A1Parameter.Statistics1[1].Maximum);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 最小値 設定</summary>
@@ -494,7 +500,7 @@ namespace VelvoVel
 			labelSensorRecordedMin11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorRecordedMin11.AutoSize=true;
 			labelSensorRecordedMin11.Text=string.Format(
-				FormatlabelSensorRecordedMin,PDAT_A1Parameter.Statistics[1].Minimum);
+				FormatlabelSensorRecordedMin,PDAT_A1Parameter.Statistics1[1].Minimum);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 平均値 設定</summary>
@@ -509,7 +515,7 @@ namespace VelvoVel
 			labelSensorAverage11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorAverage11.AutoSize=true;
 			labelSensorAverage11.Text=string.Format(
-				FormatlabelSensorAverage,PDAT_A1Parameter.Statistics[1].Average);
+				FormatlabelSensorAverage,PDAT_A1Parameter.Statistics1[1].Average);
 		}
 
 		///<summary>SensorData Graph 解析センサー統計値 標準偏差 設定</summary>
@@ -524,7 +530,7 @@ namespace VelvoVel
 			labelSensorSigma11.Font = new Font(BasicFontName,9*MagnifFontSize);
 			labelSensorSigma11.AutoSize=true;
 			labelSensorSigma11.Text=string.Format(
-				FormatlabelSensorSigma, PDAT_A1Parameter.Statistics[1].Sigma);
+				FormatlabelSensorSigma, PDAT_A1Parameter.Statistics1[1].Sigma);
 		}
 
 		///<summary>Sensor Data Graph 全データ表示 ボタン　設定設定</summary>
@@ -550,7 +556,7 @@ namespace VelvoVel
 			// list. The graph is not redrawn and the zoom factor is not reset.
 			PDAT_A1Parameter.StartDrawPoint1[1]=0;
 			PDAT_A1Parameter.EndDrawPoint1[1]=
-				PDAT_A1Parameter.DispData1.MeasuredTime.Length-1;
+				PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			richTextGraph11DataBox.Text=DispDataString1(1);
 		}
 
@@ -574,7 +580,7 @@ namespace VelvoVel
 		void buttonGraph11AbnormalList_Click(Object sender,EventArgs e)
 		{
 			PDAT_A1Parameter.StartDrawPoint1[1]=0;
-			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length-1;
+			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			// The list shows only the readings that DispAbnormalDataString1 selects over the full
 			// range just set.
 			richTextGraph11DataBox.Text=DispAbnormalDataString1(1);
@@ -600,8 +606,8 @@ namespace VelvoVel
 		void buttonGraph11NormalList_Click(Object sender,EventArgs e)
 		{
 			PDAT_A1Parameter.StartDrawPoint1[1]=0;
-			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length-1;
-			richTextGraph11DataBox.Text=DispNormalDataString(1);
+			PDAT_A1Parameter.EndDrawPoint1[1]=PDAT_A1Parameter.DispData1.MeasuredTime.Length;
+			richTextGraph11DataBox.Text=DispNormalDataString1(1);
 		}
 
 		///<summary>SensorData Graph 表示枠 設定</summary>

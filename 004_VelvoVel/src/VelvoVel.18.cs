@@ -180,7 +180,7 @@ namespace VelvoVel
 		private void GraphSensor12_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			// In either zoom mode the release point becomes the stored anchor and marks a first
-			// point as set.
+			// point as set; in two-point mode the span dragged from the old anchor is drawn first.
 			if( PDAT_A1Parameter.OnePointMagMode1[2] == true )
 			{
 				PDAT_A1Parameter.FirstPointSet1[2] = true;
@@ -189,6 +189,11 @@ namespace VelvoVel
 			}
 			if( PDAT_A1Parameter.TwoPointMagMode1[2] == true )
 			{
+				int Start = PDAT_A1Parameter.StartDrawPoint1[2];
+				PDAT_A1Parameter.StartDrawPoint1[2] = (int)( Math.Min( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;
+				PDAT_A1Parameter.EndDrawPoint1[2] = (int)( Math.Max( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;
+				Calcul_MagniRect12( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
+				GraphBoxNodeSensor1( 2 );
 				PDAT_A1Parameter.FirstPointSet1[2] = true;
 				HoldPosX = e.X;
 				HoldPosY = e.Y;
@@ -453,7 +458,7 @@ namespace VelvoVel
 		  labelSensorTotal12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 5.0F * MagnifYAnalysisWindow));
 		  labelSensorTotal12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorTotal12.AutoSize = true;
-		  labelSensorTotal12.Text = String.Format( FormatlabelSensorTotal, PDAT_A1Parameter.Statistics[2].Number);
+		  labelSensorTotal12.Text = String.Format( FormatlabelSensorTotal, PDAT_A1Parameter.Statistics1[2].Number);
 		}
 
 		private void Creat_labelSensorRecordedMax12()
@@ -466,7 +471,7 @@ namespace VelvoVel
 		  labelSensorRecordedMax12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 30.0F * MagnifYAnalysisWindow));
 		  labelSensorRecordedMax12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorRecordedMax12.AutoSize = true;
-		  labelSensorRecordedMax12.Text = String.Format( FormatlabelSensorRecordedMax, PDAT_A1Parameter.Statistics[2].Maximum);
+		  labelSensorRecordedMax12.Text = String.Format( FormatlabelSensorRecordedMax, PDAT_A1Parameter.Statistics1[2].Maximum);
 		}
 		
 		private void Creat_labelSensorRecordedMin12()
@@ -479,7 +484,7 @@ namespace VelvoVel
 		  labelSensorRecordedMin12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 55.0F * MagnifYAnalysisWindow));
 		  labelSensorRecordedMin12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorRecordedMin12.AutoSize = true;
-		  labelSensorRecordedMin12.Text = String.Format( FormatlabelSensorRecordedMin, PDAT_A1Parameter.Statistics[2].Minimum);
+		  labelSensorRecordedMin12.Text = String.Format( FormatlabelSensorRecordedMin, PDAT_A1Parameter.Statistics1[2].Minimum);
 		}
 		
 		private void Creat_labelSensorAverage12()
@@ -492,7 +497,7 @@ namespace VelvoVel
 		  labelSensorAverage12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 80.0F * MagnifYAnalysisWindow));
 		  labelSensorAverage12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorAverage12.AutoSize = true;
-		  labelSensorAverage12.Text = String.Format( FormatlabelSensorAverage, PDAT_A1Parameter.Statistics[2].Average);
+		  labelSensorAverage12.Text = String.Format( FormatlabelSensorAverage, PDAT_A1Parameter.Statistics1[2].Average);
 		}
 		
 		private void Creat_labelSensorSigma12()
@@ -505,7 +510,7 @@ namespace VelvoVel
 		  labelSensorSigma12.Location = new System.Drawing.Point((int)( 5.0F * MagnifXAnalysisWindow) , (int)( 105.0F * MagnifYAnalysisWindow));
 		  labelSensorSigma12.Font = new Font(BasicFontName, 9.0F * MagnifFontSize);
 		  labelSensorSigma12.AutoSize = true;
-		  labelSensorSigma12.Text = String.Format( FormatlabelSensorSigma, PDAT_A1Parameter.Statistics[2].Sigma);
+		  labelSensorSigma12.Text = String.Format( FormatlabelSensorSigma, PDAT_A1Parameter.Statistics1[2].Sigma);
 		}
 		private void Creat_buttonGraph12AllData()
 		{
@@ -525,7 +530,7 @@ namespace VelvoVel
 			// Showing all data resets the drawn range to the full series, which a later zoom or
 			// redraw will also use.
 			PDAT_A1Parameter.StartDrawPoint1[2] = 0;
-			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length - 1;
+			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			richTextGraph12DataBox.Text = DispDataString1( 2 );
 		}
 		private void Creat_buttonGraph12AbnormalList()
@@ -545,7 +550,7 @@ namespace VelvoVel
 		{
 			// The abnormal list is built over the full series, so the drawn range is reset first.
 			PDAT_A1Parameter.StartDrawPoint1[2] = 0;
-			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length - 1;
+			PDAT_A1Parameter.EndDrawPoint1[2] = PDAT_A1Parameter.DispData1.MeasuredTime.Length;
 			richTextGraph12DataBox.Text = DispAbnormalDataString1( 2 );
 		}
 	}
