@@ -492,6 +492,8 @@ namespace VelvoVel
                             gCNT.Dispose();
                         }
 
+                        // A span of fewer than two samples leaves the view as it is.
+                        if ((int)(AreaRect[0].Right / PDAT_A1Parameter.DispRect.S0X) < (int)(AreaRect[0].Left / PDAT_A1Parameter.DispRect.S0X) + 2) return;
                         // Convert both edges of the selection from pixels to data indexes relative
                         // to the current start, using the same pixel-to-point mapping as a click;
                         // the end first, while the start is still the old one.

@@ -138,6 +138,8 @@ namespace VelvoVel
             }
             if (PDAT_A1Parameter.TwoPointMagMode[2])
             {
+                // A span of fewer than two samples leaves the view as it is.
+                if ((int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) < (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + 2) return;
                 int Start = PDAT_A1Parameter.StartDrawPoint[2];
                 PDAT_A1Parameter.StartDrawPoint[2] = (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start;
                 PDAT_A1Parameter.EndDrawPoint[2] = (int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start;

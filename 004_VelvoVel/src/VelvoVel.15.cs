@@ -459,6 +459,8 @@ namespace VelvoVel
 						g.DrawRectangle(new Pen(ColorGraphBack), AreaRect[0]);
 						g.Dispose();
 						
+						// A span of fewer than two samples leaves the view as it is.
+						if((int)((double)AreaRect[0].Right/PDAT_A1Parameter.DispRect1.S0X) < (int)((double)AreaRect[0].Left/PDAT_A1Parameter.DispRect1.S0X) + 2) return;
 						int PreviousStartDrawPoint = PDAT_A1Parameter.StartDrawPoint1[0];
 						// Both edges of the dragged rectangle are converted from pixels to sample
 						// indices relative to the start point as it was before this zoom. The old

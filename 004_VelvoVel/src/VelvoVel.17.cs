@@ -119,6 +119,8 @@ namespace VelvoVel
 			}
 			if ( PDAT_A1Parameter.TwoPointMagMode1[1] )
 			{
+				// A span of fewer than two samples leaves the view as it is.
+				if((int)(Math.Max(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)<(int)(Math.Min(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+2) return;
 				int Start=PDAT_A1Parameter.StartDrawPoint1[1];
 				PDAT_A1Parameter.StartDrawPoint1[1]=(int)(Math.Min(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;
 				PDAT_A1Parameter.EndDrawPoint1[1]=(int)(Math.Max(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;

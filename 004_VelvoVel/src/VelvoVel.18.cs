@@ -189,6 +189,8 @@ namespace VelvoVel
 			}
 			if( PDAT_A1Parameter.TwoPointMagMode1[2] == true )
 			{
+				// A span of fewer than two samples leaves the view as it is.
+				if( (int)( Math.Max( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) < (int)( Math.Min( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + 2 ) return;
 				int Start = PDAT_A1Parameter.StartDrawPoint1[2];
 				PDAT_A1Parameter.StartDrawPoint1[2] = (int)( Math.Min( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;
 				PDAT_A1Parameter.EndDrawPoint1[2] = (int)( Math.Max( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;

@@ -289,6 +289,8 @@ namespace VelvoVel
 		}
 		if(PDAT_A1Parameter.TwoPointMagMode[1])//2点指定での拡大描画
 		{
+			// A span of fewer than two samples leaves the view as it is.
+			if ((int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) < (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + 2) return;
 			// The span dragged from the press to here is drawn across the graph, as on graph 0.
 			int Start = PDAT_A1Parameter.StartDrawPoint[1];
 			PDAT_A1Parameter.StartDrawPoint[1] = (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + Start;

@@ -139,6 +139,13 @@ namespace Analysis.Tests
                 Assert.Equal(348f * ui.Get<float>("MagnifXAnalysisWindow") / (e - s), s2x, 3);
 
                 foreach (int n in new[] { 0, 1, 2 }) ui.TwoPointZoom(n);
+
+                // A click (no drag) in two-point mode leaves the zoomed span as it is.
+                box = ui.Get<PictureBox>("GraphSensor0");
+                s = ((int[])Analysis.Static("StartDrawPoint"))[0]; e = ((int[])Analysis.Static("EndDrawPoint"))[0];
+                ui.Call("GraphSensor0_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 80, 80, 0));
+                ui.Call("GraphSensor0_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, 80, 80, 0));
+                Assert.Equal(new[] { s, e }, new[] { ((int[])Analysis.Static("StartDrawPoint"))[0], ((int[])Analysis.Static("EndDrawPoint"))[0] });
             }
         }
     }
