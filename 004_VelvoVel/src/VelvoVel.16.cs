@@ -165,11 +165,14 @@ namespace VelvoVel
 
 			if( PDAT_A1Parameter.TwoPointMagMode1[ 0 ] == true ){
 				// Entering two-point mode resets the view to the whole record and the full display
-				// height. With an empty MeasuredTime, the end point becomes -1.
+				// height, and redraws it, so a drag is measured on what is shown. With an empty
+				// MeasuredTime, the end point becomes -1.
 				PDAT_A1Parameter.StartDrawPoint1[ 0 ] = 0;
 				PDAT_A1Parameter.EndDrawPoint1[ 0 ] = ( PDAT_A1Parameter.DispData1.MeasuredTime.Length ) - 1 ;
 				PDAT_A1Parameter.LowestDrawHeight[ 0 ] = PDAT_A1Parameter.DispRemote1.Sensor0.DisplayMin;
 				PDAT_A1Parameter.HighestDrawHeight[ 0 ] = PDAT_A1Parameter.DispRemote1.Sensor0.DisplayMax;
+				Calcul_MagniRect10( PDAT_A1Parameter.StartDrawPoint1[ 0 ], PDAT_A1Parameter.EndDrawPoint1[ 0 ] );
+				GraphBoxNodeSensor1( 0 );
 			}else{
 				// On leaving, the graph is redrawn for the chosen start and end points. Unlike
 				// one-point mode, the data list is not refreshed here.

@@ -36,11 +36,13 @@ namespace VelvoVel
 		if(PDAT_A1Parameter.TwoPointMagMode[0])
 		{//++++++++ 2点指定での拡大描画の場合
 			// Entering two-point mode resets the view to all samples and to the configured display
-			// height range of the sensor.
+			// height range of the sensor, and redraws it, so a drag is measured on what is shown.
 			PDAT_A1Parameter.StartDrawPoint[0] = 0 ;
 			PDAT_A1Parameter.EndDrawPoint[0] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
 			PDAT_A1Parameter.LowestDrawHeight[0] = PDAT_A1Parameter.DispRemote.Sensor0.DisplayMin  ;
 			PDAT_A1Parameter.HighestDrawHeight[0] = PDAT_A1Parameter.DispRemote.Sensor0.DisplayMax;
+			Calcul_MagniRect0 (PDAT_A1Parameter.StartDrawPoint[0], PDAT_A1Parameter.EndDrawPoint[0]);
+			GraphBoxNodeSensor (0);		// グラフボックスの描画
 		}
 		else
 		{//++++++++ 通常描画の場合

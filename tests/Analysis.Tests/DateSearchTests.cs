@@ -70,7 +70,10 @@ namespace Analysis.Tests
                 Assert.Equal("A3second", ui.Get<RadioButton>("radioButtonSecondRemote").Text);
                 Assert.True(ui.Get<RadioButton>("radioButtonSecondRemote").Checked, "the shown second pick's button is marked");
 
-                // The first pick's panels show its own statistics and records, and zoom.
+                // The first pick's panels show its own statistics and records, and zoom, channel 1
+                // in two points after a one-point zoom.
+                ui.Click("buttonGraph10OnePointMag_Click");
+                ui.Call("GraphSensor10_MouseClick", ui.Get<PictureBox>("GraphSensor10"), new MouseEventArgs(MouseButtons.Left, 1, 100, 50, 0));
                 foreach (int n in new[] { 0, 1, 2 })
                 {
                     foreach (var label in new[] { "Total Number", "RecordedMax Maximum", "RecordedMin Minimum", "Average Average", "Sigma Sigma" })
@@ -138,6 +141,7 @@ namespace Analysis.Tests
                 float s2x = (float)Analysis.Field(Analysis.Static("DispRect"), "S2X");
                 Assert.Equal(348f * ui.Get<float>("MagnifXAnalysisWindow") / (e - s), s2x, 3);
 
+                // Two-point zoom after those one-point zooms measures the drag on the whole record.
                 foreach (int n in new[] { 0, 1, 2 }) ui.TwoPointZoom(n);
 
                 // A click (no drag) in two-point mode leaves the zoomed span as it is.
