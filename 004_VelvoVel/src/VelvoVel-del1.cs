@@ -663,8 +663,11 @@ namespace VelvoVel
             if (PDAT_A1Parameter.OnePointMagMode[0])
             {
                 // While one-point zoom is on, the data display buttons are disabled. They are
-                // enabled again when the mode is turned off.
+                // enabled again when the mode is turned off. The reset view is rescaled and
+                // redrawn, so a click is measured on what is shown.
                 Valid_DataDispButtons(0, false);
+                Calcul_MagniRect0(PDAT_A1Parameter.StartDrawPoint[0], PDAT_A1Parameter.EndDrawPoint[0]);
+                GraphBoxNodeSensor(0);
             }
             else
             {

@@ -300,6 +300,8 @@ namespace VelvoVel
             {
                 // While one-point zoom is on, the data display buttons for sensor 2 are disabled.
                 Valid_DataDispButtons(2, false);
+                Calcul_MagniRect2(PDAT_A1Parameter.StartDrawPoint[2], PDAT_A1Parameter.EndDrawPoint[2]);
+                GraphBoxNodeSensor(2);
             }
             else
             {

@@ -116,19 +116,21 @@ namespace VelvoVel
 			// The zoom factor goes back to 1 on both entry and exit, so a new one-point zoom never
 			// starts from an earlier magnification.
 			PDAT_A1Parameter.PointRange1[ 0 ].Magnification = 1;
-			Assign_MagnifParam0( PDAT_A1Parameter.SelectedDispRemote1 );
+			Assign_MagnifParam10( PDAT_A1Parameter.SelectedDispRemote1 );
 
 			// While one-point zoom is on, the list buttons stay disabled. This stops them from
 			// resetting the draw range in the middle of a zoom.
 			if( PDAT_A1Parameter.OnePointMagMode1[ 0 ] == true ){
 				Valid_DataDispButtons( 0, false );
+				Calcul_MagniRect10( PDAT_A1Parameter.StartDrawPoint1[ 0 ], PDAT_A1Parameter.EndDrawPoint1[ 0 ] );
+				GraphBoxNodeSensor1( 0 );
 			}else{
 				buttonGraph10OnePointMag.Text = NamebuttonGraphOnePointMag;
 				// The magnified rectangle has to be computed from the current start and end points
 				// before the parameters are assigned again. Assigning them earlier would leave
 				// them on the old rectangle.
 				Calcul_MagniRect10( PDAT_A1Parameter.StartDrawPoint1[ 0 ], PDAT_A1Parameter.EndDrawPoint1[ 0 ] );
-				Assign_MagnifParam0( PDAT_A1Parameter.SelectedDispRemote1 );
+				Assign_MagnifParam10( PDAT_A1Parameter.SelectedDispRemote1 );
 				GraphBoxNodeSensor1( 0 );
 				// The list is rebuilt after the redraw, so it matches the range now shown.
 				richTextGraph10DataBox.Text = DispDataString1( 0 );
@@ -174,11 +176,11 @@ namespace VelvoVel
 				Calcul_MagniRect10( PDAT_A1Parameter.StartDrawPoint1[ 0 ], PDAT_A1Parameter.EndDrawPoint1[ 0 ] );
 				GraphBoxNodeSensor1( 0 );
 			}else{
-				// On leaving, the graph is redrawn for the chosen start and end points. Unlike
-				// one-point mode, the data list is not refreshed here.
+				// On leaving, the view is reset to the whole record, then rescaled and redrawn.
+				// Unlike one-point mode, the data list is not refreshed here.
 				buttonGraph10TwoPointMag.Text = NamebuttonGraphTwoPointMag;
+				Assign_MagnifParam10( PDAT_A1Parameter.SelectedDispRemote1 );
 				Calcul_MagniRect10( PDAT_A1Parameter.StartDrawPoint1[ 0 ], PDAT_A1Parameter.EndDrawPoint1[ 0 ] );
-				Assign_MagnifParam0( PDAT_A1Parameter.SelectedDispRemote1 );
 				GraphBoxNodeSensor1( 0 );
 			}
 		}

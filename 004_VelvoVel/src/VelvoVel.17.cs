@@ -297,20 +297,23 @@ namespace VelvoVel
 				PDAT_A1Parameter.TwoPointMagMode1[1]? Color.FromName(buttonGraphOnColor): Color.FromName(buttonGraphOffColor);
 			// Toggling one-point mode always resets the zoom to 1.
 			PDAT_A1Parameter.PointRange1[1].Magnification = 1;
-			Assign_MagnifParam1(PDAT_A1Parameter.SelectedDispRemote1);
+			Assign_MagnifParam11(PDAT_A1Parameter.SelectedDispRemote1);
 			if ( PDAT_A1Parameter.OnePointMagMode1[1] )
 			{
 				// Entering one-point mode turns off the data list buttons. Leaving it turns them
 				// back on after the graph and text are rebuilt.
 				Valid_DataDispButtons(1,false);
+				Calcul_MagniRect11(PDAT_A1Parameter.StartDrawPoint1[1],
+					PDAT_A1Parameter.EndDrawPoint1[1]);
+				GraphBoxNodeSensor1(1);
 			}else
 			{
 				buttonGraph11OnePointMag.Text=NamebuttonGraphOnePointMag;
 				Calcul_MagniRect11(PDAT_A1Parameter.StartDrawPoint1[1],
 					PDAT_A1Parameter.EndDrawPoint1[1]);
-				// Assign_MagnifParam1 runs again after Calcul_MagniRect11, so the parameters match
+				// Assign_MagnifParam11 runs again after Calcul_MagniRect11, so the parameters match
 				// the recalculated drawing rectangle.
-				Assign_MagnifParam1(PDAT_A1Parameter.SelectedDispRemote1);
+				Assign_MagnifParam11(PDAT_A1Parameter.SelectedDispRemote1);
 				GraphBoxNodeSensor1(1);
 				richTextGraph11DataBox.Text=DispDataString1(1);
 				Valid_DataDispButtons(1,true);

@@ -317,22 +317,24 @@ namespace VelvoVel
 			// Each toggle restarts the zoom factor at 1, so the next one-point click begins with a
 			// doubling to 2.
 			PDAT_A1Parameter.PointRange1[2].Magnification=1;
-			Assign_MagnifParam2( PDAT_A1Parameter.SelectedDispRemote1 );
+			Assign_MagnifParam12( PDAT_A1Parameter.SelectedDispRemote1 );
 			
 			if( PDAT_A1Parameter.OnePointMagMode1[2] == true )
 			{
 				// The data list buttons are disabled while one-point zoom is on and enabled again
 				// when it turns off.
 				Valid_DataDispButtons( 2, false );
+				Calcul_MagniRect12( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
+				GraphBoxNodeSensor1( 2 );
 			}
 			else
 			{
 				buttonGraph12OnePointMag.Text = NamebuttonGraphOnePointMag;
 				
-				// On leaving one-point zoom the graph is rebuilt over whatever start and end are
-				// stored, and they are not reset here.
+				// On leaving one-point zoom the graph is rebuilt over the whole record, which the
+				// reset above restored.
 				Calcul_MagniRect12( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
-				Assign_MagnifParam2( PDAT_A1Parameter.SelectedDispRemote1 );
+				Assign_MagnifParam12( PDAT_A1Parameter.SelectedDispRemote1 );
 				GraphBoxNodeSensor1( 2 );
 				richTextGraph12DataBox.Text = DispDataString1( 2 );
 

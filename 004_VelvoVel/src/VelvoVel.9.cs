@@ -47,9 +47,9 @@ namespace VelvoVel
 		else
 		{//++++++++ 通常描画の場合
 			buttonGraph0TwoPointMag.Text = NamebuttonGraphTwoPointMag ;
-			// Leaving the mode redraws with the range now held in StartDrawPoint and EndDrawPoint.
-			Calcul_MagniRect0 (PDAT_A1Parameter.StartDrawPoint[0], PDAT_A1Parameter.EndDrawPoint[0]);
+			// Leaving the mode resets the view to the whole record, then rescales and redraws it.
 			Assign_MagnifParam0 (PDAT_A1Parameter.SelectedDispRemote);
+			Calcul_MagniRect0 (PDAT_A1Parameter.StartDrawPoint[0], PDAT_A1Parameter.EndDrawPoint[0]);
 			GraphBoxNodeSensor (0);		// グラフボックスの描画
 		}
 	}
@@ -419,6 +419,8 @@ namespace VelvoVel
 			// While one-point zoom is on, the data display buttons for this sensor are disabled.
 			// They are enabled again when it is turned off.
 			Valid_DataDispButtons (1, false);
+			Calcul_MagniRect1 (PDAT_A1Parameter.StartDrawPoint[1], PDAT_A1Parameter.EndDrawPoint[1]);
+			GraphBoxNodeSensor (1);		// グラフボックスの描画
 		}
 		else
 		{//++++++++ 通常描画の場合

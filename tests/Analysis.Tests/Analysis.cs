@@ -99,25 +99,36 @@ namespace Analysis.Tests
 
         // 2点拡大 on graph n (0-2, or 10-12 for the other remote): the span on screen fills the
         // graph, and a drag from x 50 to x 150 shows that span across it, at the same height scale.
+        // Taking 1点拡大 after a drag, or leaving 2点拡大 after one, shows a range at its own scale.
         public void TwoPointZoom(int n)
         {
             string r = n < 10 ? "" : "1";
             int ch = n % 10;
             Func<string, float> scale = s => (float)Analysis.Field(Analysis.Static("DispRect" + r), "S" + ch + s);
             Func<string, int> point = s => ((int[])Analysis.Static(s + "DrawPoint" + r))[ch];
-            Func<float> fill = () => scale("X") * (point("End") - point("Start")) / (348 * Get<float>("MagnifXAnalysisWindow"));
-            Click("buttonGraph" + n + "TwoPointMag_Click");
-            Xunit.Assert.InRange(fill(), 1, 1.1);
-            float sx = scale("X"), sy = scale("Y");
-            int from = point("Start");
-            var box = Get<PictureBox>("GraphSensor" + n);
-            Call("GraphSensor" + n + "_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 50, 100, 0));
-            Call("GraphSensor" + n + "_MouseMove", box, new MouseEventArgs(MouseButtons.Left, 0, 150, 200, 0));
-            Call("GraphSensor" + n + "_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, 150, 200, 0));
-            Xunit.Assert.Equal(from + (int)(50 / sx), point("Start"));
-            Xunit.Assert.Equal(from + (int)(150 / sx), point("End"));
-            Xunit.Assert.InRange(fill(), 1, 1.1);
-            Xunit.Assert.Equal(sy, scale("Y"));
+            Action fits = () => Xunit.Assert.InRange(scale("X") * (point("End") - point("Start")) / (348 * Get<float>("MagnifXAnalysisWindow")), 1, 1.1);
+            Action<string> toggle = mode => Click("buttonGraph" + n + mode + "PointMag_Click");
+            Action drag = () =>
+            {
+                toggle("Two");
+                fits();
+                float sx = scale("X"), sy = scale("Y");
+                int from = point("Start");
+                var box = Get<PictureBox>("GraphSensor" + n);
+                Call("GraphSensor" + n + "_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 50, 100, 0));
+                Call("GraphSensor" + n + "_MouseMove", box, new MouseEventArgs(MouseButtons.Left, 0, 150, 200, 0));
+                Call("GraphSensor" + n + "_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, 150, 200, 0));
+                Xunit.Assert.Equal(from + (int)(50 / sx), point("Start"));
+                Xunit.Assert.Equal(from + (int)(150 / sx), point("End"));
+                fits();
+                Xunit.Assert.Equal(sy, scale("Y"));
+            };
+            drag();
+            toggle("One");
+            fits();
+            drag();
+            toggle("Two");
+            fits();
         }
 
         // Clicks the button of the level whose folder name is 'name', as a user picks it.

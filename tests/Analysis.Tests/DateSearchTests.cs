@@ -50,7 +50,7 @@ namespace Analysis.Tests
         public void A3_TwoRemotesAreShownTogether()
         {
             var a = Analysis.Remote("A3first", 0x31, K.ThermoCouple, K.Humidity, K.Pressure);
-            var b = Analysis.Remote("A3second", 0x41, K.Pressure, K.Flow, K.None);
+            var b = Analysis.Remote("A3second", 0x41, K.Pressure, K.Flow, K.Humidity);
             Analysis.Write(a, Start, 90);
             Analysis.Write(b, Start, 60);
             using (var ui = new Ui())
@@ -70,6 +70,15 @@ namespace Analysis.Tests
                 Assert.Equal("A3second", ui.Get<RadioButton>("radioButtonSecondRemote").Text);
                 Assert.True(ui.Get<RadioButton>("radioButtonSecondRemote").Checked, "the shown second pick's button is marked");
 
+                // The second pick's one-point zooms stay as they are through the first pick's switches.
+                foreach (int n in new[] { 0, 1, 2 })
+                {
+                    ui.Click("buttonGraph" + n + "OnePointMag_Click");
+                    ui.Call("GraphSensor" + n + "_MouseClick", ui.Get<PictureBox>("GraphSensor" + n), new MouseEventArgs(MouseButtons.Left, 1, 100, 50, 0));
+                }
+                Func<int[]> second = () => ((int[])Analysis.Static("StartDrawPoint")).Concat((int[])Analysis.Static("EndDrawPoint")).ToArray();
+                int[] zoomed = second();
+
                 // The first pick's panels show its own statistics and records, and zoom, channel 1
                 // in two points after a one-point zoom.
                 ui.Click("buttonGraph10OnePointMag_Click");
@@ -87,6 +96,7 @@ namespace Analysis.Tests
                     Assert.Equal(90, ui.Rows(10 + n, "NormalList"));
                     ui.TwoPointZoom(10 + n);
                 }
+                Assert.Equal(zoomed, second());
                 // Each radio button brings up the graphs of the remote it is named after.
                 Func<string, int> depth = p => ui.Get<Panel>(p).Parent.Controls.GetChildIndex(ui.Get<Panel>(p));
                 ui.Click("radioButtonFirstRemote_Click");
@@ -144,7 +154,8 @@ namespace Analysis.Tests
                 // Two-point zoom after those one-point zooms measures the drag on the whole record.
                 foreach (int n in new[] { 0, 1, 2 }) ui.TwoPointZoom(n);
 
-                // A click (no drag) in two-point mode leaves the zoomed span as it is.
+                // A click (no drag) in two-point mode leaves the span as it is.
+                ui.Click("buttonGraph0TwoPointMag_Click");
                 box = ui.Get<PictureBox>("GraphSensor0");
                 s = ((int[])Analysis.Static("StartDrawPoint"))[0]; e = ((int[])Analysis.Static("EndDrawPoint"))[0];
                 ui.Call("GraphSensor0_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 80, 80, 0));
