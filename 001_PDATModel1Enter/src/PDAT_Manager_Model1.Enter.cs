@@ -188,6 +188,8 @@ namespace PDAT_Model1_Enter
         {
             // ラベルの表示を[測定時間]に戻す
             labelProductContentSampling.Text = NamelabelProductContentSampling;
+            if (textBoxProductContentSamplingMinutes != null) { textBoxProductContentSamplingMinutes.Dispose(); }
+            if (textBoxProductContentSamplingSeconds != null) { textBoxProductContentSamplingSeconds.Dispose(); }
             Creat_comboBoxProductContentSamplingMinutes();
             Creat_comboBoxProductContentSamplingSeconds();
             PDAT_E1Parameter.ParamChanged = true;
