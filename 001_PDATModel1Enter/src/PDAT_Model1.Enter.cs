@@ -200,6 +200,8 @@ namespace PDAT_Model1_Enter
                         // a second right double-click on the target panel.
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 2;
+                        PDAT_E1Parameter.Node[2].Exist = !PDAT_E1Parameter.Node[2].Exist;
+                        panelNetworkNodeNode02.BackColor = PDAT_E1Parameter.Node[2].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
 
                     break;
@@ -338,6 +340,7 @@ namespace PDAT_Model1_Enter
                     {
                         Init_panelNetworkNodeNodeModif();
                     }
+                    NodeDuplicate = false;
                     break;
             }
         }
@@ -363,6 +366,8 @@ namespace PDAT_Model1_Enter
                         // Marks slot 3 as the source for the next right double-click.
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 3;
+                        PDAT_E1Parameter.Node[3].Exist = !PDAT_E1Parameter.Node[3].Exist;
+                        panelNetworkNodeNode03.BackColor = PDAT_E1Parameter.Node[3].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
 
                     break;
@@ -523,6 +528,8 @@ namespace PDAT_Model1_Enter
                         NodeDuplicate = true;
                         // Marks slot 4 as the source for the next right double-click.
                         PDAT_E1Parameter.Destinated_Node = 4;
+                        PDAT_E1Parameter.Node[4].Exist = !PDAT_E1Parameter.Node[4].Exist;
+                        panelNetworkNodeNode04.BackColor = PDAT_E1Parameter.Node[4].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
 
                     break;
