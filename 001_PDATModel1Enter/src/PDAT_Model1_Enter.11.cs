@@ -164,6 +164,14 @@ namespace PDAT_Model1_Enter
                                                               PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.AllowedMinimum,
                                                               PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.Unit);
 
+        labelProductContentNode0ControlSensor0DisplayMaximum.Text = String.Format("表示最大 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.Kind, 0),
+                                                                  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.DisplayMaximum,
+                                                                  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.Unit);
+
+        labelProductContentNode0ControlSensor0DisplayMinimum.Text = String.Format("表示最少 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.Kind, 0),
+                                                                  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.DisplayMinimum,
+                                                                  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.Unit);
+
         // A changed kind also changes the unit and how the limits look, so the parameters are
         // marked as changed.
         PDAT_E1Parameter.ParamChanged = true;
@@ -383,6 +391,7 @@ namespace PDAT_Model1_Enter
         if (Double.TryParse(textBoxProductContentNode0ControlSensor0DisplayMaximum.Text, out dNumber))
         {
             PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.DisplayMaximum = dNumber;
+            PDAT_E1Parameter.ParamChanged = true;
         }
         labelProductContentNode0ControlSensor0DisplayMaximum.Text = String.Format("表示最大 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.Kind, 0),
                                                                   PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.DisplayMaximum,
@@ -444,6 +453,7 @@ namespace PDAT_Model1_Enter
         if (Double.TryParse(textBoxProductContentNode0ControlSensor0DisplayMinimum.Text, out dNumber))
         {
             PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.DisplayMinimum = dNumber;
+            PDAT_E1Parameter.ParamChanged = true;
         }
         labelProductContentNode0ControlSensor0DisplayMinimum.Text = String.Format("表示最少 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.Kind, 0),
                                                                   PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor0.DisplayMinimum,
