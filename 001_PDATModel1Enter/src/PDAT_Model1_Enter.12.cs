@@ -87,10 +87,10 @@ namespace PDAT_Model1_Enter {
 
     private void labelProductContentNode0ControlSensor2AllowedMinimum_Click(object sender, EventArgs e) {
 
-      // This click opens the editor but does not set ParamChanged. That flag is set only by the
-      // other handlers shown here.
       labelProductContentNode0ControlSensor2AllowedMinimum.Text = NamelabelProductContentNodeControlSensorAllowedMinimum;
       Creat_textBoxProductContentNode0ControlSensor2AllowedMinimum();
+      // As for the allowed maximum, opening the editor marks the parameters as changed.
+      PDAT_E1Parameter.ParamChanged = true;
     }
 
     private void Creat_textBoxProductContentNode0ControlSensor2AllowedMinimum() {
@@ -162,6 +162,7 @@ namespace PDAT_Model1_Enter {
       // That refresh puts the value back in place of the prompt text shown during editing.
       if (Double.TryParse(textBoxProductContentNode0ControlSensor2DisplayMaximum.Text, out TryDouble)) {
         PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.DisplayMaximum = TryDouble;
+        PDAT_E1Parameter.ParamChanged = true;
       }
       // This runs whether or not parsing succeeded, so the label always returns to "表示最大" with the
       // current value.
@@ -212,6 +213,7 @@ namespace PDAT_Model1_Enter {
       // On failed parsing DisplayMinimum keeps its old value. The label is refreshed either way.
       if (Double.TryParse(textBoxProductContentNode0ControlSensor2DisplayMinimum.Text, out TryDouble)) {
         PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.DisplayMinimum = TryDouble;
+        PDAT_E1Parameter.ParamChanged = true;
       }
       labelProductContentNode0ControlSensor2DisplayMinimum.Text = string.Format("表示最少 " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.Kind, 0),
                                                                                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.DisplayMinimum,
@@ -435,10 +437,18 @@ namespace PDAT_Model1_Enter {
 
       case MouseButtons.Right:
         PDAT_E1Parameter.ParamChanged = true;
-        // Unlike Sensor0, toggling this sensor does not check whether Node1 is assigned, so it can
-        // stay assigned under an unassigned node.
+        // As with Sensor0, when Node1 is unassigned, the toggle is undone and all three of its
+        // sensors are cleared.
         PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Assigned = !PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Assigned;
         panelProductContentNode1ControlSensor1.BackColor = PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Assigned ? Color.FromName(BackColorpanelProductContentNodeControlSensor1) : Color.FromName("Transparent");
+        if (!PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.Assigned) {
+          PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Assigned = false;
+          PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Assigned = false;
+          PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Assigned = false;
+          panelProductContentNode1ControlSensor0.BackColor = Color.FromName("Transparent");
+          panelProductContentNode1ControlSensor1.BackColor = Color.FromName("Transparent");
+          panelProductContentNode1ControlSensor2.BackColor = Color.FromName("Transparent");
+        }
         break;
       }
     }
