@@ -44,6 +44,15 @@ namespace PDAT_Model1_Enter
                         PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Assigned = true;
                         panelProductContentNode2ControlSensor1.BackColor = System.Drawing.Color.FromName(BackColorpanelProductContentNodeControlSensor1);
                     }
+                    if (!PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.Assigned)
+                    {
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Assigned = false;
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Assigned = false;
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Assigned = false;
+                        panelProductContentNode2ControlSensor0.BackColor = Color.FromName("Transparent");
+                        panelProductContentNode2ControlSensor1.BackColor = Color.FromName("Transparent");
+                        panelProductContentNode2ControlSensor2.BackColor = Color.FromName("Transparent");
+                    }
                     break;
             }
         }
@@ -116,6 +125,15 @@ namespace PDAT_Model1_Enter
                     {
                         PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Assigned = true;
                         panelProductContentNode2ControlSensor2.BackColor = System.Drawing.Color.FromName("LightCyan");
+                    }
+                    if (!PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.Assigned)
+                    {
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Assigned = false;
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Assigned = false;
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Assigned = false;
+                        panelProductContentNode2ControlSensor0.BackColor = Color.FromName("Transparent");
+                        panelProductContentNode2ControlSensor1.BackColor = Color.FromName("Transparent");
+                        panelProductContentNode2ControlSensor2.BackColor = Color.FromName("Transparent");
                     }
                     break;
             }
@@ -195,6 +213,12 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Unit);
 
 
+            this.labelProductContentNode2ControlSensor0DisplayMaximum.Text =
+                string.Format("表示最大 " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Kind, 0),
+                PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Unit);
+            this.labelProductContentNode2ControlSensor0DisplayMinimum.Text =
+                string.Format("表示最少 " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Kind, 0),
+                PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.Unit);
             PDAT_E1Parameter.ParamChanged = true;
         }
         private void Creat_labelProductContentNode2ControlSensor0Unit()
@@ -336,8 +360,8 @@ namespace PDAT_Model1_Enter
 
         private void labelProductContentNode2ControlSensor0DisplayMaximum_Click(object sender, System.EventArgs e)
         {
-            // Unlike the allowed limits, opening this editor does not set ParamChanged, so only
-            // the commit path stores a new value.
+            // Unlike the allowed limits, opening this editor does not set ParamChanged; the
+            // commit path stores a new value and sets it.
             this.labelProductContentNode2ControlSensor0DisplayMaximum.Text = NamelabelProductContentNodeControlSensorDisplayMaximum;
             Creat_textBoxProductContentNode2ControlSensor0DisplayMaximum();
         }
@@ -365,6 +389,7 @@ namespace PDAT_Model1_Enter
             if (Double.TryParse(textBoxProductContentNode2ControlSensor0DisplayMaximum.Text, out doubleValue))
             {   //パース完了ダ(・∀・)
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.DisplayMaximum = doubleValue;
+                PDAT_E1Parameter.ParamChanged = true;
             }
             // The label is rebuilt whether or not parsing succeeded, so after a failed parse it
             // shows the value that is still stored.
@@ -418,6 +443,7 @@ namespace PDAT_Model1_Enter
             if (Double.TryParse(textBoxProductContentNode2ControlSensor0DisplayMinimum.Text, out doubleValue))
             {   //パース完了ダ(・∀・)
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor0.DisplayMinimum = doubleValue;
+                PDAT_E1Parameter.ParamChanged = true;
             }
             // Rebuilding the label here restores the caption and value that were replaced when the
             // editor opened.
