@@ -159,8 +159,8 @@ namespace PDAT_Model1_Enter
 
 				break;
 
-			// Unlike sensor 0, toggling sensor 1 does not check whether node 3 is assigned, so
-			// sensor 1 can be switched on for an unassigned node.
+			// As with sensor 0, when node 3 is unassigned, the toggle is undone and all three of
+			// its sensors are cleared.
 			case MouseButtons.Right:
 				// パラメータ変更有り
 				PDAT_E1Parameter.ParamChanged = true;
@@ -171,6 +171,15 @@ namespace PDAT_Model1_Enter
 				// センサ有無をパネルの背景色へ反映
 				panelProductContentNode3ControlSensor1.BackColor = (PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Assigned) ? Color.FromName(BackColorpanelProductContentNodeControlSensor1) : Color.FromName("Transparent");
 
+				if (!PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.Assigned)
+				{
+					PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Assigned = false;
+					PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Assigned = false;
+					PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Assigned = false;
+					panelProductContentNode3ControlSensor0.BackColor = Color.FromName("Transparent");
+					panelProductContentNode3ControlSensor1.BackColor = Color.FromName("Transparent");
+					panelProductContentNode3ControlSensor2.BackColor = Color.FromName("Transparent");
+				}
 				break;
 			}
 		}
@@ -257,8 +266,7 @@ namespace PDAT_Model1_Enter
 
 				break;
 
-			// As with sensor 1, the node 3 assignment is not checked here, so this toggle only
-			// flips sensor 2 and its colour.
+			// As with sensor 0, an unassigned node 3 clears all three sensors after the toggle.
 			case MouseButtons.Right:
 				// パラメータ変更有り
 				PDAT_E1Parameter.ParamChanged = true;
@@ -269,6 +277,15 @@ namespace PDAT_Model1_Enter
 				// センサ有無をパネルの背景色へ反映
 				panelProductContentNode3ControlSensor2.BackColor = (PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Assigned) ? Color.FromName("LightCyan") : Color.FromName("Transparent");
 
+				if (!PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.Assigned)
+				{
+					PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Assigned = false;
+					PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Assigned = false;
+					PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Assigned = false;
+					panelProductContentNode3ControlSensor0.BackColor = Color.FromName("Transparent");
+					panelProductContentNode3ControlSensor1.BackColor = Color.FromName("Transparent");
+					panelProductContentNode3ControlSensor2.BackColor = Color.FromName("Transparent");
+				}
 				break;
 			}
 		}
@@ -375,6 +392,8 @@ namespace PDAT_Model1_Enter
 			// 許容最低ラベル
 			labelProductContentNode3ControlSensor0AllowedMinimum.Text = string.Format("許容最低 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Unit);
 
+			labelProductContentNode3ControlSensor0DisplayMaximum.Text = string.Format("表示最大 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Unit);
+			this.labelProductContentNode3ControlSensor0DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Unit);
 			// パラメータ変更有り
 			PDAT_E1Parameter.ParamChanged = true;
         }
@@ -587,6 +606,9 @@ namespace PDAT_Model1_Enter
 
 			// テキストボックスの生成
 			Creat_textBoxProductContentNode3ControlSensor0DisplayMaximum();
+
+			// パラメータ変更有り
+			PDAT_E1Parameter.ParamChanged = true;
 		}
 
         /// <summary> 
