@@ -93,6 +93,8 @@ namespace PDAT_Model1_Enter
 			labelProductContentNode3ControlSensor2AllowedMaximum.Text = string.Format( "許容最高 " + PDAT_C1Constant.EnumFormat_SensorKind( PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Kind, 0 ), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.AllowedMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit );
 			labelProductContentNode3ControlSensor2AllowedMinimum.Text = string.Format( "許容最低 " + PDAT_C1Constant.EnumFormat_SensorKind( PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Kind, 0 ), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit );
 
+			labelProductContentNode3ControlSensor2DisplayMaximum.Text = string.Format( "表示最大 " + PDAT_C1Constant.EnumFormat_SensorKind( PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Kind, 0 ), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit );
+			labelProductContentNode3ControlSensor2DisplayMinimum.Text = string.Format( "表示最少 " + PDAT_C1Constant.EnumFormat_SensorKind( PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Kind, 0 ), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit );
 			PDAT_E1Parameter.ParamChanged = true;
 		}
 
@@ -253,7 +255,7 @@ namespace PDAT_Model1_Enter
 		private void labelProductContentNode3ControlSensor2DisplayMaximum_Click(System.Object sender, System.EventArgs e)
 		{
 			// Display range clicks do not raise ParamChanged here; only the allowed limits and the
-			// kind set it on click.
+			// kind set it on click, and the commits set it when they store a value.
 			labelProductContentNode3ControlSensor2DisplayMaximum.Text = NamelabelProductContentNodeControlSensorDisplayMaximum;
 			Creat_textBoxProductContentNode3ControlSensor2DisplayMaximum();
 		}
@@ -281,6 +283,7 @@ namespace PDAT_Model1_Enter
 			// parsing fails, so it returns to showing the unchanged stored value.
 			if(double.TryParse(textBoxProductContentNode3ControlSensor2DisplayMaximum.Text, out myDouble))
 			{	PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.DisplayMaximum = myDouble;
+				PDAT_E1Parameter.ParamChanged = true;
 			}
 			labelProductContentNode3ControlSensor2DisplayMaximum.Text = string.Format( "表示最大 " + PDAT_C1Constant.EnumFormat_SensorKind( PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Kind, 0 ), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit );
 			textBoxProductContentNode3ControlSensor2DisplayMaximum.Dispose();
@@ -337,6 +340,7 @@ namespace PDAT_Model1_Enter
 			// stored value on both paths.
 			if(double.TryParse(textBoxProductContentNode3ControlSensor2DisplayMinimum.Text, out myDouble))
 			{	PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.DisplayMinimum = myDouble;
+				PDAT_E1Parameter.ParamChanged = true;
 			}
 			labelProductContentNode3ControlSensor2DisplayMinimum.Text = string.Format( "表示最少 " + PDAT_C1Constant.EnumFormat_SensorKind( PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Kind, 0 ), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor2.Unit );
 			textBoxProductContentNode3ControlSensor2DisplayMinimum.Dispose();
