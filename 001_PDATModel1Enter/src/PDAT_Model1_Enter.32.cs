@@ -591,6 +591,8 @@ namespace PDAT_Model1_Enter
                             // until the second one.
                             NodeDuplicate = true;
                             PDAT_E1Parameter.Destinated_Node = 0;
+                            PDAT_E1Parameter.Node[0].Exist = !PDAT_E1Parameter.Node[0].Exist;
+                            panelNetworkNodeNode00.BackColor = PDAT_E1Parameter.Node[0].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                         }
                         break;
                     }
@@ -703,6 +705,8 @@ namespace PDAT_Model1_Enter
                         {
                             NodeDuplicate = true;
                             PDAT_E1Parameter.Destinated_Node = 1;
+                            PDAT_E1Parameter.Node[1].Exist = !PDAT_E1Parameter.Node[1].Exist;
+                            panelNetworkNodeNode01.BackColor = PDAT_E1Parameter.Node[1].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                         }
                         break;
                     }
