@@ -236,7 +236,7 @@ namespace PDAT_Model1_Enter
             labelNetworkNodeNodeAddress.Text = string.Format(FormatlabelNetworkNodeNodeAddress, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].NetAddress[1], PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].NetAddress[0]);
             labelNetworkNodeNodeMAC.Text = string.Format(FormatlabelNetworkNodeNodeMAC, PDAT_C1Constant.EnumName_MAC(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].MAC));
             labelNetworkNodeNodeName.Text = string.Format(FormatlabelNetworkNodeNodeName, PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Name);
-            labelNetworkNodeNodeName.Text = string.Format(FormatlabelNetworkNodeNodeMethod, PDAT_C1Constant.EnumName_Method(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Method));
+            labelNetworkNodeNodeMethod.Text = string.Format(FormatlabelNetworkNodeNodeMethod, PDAT_C1Constant.EnumName_Method(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].Method));
             labelNetworkNodeNodeHardware.Text = string.Format(FormatlabelNetworkNodeNodeHardware, PDAT_C1Constant.EnumName_NodeHardware(PDAT_E1Parameter.Node[PDAT_E1Parameter.Selected_Node].NodeHardWare));
             // The three sensor columns are refreshed after the node header, each from its own
             // Sensor0, Sensor1 or Sensor2.
