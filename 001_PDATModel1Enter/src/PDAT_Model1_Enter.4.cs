@@ -35,15 +35,14 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber21_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            // The selected lot is set before the button is checked. Both right and left clicks
-            // change which record Replace and the later save will use.
-            PDAT_E1Parameter.Selected_Lot = 21;
+            // Only a left click changes which record Replace and the later save will use.
             PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
                     // A left click opens the edit panel only for an assigned lot. A click on an
                     // unassigned tile still changes Selected_Lot and ParamChanged.
+                    PDAT_E1Parameter.Selected_Lot = 21;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned == true)
                     {
                         Show_panelParameterLotNumberContent();
@@ -52,11 +51,11 @@ namespace PDAT_Model1_Enter
                 case System.Windows.Forms.MouseButtons.Right:
                     // The right click only flips Assigned in memory. The change reaches the file
                     // only when the edit panel is double clicked.
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
+                    PDAT_E1Parameter.LotNumber[21].Assigned = !PDAT_E1Parameter.LotNumber[21].Assigned;
                     // The back color is the only visible sign of Assigned. LightYellow means
                     // assigned and Transparent means unassigned, the same rule used at creation
                     // and in ReDisp_LotNumber.
-                    panelParameterLotNumber21.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned == true ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    panelParameterLotNumber21.BackColor = PDAT_E1Parameter.LotNumber[21].Assigned == true ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
             }
         }
@@ -117,19 +116,19 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber22_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 22;
             PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 22;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned == true)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber22.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned == true ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[22].Assigned = !PDAT_E1Parameter.LotNumber[22].Assigned;
+                    panelParameterLotNumber22.BackColor = PDAT_E1Parameter.LotNumber[22].Assigned == true ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
             }
         }
@@ -181,19 +180,19 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber23_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 23;
             PDAT_E1Parameter.ParamChanged = true;
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 23;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned == true)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber23.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned == true ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[23].Assigned = !PDAT_E1Parameter.LotNumber[23].Assigned;
+                    panelParameterLotNumber23.BackColor = PDAT_E1Parameter.LotNumber[23].Assigned == true ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
             }
         }
@@ -514,7 +513,7 @@ namespace PDAT_Model1_Enter
                 // tile click skips the save and only closes the panel.
                 PDAT_E1Parameter.ParamChanged = false;
                 // The tile is redrawn last so it shows the record as saved. It uses Selected_Lot,
-                // which is the lot of the tile clicked most recently.
+                // which is the lot of the tile left-clicked most recently.
                 ReDisp_LotNumber(PDAT_E1Parameter.Selected_Lot);
             }
             // The edit panel is disposed whether or not anything was saved.
