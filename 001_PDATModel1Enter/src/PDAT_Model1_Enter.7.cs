@@ -482,6 +482,7 @@ namespace PDAT_Model1_Enter
             labelUserDefineMessage0.AutoSize = true;
             // Shows DisplayContent, the same field the preset labels use for their hover text.
             labelUserDefineMessage0.Text = PDAT_E1Parameter.VoiceMessage.UserDefineMessage[0].DisplayContent;
+            labelUserDefineMessage0.Visible = false;
         }
         /// <summary>
         /// Hover label for slot 1 at y 488, which is 470 + 18.
@@ -494,6 +495,7 @@ namespace PDAT_Model1_Enter
             labelUserDefineMessage1.Font = new Font(BasicFontName, (float)10 * MagnifFontSize);
             labelUserDefineMessage1.AutoSize = true;
             labelUserDefineMessage1.Text = PDAT_E1Parameter.VoiceMessage.UserDefineMessage[1].DisplayContent;
+            labelUserDefineMessage1.Visible = false;
         }
         /// <summary>
         /// Hover label for slot 2 at y 518, which is 500 + 18.
@@ -506,6 +508,7 @@ namespace PDAT_Model1_Enter
             labelUserDefineMessage2.Font = new Font(BasicFontName, (float)10 * MagnifFontSize);
             labelUserDefineMessage2.AutoSize = true;
             labelUserDefineMessage2.Text = PDAT_E1Parameter.VoiceMessage.UserDefineMessage[2].DisplayContent;
+            labelUserDefineMessage2.Visible = false;
         }
         /// <summary>
         /// Hover label for slot 3 at y 548, which is 530 + 18.
@@ -518,6 +521,7 @@ namespace PDAT_Model1_Enter
             labelUserDefineMessage3.Font = new Font(BasicFontName, (float)10 * MagnifFontSize);
             labelUserDefineMessage3.AutoSize = true;
             labelUserDefineMessage3.Text = PDAT_E1Parameter.VoiceMessage.UserDefineMessage[3].DisplayContent;
+            labelUserDefineMessage3.Visible = false;
         }
         /// <summary>
         /// Hover label for slot 4 at y 578, which is 560 + 18, the lowest control built in this
@@ -531,6 +535,7 @@ namespace PDAT_Model1_Enter
             labelUserDefineMessage4.Font = new Font(BasicFontName, (float)10 * MagnifFontSize);
             labelUserDefineMessage4.AutoSize = true;
             labelUserDefineMessage4.Text = PDAT_E1Parameter.VoiceMessage.UserDefineMessage[4].DisplayContent;
+            labelUserDefineMessage4.Visible = false;
         }
     }
 }
