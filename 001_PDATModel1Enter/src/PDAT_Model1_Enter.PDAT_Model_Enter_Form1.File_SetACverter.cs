@@ -85,6 +85,10 @@ namespace PDAT_Model1_Enter
             labelProductContentNode1ControlSensor1AllowedMinimum.Text = string.Format("許容最低 "
                 + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Unit);
 
+            labelProductContentNode1ControlSensor1DisplayMaximum.Text
+                = string.Format("表示最大 " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Unit);
+            labelProductContentNode1ControlSensor1DisplayMinimum.Text
+                = string.Format("表示最少 " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Unit);
             // Set last, once the model and the labels agree.
             PDAT_E1Parameter.ParamChanged = true;
         }
@@ -306,10 +310,11 @@ namespace PDAT_Model1_Enter
         /// </summary>
         private void textBoxProductContentNode1ControlSensor1DisplayMaximum_DoubleClick(object sender, EventArgs e)
         {
-            // This handler sets no change mark, even when the value is stored.
+            // This handler sets the change mark only when the value is stored.
             if (double.TryParse(textBoxProductContentNode1ControlSensor1DisplayMaximum.Text, out double i))
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.DisplayMaximum = i;
+                PDAT_E1Parameter.ParamChanged = true;
             }
 
             labelProductContentNode1ControlSensor1DisplayMaximum.Text
@@ -370,6 +375,7 @@ namespace PDAT_Model1_Enter
             if (double.TryParse(textBoxProductContentNode1ControlSensor1DisplayMinimum.Text, out double i))
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.DisplayMinimum = i;
+                PDAT_E1Parameter.ParamChanged = true;
             }
 
             labelProductContentNode1ControlSensor1DisplayMinimum.Text
@@ -460,6 +466,16 @@ namespace PDAT_Model1_Enter
             labelProductContentNode1ControlSensor2AllowedMinimum.Text = string.Format("許容最低 "
                 + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Unit);
 
+            this.labelProductContentNode1ControlSensor2DisplayMaximum.Text
+                = string.Format("表示最大 "
+                        + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Kind, 0)
+                        , PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.DisplayMaximum
+                        , PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Unit);
+            this.labelProductContentNode1ControlSensor2DisplayMinimum.Text
+                = string.Format("表示最少 "
+                        + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Kind, 0)
+                        , PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.DisplayMinimum
+                        , PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Unit);
             PDAT_E1Parameter.ParamChanged = true;
         }
 
