@@ -171,6 +171,7 @@ public partial class PDAT_Model1_Enter : Form
         panelParameterBase.Location = new System.Drawing.Point((int)(642f * MagnifXEnterWindow), (int)(30f * MagnifYEnterWindow));
         panelParameterBase.Size = new Size((int)(321f * MagnifXEnterWindow), (int)(250f * MagnifYEnterWindow));
         panelParameterBase.BorderStyle = BorderStyle.Fixed3D;
+        panelParameterBase.AutoScroll = true;
         panelParameterBase.BackColor = Color.FromName("LightGray");
         panelParameterBase.DoubleClick += new System.EventHandler(panelParameterBase_DoubleClick);
         panelParameterBase.MouseClick += new System.Windows.Forms.MouseEventHandler(panelParameterBase_MouseClick);
