@@ -79,6 +79,15 @@ namespace PDAT_Model1_Enter
                     PDAT_E1Parameter.ParamChanged = true;
                     PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Assigned = !PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Assigned;
                     panelProductContentNode1ControlSensor2.BackColor = (PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Assigned) ? Color.FromName("LightCyan") : Color.FromName("Transparent");
+                    if (!PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.Assigned)
+                    {
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Assigned = false;
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor1.Assigned = false;
+                        PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.Assigned = false;
+                        panelProductContentNode1ControlSensor0.BackColor = Color.FromName("Transparent");
+                        panelProductContentNode1ControlSensor1.BackColor = Color.FromName("Transparent");
+                        panelProductContentNode1ControlSensor2.BackColor = Color.FromName("Transparent");
+                    }
                     break;
 
                 case MouseButtons.Left:
@@ -182,6 +191,8 @@ namespace PDAT_Model1_Enter
             labelProductContentNode1ControlSensor0AllowedMaximum.Text = string.Format("許容最高 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Kind, 0),  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.AllowedMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Unit);
             labelProductContentNode1ControlSensor0AllowedMinimum.Text = string.Format("許容最低 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Kind, 0),  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Unit);
 
+            labelProductContentNode1ControlSensor0DisplayMaximum.Text = string.Format("表示最大 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Kind, 0),  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Unit);
+            labelProductContentNode1ControlSensor0DisplayMinimum.Text = string.Format("表示最少 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Kind, 0),  PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.Unit);
             PDAT_E1Parameter.ParamChanged = true;
         }
 
@@ -339,8 +350,8 @@ namespace PDAT_Model1_Enter
 
         void labelProductContentNode1ControlSensor0DisplayMaximum_Click(object sender, EventArgs e)
         {
-            // Unlike the kind and allowed-value handlers, this click does not set ParamChanged,
-            // and the commit handler does not set it either.
+            // Unlike the kind and allowed-value handlers, this click does not set ParamChanged;
+            // the commit handler sets it when a value is stored.
             labelProductContentNode1ControlSensor0DisplayMaximum.Text = NamelabelProductContentNodeControlSensorDisplayMaximum;
             Creat_textBoxProductContentNode1ControlSensor0DisplayMaximum();
         }
@@ -370,6 +381,7 @@ namespace PDAT_Model1_Enter
             if (double.TryParse(textBoxProductContentNode1ControlSensor0DisplayMaximum.Text, out result))
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.DisplayMaximum = result;
+                PDAT_E1Parameter.ParamChanged = true;
             }
 
             // This is rebuilt outside the parse check, unlike the allowed values, so the label
@@ -424,6 +436,7 @@ namespace PDAT_Model1_Enter
             if (double.TryParse(textBoxProductContentNode1ControlSensor0DisplayMinimum.Text, out result))
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor0.DisplayMinimum = result;
+                PDAT_E1Parameter.ParamChanged = true;
             }
 
             // Rebuilt on every path, as for the display maximum, so a rejected entry still
