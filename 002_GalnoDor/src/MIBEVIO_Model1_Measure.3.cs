@@ -17,6 +17,8 @@ namespace GalnoDor
         Panel PanelADCCoefMeasureOnGoing;
         ProgressBar ProgressBarMeasureOnGoing;
         Button ButtonADCCoefMeasureOnGoing;
+        // True while a measure button's run is going, so a second click then does nothing.
+        bool ADCCoefMeasureOnGoing;
 
         Label LabelADCCoefRemoteInfo;
         Label LabelADCCoefRemoteSelect;
@@ -97,8 +99,8 @@ namespace GalnoDor
                 Sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].MeasuredNumber; ;
                 PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue = (int)Sum;
                 ComboBoxADCCoefSensor2Measure4.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].Done = true;
-                Validate_LabelADCCoefSensor2Measure(4, false);
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor2Measure(4, PDAT_M1Parameter.ProcessAvort);
             }
  
         }
@@ -148,6 +150,7 @@ namespace GalnoDor
         /// </summary>
         private void ButtonADCCoefSensor2Measure4_Click(System.Object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
 
             // ProcessAvort is cleared first so that an abort left over from an earlier run does
             // not end this run after its first reading.
@@ -174,7 +177,7 @@ namespace GalnoDor
                 // Busy-waits in 100 ms steps until the scheduled time, so each reading starts at
                 // or up to about 100 ms after its slot. The handler does not return until every
                 // reading has been taken or the run is aborted.
-                while (Timing.CompareTo(System.DateTime.Now) > 0) { Thread.Sleep(100); }
+                while (Timing.CompareTo(System.DateTime.Now) > 0) { Application.DoEvents(); Thread.Sleep(100); }
                 ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 2, 4, PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
                 ++PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber;
                 // The next slot is counted from the previous slot, not from the current time, so a
@@ -187,9 +190,8 @@ namespace GalnoDor
             // Done is true only when the loop ran to GeneralMeasureNum without ProcessAvort being
             // set.
             PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = PDAT_M1Parameter.ProcessAvort ? false : true;
-            // The button colour is chosen here, before DoAverage runs. DoAverage sets Done to true
-            // again whenever at least one reading exists, so Done can end up true while the button
-            // stays transparent.
+            // The button colour is chosen here, before DoAverage runs. DoAverage sets the same Done
+            // and colour again.
             ButtonADCCoefSensor2Measure4.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent");
 
             // This averages the readings just taken and stores the result in AverageValue, which
@@ -292,8 +294,8 @@ namespace GalnoDor
                 Sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue = (int)Sum;
                 ComboBoxADCCoefSensor2Measure5.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done = true;
-                Validate_LabelADCCoefSensor2Measure(5, false);
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor2Measure(5, PDAT_M1Parameter.ProcessAvort);
             }
         }
 
@@ -333,6 +335,7 @@ namespace GalnoDor
         /// </summary>
         private void ButtonADCCoefSensor2Measure5_Click(System.Object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
 
             PDAT_M1Parameter.ProcessAvort = false;
             PDAT_M1Parameter.SelectedMeasureBox = 5;
@@ -346,6 +349,7 @@ namespace GalnoDor
                 ProgressBarMeasureOnGoing.PerformStep();
                 while (Timing.CompareTo(System.DateTime.Now) > 0)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(100);
                 }
                 ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 2, 5, PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
@@ -609,6 +613,7 @@ namespace GalnoDor
             if (ProgressBarMeasureOnGoing.Visible) { ProgressBarMeasureOnGoing.Visible = false; }
             if (PanelADCCoefMeasureOnGoing.Visible) { PanelADCCoefMeasureOnGoing.Visible = false; }
             if (ButtonADCCoefMeasureOnGoing.Visible) { ButtonADCCoefMeasureOnGoing.Visible = false; }
+            ADCCoefMeasureOnGoing = false;
         }
 
         /// <summary>
