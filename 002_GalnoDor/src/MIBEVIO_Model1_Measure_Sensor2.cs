@@ -42,6 +42,7 @@ namespace GalnoDor
 			// The parameter is written before the labels, so the visibility lines read the new
 			// state.
 			PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation = checkBoxConNode00Sensor2HighElelimation.Checked;
+			PDAT_M1Parameter.ParamChanged = true;
 				labelConNode00Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation;
 				labelConNode00Sensor2ADCPermit.Visible =  PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation;
 		}
@@ -128,12 +129,13 @@ namespace GalnoDor
 			labelConNode00Sensor2ADCPermit.Click += new EventHandler(labelConNode00Sensor2ADCPermit_Click);	
 		}
 		/// <summary>
-		/// Unlike the average-count label, this click does not set ParamChanged.
+		/// Like the average-count label, this click sets ParamChanged.
 		/// </summary>
 		private void labelConNode00Sensor2ADCPermit_Click(Object sender,EventArgs e)
 		{
 			labelConNode00Sensor2ADCPermit.Text = NamelabelConNodeSensorADCPermit;
 			Creat_textBoxConNode00Sensor2ADCPermit();
+			PDAT_M1Parameter.ParamChanged = true;
 		}
 		private void Creat_textBoxConNode00Sensor2ADCPermit()
 		{
