@@ -632,10 +632,10 @@ namespace GalnoDor
                 if (WriteSystemFiles)
                 {
                     Product_File(false);
-                    // The preset sensors replace and save the sensor table only when an existing
-                    // sensor file loads successfully. When that load fails, no sensor file is
-                    // written in this branch.
-                    if (PDAT_M1FileSystem.Sensor_File(true) == true)
+                    // The preset sensors replace and save the sensor table only when no existing
+                    // sensor file loads successfully. When that load succeeds, the loaded sensor
+                    // table is kept.
+                    if (PDAT_M1FileSystem.Sensor_File(true) == false)
                     {
                         PDAT_M1Parameter.Sensor = PDAT_C1Parameter.Set_PresetSensor(1);
                         PDAT_M1FileSystem.Sensor_File(false);
