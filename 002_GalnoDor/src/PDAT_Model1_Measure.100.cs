@@ -76,7 +76,7 @@ namespace GalnoDor
 			textBoxConNode01ProductName.Location  = new System.Drawing.Point((int)(30 * MagnifXMainWindow) , (int)(132 * MagnifYMainWindow));
 			textBoxConNode01ProductName.Size      = new System.Drawing.Size((int)(95 * MagnifXMainWindow) , (int)(20 * MagnifYMainWindow));
 			textBoxConNode01ProductName.Font      = new System.Drawing.Font(BasicFontName , (8 * MagnifFontSize));
-			textBoxConNode01ProductName.Text      = labelConNode01ProductName.Text;
+			textBoxConNode01ProductName.Text      = PDAT_M1Parameter.Remote[1].ProductName;
 			// The box sits over the label area and must be on top to receive the double-click that
 			// commits the edit.
 			textBoxConNode01ProductName.BringToFront();
@@ -260,7 +260,7 @@ namespace GalnoDor
 			UInt64 momentSampling = 0;
 			if(UInt64.TryParse(textBoxConNode01SamplingSecond.Text , out tempSampling))
 			{
-				tempSampling = tempSampling * 1010;
+				tempSampling = tempSampling * 1000;
 				// Integer division drops the old seconds part and keeps only whole minutes, e.g.
 				// 125000 / 60000 * 60000 = 120000, before the new seconds are added.
 				momentSampling = (PDAT_M1Parameter.Remote[1].Sampling / 60000) * 60000;
@@ -361,6 +361,7 @@ namespace GalnoDor
 			if(UInt64.TryParse(comboBoxBoxConNode01SamplingSecond.Items[comboBoxBoxConNode01SamplingSecond.SelectedIndex].ToString() , out tempSampling))
 			{
 				textBoxConNode01SamplingSecond.Text = tempSampling.ToString();
+				tempSampling = tempSampling * 1000;
 				momentSampling = (PDAT_M1Parameter.Remote[1].Sampling / 60000) * 60000;
 				PDAT_M1Parameter.Remote[1].Sampling = momentSampling + tempSampling;
 			}
