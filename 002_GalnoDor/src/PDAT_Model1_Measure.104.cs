@@ -85,10 +85,10 @@ namespace GalnoDor
 			// into the box's area.
 			textBoxConNode01Sensor0CoefB.BringToFront();
 			textBoxConNode01Sensor0CoefB.Focus();
-			// Shows four decimals, so 1.23456 appears as "1.2346". Saving the box unchanged stores
-			// the rounded 1.2346, not the original value.
+			// The box shows the round-trip form, so committing it unchanged keeps every digit
+			// of the stored coefficient.
 			textBoxConNode01Sensor0CoefB.Text = 
-				string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[1].Sensor0.CoefB);
+				string.Format("{0:R}", PDAT_M1Parameter.Remote[1].Sensor0.CoefB);
 			textBoxConNode01Sensor0CoefB.MouseClick +=
 				new MouseEventHandler(textBoxConNode01Sensor0CoefB_MouseClick);
 			textBoxConNode01Sensor0CoefB.MouseDoubleClick +=
@@ -409,7 +409,7 @@ namespace GalnoDor
 				new EventHandler(textBoxConNode01Sensor0AveragePoint_DoubleClick);
 		}
 		/// <summary>
-		/// Unlike the coefficient and voltage editors, saving here never sets ParamChanged. A
+		/// Saving a parsed value sets ParamChanged. A
 		/// failed parse keeps the old AveragePoint.
 		/// </summary>
 		private void textBoxConNode01Sensor0AveragePoint_DoubleClick(Object sender, EventArgs e)
@@ -419,6 +419,7 @@ namespace GalnoDor
 			if( int.TryParse(textBoxConNode01Sensor0AveragePoint.Text, out tmp) )
 			{
 				PDAT_M1Parameter.Remote[1].Sensor0.AveragePoint = tmp;
+				PDAT_M1Parameter.ParamChanged = true;
 			}
 
 			// Disposing before the label update is fine here because tmp already holds the parsed
@@ -470,9 +471,10 @@ namespace GalnoDor
 				textBoxConNode01Sensor0ADCPermit.Dispose();
 			}
 
-			// The check box state is written straight into the parameters. ParamChanged is not set
+			// The check box state is written straight into the parameters. ParamChanged is set
 			// here.
 			PDAT_M1Parameter.Remote[1].Sensor0.HighElelimation = checkBoxConNode01Sensor0HighElelimation.Checked;
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode01Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[1].Sensor0.HighElelimation;
 			labelConNode01Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[1].Sensor0.HighElelimation;
 		}
@@ -599,8 +601,8 @@ namespace GalnoDor
 				new EventHandler(textBoxConNode01Sensor0ADCPermit_DoubleClick);
 		}
 		/// <summary>
-		/// Any mouse button saves. Text that is not an integer keeps the old ADCPermit, and
-		/// ParamChanged is not set.
+		/// Any mouse button saves. Text that is not an integer keeps the old ADCPermit, but
+		/// ParamChanged is still set.
 		/// </summary>
 		private void textBoxConNode01Sensor0ADCPermit_DoubleClick(Object sender, EventArgs e)
 		{
@@ -610,6 +612,7 @@ namespace GalnoDor
 			{
 				PDAT_M1Parameter.Remote[1].Sensor0.ADCPermit = tmp;
 			}
+			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode01Sensor0ADCPermit.Dispose();
 			labelConNode01Sensor0ADCPermit.Text = 
 				string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor0.ADCPermit); 
