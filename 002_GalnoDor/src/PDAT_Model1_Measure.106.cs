@@ -321,9 +321,9 @@ namespace GalnoDor
             textBoxConNode01Sensor1CoefB.Font               = new Font(BasicFontName, 8.0f * MagnifFontSize);
             textBoxConNode01Sensor1CoefB.BringToFront();
             textBoxConNode01Sensor1CoefB.Focus();
-            // The box shows four decimals, so a coefficient with more digits loses them once it is
-            // double-clicked and stored.
-            textBoxConNode01Sensor1CoefB.Text               = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[1].Sensor1.CoefB);
+            // The box shows the round-trip form, so the coefficient keeps all its digits when it
+            // is double-clicked and stored.
+            textBoxConNode01Sensor1CoefB.Text               = string.Format("{0:R}", PDAT_M1Parameter.Remote[1].Sensor1.CoefB);
             textBoxConNode01Sensor1CoefB.MouseClick         += new MouseEventHandler(textBoxConNode01Sensor1CoefB_MouseClick);
             textBoxConNode01Sensor1CoefB.MouseDoubleClick   += new MouseEventHandler(textBoxConNode01Sensor1CoefB_MouseDoubleClick);
         }
@@ -545,6 +545,7 @@ namespace GalnoDor
             // Non-integer text such as "4.5" fails to parse and keeps the old count.
             if (int.TryParse(textBoxConNode01Sensor1AveragePoint.Text, out pointcontent))
                 PDAT_M1Parameter.Remote[1].Sensor1.AveragePoint = pointcontent;
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label text is set. Either order works, because the
             // label is independent of the box.
             textBoxConNode01Sensor1AveragePoint.Dispose();
