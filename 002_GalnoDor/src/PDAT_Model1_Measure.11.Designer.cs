@@ -32,7 +32,7 @@ namespace GalnoDor
             this.textBoxConNode01Sensor2CoefB.Font = new Font(BasicFontName, 8.0f * MagnifFontSize);
             this.textBoxConNode01Sensor2CoefB.BringToFront();
             this.textBoxConNode01Sensor2CoefB.Focus();
-            this.textBoxConNode01Sensor2CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[1].Sensor2.CoefB);
+            this.textBoxConNode01Sensor2CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[1].Sensor2.CoefB);
             this.textBoxConNode01Sensor2CoefB.MouseClick += new MouseEventHandler(textBoxConNode01Sensor2CoefB_MouseClick);
             this.textBoxConNode01Sensor2CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode01Sensor2CoefB_MouseDoubleClick);
         }
@@ -384,6 +384,7 @@ namespace GalnoDor
             if(int.TryParse(this.textBoxConNode01Sensor2AveragePoint.Text, out val))
             {
                 PDAT_M1Parameter.Remote[1].Sensor2.AveragePoint = val; // 子機２センサー２平均ポイント更新
+                PDAT_M1Parameter.ParamChanged = true;
             }
             this.textBoxConNode01Sensor2AveragePoint.Dispose();
             this.labelConNode01Sensor2AveragePoint.Text = string.Format(this.FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor2.AveragePoint);
@@ -438,6 +439,7 @@ namespace GalnoDor
             }
             // 子機２センサー２高電力消去のチェックボックスの状態を保存
             PDAT_M1Parameter.Remote[1].Sensor2.HighElelimation = this.checkBoxConNode01Sensor2HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             this.labelConNode01Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[1].Sensor2.HighElelimation;
             this.labelConNode01Sensor2ADCPermit.Visible = PDAT_M1Parameter.Remote[1].Sensor2.HighElelimation;
         }
@@ -594,6 +596,7 @@ namespace GalnoDor
             if (int.TryParse(this.textBoxConNode01Sensor2ADCPermit.Text, out val))
             {
                 PDAT_M1Parameter.Remote[1].Sensor2.ADCPermit = val; // 子機２センサー２A/D変換許容ポイント更新
+                PDAT_M1Parameter.ParamChanged = true;
             }
             this.textBoxConNode01Sensor2ADCPermit.Dispose();
             this.labelConNode01Sensor2ADCPermit.Text = string.Format(this.FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor2.ADCPermit);
