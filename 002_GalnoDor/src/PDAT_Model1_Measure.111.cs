@@ -240,10 +240,10 @@ namespace GalnoDor
         /// </summary>
         private void LeastSquareMethodSensor0()
         {
-            Int64 SsumX = 0;
-            Int64 SsumY = 0;
-            Int64 SsumXY = 0;
-            Int64 SsumXX = 0;
+            double SsumX = 0;
+            double SsumY = 0;
+            double SsumXY = 0;
+            double SsumXX = 0;
             double Denominator = 0;
             // The count is rebuilt from the Done flags on every calculation, so boxes switched off
             // since the last run are no longer counted.
@@ -253,13 +253,12 @@ namespace GalnoDor
                 if (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].Done)
                 {
                     PDAT_M1Parameter.ADCCoefSetSensor0.ValidBoxNumber++;
-                    // Each term is cast to Int64 before it is added, so any fractional part of a
-                    // reference value, and of each product, is dropped point by point before
-                    // summing.
-                    SsumX += (Int64)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue;
-                    SsumY += (Int64)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].DispValue;
-                    SsumXY += (Int64)(PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].DispValue);
-                    SsumXX += (Int64)(PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue);
+                    // Each term is added as a double, so any fractional part of a reference
+                    // value, and of each product, is kept in the sums.
+                    SsumX += (double)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue;
+                    SsumY += (double)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].DispValue;
+                    SsumXY += (double)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue * (double)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].DispValue;
+                    SsumXX += (double)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue * (double)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[i].AverageValue;
                 }
             }
             // The denominator is n·Σx² − (Σx)². It is zero when every used reading has the same
@@ -518,7 +517,7 @@ namespace GalnoDor
 
         /// <summary>
         /// Averages the raw readings collected for row 1, lists each reading in the combo box, and
-        /// locks the row as Done.
+        /// locks the row as Done unless the run was aborted.
         /// </summary>
         private void DoAverage_ADCCoefRemoteSensor0Measure0()
         {
@@ -539,8 +538,8 @@ namespace GalnoDor
                 SumValue /= (uint)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[0].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[0].AverageValue = (int)SumValue;
                 ComboBoxADCCoefSensor0Measure0.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[0].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[0].Done = true;
-                Validate_LabelADCCoefSensor0Measure(0, false);
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[0].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor0Measure(0, PDAT_M1Parameter.ProcessAvort);
             }
         }
     }
