@@ -319,10 +319,10 @@ namespace GalnoDor
         /// </summary>
         private void LeastSquareMethodSensor1()
         {
-            long Sum_AD = 0;
-            long Sum_Disp = 0;
-            long Sum_ADxDisp = 0;
-            long Sum_ADxAD = 0;
+            double Sum_AD = 0;
+            double Sum_Disp = 0;
+            double Sum_ADxDisp = 0;
+            double Sum_ADxAD = 0;
             double DenominatorValueSensor1 = 0;
             PDAT_M1Parameter.ADCCoefSetSensor1.ValidBoxNumber = 0;
 
@@ -333,16 +333,14 @@ namespace GalnoDor
                 if (PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].Done)
                 {
                     PDAT_M1Parameter.ADCCoefSetSensor1.ValidBoxNumber++;
-                    // Each term is cast to long before it is added, so the fractional part is
-                    // dropped toward zero per point. For example, an average of 123.9 adds 123 and
-                    // a product of 10.5 adds 10.
-                    Sum_AD += (long)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue;
-                    Sum_Disp += (long)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].DispValue;
-                    // The product is formed in float first and then truncated, so it can differ
-                    // from the product of the truncated values. For example, 2.5 × 2.5 adds 6,
-                    // while 2 × 2 would give 4.
-                    Sum_ADxDisp += (long)(PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].DispValue);
-                    Sum_ADxAD += (long)(PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue);
+                    // Each term is added as a double, so the fractional part of each point is
+                    // kept. For example, an average of 123.9 adds 123.9.
+                    Sum_AD += (double)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue;
+                    Sum_Disp += (double)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].DispValue;
+                    // The product is formed in double, so it keeps its fractional part. For
+                    // example, 2.5 × 2.5 adds 6.25.
+                    Sum_ADxDisp += (double)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].DispValue;
+                    Sum_ADxAD += (double)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[i].AverageValue;
                 }
             }
             // This is the least-squares denominator n·Σx² − (Σx)², with x as the averaged reading.
@@ -518,42 +516,42 @@ namespace GalnoDor
                     this.ComboBoxADCCoefSensor1Measure0.Enabled = On;
                     this.ButtonADCCoefSensor1Measure0.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[0].Done = !On;
-                    ButtonADCCoefSensor1Measure0.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[0].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor1Measure0.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[0].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 1:
                     this.TextBoxADCCoefSensor1Measure1.Enabled = On;
                     this.ComboBoxADCCoefSensor1Measure1.Enabled = On;
                     this.ButtonADCCoefSensor1Measure1.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].Done = !On;
-                    ButtonADCCoefSensor1Measure1.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor1Measure1.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 2:
                     this.TextBoxADCCoefSensor1Measure2.Enabled = On;
                     this.ComboBoxADCCoefSensor1Measure2.Enabled = On;
                     this.ButtonADCCoefSensor1Measure2.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].Done = !On;
-                    ButtonADCCoefSensor1Measure2.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor1Measure2.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 3:
                     this.TextBoxADCCoefSensor1Measure3.Enabled = On;
                     this.ComboBoxADCCoefSensor1Measure3.Enabled = On;
                     this.ButtonADCCoefSensor1Measure3.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].Done = !On;
-                    ButtonADCCoefSensor1Measure3.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor1Measure3.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 4:
                     this.TextBoxADCCoefSensor1Measure4.Enabled = On;
                     this.ComboBoxADCCoefSensor1Measure4.Enabled = On;
                     this.ButtonADCCoefSensor1Measure4.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].Done = !On;
-                    ButtonADCCoefSensor1Measure4.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor1Measure4.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 5:
                     this.TextBoxADCCoefSensor1Measure5.Enabled = On;
                     this.ComboBoxADCCoefSensor1Measure5.Enabled = On;
                     this.ButtonADCCoefSensor1Measure5.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].Done = !On;
-                    ButtonADCCoefSensor1Measure5.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor1Measure5.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 default:
                     break;
@@ -727,9 +725,9 @@ namespace GalnoDor
                 PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[0].AverageValue = (int)reading;
                 ComboBoxADCCoefSensor1Measure0.Text = String.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[0].AverageValue);
 
-                // A successful average locks the point and counts it as measured.
-                PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[0].Done = true;
-                Validate_LabelADCCoefSensor1Measure(0, false);
+                // An average of a run that was not aborted locks the point and counts it as measured.
+                PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[0].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor1Measure(0, PDAT_M1Parameter.ProcessAvort);
 
             }
         }
