@@ -23,6 +23,7 @@ public partial class PDAT_Model1_Measure : Form
 	//	Sensor 1 Sensor Reading Measure #0
 	private void ButtonADCCoefSensor1Measure0_Click(object sender, EventArgs e)
 	{
+		if (ADCCoefMeasureOnGoing) return;
 		// The abort flag is cleared first, so an abort left over from an earlier run does not stop
 		// this run after its first reading.
 		PDAT_M1Parameter.ProcessAvort = false;
@@ -51,6 +52,7 @@ public partial class PDAT_Model1_Measure : Form
 				// Thread.Sleep(0x64) polls the deadline every 100 ms, so a reading can start up to
 				// about 100 ms after its deadline. If the previous reading took longer than one
 				// Sampling interval, the deadline has already passed and this wait is skipped.
+				Application.DoEvents();
 				Thread.Sleep(0x64);
 			}
 			ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote,
@@ -65,8 +67,8 @@ public partial class PDAT_Model1_Measure : Form
 		// Done reflects only whether the run was aborted. An aborted run still keeps the readings
 		// it took, and MeasuredNumber counts them.
 		PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = !PDAT_M1Parameter.ProcessAvort;
-		// The colour is chosen from Done before the averaging call. The averaging routine may set
-		// Done again afterwards, and the colour is not redrawn from that later value.
+		// The colour is chosen from Done before the averaging call, which sets the same Done and
+		// colour again.
 		ButtonADCCoefSensor1Measure0.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
 		// Averaging runs after the run has finished, so it sees the final MeasuredNumber,
 		// including a shortened count after an abort.
@@ -198,10 +200,10 @@ public partial class PDAT_Model1_Measure : Form
 			SensingValue /= (uint)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].MeasuredNumber;
 			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].AverageValue = (int)SensingValue;
 			ComboBoxADCCoefSensor1Measure1.Text = String.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].AverageValue);
-			// Whenever at least one reading exists, Done is set to true here. This also happens
-			// after an aborted run.
-			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].Done = true;
-			Validate_LabelADCCoefSensor1Measure(1, false);
+			// Whenever at least one reading exists, Done is set here from the abort flag, so an
+			// aborted run leaves the point open.
+			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[1].Done = !PDAT_M1Parameter.ProcessAvort;
+			Validate_LabelADCCoefSensor1Measure(1, PDAT_M1Parameter.ProcessAvort);
 		}
 	}
 	//	Sensor 1 Sensor Reading Measure #1
@@ -272,6 +274,7 @@ public partial class PDAT_Model1_Measure : Form
 	//	Button Evrnt
 	private void ButtonADCCoefSensor1Measure1_Click(object sender, EventArgs e)
 	{
+		if (ADCCoefMeasureOnGoing) return;
 		PDAT_M1Parameter.ProcessAvort = false;
 		PDAT_M1Parameter.SelectedMeasureBox = (int)MeasurementItemAndOrder.SensorReading2;
 		// The progress display is shown before the first wait and hidden only after the list has
@@ -286,6 +289,7 @@ public partial class PDAT_Model1_Measure : Form
 			ProgressBarMeasureOnGoing.PerformStep();
 			while(DTimePrevious.CompareTo(DateTime.Now) > 0)
 			{
+				Application.DoEvents();
 				Thread.Sleep(0x64);
 			}
 			ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote,
@@ -294,7 +298,7 @@ public partial class PDAT_Model1_Measure : Form
 			DTimePrevious = DTimePrevious.AddMilliseconds((double)PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sampling);
 		}while((PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber < LimitMeasuredNumber) && (!PDAT_M1Parameter.ProcessAvort));
 		// Done is true only when the run was not aborted. The averaging routine called just below
-		// may still set it to true when readings exist.
+		// keeps that value.
 		PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = !PDAT_M1Parameter.ProcessAvort;
 		ButtonADCCoefSensor1Measure1.BackColor = PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
 		DoAverage_ADCCoefRemoteSensor1Measure1();
@@ -400,8 +404,8 @@ public partial class PDAT_Model1_Measure : Form
 			SensingValue /= (uint)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].MeasuredNumber;
 			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].AverageValue = (int)SensingValue;
 			ComboBoxADCCoefSensor1Measure2.Text = String.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].AverageValue);
-			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].Done = true;
-			Validate_LabelADCCoefSensor1Measure(2, false);
+			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[2].Done = !PDAT_M1Parameter.ProcessAvort;
+			Validate_LabelADCCoefSensor1Measure(2, PDAT_M1Parameter.ProcessAvort);
 		}
 	}
 	//	Sensor 1 Sensor Reading Measure #2
@@ -465,6 +469,7 @@ public partial class PDAT_Model1_Measure : Form
 	//	Button Evrnt
 	private void ButtonADCCoefSensor1Measure2_Click(object sender, EventArgs e)
 	{
+		if (ADCCoefMeasureOnGoing) return;
 		// This follows the same sequence as the other measure buttons: clear the abort flag, run
 		// timed readings, set Done, average, and then list the readings.
 		PDAT_M1Parameter.ProcessAvort = false;
@@ -479,6 +484,7 @@ public partial class PDAT_Model1_Measure : Form
 			ProgressBarMeasureOnGoing.PerformStep();
 			while(DTimePrevious.CompareTo(DateTime.Now) > 0)
 			{
+				Application.DoEvents();
 				Thread.Sleep(0x64);
 			}
 			ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote,
@@ -594,8 +600,8 @@ public partial class PDAT_Model1_Measure : Form
 			SensingValue /= (uint)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].MeasuredNumber;
 			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].AverageValue = (int)SensingValue;
 			ComboBoxADCCoefSensor1Measure3.Text = String.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].AverageValue);
-			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].Done = true;
-			Validate_LabelADCCoefSensor1Measure(3, false);
+			PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[3].Done = !PDAT_M1Parameter.ProcessAvort;
+			Validate_LabelADCCoefSensor1Measure(3, PDAT_M1Parameter.ProcessAvort);
 		}
 	}
 	//	Sensor 1 Sensor Reading Measure #3
