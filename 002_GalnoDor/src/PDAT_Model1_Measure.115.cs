@@ -9,6 +9,7 @@ namespace GalnoDor
     {
         private void ButtonADCCoefSensor1Measure3_Click(object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
             PDAT_M1Parameter.ProcessAvort = false;
             PDAT_M1Parameter.SelectedMeasureBox = 3;
             Place_ADCCoefMeasureOnGoing(1, PDAT_M1Parameter.SelectedMeasureBox);
@@ -27,6 +28,7 @@ namespace GalnoDor
                 // by up to about 100 ms before the reading is taken.
                 while (H.CompareTo(System.DateTime.Now) > 0)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(100);
                 }
                 // The reading index is passed before the increment, so reading n is stored at
@@ -45,7 +47,7 @@ namespace GalnoDor
             // averaged below.
             PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = (PDAT_M1Parameter.ProcessAvort ? false : true);
 
-            ButtonADCCoefSensor1Measure3.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("Light Green") : System.Drawing.Color.FromName("Transparent"));
+            ButtonADCCoefSensor1Measure3.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent"));
 
             // The average is computed from all readings taken, including a partial series after an
             // abort.
@@ -150,11 +152,10 @@ namespace GalnoDor
                 sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].AverageValue = (int)sum;
                 ComboBoxADCCoefSensor1Measure4.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].AverageValue);
-                // Having an average counts as done, whether or not the series was aborted. This
-                // overrides the Done = false set by the click handler, which calls this method
-                // afterwards.
-                PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].Done = true;
-                Validate_LabelADCCoefSensor1Measure(4, false);
+                // Having an average counts as done only when the series was not aborted, as the
+                // click handler, which calls this method afterwards, has already set.
+                PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[4].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor1Measure(4, PDAT_M1Parameter.ProcessAvort);
             }
         }
 
@@ -192,6 +193,7 @@ namespace GalnoDor
 
         private void ButtonADCCoefSensor1Measure4_Click(object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
             PDAT_M1Parameter.ProcessAvort = false;
             PDAT_M1Parameter.SelectedMeasureBox = 4;
             Place_ADCCoefMeasureOnGoing(1, PDAT_M1Parameter.SelectedMeasureBox);
@@ -205,6 +207,7 @@ namespace GalnoDor
                 ProgressBarMeasureOnGoing.PerformStep();
                 while (H.CompareTo(System.DateTime.Now) > 0)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(100);
                 }
                 ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 1, 4, PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
@@ -215,7 +218,7 @@ namespace GalnoDor
 
             PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = (PDAT_M1Parameter.ProcessAvort ? false : true);
 
-            ButtonADCCoefSensor1Measure4.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("Light Green") : System.Drawing.Color.FromName("Transparent"));
+            ButtonADCCoefSensor1Measure4.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent"));
 
             DoAverage_ADCCoefRemoteSensor1Measure4();
             ComboBoxADCCoefSensor1Measure4.Items.Clear();
@@ -302,8 +305,8 @@ namespace GalnoDor
                 sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].AverageValue = (int)sum;
                 ComboBoxADCCoefSensor1Measure5.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].Done = true;
-                Validate_LabelADCCoefSensor1Measure(5, false);
+                PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[5].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor1Measure(5, PDAT_M1Parameter.ProcessAvort);
             }
         }
 
@@ -340,6 +343,7 @@ namespace GalnoDor
 
         private void ButtonADCCoefSensor1Measure5_Click(object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
             PDAT_M1Parameter.ProcessAvort = false;
             PDAT_M1Parameter.SelectedMeasureBox = 5;
             Place_ADCCoefMeasureOnGoing(1, PDAT_M1Parameter.SelectedMeasureBox);
@@ -352,6 +356,7 @@ namespace GalnoDor
                 ProgressBarMeasureOnGoing.PerformStep();
                 while (H.CompareTo(System.DateTime.Now) > 0)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(100);
                 }
                 ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 1, 5, PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
@@ -362,7 +367,7 @@ namespace GalnoDor
 
             PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = (PDAT_M1Parameter.ProcessAvort ? false : true);
 
-            ButtonADCCoefSensor1Measure5.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("Light Green") : System.Drawing.Color.FromName("Transparent"));
+            ButtonADCCoefSensor1Measure5.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? System.Drawing.Color.FromName("LightGreen") : System.Drawing.Color.FromName("Transparent"));
             DoAverage_ADCCoefRemoteSensor1Measure5();
             ComboBoxADCCoefSensor1Measure5.Items.Clear();
             for (int i = 0; i < PDAT_M1Parameter.ADCCoefSetSensor1.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber; i++)
@@ -384,7 +389,7 @@ namespace GalnoDor
             PanelADCCoefSetSensor2.Location = new System.Drawing.Point((int)(666 * MagnifXMainWindow), (int)(190 * MagnifYMainWindow));
             PanelADCCoefSetSensor2.Size = new System.Drawing.Size((int)(333 * MagnifXMainWindow), (int)(415 * MagnifYMainWindow));
             PanelADCCoefSetSensor2.BorderStyle = BorderStyle.Fixed3D;
-            PanelADCCoefSetSensor2.BackColor = System.Drawing.Color.FromName("Light Green");
+            PanelADCCoefSetSensor2.BackColor = System.Drawing.Color.FromName("LightGreen");
             PanelADCCoefSetSensor2.BringToFront();
             // The whole panel follows the Active flag of Sensor2 on the selected remote, so an
             // inactive sensor's controls cannot be used.
