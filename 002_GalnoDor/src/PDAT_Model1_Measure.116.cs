@@ -123,12 +123,11 @@ namespace GalnoDor
         /// <summary>
         /// Fits DispValue = ADCA * AverageValue + ADCB by least squares over every box whose Done
         /// flag is set, with AverageValue as x and the entered reference DispValue as y. Each term
-        /// is cast to long before it is summed, so fractional parts are dropped toward zero, and a
-        /// product is truncated after multiplying, not before.
+        /// is summed as a double, so fractional parts are kept.
         /// </summary>
         private void LeastSquareMethodSensor2() //Do the least square method
         {
-            long SumtotX = 0, SumXY = 0, SumGainX = 0, SumGainX2 = 0;
+            double SumtotX = 0, SumXY = 0, SumGainX = 0, SumGainX2 = 0;
             double Det = 0;
 
             PDAT_M1Parameter.ADCCoefSetSensor2.ValidBoxNumber = 0;
@@ -139,10 +138,10 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.ADCCoefSetSensor2.ValidBoxNumber++;
 
-                    SumGainX += (long)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue;
-                    SumtotX += (long)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].DispValue;
-                    SumXY += (long)(PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].DispValue);
-                    SumGainX2 += (long)(PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue * PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue);
+                    SumGainX += (double)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue;
+                    SumtotX += (double)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].DispValue;
+                    SumXY += (double)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue * (double)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].DispValue;
+                    SumGainX2 += (double)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue * (double)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[SensorReadingIndex].AverageValue;
                 }
             }
             // Det is n*Σx² - (Σx)², which is zero when fewer than two boxes are counted or when
@@ -150,7 +149,7 @@ namespace GalnoDor
             Det = PDAT_M1Parameter.ADCCoefSetSensor2.ValidBoxNumber * SumGainX2 - SumGainX * SumGainX;
             // Worked example: the points (100, 10) and (200, 20) give n = 2, Σx = 300, Σy = 30,
             // Σxy = 5000 and Σx² = 50000, so Det = 10000 and ADCA = (10000 - 9000) / 10000 = 0.1.
-            // The numerator is exact long arithmetic, and dividing it by the double Det gives a
+            // The numerator is double arithmetic, and dividing it by the double Det gives a
             // fractional result.
             PDAT_M1Parameter.ADCCoefSetSensor2.ADCA = Det != 0 ? (PDAT_M1Parameter.ADCCoefSetSensor2.ValidBoxNumber * SumXY - SumGainX * SumtotX) / Det : PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCA;
             // With the same points, ADCB = (50000*30 - 5000*300) / 10000 = 0. When Det is zero,
@@ -260,42 +259,42 @@ namespace GalnoDor
                     ComboBoxADCCoefSensor2Measure0.Enabled = On;
                     ButtonADCCoefSensor2Measure0.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].Done = !On;
-                    ButtonADCCoefSensor2Measure0.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor2Measure0.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 1:
                     TextBoxADCCoefSensor2Measure1.Enabled = On;
                     ComboBoxADCCoefSensor2Measure1.Enabled = On;
                     ButtonADCCoefSensor2Measure1.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].Done = !On;
-                    ButtonADCCoefSensor2Measure1.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor2Measure1.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 2:
                     TextBoxADCCoefSensor2Measure2.Enabled = On;
                     ComboBoxADCCoefSensor2Measure2.Enabled = On;
                     ButtonADCCoefSensor2Measure2.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].Done = !On;
-                    ButtonADCCoefSensor2Measure2.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor2Measure2.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 3:
                     TextBoxADCCoefSensor2Measure3.Enabled = On;
                     ComboBoxADCCoefSensor2Measure3.Enabled = On;
                     ButtonADCCoefSensor2Measure3.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].Done = !On;
-                    ButtonADCCoefSensor2Measure3.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor2Measure3.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 4:
                     TextBoxADCCoefSensor2Measure4.Enabled = On;
                     ComboBoxADCCoefSensor2Measure4.Enabled = On;
                     ButtonADCCoefSensor2Measure4.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].Done = !On;
-                    ButtonADCCoefSensor2Measure4.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor2Measure4.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[4].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
                 case 5:
                     TextBoxADCCoefSensor2Measure5.Enabled = On;
                     ComboBoxADCCoefSensor2Measure5.Enabled = On;
                     ButtonADCCoefSensor2Measure5.Enabled = On;
                     PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done = !On;
-                    ButtonADCCoefSensor2Measure5.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
+                    ButtonADCCoefSensor2Measure5.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[5].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
                     break;
             }
         }
@@ -430,8 +429,8 @@ namespace GalnoDor
                 TmpValue /= (uint)PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].AverageValue = (int)TmpValue;
                 ComboBoxADCCoefSensor2Measure0.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].Done = true;
-                Validate_LabelADCCoefSensor2Measure(0, false);
+                PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[0].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor2Measure(0, PDAT_M1Parameter.ProcessAvort);
             }
         }
         private void Creat_ComboBoxADCCoefSensor2Measure0()
@@ -470,6 +469,7 @@ namespace GalnoDor
         /// </summary>
         private void ButtonADCCoefSensor2Measure0_Click(object sender, EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
             // The abort flag is cleared before the run, so a flag left over from an earlier run
             // cannot stop this one at once.
             PDAT_M1Parameter.ProcessAvort = false;
@@ -486,9 +486,10 @@ namespace GalnoDor
             {
                 ProgressBarMeasureOnGoing.PerformStep();
                 // Waits in 100 ms sleeps, so a reading can start up to about 100 ms after its due
-                // time. The UI thread is blocked while this runs.
+                // time. The window keeps handling its messages while this runs.
                 while (LoopTimeCalc.CompareTo(DateTime.Now) > 0)
                 {
+                    Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
                 }
                 // The current MeasuredNumber is passed as the slot index, so readings fill
@@ -503,9 +504,9 @@ namespace GalnoDor
             } while (PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber < GeneralMeasuredNum && !PDAT_M1Parameter.ProcessAvort);
             // Done is true only when the run was not aborted; the colour is set from that value.
             PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done = (PDAT_M1Parameter.ProcessAvort) ? false : true;
-            ButtonADCCoefSensor2Measure0.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? Color.FromName("Light Green") : Color.FromName("Transparent");
-            // The averaging step runs after the colour is set. It sets Done again and locks the
-            // row whenever at least one reading exists, even after an abort.
+            ButtonADCCoefSensor2Measure0.BackColor = PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[PDAT_M1Parameter.SelectedMeasureBox].Done ? Color.FromName("LightGreen") : Color.FromName("Transparent");
+            // The averaging step runs after the colour is set. It sets the same Done again and
+            // locks the row only when the run was not aborted.
             DoAverage_ADCCoefRemoteSensor2Measure0();
 
             // The list is refilled with the readings as strings, replacing the raw values the
