@@ -86,11 +86,11 @@ namespace GalnoDor
             PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].AverageValue = (Int32)Sum;
             ComboBoxADCCoefSensor2Measure1.Text = String.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].AverageValue);
 
-            // Done is set whenever any reading exists, including after a run stopped early by
-            // ProcessAvort. This overrides the value the click handler just wrote.
-            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].Done = true;
+            // Done stays false after a run stopped early by ProcessAvort, as the click handler
+            // just wrote.
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].Done = !PDAT_M1Parameter.ProcessAvort;
 
-            Validate_LabelADCCoefSensor2Measure(1, false);
+            Validate_LabelADCCoefSensor2Measure(1, PDAT_M1Parameter.ProcessAvort);
          }
       }
 
@@ -155,6 +155,7 @@ namespace GalnoDor
 
       private void ButtonADCCoefSensor2Measure1_Click(object sender, EventArgs e)
       {
+         if (ADCCoefMeasureOnGoing) return;
          // Holds the deadline for the next reading.
          DateTime Time;
 
@@ -162,7 +163,7 @@ namespace GalnoDor
          PDAT_M1Parameter.ProcessAvort = false;
          // Remote2-performing
          PDAT_M1Parameter.SelectedMeasureBox = 1;
-         // Shows the progress indicator for sensor input 2 and this box before the blocking loop
+         // Shows the progress indicator for sensor input 2 and this box before the measuring loop
          // starts; Hide_ADCCoefMeasureOnGoing at the end of the handler takes it down again.
          Place_ADCCoefMeasureOnGoing(2, PDAT_M1Parameter.SelectedMeasureBox);
          // Initial time
@@ -189,6 +190,7 @@ namespace GalnoDor
             {
                // wait a few seconds
                Thread.Sleep(100);
+               Application.DoEvents();
             }
             // Measure one time
             ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 2,
@@ -335,10 +337,10 @@ namespace GalnoDor
             PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].AverageValue = (Int32)Sum;
             ComboBoxADCCoefSensor2Measure2.Text = String.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].AverageValue);
 
-            // Done is set whenever readings exist, even after an early stop.
-            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].Done = true;
+            // Done stays false after an early stop.
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].Done = !PDAT_M1Parameter.ProcessAvort;
 
-            Validate_LabelADCCoefSensor2Measure(2, false);
+            Validate_LabelADCCoefSensor2Measure(2, PDAT_M1Parameter.ProcessAvort);
          }
       }
 
@@ -395,6 +397,7 @@ namespace GalnoDor
 
       private void ButtonADCCoefSensor2Measure2_Click(object sender, EventArgs e)
       {
+         if (ADCCoefMeasureOnGoing) return;
          DateTime Time;
 
          // Reset
@@ -420,6 +423,7 @@ namespace GalnoDor
             {
                // wait a few seconds
                Thread.Sleep(100);
+               Application.DoEvents();
             }
             // Measure one time
             ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 2,
@@ -549,9 +553,9 @@ namespace GalnoDor
             PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].AverageValue = (Int32)Sum;
             ComboBoxADCCoefSensor2Measure3.Text = String.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].AverageValue);
 
-            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].Done = true;
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].Done = !PDAT_M1Parameter.ProcessAvort;
 
-            Validate_LabelADCCoefSensor2Measure(3, false);
+            Validate_LabelADCCoefSensor2Measure(3, PDAT_M1Parameter.ProcessAvort);
          }
       }
 
@@ -607,6 +611,7 @@ namespace GalnoDor
 
       private void ButtonADCCoefSensor2Measure3_Click(object sender, EventArgs e)
       {
+         if (ADCCoefMeasureOnGoing) return;
          DateTime Time;
 
          // Reset
@@ -630,6 +635,7 @@ namespace GalnoDor
             {
                // wait a few seconds
                Thread.Sleep(100);
+               Application.DoEvents();
             }
             // Measure one time
             ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 2,
