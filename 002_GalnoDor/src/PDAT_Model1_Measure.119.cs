@@ -490,7 +490,6 @@ namespace GalnoDor
                 b1,
                 p1
             );
-            g.Dispose ();
         }
 
         private void panelLargeWarning00_Paint(object sender, PaintEventArgs e)
