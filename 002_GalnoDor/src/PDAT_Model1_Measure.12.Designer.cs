@@ -60,6 +60,7 @@ namespace GalnoDor
 
         private void ButtonADCCoefSensor0Measure0_Click(object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
             PDAT_M1Parameter.ProcessAvort = false;
             PDAT_M1Parameter.SelectedMeasureBox = (int)MeasuredPoint_enum.Zero;
             Place_ADCCoefMeasureOnGoing(0, PDAT_M1Parameter.SelectedMeasureBox);
@@ -72,6 +73,7 @@ namespace GalnoDor
                 ProgressBarMeasureOnGoing.PerformStep();
                 while (MeasuredTimeNext.CompareTo(DateTime.Now) > 0)
                 {
+                    System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
                 }
                 ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 0, (int)PDAT_M1Parameter.SelectedMeasureBox, PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
@@ -79,7 +81,7 @@ namespace GalnoDor
                 MeasuredTimeNext = MeasuredTimeNext.AddMilliseconds(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sampling);
             } while (((PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber < MeasureNum) && !PDAT_M1Parameter.ProcessAvort));
             PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done = (PDAT_M1Parameter.ProcessAvort ? false : true);
-            ButtonADCCoefSensor0Measure0.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done) ? Color.FromName("Light Green") : Color.FromName("Transparent");
+            ButtonADCCoefSensor0Measure0.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done) ? Color.FromName("LightGreen") : Color.FromName("Transparent");
             DoAverage_ADCCoefRemoteSensor0Measure0();
             ComboBoxADCCoefSensor0Measure0.Items.Clear();
             for (int i = 0; i < PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber; i++)
@@ -164,8 +166,8 @@ namespace GalnoDor
                 sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive500gf].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive500gf].AverageValue = (int)sum;
                 ComboBoxADCCoefSensor0Measure1.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive500gf].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive500gf].Done = true;
-                Validate_LabelADCCoefSensor0Measure((int)MeasuredPoint_enum.Positive500gf, false);
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive500gf].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor0Measure((int)MeasuredPoint_enum.Positive500gf, PDAT_M1Parameter.ProcessAvort);
             }
         }
 
@@ -208,6 +210,7 @@ namespace GalnoDor
 
         private void ButtonADCCoefSensor0Measure1_Click(object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
             PDAT_M1Parameter.ProcessAvort = false;
             PDAT_M1Parameter.SelectedMeasureBox = (int)MeasuredPoint_enum.Positive500gf;
             Place_ADCCoefMeasureOnGoing(0, PDAT_M1Parameter.SelectedMeasureBox);
@@ -220,6 +223,7 @@ namespace GalnoDor
                 ProgressBarMeasureOnGoing.PerformStep();
                 while (MeasuredTimeNext.CompareTo(DateTime.Now) > 0)
                 {
+                    System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
                 }
                 ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 0, (int)MeasuredPoint_enum.Positive500gf, PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
@@ -234,7 +238,7 @@ namespace GalnoDor
                 ComboBoxADCCoefSensor0Measure1.Items.Add(PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].ReadingValue[i].ToString());
             }
             ComboBoxADCCoefSensor0Measure1.Text = PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].AverageValue.ToString();
-            ButtonADCCoefSensor0Measure1.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done) ? Color.FromName("Light Green") : Color.FromName("Transparent");
+            ButtonADCCoefSensor0Measure1.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done) ? Color.FromName("LightGreen") : Color.FromName("Transparent");
             Hide_ADCCoefMeasureOnGoing();
 		}
 		#endregion
@@ -312,8 +316,8 @@ namespace GalnoDor
                 sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive1000gf].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive1000gf].AverageValue = (int)sum;
                 ComboBoxADCCoefSensor0Measure2.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive1000gf].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive1000gf].Done = true;
-                Validate_LabelADCCoefSensor0Measure((int)MeasuredPoint_enum.Positive1000gf, false);
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.Positive1000gf].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor0Measure((int)MeasuredPoint_enum.Positive1000gf, PDAT_M1Parameter.ProcessAvort);
             }
         }
 
@@ -356,6 +360,7 @@ namespace GalnoDor
 
         private void ButtonADCCoefSensor0Measure2_Click(object sender, System.EventArgs e)
         {
+            if (ADCCoefMeasureOnGoing) return;
             PDAT_M1Parameter.ProcessAvort = false;
             PDAT_M1Parameter.SelectedMeasureBox = (int)MeasuredPoint_enum.Positive1000gf;
             Place_ADCCoefMeasureOnGoing(0, PDAT_M1Parameter.SelectedMeasureBox);
@@ -368,13 +373,14 @@ namespace GalnoDor
                 ProgressBarMeasureOnGoing.PerformStep();
                 while (MeasuredTimeNext.CompareTo(DateTime.Now) > 0)
                 {
+                    System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
                 }
                 ADCCoef_Measurement(PDAT_M1Parameter.SelectedADCRemote, 0, (int)MeasuredPoint_enum.Positive1000gf, PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber);
                 PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber++;
                 MeasuredTimeNext = MeasuredTimeNext.AddMilliseconds(PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sampling);
             } while (((PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber < MeasureNum) && !PDAT_M1Parameter.ProcessAvort));
-            PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done = (PDAT_M1Parameter.ProcessAvort ? true : false);
+            PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done = (PDAT_M1Parameter.ProcessAvort ? false : true);
             DoAverage_ADCCoefRemoteSensor0Measure2();
             ComboBoxADCCoefSensor0Measure2.Items.Clear();
             for (int i = 0; i < PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber; i++)
@@ -382,7 +388,7 @@ namespace GalnoDor
                 ComboBoxADCCoefSensor0Measure2.Items.Add(PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].ReadingValue[i].ToString());
             }
             ComboBoxADCCoefSensor0Measure2.Text = PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].AverageValue.ToString();
-            ButtonADCCoefSensor0Measure2.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done) ? Color.FromName("Light Green") : Color.FromName("Transparent");
+            ButtonADCCoefSensor0Measure2.BackColor = (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)PDAT_M1Parameter.SelectedMeasureBox].Done) ? Color.FromName("LightGreen") : Color.FromName("Transparent");
             Hide_ADCCoefMeasureOnGoing();
 		}
 		#endregion
@@ -460,8 +466,8 @@ namespace GalnoDor
                 sum /= (uint)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.DownOver].MeasuredNumber;
                 PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.DownOver].AverageValue = (int)sum;
                 ComboBoxADCCoefSensor0Measure3.Text = string.Format("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.DownOver].AverageValue);
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.DownOver].Done = true;
-                Validate_LabelADCCoefSensor0Measure((int)MeasuredPoint_enum.DownOver, false);
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox[(int)MeasuredPoint_enum.DownOver].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor0Measure((int)MeasuredPoint_enum.DownOver, PDAT_M1Parameter.ProcessAvort);
             }
         }
 		#endregion
