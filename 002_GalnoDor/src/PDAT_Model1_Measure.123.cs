@@ -57,6 +57,7 @@ namespace GalnoDor
             if (labelConNode00Sensor0Kind != null)
             {
                 labelConNode00Sensor0Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[0].Sensor0.Kind);
+                labelConNode00Sensor0Kind.Visible = true;
             }
 
             // --------------------センサ情報
@@ -689,6 +690,7 @@ namespace GalnoDor
                     labelConNode00Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[0].Sensor0.SensorInfo);
                     labelConNode00Sensor0Info.Visible = true;
                     textBoxConNode00Sensor0Info.Dispose();
+                    textBoxConNode00Sensor0Info = null;
                     return;
             }
         }
