@@ -28,9 +28,9 @@ namespace GalnoDor
 			// Focus is given before Text is filled, so the box is already active when the value
 			// appears and typing can start at once.
 			textBoxConNode00Sensor1CoefB.Focus();
-			// The box shows four decimals. 1.23456 appears as "1.2346", and committing that text
-			// without editing stores the rounded 1.2346, not the full value.
-			textBoxConNode00Sensor1CoefB.Text = String.Format("{0:0.0000}", PDAT_M1Parameter.Remote[0].Sensor1.CoefB);
+			// The box shows the round-trip form, so committing it unchanged keeps every digit
+			// of the stored coefficient.
+			textBoxConNode00Sensor1CoefB.Text = String.Format("{0:R}", PDAT_M1Parameter.Remote[0].Sensor1.CoefB);
 			textBoxConNode00Sensor1CoefB.MouseClick += new MouseEventHandler(textBoxConNode00Sensor1CoefB_MouseClick);
 			textBoxConNode00Sensor1CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode00Sensor1CoefB_MouseDoubleClick);
 		}
@@ -296,11 +296,13 @@ namespace GalnoDor
 			int value = 0;
 
 			// int.TryParse rejects "16.0", empty text and values beyond Int32, and the stored
-			// AveragePoint is then kept. ParamChanged is not set by this handler.
+			// AveragePoint is then kept. ParamChanged is still set below.
 			if (int.TryParse(textBoxConNode00Sensor1AveragePoint.Text, out value))
 			{
 				PDAT_M1Parameter.Remote[0].Sensor1.AveragePoint = value;
 			}
+
+			PDAT_M1Parameter.ParamChanged = true;
 
 			// The box is disposed before the label is refreshed. The label is a separate control,
 			// so the order does not affect its text.
@@ -341,6 +343,7 @@ namespace GalnoDor
 			if (textBoxConNode00Sensor1AverageCount != null) textBoxConNode00Sensor1AverageCount.Dispose();
 			if (textBoxConNode00Sensor1ADCPermit != null) textBoxConNode00Sensor1ADCPermit.Dispose();
 			PDAT_M1Parameter.Remote[0].Sensor1.HighElelimation = checkBoxConNode00Sensor1HighElelimation.Checked;
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode00Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[0].Sensor1.HighElelimation;
 			labelConNode00Sensor1ADCPermit.Visible = PDAT_M1Parameter.Remote[0].Sensor1.HighElelimation;
 		}
@@ -447,12 +450,13 @@ namespace GalnoDor
 		{
 			int value = 0;
 
-			// Non-integer text leaves ADCPermit unchanged, and ParamChanged is not set here.
+			// Non-integer text leaves ADCPermit unchanged, but ParamChanged is still set.
 			if (int.TryParse(textBoxConNode00Sensor1ADCPermit.Text, out value))
 			{
 				PDAT_M1Parameter.Remote[0].Sensor1.ADCPermit = value;
 			}
 
+			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode00Sensor1ADCPermit.Dispose();
 			labelConNode00Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor1.ADCPermit);
 		}
