@@ -20,8 +20,10 @@ namespace GalnoDor
             if ( conboBoxlabelConNode00Sensor2Kind != null )
                 conboBoxlabelConNode00Sensor2Kind.Dispose(); // ノードのセンサの2の種別コンボボックス
 
-            if ( labelConNode00Sensor2Kind != null )
+            if ( labelConNode00Sensor2Kind != null ) {
                 labelConNode00Sensor2Kind.Text = PDAT_C1Constant.EnumName_SensorKind( PDAT_M1Parameter.Remote[ 0 ].Sensor2.Kind ); // ノードのセンサの2の種別ラベル
+                labelConNode00Sensor2Kind.Visible = true;
+            }
 
             if ( textBoxConNode00Sensor2Info != null ) {
                 // An empty box keeps the stored description, so the user cannot clear it to an
@@ -32,6 +34,7 @@ namespace GalnoDor
                 labelConNode00Sensor2Info.Text      = string.Format( FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorInfo ); // ノードのセンサの2の情報ラベル
                 labelConNode00Sensor2Info.Visible   = true;
                 textBoxConNode00Sensor2Info.Dispose(); // ノードのセンサの2の情報テキストボックス
+                textBoxConNode00Sensor2Info = null;
             }
 
             if ( textBoxConNode00Sensor2Location != null ) {
@@ -553,6 +556,7 @@ namespace GalnoDor
                 labelConNode00Sensor2Info.Text  = string.Format( FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorInfo ); // ノードのセンサの2の情報ラベル
                 labelConNode00Sensor2Info.Visible = true;
                 textBoxConNode00Sensor2Info.Dispose(); // ノードのセンサの2の情報テキストボックス
+                textBoxConNode00Sensor2Info = null;
                 break;
             }
         }
@@ -566,12 +570,14 @@ namespace GalnoDor
                 if ( textBoxConNode00Sensor2Info.Text != "" )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorInfo = textBoxConNode00Sensor2Info.Text;
                 textBoxConNode00Sensor2Info.Dispose(); // ノードのセンサの2の情報テキストボックス
+                textBoxConNode00Sensor2Info = null;
 
                 PDAT_M1Parameter.ParamChanged = true;
                 break;
             // A right double-click closes the box without saving.
             case MouseButtons.Right:
                 textBoxConNode00Sensor2Info.Dispose(); // ノードのセンサの2の情報テキストボックス
+                textBoxConNode00Sensor2Info = null;
                 break;
             }
             // In both double-click cases the label is shown again with the stored description.
