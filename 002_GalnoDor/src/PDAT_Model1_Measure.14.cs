@@ -45,6 +45,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     this.textBoxConNode07Sensor0Info.Dispose();
+                    this.textBoxConNode07Sensor0Info = null;
                     break;
             }
             // The label always shows the stored value, so after a cancel or an empty entry it
@@ -550,8 +551,8 @@ namespace GalnoDor
         /// <summary>
         /// Saves the chosen unit, then re-renders the unit label and all four limit labels, since
         /// each limit label's text includes the unit. The four limit labels are dereferenced here,
-        /// so this handler expects their Creat_ methods to have run first. Unlike the text editors,
-        /// this path does not set ParamChanged.
+        /// so this handler expects their Creat_ methods to have run first. Like the text editors,
+        /// this path sets ParamChanged.
         /// </summary>
         private void comboBoxConNode07Sensor0Unit_SelectionChangeCommitted(object sender, EventArgs e)
         {
@@ -559,6 +560,7 @@ namespace GalnoDor
             // ("度C", "kPa", "%RH", "l/m" and "PPM"). The saved text is the same whichever copy is
             // chosen.
             PDAT_M1Parameter.Remote[7].Sensor0.Unit = this.comboBoxConNode07Sensor0Unit.Items[this.comboBoxConNode07Sensor0Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             this.labelConNode07Sensor0Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[7].Sensor0.Unit);
 
             this.labelConNode07Sensor0DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor0.DisplayMax, PDAT_M1Parameter.Remote[7].Sensor0.Unit);
