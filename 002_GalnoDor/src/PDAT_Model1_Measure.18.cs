@@ -104,7 +104,7 @@ namespace GalnoDor
             textBoxConNode07Sensor1CoefB.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             textBoxConNode07Sensor1CoefB.BringToFront();
             textBoxConNode07Sensor1CoefB.Focus();
-            textBoxConNode07Sensor1CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[7].Sensor1.CoefB);
+            textBoxConNode07Sensor1CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[7].Sensor1.CoefB);
             textBoxConNode07Sensor1CoefB.MouseClick += new MouseEventHandler(textBoxConNode07Sensor1CoefB_MouseClick);
             textBoxConNode07Sensor1CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode07Sensor1CoefB_MouseDoubleClick);
         }
@@ -343,6 +343,7 @@ namespace GalnoDor
             if (textBoxConNode07Sensor1ADCPermit != null) textBoxConNode07Sensor1ADCPermit.Dispose();
 
             PDAT_M1Parameter.Remote[7].Sensor1.HighElelimation = checkBoxConNode07Sensor1HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode07Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[7].Sensor1.HighElelimation;
             labelConNode07Sensor1ADCPermit.Visible = PDAT_M1Parameter.Remote[7].Sensor1.HighElelimation;
         }
@@ -458,6 +459,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[7].Sensor1.ADCPermit = n;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode07Sensor1ADCPermit.Dispose();
             labelConNode07Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor1.ADCPermit);
         }
