@@ -407,9 +407,9 @@ namespace GalnoDor
             this.textBoxConNode07Sensor2CoefB.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             this.textBoxConNode07Sensor2CoefB.BringToFront();
             this.textBoxConNode07Sensor2CoefB.Focus();
-            // The box shows four decimals. Confirming without typing stores CoefB rounded to four
-            // places, for example 1.234567 becomes 1.2346.
-            this.textBoxConNode07Sensor2CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[7].Sensor2.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            this.textBoxConNode07Sensor2CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[7].Sensor2.CoefB);
             this.textBoxConNode07Sensor2CoefB.MouseClick += new MouseEventHandler(textBoxConNode07Sensor2CoefB_MouseClick);
             this.textBoxConNode07Sensor2CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode07Sensor2CoefB_MouseDoubleClick);
         }
@@ -690,8 +690,8 @@ namespace GalnoDor
             // The format {0:0} writes the average count with no decimal part, so it parses back as
             // an int.
             this.textBoxConNode07Sensor2AveragePoint.Text = string.Format("{0:0}", PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint);
-            // Only DoubleClick is wired here, so any mouse button confirms and the change flag is
-            // never set by this row.
+            // Only DoubleClick is wired here, so any mouse button confirms, and the change flag is
+            // set only when the edit is confirmed.
             this.textBoxConNode07Sensor2AveragePoint.DoubleClick += new EventHandler(textBoxConNode07Sensor2AveragePoint_DoubleClick);
         }
 
@@ -705,6 +705,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint = OutValue;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label is refreshed. The label reads only the stored
             // value, so this order does not affect what it shows.
             this.textBoxConNode07Sensor2AveragePoint.Dispose();
