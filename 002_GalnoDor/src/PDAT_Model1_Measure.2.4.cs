@@ -27,6 +27,7 @@ namespace GalnoDor
             if (labelConNode03Sensor2Kind != null)
             {
                 labelConNode03Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[ 3].Sensor2.Kind);
+                labelConNode03Sensor2Kind.Visible = true;
             }
 
             if (textBoxConNode03Sensor2Info != null)
@@ -428,7 +429,7 @@ namespace GalnoDor
 
         /// <summary>
         /// The kind label is hidden while the combo box replaces it. Replace_Remote03Sensor2
-        /// disposes the combo box but does not show the label again.
+        /// disposes the combo box and shows the label again.
         /// </summary>
         private void labelConNode03Sensor2Kind_Click(object sender, EventArgs e)
         {
