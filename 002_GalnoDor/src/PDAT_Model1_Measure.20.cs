@@ -72,13 +72,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax00!=null){
 								labelPermitMax00.Text=string.Format("許容上限  "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[0].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[0].Sensor2.Unit);
 							}
 							if(labelPermitMin00!=null){
 								labelPermitMin00.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[0].Sensor2.PermittedMin, 
                                                                     PDAT_M1Parameter.Remote[0].Sensor2.Unit);
 							}
@@ -126,13 +126,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax01!=null){
 								labelPermitMax01.Text=string.Format("許容上限  "+
-			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind, 0),
+			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[1].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[1].Sensor2.Unit);
 							}
 							if(labelPermitMin01!=null){
 								labelPermitMin01.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin, 
                                                                     PDAT_M1Parameter.Remote[1].Sensor2.Unit);
 							}
@@ -180,13 +180,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax02!=null){
 								labelPermitMax02.Text=string.Format("許容上限  "+
-			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0),
+			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[2].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[2].Sensor2.Unit);
 							}
 							if(labelPermitMin02!=null){
 								labelPermitMin02.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[2].Sensor2.PermittedMin,
                                                                     PDAT_M1Parameter.Remote[2].Sensor2.Unit);
 							}
@@ -234,13 +234,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax03!=null){
 								labelPermitMax03.Text=string.Format("許容上限  "+
-			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0),
+			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[3].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[3].Sensor2.Unit);
 							}
 							if(labelPermitMin03!=null){
 								labelPermitMin03.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[3].Sensor2.PermittedMin, 
                                                                     PDAT_M1Parameter.Remote[3].Sensor2.Unit);
 							}
@@ -288,13 +288,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax04!=null){
 								labelPermitMax04.Text=string.Format("許容上限  "+
-			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor0.Kind, 0),
+			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[4].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[4].Sensor2.Unit);
 							}
 							if(labelPermitMin04!=null){
 								labelPermitMin04.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[4].Sensor2.PermittedMin, 
                                                                     PDAT_M1Parameter.Remote[4].Sensor2.Unit);
 							}
@@ -342,13 +342,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax05!=null){
 								labelPermitMax05.Text=string.Format("許容上限  "+
-			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor0.Kind, 0),
+			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[5].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[5].Sensor2.Unit);
 							}
 							if(labelPermitMin05!=null){
 								labelPermitMin05.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[5].Sensor2.PermittedMin, 
                                                                     PDAT_M1Parameter.Remote[5].Sensor2.Unit);
 							}
@@ -396,13 +396,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax06!=null){
 								labelPermitMax06.Text=string.Format("許容上限  "+
-																	PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor0.Kind, 0),
+																	PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[6].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[6].Sensor2.Unit);
 							}
 							if(labelPermitMin06!=null){
 								labelPermitMin06.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[6].Sensor2.PermittedMin,
                                                                     PDAT_M1Parameter.Remote[6].Sensor2.Unit);
 							}
@@ -450,13 +450,13 @@ namespace GalnoDor
 							//ラベル表記 2ch
 							if(labelPermitMax07!=null){
 								labelPermitMax07.Text=string.Format("許容上限  "+
-			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0),
+			                                                        PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[7].Sensor2.PermittedMax,
                                                                     PDAT_M1Parameter.Remote[7].Sensor2.Unit);
 							}
 							if(labelPermitMin07!=null){
 								labelPermitMin07.Text=string.Format("許容下限　 "+
-								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0),
+								                                    PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind, 0),
                                                                     PDAT_M1Parameter.Remote[7].Sensor2.PermittedMin,
                                                                     PDAT_M1Parameter.Remote[7].Sensor2.Unit);
 							}
