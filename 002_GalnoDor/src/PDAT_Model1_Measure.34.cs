@@ -252,6 +252,7 @@ namespace GalnoDor
 		{
 			// 選択した単位をパラメータに代入
 			PDAT_M1Parameter.Remote[6].Sensor0.Unit = comboBoxConNode06Sensor0Unit.Items[comboBoxConNode06Sensor0Unit.SelectedIndex].ToString();
+			PDAT_M1Parameter.ParamChanged = true;
 			// The unit is part of the text of every threshold and display label, so all four are
 			// rebuilt with the new unit as well as the unit label.
 			labelConNode06Sensor0Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[6].Sensor0.Unit);
@@ -770,7 +771,7 @@ namespace GalnoDor
 			// 操作落ち防止
 			textBoxConNode06Sensor0CoefB.Focus();
 			// 入力された時表示する値
-			textBoxConNode06Sensor0CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[6].Sensor0.CoefB);
+			textBoxConNode06Sensor0CoefB.Text = PDAT_M1Parameter.Remote[6].Sensor0.CoefB.ToString("R");
 			//押下ｲﾍﾞﾝﾄ
 			textBoxConNode06Sensor0CoefB.MouseClick += new MouseEventHandler(textBoxConNode06Sensor0CoefB_MouseClick);
 
