@@ -336,9 +336,9 @@ namespace GalnoDor
             this.textBoxConNode06Sensor1CoefB.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             this.textBoxConNode06Sensor1CoefB.BringToFront();
             this.textBoxConNode06Sensor1CoefB.Focus();
-            // Four decimals are shown. For example, a stored 1.234567 appears as 1.2346, and a
-            // double-click without editing saves 1.2346.
-            this.textBoxConNode06Sensor1CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[6].Sensor1.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            this.textBoxConNode06Sensor1CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[6].Sensor1.CoefB);
             this.textBoxConNode06Sensor1CoefB.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBoxConNode06Sensor1CoefB_MouseClick);
             this.textBoxConNode06Sensor1CoefB.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.textBoxConNode06Sensor1CoefB_MouseDoubleClick);
 
@@ -580,7 +580,7 @@ namespace GalnoDor
             int Work1 = 0;
             // A non-integer or out-of-range text such as "2.5" fails int.TryParse and keeps the
             // old AveragePoint. No change flag is set on this path.
-            if (int.TryParse(textBoxConNode06Sensor1AveragePoint.Text, out Work1))  PDAT_M1Parameter.Remote[06].Sensor1.AveragePoint = Work1;
+            if (int.TryParse(textBoxConNode06Sensor1AveragePoint.Text, out Work1)) { PDAT_M1Parameter.Remote[06].Sensor1.AveragePoint = Work1; PDAT_M1Parameter.ParamChanged = true; }
             // Disposing before refreshing the label is harmless, because the label reads the
             // stored value, not the box.
             this.textBoxConNode06Sensor1AveragePoint.Dispose();
