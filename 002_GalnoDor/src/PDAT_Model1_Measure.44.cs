@@ -57,6 +57,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode05Sensor0Info.Dispose();
+                    textBoxConNode05Sensor0Info = null;
                     break;
             }
             // The label reads back the stored SensorInfo, so after a cancel or an empty entry it
@@ -703,8 +704,9 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[5].Sensor0.PermittedMin, PDAT_M1Parameter.Remote[5].Sensor0.Unit);
 
 
-            // The label returns and the combo is disposed in the same step. ParamChanged is not
-            // set on this path.
+            // The label returns and the combo is disposed in the same step. ParamChanged is set
+            // on this path.
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode05Sensor0Unit.Visible = true;
             comboBoxConNode05Sensor0Unit.Dispose();
         }
