@@ -632,7 +632,8 @@ namespace GalnoDor
 			labelConNode05Sensor2PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor2.Kind, 0),
 				PDAT_M1Parameter.Remote[5].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[5].Sensor2.Unit);
 
-			// Unlike the limit editors, this path does not set ParamChanged.
+			// Like the limit editors, this path sets ParamChanged.
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode05Sensor2Unit.Visible = true;
 			// The label is shown and refreshed before the combo box is disposed, so the unit never
 			// disappears from the panel.
