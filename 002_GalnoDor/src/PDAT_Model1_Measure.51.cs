@@ -358,9 +358,9 @@ namespace GalnoDor
             textBoxConNode05Sensor2CoefB.Font = new System.Drawing.Font(BasicFontName, 8F * MagnifFontSize);
             textBoxConNode05Sensor2CoefB.BringToFront();
             textBoxConNode05Sensor2CoefB.Focus();
-            // The box shows four decimals, so committing unchanged text rounds CoefB. For example,
-            // 1.23456 is stored as 1.2346.
-            textBoxConNode05Sensor2CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[5].Sensor2.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode05Sensor2CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[5].Sensor2.CoefB);
             textBoxConNode05Sensor2CoefB.MouseClick += new System.Windows.Forms.MouseEventHandler(textBoxConNode05Sensor2CoefB_MouseClick);
             textBoxConNode05Sensor2CoefB.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(textBoxConNode05Sensor2CoefB_MouseDoubleClick);
         }
@@ -617,8 +617,9 @@ namespace GalnoDor
             int NumInput = 0;
             
             // int.TryParse rejects decimals such as "12.5" and values outside the int range. In
-            // that case AveragePoint stays as it was. This handler does not set ParamChanged.
+            // that case AveragePoint stays as it was. ParamChanged is set either way.
             if (int.TryParse(textBoxConNode05Sensor2AveragePoint.Text, out NumInput)) { PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint = NumInput; }
+            PDAT_M1Parameter.ParamChanged = true;
 
             // The box is disposed before the label is refreshed, the reverse of the other fields.
             // The label reads the stored value, so the order does not change what it shows.
