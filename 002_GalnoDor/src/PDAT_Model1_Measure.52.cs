@@ -67,6 +67,7 @@ namespace GalnoDor
 			}
 			//--------------------------------------------------------------------------------------------------
 			PDAT_M1Parameter.Remote[5].Sensor2.HighElelimation = checkBoxConNode05Sensor2HighElelimation.Checked;
+			PDAT_M1Parameter.ParamChanged = true;
 			//--------------------------------------------------------------------------------------------------
 			labelConNode05Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[5].Sensor2.HighElelimation;
 			labelConNode05Sensor2ADCPermit.Visible = PDAT_M1Parameter.Remote[5].Sensor2.HighElelimation;
@@ -206,6 +207,8 @@ namespace GalnoDor
 			labelConNode05Sensor2ADCPermit.Text = NamelabelConNodeSensorADCPermit;
 			//--------------------------------------------------------------------------------------------------
 			Creat_textBoxConNode05Sensor2ADCPermit();
+			//--------------------------------------------------------------------------------------------------
+			PDAT_M1Parameter.ParamChanged = true;
 			//--------------------------------------------------------------------------------------------------
 		}
 		/// <summary>
