@@ -205,9 +205,7 @@ namespace GalnoDor
             labelXDispMax04.Font = new Font(BasicFontName, 9 * MagnifFontSize);
             labelXDispMax04.AutoSize = true;
 
-            // A default DateTime starts at day 1 of month 1, so Day minus one gives elapsed whole
-            // days. This holds only while the span stays under 31 days, because Day wraps when the
-            // month rolls over.
+            // The ticks of the DateTime give the elapsed whole days.
             DateTime dateTime = new DateTime();
             // The span is 2048 samples times Sampling divided by 1000, read as seconds; for
             // example Sampling 1000 gives 2048 seconds, which displays as 0 days, 0 hours, 34
@@ -216,7 +214,7 @@ namespace GalnoDor
             dateTime = dateTime.AddSeconds((double)(2048 * PDAT_M1Parameter.Remote[4].Sampling / 1000));
             // Only days, hours and minutes are passed to the format, so leftover seconds never
             // show on the axis label.
-            labelXDispMax04.Text = string.Format(FormatNodelabelXDispMax, dateTime.Day - 1, dateTime.Hour, dateTime.Minute);
+            labelXDispMax04.Text = string.Format(FormatNodelabelXDispMax, new TimeSpan(dateTime.Ticks).Days, dateTime.Hour, dateTime.Minute);
 
             labelXDispMax04.Visible = true;
         }
@@ -569,10 +567,9 @@ namespace GalnoDor
             textBoxConNode04ProductName.Location = new Point((int)(30 * MagnifXMainWindow), (int)(132 * MagnifYMainWindow));
             textBoxConNode04ProductName.Size = new Size((int)(95 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
             textBoxConNode04ProductName.Font = new Font(BasicFontName, 8 * MagnifFontSize);
-            // The box is filled from the label text rather than from the stored ProductName.
-            // Because the click handler sets the caption just before this call, that caption is
-            // what the box receives.
-            textBoxConNode04ProductName.Text = labelConNode04ProductName.Text; 
+            // The box is filled from the stored ProductName, not from the label, which shows the
+            // caption while the editor is open.
+            textBoxConNode04ProductName.Text = PDAT_M1Parameter.Remote[4].ProductName;
             textBoxConNode04ProductName.BringToFront();
             textBoxConNode04ProductName.Focus();
             textBoxConNode04ProductName.DoubleClick += new System.EventHandler(textBoxConNode04ProductName_DoubleClick);
