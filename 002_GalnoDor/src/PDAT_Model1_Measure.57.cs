@@ -167,6 +167,7 @@ namespace GalnoDor
             if (labelConNode04Sensor0Kind != null)
             {
                 labelConNode04Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[4].Sensor0.Kind);
+                labelConNode04Sensor0Kind.Visible = true;
             }
             //備考
             if (textBoxConNode04Sensor0Info != null)
