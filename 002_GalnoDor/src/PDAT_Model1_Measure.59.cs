@@ -263,6 +263,7 @@ namespace GalnoDor
       if (Int32.TryParse(textBoxConNode04Sensor0AveragePoint.Text, out Value))
       {
         PDAT_M1Parameter.Remote[4].Sensor0.AveragePoint = Value;
+        PDAT_M1Parameter.ParamChanged = true;
       }
       // The box is closed before the label is rewritten. The label always shows the stored value,
       // so a failed parse shows the old number again.
@@ -300,6 +301,7 @@ namespace GalnoDor
       // The check state is stored as soon as it changes. Unlike the text fields, no double-click
       // is needed to save it.
       PDAT_M1Parameter.Remote[4].Sensor0.HighElelimation = checkBoxConNode04Sensor0HighElelimation.Checked;
+      PDAT_M1Parameter.ParamChanged = true;
       // Count and lower permitted value are shown only while high-level noise removal is on.
       labelConNode04Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[4].Sensor0.HighElelimation;
       labelConNode04Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[4].Sensor0.HighElelimation;
@@ -402,6 +404,7 @@ namespace GalnoDor
       if (Int32.TryParse(textBoxConNode04Sensor0ADCPermit.Text, out Value))
       {
         PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit = Value;
+        PDAT_M1Parameter.ParamChanged = true;
       }
       textBoxConNode04Sensor0ADCPermit.Dispose();
       labelConNode04Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit);
