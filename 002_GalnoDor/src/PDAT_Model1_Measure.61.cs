@@ -731,6 +731,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[4].Sensor1.AveragePoint = max;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label is redrawn. Both happen even when parsing
             // failed.
             textBoxConNode04Sensor1AveragePoint.Dispose();
