@@ -72,8 +72,10 @@ namespace GalnoDor
                     Transmitter.Send_Network_Command();
                     // BaseExist is also true whenever the COM port is open, even if no reply
                     // arrived within the timeout.
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false) || Transmitter.ComPortIsOpen();
-                    PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+                    bool Received = Utillities.Received_or_Timeout(5, 300, false);
+                    Parameter.received = false;
+                    PDAT_M1Parameter.BaseExist = Received || Transmitter.ComPortIsOpen();
+                    PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Received && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
 
                     if (PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] == true)
                     {
@@ -113,8 +115,10 @@ namespace GalnoDor
                     Getting_times = Getting_times + 1;
                     Parameter.Send_Buffer_Length = Transmitter.Command_GetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span);
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false) || Transmitter.ComPortIsOpen();
-                    PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[1] = Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+                    bool Received = Utillities.Received_or_Timeout(5, 300, false);
+                    Parameter.received = false;
+                    PDAT_M1Parameter.BaseExist = Received || Transmitter.ComPortIsOpen();
+                    PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[1] = Received && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
 
                     if (PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[1] == true)
                     {
@@ -149,8 +153,10 @@ namespace GalnoDor
                     Getting_times = Getting_times + 1;
                     Parameter.Send_Buffer_Length = Transmitter.Command_GetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span);
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false) || Transmitter.ComPortIsOpen();
-                    PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[2] = Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+                    bool Received = Utillities.Received_or_Timeout(5, 300, false);
+                    Parameter.received = false;
+                    PDAT_M1Parameter.BaseExist = Received || Transmitter.ComPortIsOpen();
+                    PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[2] = Received && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
 
                     if (PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[2] == true)
                     {
@@ -246,7 +252,8 @@ namespace GalnoDor
                         LowestADC = 2048;
                         for (int i = 0; i < AverageCount; i++)
                         {
-                            if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData0[i] < LowestADC) LowestADC = PDAT_M1Parameter.Data[Remote_Number].MeasuredData0[i];
+                            if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData0[i] < LowestADC &&
+                                PDAT_M1Parameter.Data[Remote_Number].MeasuredData0[i] > 0) LowestADC = PDAT_M1Parameter.Data[Remote_Number].MeasuredData0[i];
                         }
                         // Samples at or above this limit are treated as spikes. For example, with
                         // a lowest sample of 500 and ADCPermit 30, only samples from 1 to 529
@@ -324,9 +331,9 @@ namespace GalnoDor
                     }
                     PDAT_M1Parameter.Data[Remote_Number].CalculatedData0[0] = ADCValue;
 
-                    // The previous value is stored only on a zero reading, so later zero readings
+                    // The previous value is stored only on a non-zero reading, so later zero readings
                     // keep reusing it.
-                    if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData0[0] == 0)
+                    if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData0[0] != 0)
                         PDAT_M1Parameter.PreviousValue[Remote_Number].EachPointData0 = ADCValue;
 
                 }
@@ -341,7 +348,8 @@ namespace GalnoDor
                         LowestADC = 2048;
                         for (int i = 0; i < AverageCount; i++)
                         {
-                            if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData1[i] < LowestADC) LowestADC = PDAT_M1Parameter.Data[Remote_Number].MeasuredData1[i];
+                            if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData1[i] < LowestADC &&
+                                PDAT_M1Parameter.Data[Remote_Number].MeasuredData1[i] > 0) LowestADC = PDAT_M1Parameter.Data[Remote_Number].MeasuredData1[i];
                         }
                         HighADCLimit = LowestADC + PDAT_M1Parameter.Remote[Remote_Number].Sensor1.ADCPermit;
                         int ADCSUM = 0;
@@ -399,7 +407,7 @@ namespace GalnoDor
                     }
                     PDAT_M1Parameter.Data[Remote_Number].CalculatedData1[0] = ADCValue;
 
-                    if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData1[0] == 0)
+                    if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData1[0] != 0)
                         PDAT_M1Parameter.PreviousValue[Remote_Number].EachPointData1 = ADCValue;
 
                 }
@@ -413,7 +421,7 @@ namespace GalnoDor
                         LowestADC = 2048;
                         for (int i = 0; i < AverageCount; i++)
                         {
-                            // Unlike sensors 0 and 1, zero samples are skipped here when finding
+                            // As for sensors 0 and 1, zero samples are skipped here when finding
                             // the lowest value.
                             if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData2[i] < LowestADC &&
                                 PDAT_M1Parameter.Data[Remote_Number].MeasuredData2[i] > 0) LowestADC = PDAT_M1Parameter.Data[Remote_Number].MeasuredData2[i];
@@ -478,7 +486,7 @@ namespace GalnoDor
                     }
                     PDAT_M1Parameter.Data[Remote_Number].CalculatedData2[0] = ADCValue;
 
-                    if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData2[0] == 0)
+                    if (PDAT_M1Parameter.Data[Remote_Number].MeasuredData2[0] != 0)
                         PDAT_M1Parameter.PreviousValue[Remote_Number].EachPointData2 = ADCValue;
 
                 }
