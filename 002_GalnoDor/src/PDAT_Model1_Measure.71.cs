@@ -108,8 +108,10 @@ namespace GalnoDor
 						Result = Transmitter.Send_Network_Command ();
 						// BaseExist stays true as long as the port is open, even when no reply
 						// arrives.
-						PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout ( 5, 300, false) || Transmitter.ComPortIsOpen ();
-						PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Utillities.Test_4thByte (Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+						bool Received = Utillities.Received_or_Timeout ( 5, 300, false);
+						Parameter.received = false;
+						PDAT_M1Parameter.BaseExist = Received || Transmitter.ComPortIsOpen ();
+						PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Received && Utillities.Test_4thByte (Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
 					}
 					while
 						(Count <= 2 && (!PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0]));
@@ -130,8 +132,10 @@ namespace GalnoDor
 						Parameter.Sending.Span = 2;
 						Parameter.Send_Buffer_Length = Transmitter.Command_GetRemoteRegister (Parameter.Sending.NwkAddr, (byte)Parameter.Sending.Reg, (byte)Parameter.Sending.Bank, Parameter.Sending.Span);
 						Result = Transmitter.Send_Network_Command ();
-						PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout ( 5, 300, false) || Transmitter.ComPortIsOpen ();
-						PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Utillities.Test_4thByte (Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+						bool Received = Utillities.Received_or_Timeout ( 5, 300, false);
+						Parameter.received = false;
+						PDAT_M1Parameter.BaseExist = Received || Transmitter.ComPortIsOpen ();
+						PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Received && Utillities.Test_4thByte (Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
 					}
 					while
 						(Count <= 2 && (!PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0]));
@@ -149,8 +153,10 @@ namespace GalnoDor
 						Parameter.Sending.Span = 2;
 						Parameter.Send_Buffer_Length = Transmitter.Command_GetRemoteRegister (Parameter.Sending.NwkAddr, (byte)Parameter.Sending.Reg, (byte)Parameter.Sending.Bank, Parameter.Sending.Span);
 						Result = Transmitter.Send_Network_Command ();
-						PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout ( 5, 300, false) || Transmitter.ComPortIsOpen ();
-						PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Utillities.Test_4thByte (Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+						bool Received = Utillities.Received_or_Timeout ( 5, 300, false);
+						Parameter.received = false;
+						PDAT_M1Parameter.BaseExist = Received || Transmitter.ComPortIsOpen ();
+						PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0] = Received && Utillities.Test_4thByte (Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
 					}
 					while
 						(Count <= 2 && (!PDAT_M1Parameter.Remote[Remote_Number].DataStatus.Reply[0]));
