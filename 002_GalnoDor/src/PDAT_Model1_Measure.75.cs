@@ -263,7 +263,7 @@ namespace GalnoDor {
             //----------------------------------------文字・記号の描画処理
             g.DrawString(Set_LargeAbnormalString(3), fontWarn, brushWarn, pointWarn);
 
-            g.Dispose();
+            fontWarn.Dispose();
         }
 
         /// <summary>
