@@ -57,6 +57,8 @@ namespace GalnoDor
 
                     labelConNode03ProductName.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].ProductName);
                     labelProductName03.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].ProductName);
+
+					PDAT_M1Parameter.ParamChanged = true;
 				}
 				textBoxConNode03ProductName.Dispose();
 
@@ -133,10 +135,9 @@ namespace GalnoDor
 					// = 4096 s, which is 1 h 8 min 16 s.
 					TimeSpanDisp = TimeSpanDisp.AddSeconds(2048 * PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sampling / 1000);
 
-					// A new DateTime starts on day 1, so one is taken off the day to get elapsed
-					// whole days. At 4096 s this shows 0 days, 1 hour, 8 minutes, and the seconds
-					// are not shown.
-					labelXDispMax03.Text = string.Format(FormatNodelabelXDispMax, TimeSpanDisp.Day - 1, TimeSpanDisp.Hour, TimeSpanDisp.Minute);
+					// The ticks give the elapsed whole days. At 4096 s this shows 0 days, 1 hour,
+					// 8 minutes, and the seconds are not shown.
+					labelXDispMax03.Text = string.Format(FormatNodelabelXDispMax, new TimeSpan(TimeSpanDisp.Ticks).Days, TimeSpanDisp.Hour, TimeSpanDisp.Minute);
 				}
 
 			}
@@ -369,6 +370,7 @@ namespace GalnoDor
 			if (labelConNode03Sensor0Kind != null)
 			{
 				labelConNode03Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.Kind);
+				labelConNode03Sensor0Kind.Visible = true;
 			}
 			if (textBoxConNode03Sensor0Info != null)
 			{
