@@ -58,6 +58,7 @@ namespace GalnoDor
             // The stored flag is updated first, and the two labels are then shown or hidden from
             // that stored value, so the display cannot drift from the parameter set.
             PDAT_M1Parameter.Remote[ 3].Sensor1.HighElelimation = checkBoxConNode03Sensor1HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
 
             labelConNode03Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[ 3].Sensor1.HighElelimation;
             labelConNode03Sensor1ADCPermit.Visible = PDAT_M1Parameter.Remote[ 3].Sensor1.HighElelimation;
@@ -170,13 +171,15 @@ namespace GalnoDor
         }
 
         /// <summary>
-        /// Unlike the average count label, opening this editor does not set ParamChanged.
+        /// Like the average count label, opening this editor sets ParamChanged.
         /// </summary>
         private void labelConNode03Sensor1ADCPermit_Click(object sender, EventArgs e)
         {
             labelConNode03Sensor1ADCPermit.Text = NamelabelConNodeSensorADCPermit;
 
             Creat_textBoxConNode03Sensor1ADCPermit();
+
+            PDAT_M1Parameter.ParamChanged = true;
         }
 
         private void Creat_textBoxConNode03Sensor1ADCPermit()
