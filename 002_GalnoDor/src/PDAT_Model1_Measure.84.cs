@@ -571,12 +571,12 @@ namespace GalnoDor
                         Data = PDAT_M1Parameter.Data[RemoteNumber].CalculatedData0[z2] - HeikinVal;
                         CalcTemp += Data * Data;
                     }
-                    // This value is the square root of the summed squared deviations, divided by n
+                    // This value is the square root of the summed squared deviations divided by n
                     // (where n = LastDisplayed - 1). Example: samples 2 and 4 with LastDisplayed 3
-                    // give n 2 and mean 3. The squares sum to 2, sqrt(2) is 1.414, and 1.414 / 2
-                    // gives 0.707.
-                    Dispersion = Math.Sqrt(CalcTemp);
-                    Dispersion = Dispersion / (PDAT_M1Parameter.Remote[RemoteNumber].LastDisplayed - 1);
+                    // give n 2 and mean 3. The squares sum to 2, 2 / 2 is 1, and sqrt(1)
+                    // gives 1.
+                    Dispersion = CalcTemp / (PDAT_M1Parameter.Remote[RemoteNumber].LastDisplayed - 1);
+                    Dispersion = Math.Sqrt(Dispersion);
                     Unit = PDAT_C1Constant.EnumName_Unit(PDAT_M1Parameter.Remote[RemoteNumber].Sensor0.Kind);
                     break;
                 case 1:
@@ -604,8 +604,8 @@ namespace GalnoDor
                         Data = PDAT_M1Parameter.Data[RemoteNumber].CalculatedData1[z4] - HeikinVal;
                         CalcTemp += Data * Data;
                     }
-                    Dispersion = Math.Sqrt(CalcTemp);
-                    Dispersion = Dispersion / (PDAT_M1Parameter.Remote[RemoteNumber].LastDisplayed - 1);
+                    Dispersion = CalcTemp / (PDAT_M1Parameter.Remote[RemoteNumber].LastDisplayed - 1);
+                    Dispersion = Math.Sqrt(Dispersion);
 
                     Unit = PDAT_C1Constant.EnumName_Unit(PDAT_M1Parameter.Remote[RemoteNumber].Sensor1.Kind);
                     break;
@@ -636,8 +636,8 @@ namespace GalnoDor
                         Data = PDAT_M1Parameter.Data[RemoteNumber].CalculatedData2[z] - HeikinVal;
                         CalcTemp += Data * Data;
                     }
-                    Dispersion = Math.Sqrt(CalcTemp);
-                    Dispersion = Dispersion / (PDAT_M1Parameter.Remote[RemoteNumber].LastDisplayed - 1);
+                    Dispersion = CalcTemp / (PDAT_M1Parameter.Remote[RemoteNumber].LastDisplayed - 1);
+                    Dispersion = Math.Sqrt(Dispersion);
                     Unit = PDAT_C1Constant.EnumName_Unit(PDAT_M1Parameter.Remote[RemoteNumber].Sensor2.Kind);
                     break;
             }
