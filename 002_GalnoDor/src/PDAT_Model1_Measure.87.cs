@@ -40,10 +40,9 @@ namespace GalnoDor
                     this.labelPermitMin02.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[2].Sensor1.Unit);
                     break;
                 case 2:
-                    // For sensor 2 the format string comes from Sensor0's kind while the value and
-                    // unit come from Sensor2. The format therefore follows sensor 0's kind even
-                    // when sensor 2 is on display.
-                    this.labelPermitMin02.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
+                    // For sensor 2 the format string, the value and the unit all come from
+                    // Sensor2, so the format follows sensor 2's kind.
+                    this.labelPermitMin02.Text = string.Format("許容下限　 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
                     break;
             }
             this.labelPermitMin02.Visible = true;
@@ -68,9 +67,8 @@ namespace GalnoDor
                     this.labelYDispMax02.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[2].Sensor1.Unit);
                     break;
                 case 2:
-                    // For sensor 2 the format comes from Sensor0's kind, while the limit and unit
-                    // come from Sensor2.
-                    this.labelYDispMax02.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.DisplayMax, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
+                    // For sensor 2 the format, the limit and the unit all come from Sensor2.
+                    this.labelYDispMax02.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.DisplayMax, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
                     break;
             }
             this.labelYDispMax02.Visible = true;
@@ -95,9 +93,8 @@ namespace GalnoDor
                     this.labelYDispMin02.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[2].Sensor1.Unit);
                     break;
                 case 2:
-                    // For sensor 2 the format comes from Sensor0's kind, while the limit and unit
-                    // come from Sensor2.
-                    this.labelYDispMin02.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
+                    // For sensor 2 the format, the limit and the unit all come from Sensor2.
+                    this.labelYDispMin02.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
                     break;
             }
             this.labelYDispMin02.Visible = true;
@@ -120,10 +117,8 @@ namespace GalnoDor
             // multiplies before dividing, so sub-second sampling values still add up across the
             // 2048 points instead of truncating to zero first.
             MeasureTime = MeasureTime.AddSeconds(2048UL * PDAT_M1Parameter.Remote[2].Sampling / 1000UL);
-            // DateTime counts from day 1, so one is subtracted to show elapsed days. Spans of a
-            // month or more wrap, because only Day, Hour and Minute are shown and the month is
-            // dropped.
-            this.labelXDispMax02.Text = string.Format(this.FormatNodelabelXDispMax, MeasureTime.Day - 1, MeasureTime.Hour, MeasureTime.Minute);
+            // The ticks from DateTime's zero value give the elapsed days.
+            this.labelXDispMax02.Text = string.Format(this.FormatNodelabelXDispMax, new TimeSpan(MeasureTime.Ticks).Days, MeasureTime.Hour, MeasureTime.Minute);
             this.labelXDispMax02.Visible = true;
         }
 
