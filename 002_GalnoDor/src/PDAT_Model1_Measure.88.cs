@@ -552,7 +552,7 @@ namespace GalnoDor
 				if(this.labelXDispMax02 != null)
 				{
 					// The span covers 2048 samples: 2048 × Sampling ms / 1000 seconds, added to
-					// DateTime's zero value. Day starts at 1, hence Day - 1. For example, 60000 ms
+					// DateTime's zero value. Whole days are counted from the elapsed ticks. For example, 60000 ms
 					// gives 122880 s, which is 1 day 10 h 8 min.
 					DateTime XDispMin = new System.DateTime();
 					XDispMin = XDispMin.AddSeconds
@@ -560,7 +560,7 @@ namespace GalnoDor
 						* PDAT_M1Parameter.Remote[2].Sampling) / 1000);
 					this.labelXDispMax02.Text = string.Format
 						(FormatNodelabelXDispMax,
-						XDispMin.Day - 1,
+						new TimeSpan(XDispMin.Ticks).Days,
 						XDispMin.Hour,
 						XDispMin.Minute);
 				}
