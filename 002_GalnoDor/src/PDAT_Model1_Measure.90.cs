@@ -272,7 +272,7 @@ namespace GalnoDor
         }
 
         /// <summary>
-        /// Double-click here reacts to any mouse button and does not touch ParamChanged. Text that
+        /// Double-click here reacts to any mouse button and sets ParamChanged. Text that
         /// does not parse as an integer leaves AveragePoint unchanged.
         /// </summary>
         private void textBoxConNode02Sensor0AveragePoint_DoubleClick(object sender, EventArgs e)
@@ -282,6 +282,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[2].Sensor0.AveragePoint = result;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode02Sensor0AveragePoint.Dispose();
             // The box is disposed before the label is reset, but both steps finish in the same
             // handler, so the user never sees the half-done state.
@@ -322,6 +323,7 @@ namespace GalnoDor
             // The stored flag is updated first, and the same value then drives the visibility of
             // both dependent labels, so the screen always matches the parameter.
             PDAT_M1Parameter.Remote[2].Sensor0.HighElelimation = checkBoxConNode02Sensor0HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode02Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[2].Sensor0.HighElelimation;
             labelConNode02Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[2].Sensor0.HighElelimation;
         }
@@ -404,6 +406,7 @@ namespace GalnoDor
         {
             labelConNode02Sensor0ADCPermit.Text = NamelabelConNodeSensorADCPermit;
             Creat_textBoxConNode02Sensor0ADCPermit();
+            PDAT_M1Parameter.ParamChanged = true;
         }
 
         private void Creat_textBoxConNode02Sensor0ADCPermit()
