@@ -324,9 +324,9 @@ namespace GalnoDor
 			textBoxConNode02Sensor1CoefB.Font = new Font(BasicFontName, (float)(8.0 * (double)MagnifFontSize));
 			textBoxConNode02Sensor1CoefB.BringToFront();
 			textBoxConNode02Sensor1CoefB.Focus();
-			// The box shows only four decimals, so committing without typing rounds the stored
-			// coefficient. For example, 1.23456 is saved as 1.2346.
-			textBoxConNode02Sensor1CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[2].Sensor1.CoefB);
+			// The box shows the round-trip form, so committing it unchanged keeps every digit
+			// of the stored coefficient.
+			textBoxConNode02Sensor1CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[2].Sensor1.CoefB);
 			textBoxConNode02Sensor1CoefB.MouseClick += new MouseEventHandler(textBoxConNode02Sensor1CoefB_MouseClick);
 			textBoxConNode02Sensor1CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode02Sensor1CoefB_MouseDoubleClick);
 		}
@@ -549,12 +549,13 @@ namespace GalnoDor
 		private void textBoxConNode02Sensor1AveragePoint_DoubleClick(object sender, EventArgs e)
 		{
 			int val = 0;
-			// A successful edit here does not set ParamChanged, unlike the other fields. Changing
-			// only the count leaves the settings unmarked.
+			// As in the other fields, committing here sets ParamChanged, so changing only the count
+			// still marks the settings.
 			if (int.TryParse(textBoxConNode02Sensor1AveragePoint.Text, out val))
 			{
 				PDAT_M1Parameter.Remote[2].Sensor1.AveragePoint = val;
 			}
+			PDAT_M1Parameter.ParamChanged = true;
 			// The box is disposed before the label is refreshed. The label reads only the stored
 			// count, so this order has no effect.
 			textBoxConNode02Sensor1AveragePoint.Dispose();
