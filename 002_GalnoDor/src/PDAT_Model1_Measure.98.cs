@@ -180,7 +180,7 @@ namespace GalnoDor
             Point p1     = new Point((int)(50.0F * MagnifX), (int)(50.0F * MagnifY));
 
             g.DrawString(Set_LargeAbnormalString(1), font1, brush1, p1);
-            g.Dispose();
+            font1.Dispose();
         }
 
         private void panelLargeWarning01_Paint(object sender, PaintEventArgs e)
