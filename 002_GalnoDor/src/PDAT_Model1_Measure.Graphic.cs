@@ -642,7 +642,7 @@ namespace GalnoDor
             // The text is drawn in bold white at (50,50) scaled by the window magnification.
             g.DrawString(Set_LargeAbnormalString(7), WarningFont, aBrush, point);
             
-            g.Dispose();
+            WarningFont.Dispose();
         }
 
         private void panelLargeWarning07_Paint(object sender, PaintEventArgs e)
