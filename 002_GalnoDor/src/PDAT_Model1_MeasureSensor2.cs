@@ -41,6 +41,7 @@ namespace GalnoDor
             if (textBoxConNode07Sensor2AverageCount != null)textBoxConNode07Sensor2AverageCount.Dispose();;
             if (textBoxConNode07Sensor2ADCPermit != null)textBoxConNode07Sensor2ADCPermit.Dispose();;
             PDAT_M1Parameter.Remote[7].Sensor2.HighElelimation = checkBoxConNode07Sensor2HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode07Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[7].Sensor2.HighElelimation;
             labelConNode07Sensor2ADCPermit.Visible = PDAT_M1Parameter.Remote[7].Sensor2.HighElelimation;
          }
@@ -133,6 +134,7 @@ namespace GalnoDor
         {
             labelConNode07Sensor2ADCPermit.Text = NamelabelConNodeSensorADCPermit;
             Creat_textBoxConNode07Sensor2ADCPermit();
+            PDAT_M1Parameter.ParamChanged = true;
         }
 
         /// <summary>
