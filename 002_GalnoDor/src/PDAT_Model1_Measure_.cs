@@ -23,6 +23,7 @@ namespace GalnoDor
                 // An open kind combo is dropped without committing anything. The kind only changes
                 // through SelectionChangeCommitted.
                 this.conboBoxlabelConNode03Sensor1Kind.Dispose();
+                this.labelConNode03Sensor1Kind.Visible = true;
             }
             if (this.labelConNode03Sensor1Kind != null)
             {
@@ -544,6 +545,7 @@ namespace GalnoDor
                     this.labelConNode03Sensor1Info.Text = string.Format(this.FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor1.SensorInfo);
                     this.labelConNode03Sensor1Info.Visible = true;
                     this.textBoxConNode03Sensor1Info.Dispose();
+                    this.textBoxConNode03Sensor1Info = null;
                     break;
 
                 case MouseButtons.Left:
@@ -563,6 +565,7 @@ namespace GalnoDor
             {
                 case MouseButtons.Right:
                     this.textBoxConNode03Sensor1Info.Dispose();
+                    this.textBoxConNode03Sensor1Info = null;
                     break;
 
                 case MouseButtons.Left:
