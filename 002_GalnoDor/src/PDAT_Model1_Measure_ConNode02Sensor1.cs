@@ -23,6 +23,7 @@ namespace GalnoDor
             if (conboBoxlabelConNode02Sensor1Kind != null)
             {
                 conboBoxlabelConNode02Sensor1Kind.Dispose();
+                labelConNode02Sensor1Kind.Visible = true;
             }
             if (labelConNode02Sensor1Kind != null)
             {
@@ -490,6 +491,8 @@ namespace GalnoDor
             labelConNode02Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor1.VoltageMax);
             labelConNode02Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor1.VoltageMin);
             labelConNode02Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor1.AveragePoint);
+            labelConNode02Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor1.AverageCount);
+            labelConNode02Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor1.ADCPermit);
         }
         /// <summary>
         /// センサの設定が変わったときのイベント
@@ -605,6 +608,7 @@ namespace GalnoDor
                     labelConNode02Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[2].Sensor1.SensorInfo);
                     labelConNode02Sensor1Info.Visible = true;
                     textBoxConNode02Sensor1Info.Dispose();
+                    textBoxConNode02Sensor1Info = null;
                     break;
             }
 
@@ -627,6 +631,7 @@ namespace GalnoDor
                 case MouseButtons.Right:
                     // A right double-click discards the edit without marking a change.
                     textBoxConNode02Sensor1Info.Dispose();
+                    textBoxConNode02Sensor1Info = null;
                     break;
             }
             // Runs for every button. For a middle double-click the text box stays open while the
