@@ -320,9 +320,9 @@ namespace GalnoDor
        		textBoxConNode03Sensor1CoefB.Font = new Font(BasicFontName,8f *MagnifFontSize);
        		textBoxConNode03Sensor1CoefB.BringToFront();
        		textBoxConNode03Sensor1CoefB.Focus();
-       		// CoefB is pre-filled with four decimals. Committing without edits rounds the stored
-       		// coefficient to four decimals, for example 1.234567 becomes 1.2346.
-       		textBoxConNode03Sensor1CoefB.Text = String.Format("{0:0.0000}",PDAT_M1Parameter.Remote[3].Sensor1.CoefB);
+       		// The box shows the round-trip form, so committing it unchanged keeps every digit
+       		// of the stored coefficient.
+       		textBoxConNode03Sensor1CoefB.Text = String.Format("{0:R}",PDAT_M1Parameter.Remote[3].Sensor1.CoefB);
        		textBoxConNode03Sensor1CoefB.MouseClick+= new MouseEventHandler (this.textBoxConNode03Sensor1CoefB_MouseClick);
        		textBoxConNode03Sensor1CoefB.MouseDoubleClick+= new MouseEventHandler (this.textBoxConNode03Sensor1CoefB_MouseDoubleClick);
     	}
@@ -485,8 +485,7 @@ namespace GalnoDor
 		private void Creat_labelConNode03Sensor1AveragePoint()
 		{
 	   		// AveragePoint works differently from the other fields: the label text is swapped
-	   		// before the editor is built. The editor commits on a double click of any button, and
-	   		// it never sets ParamChanged.
+	   		// before the editor is built. The editor commits on a double click of any button.
 	   		if(labelConNode03Sensor1AveragePoint != null) labelConNode03Sensor1AveragePoint.Dispose();
 	 		labelConNode03Sensor1AveragePoint = new Label();
 	 		panelConNode03Sensor1.Controls.Add(labelConNode03Sensor1AveragePoint);
@@ -523,6 +522,7 @@ namespace GalnoDor
       		// A value that does not parse keeps the old count. Zero and negative numbers are
       		// accepted as they are, with no range check.
       		if(int.TryParse(textBoxConNode03Sensor1AveragePoint.Text,out s)) PDAT_M1Parameter.Remote[3].Sensor1.AveragePoint = s;
+      		PDAT_M1Parameter.ParamChanged = true; // can be send
       		// Here the box is disposed before the label is refreshed. That is harmless, because
       		// the refresh reads the model, not the box.
       		textBoxConNode03Sensor1AveragePoint.Dispose();
