@@ -22,6 +22,7 @@ namespace GalnoDor
                 // The kind combo box is dropped without reading it, because a kind change only
                 // takes effect through SelectionChangeCommitted.
                 conboBoxlabelConNode01Sensor1Kind.Dispose();
+                labelConNode01Sensor1Kind.Visible = true;
             }
             if (labelConNode01Sensor1Kind != null)
             {
@@ -704,6 +705,7 @@ namespace GalnoDor
                         labelConNode01Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[1].Sensor1.SensorInfo);
                         labelConNode01Sensor1Info.Visible = true;
                         textBoxConNode01Sensor1Info.Dispose();
+                        textBoxConNode01Sensor1Info = null;
                         break;
                     }
             }
@@ -728,6 +730,7 @@ namespace GalnoDor
                     {
                         // A right double-click discards the edit and leaves SensorInfo unchanged.
                         textBoxConNode01Sensor1Info.Dispose();
+                        textBoxConNode01Sensor1Info = null;
                         break;
                     }
             }
