@@ -38,6 +38,7 @@ namespace GalnoDor {
 			// hidden from that stored value, so the labels and the parameter always agree after a
 			// toggle.
 			PDAT_M1Parameter.Remote[1].Sensor1.HighElelimation = checkBoxConNode01Sensor1HighElelimation.Checked;
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode01Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[1].Sensor1.HighElelimation;
 			labelConNode01Sensor1ADCPermit.Visible = PDAT_M1Parameter.Remote[1].Sensor1.HighElelimation;
 		}
@@ -143,6 +144,7 @@ namespace GalnoDor {
 				PDAT_M1Parameter.Remote[1].Sensor1.ADCPermit = incoming;
 			}
 
+			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode01Sensor1ADCPermit.Dispose();
 			labelConNode01Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor1.ADCPermit);
 		}
@@ -211,7 +213,7 @@ namespace GalnoDor {
 			// The kind combo box is discarded and the label is relabelled from the stored kind.
 			// Any choice made in the combo box is expected to be in the parameter already.
 			if (conboBoxlabelConNode01Sensor2Kind != null) {conboBoxlabelConNode01Sensor2Kind.Dispose();}
-			if (labelConNode01Sensor2Kind != null) {labelConNode01Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind);}
+			if (labelConNode01Sensor2Kind != null) {labelConNode01Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind); labelConNode01Sensor2Kind.Visible = true;}
 
 			if (textBoxConNode01Sensor2Info != null) {
 				// An empty box keeps the existing sensor info, so the info cannot be cleared to
