@@ -36,9 +36,9 @@ namespace GalnoDor
             textBoxConNode06Sensor2CoefB.BringToFront();
             textBoxConNode06Sensor2CoefB.Focus();
 
-            // The editor shows four decimals. For example, 1.5 appears as "1.5000" and 0.123456 as
-            // "0.1235".
-            textBoxConNode06Sensor2CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[6].Sensor2.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode06Sensor2CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[6].Sensor2.CoefB);
             textBoxConNode06Sensor2CoefB.MouseClick += new MouseEventHandler(textBoxConNode06Sensor2CoefB_MouseClick);
             textBoxConNode06Sensor2CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode06Sensor2CoefB_MouseDoubleClick);
         }
@@ -325,6 +325,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[6].Sensor2.AveragePoint = Val;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label is refreshed. The refresh reads only the stored
             // parameter, so this order is allowed.
             textBoxConNode06Sensor2AveragePoint.Dispose();
@@ -370,6 +371,7 @@ namespace GalnoDor
 
             // The setting is written straight to the parameters on every toggle.
             PDAT_M1Parameter.Remote[6].Sensor2.HighElelimation = checkBoxConNode06Sensor2HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
 
             labelConNode06Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[6].Sensor2.HighElelimation;
             labelConNode06Sensor2ADCPermit.Visible = PDAT_M1Parameter.Remote[6].Sensor2.HighElelimation;
@@ -487,6 +489,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[6].Sensor2.ADCPermit = Val;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode06Sensor2ADCPermit.Dispose();
             labelConNode06Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[6].Sensor2.ADCPermit);
         }
