@@ -291,12 +291,12 @@ namespace PDAT_Common_Model1
 
                 case 10:     // 11
                     r.Active = true;
-                    r.Kind = PDAT_C1Constant.SensorKind_Type.HumidityControl;       // G2圧力制御（キーエンス）
+                    r.Kind = PDAT_C1Constant.SensorKind_Type.PressureControl;       // G2圧力制御（キーエンス）
                     r.SensorInfo = "KEYENCE AP-C30";
                     r.SensorLocation = "G2圧力制御";		// G2圧力制御
-                    // This Kind differs from the pressure Kind used for the G1 pressure channel in
+                    // This Kind matches the pressure Kind used for the G1 pressure channel in
                     // case 4, so code that branches on Kind treats the two pressure channels
-                    // differently.
+                    // alike.
                     r.ADCA = 0.03128053;
                     r.ADCB = 0;
                     r.CoefA = 1;
