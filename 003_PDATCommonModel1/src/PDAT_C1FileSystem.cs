@@ -269,7 +269,7 @@ namespace PDAT_Common_Model1
             {
                 try
                 {
-                    b = false;
+                    b = true;
                     Write_ASCII_Remote(w, Remote);
                 }
                 catch (Exception)
@@ -349,7 +349,7 @@ namespace PDAT_Common_Model1
             {
                 try
                 {
-                    b = false;
+                    b = true;
                     // The header is the marker string followed by the full remote record in the
                     // same layout Write_Remote uses, so Read_Remote can read it after the marker.
                     w.Write(DataFileHeader);
