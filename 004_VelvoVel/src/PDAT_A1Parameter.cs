@@ -271,9 +271,9 @@ namespace VelvoVel
             DispRemote = Init_SingleRemote();
             DispData = Init_SingleDispData();
             DispRect = Init_DispRect();
-            // PrintRect1 is assigned here and again below, while PrintRect itself is never
-            // initialized in this method and keeps its default zero values.
-            PrintRect1 = Init_DispRect();
+            // PrintRect is initialized here; PrintRect1 is initialized below with the
+            // other second-device fields.
+            PrintRect = Init_DispRect();
             DispRemote1 = Init_SingleRemote();
             DispData1 = Init_SingleDispData();
             DispRect1 = Init_DispRect();
