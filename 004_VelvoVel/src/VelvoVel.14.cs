@@ -134,10 +134,9 @@ namespace VelvoVel
         private void Draw_GraphBoxNodeSensor1(Graphics g, int GraphNumber)
         {
             double Voltage = 0.0;
-            // The bottom edge comes from GraphSensor10's height for all three sensors. When that
-            // box is null, 400 scaled by MagnifYAnalysisWindow is used instead.
-            int GraphHeight = this.GraphSensor10 != null ?
-                this.GraphSensor10.Height : (int)(400.0f * this.MagnifYAnalysisWindow);
+            // The bottom edge is 350 scaled by MagnifYAnalysisWindow for all three sensors, the
+            // same baseline the limit lines use.
+            int GraphHeight = (int)(350.0 * this.MagnifYAnalysisWindow);
             Pen p;
             Point[] points;
             double x;
