@@ -466,8 +466,8 @@ namespace VelvoVel
 						// indices relative to the start point as it was before this zoom. The old
 						// start is saved first because StartDrawPoint1[0] is overwritten on this
 						// line and is still needed to compute the end on the next one.
-						PDAT_A1Parameter.StartDrawPoint1[0] = (int)((double)AreaRect[0].Left/PDAT_A1Parameter.DispRect1.S0X) +PreviousStartDrawPoint;
-						PDAT_A1Parameter.EndDrawPoint1[0] =(int)((double)AreaRect[0].Right/PDAT_A1Parameter.DispRect1.S0X) +PreviousStartDrawPoint;
+						PDAT_A1Parameter.StartDrawPoint1[0] = Math.Max(0, (int)((double)AreaRect[0].Left/PDAT_A1Parameter.DispRect1.S0X) +PreviousStartDrawPoint);
+						PDAT_A1Parameter.EndDrawPoint1[0] = Math.Min(PDAT_A1Parameter.DispData1.MeasuredTime.Length-1, (int)((double)AreaRect[0].Right/PDAT_A1Parameter.DispRect1.S0X) +PreviousStartDrawPoint);
 						
 						// Only the span of samples is zoomed; the height keeps the display range.
 						Calcul_MagniRect10(PDAT_A1Parameter.StartDrawPoint1[0], PDAT_A1Parameter.EndDrawPoint1[0]);
