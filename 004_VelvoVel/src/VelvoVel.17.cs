@@ -15,9 +15,9 @@ namespace VelvoVel
 			// pixels-per-point scale S1X, then add the first drawn index. With S1X 2.0,
 			// StartDrawPoint 100 and e.X 50, the index is 125.
 			int px=(int)((float)e.X/PDAT_A1Parameter.DispRect1.S1X)+PDAT_A1Parameter.StartDrawPoint1[1];
+			px=Math.Min(px,PDAT_A1Parameter.DispData1.CalculatedData1.Length-1);
 			// The tooltip text is built before the button is checked, so the array is indexed on
-			// every click. A click past the last drawn point gives an index beyond CalculatedData1
-			// and throws.
+			// every click. A click past the last drawn point is taken as the last point.
 			string shlptxt=string.Format("開始より {0}回目\n測定値：{1:0.0}",px,
 				PDAT_A1Parameter.DispData1.CalculatedData1[px]);
 			switch ( e.Button )
@@ -122,8 +122,8 @@ namespace VelvoVel
 				// A span of fewer than two samples leaves the view as it is.
 				if((int)(Math.Max(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)<(int)(Math.Min(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+2) return;
 				int Start=PDAT_A1Parameter.StartDrawPoint1[1];
-				PDAT_A1Parameter.StartDrawPoint1[1]=(int)(Math.Min(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;
-				PDAT_A1Parameter.EndDrawPoint1[1]=(int)(Math.Max(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start;
+				PDAT_A1Parameter.StartDrawPoint1[1]=Math.Max(0,(int)(Math.Min(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start);
+				PDAT_A1Parameter.EndDrawPoint1[1]=Math.Min(PDAT_A1Parameter.DispData1.MeasuredTime.Length-1,(int)(Math.Max(HoldPosX,e.X)/PDAT_A1Parameter.DispRect1.S1X)+Start);
 				Calcul_MagniRect11(PDAT_A1Parameter.StartDrawPoint1[1],PDAT_A1Parameter.EndDrawPoint1[1]);
 				GraphBoxNodeSensor1(1);
 				PDAT_A1Parameter.FirstPointSet1[1]=true;
@@ -356,6 +356,14 @@ namespace VelvoVel
 				buttonGraph11TwoPointMag.BackColor=Color.FromName(buttonGraphOnColor);
 			else
 				buttonGraph11TwoPointMag.BackColor=Color.FromName(buttonGraphOffColor);
+			PDAT_A1Parameter.PointRange1[1].Magnification=1;
+			buttonGraph11OnePointMag.Text=NamebuttonGraphOnePointMag;
+			Valid_DataDispButtons(1,true);
+			Assign_MagnifParam11(PDAT_A1Parameter.SelectedDispRemote1);
+			Calcul_MagniRect11(PDAT_A1Parameter.StartDrawPoint1[1],
+				PDAT_A1Parameter.EndDrawPoint1[1]);
+			GraphBoxNodeSensor1(1);
+			richTextGraph11DataBox.Text=DispDataString1(1);
 		}
 
 		///<summary>Sensor Data Graph 表示値 表示用 データグリッド 設定</summary>
