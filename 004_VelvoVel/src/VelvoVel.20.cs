@@ -109,10 +109,12 @@ namespace VelvoVel
             e.DrawString(string.Format("{0}", PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote.Sensor2.Kind)), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 90);
 
             String format;
-            // One composite format, built from a sensor kind, is shared by the limit values of all
-            // three sensors. Its placeholder {0} takes the value, and " {1}" is appended for the
+            // Each sensor's limit values use a composite format built from its own kind. Its
+            // placeholder {0} takes the value, and " {1}" is appended for the
             // unit.
             format = PDAT_C1Constant.EnumFormat_SensorKind(PDAT_A1Parameter.DispRemote.Sensor1.Kind);
+            String format0 = PDAT_C1Constant.EnumFormat_SensorKind(PDAT_A1Parameter.DispRemote.Sensor0.Kind);
+            String format2 = PDAT_C1Constant.EnumFormat_SensorKind(PDAT_A1Parameter.DispRemote.Sensor2.Kind);
             String unit0;
             String unit1;
             String unit2;
@@ -121,24 +123,24 @@ namespace VelvoVel
             unit1 = PDAT_C1Constant.EnumName_Unit(PDAT_A1Parameter.DispRemote.Sensor1.Kind);
             unit2 = PDAT_C1Constant.EnumName_Unit(PDAT_A1Parameter.DispRemote.Sensor2.Kind);
             e.DrawString(NamePrintgraphBoxAbsoluteMax, font1, aBrush, TopX + 5, TopY + 40 + 105);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.DisplayMax, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 105);
+            e.DrawString(string.Format(format0 + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.DisplayMax, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 105);
             e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor1.DisplayMax, unit1), font1, aBrush, TopX + 5 + 90 * 2, TopY + 40 + 105);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.DisplayMax, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 105);
+            e.DrawString(string.Format(format2 + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.DisplayMax, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 105);
 
             e.DrawString(NamePrintgraphBoxAbsoluteMin, font1, aBrush, TopX + 5, TopY + 40 + 120);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.DisplayMin, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 120);
+            e.DrawString(string.Format(format0 + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.DisplayMin, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 120);
             e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor1.DisplayMin, unit1), font1, aBrush, TopX + 5 + 90 * 2, TopY + 40 + 120);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.DisplayMin, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 120);
+            e.DrawString(string.Format(format2 + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.DisplayMin, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 120);
       
             e.DrawString(NamePrintgraphBoxPermittedMax, font1, aBrush, TopX + 5, TopY + 40 + 135);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.PermittedMax, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 135);
+            e.DrawString(string.Format(format0 + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.PermittedMax, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 135);
             e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor1.PermittedMax, unit1), font1, aBrush, TopX + 5 + 90 * 2, TopY + 40 + 135);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.PermittedMax, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 135);
+            e.DrawString(string.Format(format2 + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.PermittedMax, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 135);
 
             e.DrawString(NamePrintgraphBoxPermittedMin, font1, aBrush, TopX + 5, TopY + 40 + 150);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.PermittedMin, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 150);
+            e.DrawString(string.Format(format0 + " {1}", PDAT_A1Parameter.DispRemote.Sensor0.PermittedMin, unit0), font1, aBrush, TopX + 5 + 90, TopY + 40 + 150);
             e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor1.PermittedMin, unit1), font1, aBrush, TopX + 5 + 90 * 2, TopY + 40 + 150);
-            e.DrawString(string.Format(format + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.PermittedMin, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 150);
+            e.DrawString(string.Format(format2 + " {1}", PDAT_A1Parameter.DispRemote.Sensor2.PermittedMin, unit2), font1, aBrush, TopX + 5 + 90 * 3, TopY + 40 + 150);
 
             e.DrawString(NamePrintgraphBoxADCA, font1, aBrush, TopX + 5, TopY + 40 + 165);
             // ADC A is printed with eight decimals, and ADC B and coefficient A with six. The
