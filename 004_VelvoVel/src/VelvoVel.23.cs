@@ -535,6 +535,7 @@ namespace VelvoVel
         /// </summary>
         private void comboBoxAbnormalKindSelect_DropDownClosed(object sender, EventArgs e)
         {
+            if (comboBoxAbnormalKindSelect.SelectedIndex < 0) { comboBoxAbnormalKindSelect.Dispose(); return; }
             string K = comboBoxAbnormalKindSelect.Items[comboBoxAbnormalKindSelect.SelectedIndex].ToString();
             PDAT_A1Parameter.SelectedAbnormalKind = PDAT_A1Constant.EnumType_AbnormalKind(K);
             labelSearchDateAbnormalKind.Text = string.Format(FormatlabelSearchDateAbnormalKind, PDAT_A1Constant.EnumName_AbnormalKind(PDAT_A1Parameter.SelectedAbnormalKind));
