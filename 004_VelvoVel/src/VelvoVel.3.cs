@@ -277,8 +277,8 @@ namespace VelvoVel
             {
                 case MouseButtons.Right :
                     // A right click rebuilds the unit info panel only once it has been disposed;
-                    // it must already be non-null, or IsDisposed would throw.
-                    if (panelRemoteGeneralInfo.IsDisposed) Creat_panelRemoteGeneralInfo();
+                    // before any unit is shown there is none, and nothing is built.
+                    if (panelRemoteGeneralInfo != null && panelRemoteGeneralInfo.IsDisposed) Creat_panelRemoteGeneralInfo();
                     break;
                 case MouseButtons.Left :
                     break;
