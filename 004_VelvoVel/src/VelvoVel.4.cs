@@ -451,8 +451,7 @@ namespace VelvoVel
             int iii = PDAT_A1Parameter.Data[PDAT_A1Parameter.SelectedDispRemote].CalculatedData0.Length;
             PDAT_A1Parameter.DispData = PDAT_A1Parameter.Init_SingleDispData(iii);
             PDAT_A1Parameter.DispData = PDAT_A1Parameter.Data[PDAT_A1Parameter.SelectedDispRemote];
-            // This handler sets no DispRemote, so DispRemote keeps its earlier value when
-            // ReDisp_RemoteData runs.
+            PDAT_A1Parameter.DispRemote = PDAT_A1Parameter.AnalyticalRemote[PDAT_A1Parameter.SelectedDispRemote];
             Assign_MagnifParams(PDAT_A1Parameter.SelectedDispRemote);
             ReDisp_RemoteData();
             if (PDAT_A1Parameter.ShowTwoRemote == true)
@@ -461,6 +460,7 @@ namespace VelvoVel
                 iii = PDAT_A1Parameter.Data1[PDAT_A1Parameter.SelectedDispRemote1].CalculatedData0.Length;
                 PDAT_A1Parameter.DispData1 = PDAT_A1Parameter.Init_SingleDispData(iii);
                 PDAT_A1Parameter.DispData1 = PDAT_A1Parameter.Data1[PDAT_A1Parameter.SelectedDispRemote1];
+                PDAT_A1Parameter.DispRemote1 = PDAT_A1Parameter.AnalyticalRemote1[PDAT_A1Parameter.SelectedDispRemote1];
                 Assign_MagnifParams1(PDAT_A1Parameter.SelectedDispRemote1);
                 ReDisp_RemoteData1();
             }
