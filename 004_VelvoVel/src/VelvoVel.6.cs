@@ -85,10 +85,9 @@ namespace VelvoVel
 		panelSearchDate.Controls.Add(panelSearchDateMonth);
 
 		panelSearchDateMonth.Location=new Point((int)(0*MagnifXAnalysisWindow),(int)(35*MagnifYAnalysisWindow));
-		// Only the width is scaled. The height stays a fixed 400 pixels while the buttons inside
-		// use MagnifYAnalysisWindow. At large Y magnification, the third row of buttons (top 258,
-		// height 113) can pass the bottom edge.
-		panelSearchDateMonth.Size=new System.Drawing.Size((int)(600*MagnifXAnalysisWindow),400);
+		// Width and height both scale, like the buttons inside, which use MagnifYAnalysisWindow.
+		// The third row of buttons (top 258, height 113) therefore stays inside the bottom edge.
+		panelSearchDateMonth.Size=new System.Drawing.Size((int)(600*MagnifXAnalysisWindow),(int)(400*MagnifYAnalysisWindow));
 		panelSearchDateMonth.BorderStyle=BorderStyle.Fixed3D;
 		// BringToFront right after the Add puts the new panel above any sibling still in
 		// panelSearchDate.
