@@ -33,6 +33,9 @@ namespace VelvoVel
         buttonGraph0OnePointMag.BackColor = PDAT_A1Parameter.OnePointMagMode[0] ? Color.FromName(buttonGraphOnColor) : Color.FromName(buttonGraphOffColor);
 		buttonGraph0TwoPointMag.BackColor = PDAT_A1Parameter.TwoPointMagMode[0] ? Color.FromName(buttonGraphOnColor) : Color.FromName(buttonGraphOffColor);
 
+		PDAT_A1Parameter.PointRange[0].Magnification = 1;
+		buttonGraph0OnePointMag.Text = NamebuttonGraphOnePointMag ;
+		Valid_DataDispButtons (0, true);
 		if(PDAT_A1Parameter.TwoPointMagMode[0])
 		{//++++++++ 2点指定での拡大描画の場合
 			// Entering two-point mode resets the view to all samples and to the configured display
@@ -295,8 +298,8 @@ namespace VelvoVel
 			if ((int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) < (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + 2) return;
 			// The span dragged from the press to here is drawn across the graph, as on graph 0.
 			int Start = PDAT_A1Parameter.StartDrawPoint[1];
-			PDAT_A1Parameter.StartDrawPoint[1] = (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + Start;
-			PDAT_A1Parameter.EndDrawPoint[1] = (int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + Start;
+			PDAT_A1Parameter.StartDrawPoint[1] = Math.Max(0, (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + Start);
+			PDAT_A1Parameter.EndDrawPoint[1] = Math.Min(PDAT_A1Parameter.DispData.MeasuredTime.Length - 1, (int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S1X) + Start);
 			Calcul_MagniRect1 (PDAT_A1Parameter.StartDrawPoint[1], PDAT_A1Parameter.EndDrawPoint[1]);
 			GraphBoxNodeSensor (1);
 			PDAT_A1Parameter.FirstPointSet[1] = true;
@@ -452,13 +455,32 @@ namespace VelvoVel
 	}
 	private void buttonGraph1TwoPointMag_Click (object sender, EventArgs e)
 	{
-		// Here only the mode flags and button colours change. No range is reset and nothing is
+		// The mode flags and button colours change, one-point zoom is cleared and the graph is
 		// redrawn.
 		PDAT_A1Parameter.TwoPointMagMode[1] = !PDAT_A1Parameter.TwoPointMagMode[1];
 		PDAT_A1Parameter.OnePointMagMode[1] = false;
 		
         buttonGraph1OnePointMag.BackColor = PDAT_A1Parameter.OnePointMagMode[1] ? Color.FromName(buttonGraphOnColor) : Color.FromName(buttonGraphOffColor);
 		buttonGraph1TwoPointMag.BackColor = PDAT_A1Parameter.TwoPointMagMode[1] ? Color.FromName(buttonGraphOnColor) : Color.FromName(buttonGraphOffColor);
+
+		PDAT_A1Parameter.PointRange[1].Magnification = 1;
+		buttonGraph1OnePointMag.Text = NamebuttonGraphOnePointMag ;
+		Valid_DataDispButtons (1, true);
+		if(PDAT_A1Parameter.TwoPointMagMode[1])
+		{
+			PDAT_A1Parameter.StartDrawPoint[1] = 0 ;
+			PDAT_A1Parameter.EndDrawPoint[1] = PDAT_A1Parameter.DispData.MeasuredTime.Length - 1;
+			PDAT_A1Parameter.LowestDrawHeight[1] = PDAT_A1Parameter.DispRemote.Sensor1.DisplayMin  ;
+			PDAT_A1Parameter.HighestDrawHeight[1] = PDAT_A1Parameter.DispRemote.Sensor1.DisplayMax;
+		}
+		else
+		{
+			buttonGraph1TwoPointMag.Text = NamebuttonGraphTwoPointMag ;
+		}
+		Assign_MagnifParam1 (PDAT_A1Parameter.SelectedDispRemote);
+		Calcul_MagniRect1 (PDAT_A1Parameter.StartDrawPoint[1], PDAT_A1Parameter.EndDrawPoint[1]);
+		GraphBoxNodeSensor (1);		// グラフボックスの描画
+		richTextGraph1DataBox.Text = DispDataString(1);
 	}
 
 	///////////////////////////////////////////
