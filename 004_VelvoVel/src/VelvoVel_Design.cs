@@ -318,7 +318,7 @@ namespace VelvoVel
             radioButtonSecondRemote.AutoSize = true;
             radioButtonSecondRemote.BackColor = Color.FromName("LightGray");
 
-            radioButtonSecondRemote.Text = PDAT_A1Parameter.DispRemote1.RemoteName;
+            radioButtonSecondRemote.Text = PDAT_A1Parameter.DispRemote.RemoteName;
 
             radioButtonSecondRemote.Checked = true;              // the chosen option by defaults
 
