@@ -555,7 +555,7 @@ namespace VelvoVel
             {
                 //-----  横
                 //------‐横--
-                PDAT_A1Parameter.DispRect1.S2X = (348 * MagnifXAnalysisWindow) / (Stop - Start);
+                PDAT_A1Parameter.DispRect1.S2X = (348 * MagnifXAnalysisWindow) / (Stop - Start - 1);
 
                 //----- 縦
                 PDAT_A1Parameter.DispRect1.S2Y = (350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote1.Sensor2.DisplayMax -
@@ -571,7 +571,7 @@ namespace VelvoVel
             {
                 //-----  横
                 //------‐横--
-                PDAT_A1Parameter.DispRect1.S2X = (348 * MagnifXAnalysisWindow) / (Stop - Start);
+                PDAT_A1Parameter.DispRect1.S2X = (348 * MagnifXAnalysisWindow) / (Stop - Start - 1);
 
                 //----- 縦
                 PDAT_A1Parameter.DispRect1.S2Y = (350f * MagnifYAnalysisWindow) / (float)(High - Low);
