@@ -141,7 +141,10 @@ namespace VelvoVel
                 }
                 // DrawLines needs at least two points and throws with fewer, so a range holding a
                 // single sample cannot be drawn.
-                e.DrawLines(PenHistory, A);
+                if (A.Length > 1)
+                {
+                    e.DrawLines(PenHistory, A);
+                }
             }
             else
             {
@@ -256,7 +259,10 @@ namespace VelvoVel
                     A[i - StartDrawPoint].Y = ((400 / FactorY) - ((int)((MIBEVIO_A1Parameter.PrintRect1.S0Y) * C0)) + (32 / FactorY)) + TopY;  //サンプル１
 
                 }
-                e.DrawLines(PenHistory, A);
+                if (A.Length > 1)
+                {
+                    e.DrawLines(PenHistory, A);
+                }
             }
             else
             {
@@ -368,7 +374,10 @@ namespace VelvoVel
                     A[i - StartDrawPoint].Y = ((400 / FactorY) - ((int)((MIBEVIO_A1Parameter.PrintRect.S1Y) * C0)) + (32 / FactorY)) + TopY;  //サンプル１
 
                 }
-                e.DrawLines(PenHistory, A);
+                if (A.Length > 1)
+                {
+                    e.DrawLines(PenHistory, A);
+                }
             }
             else
             {
@@ -477,9 +486,12 @@ namespace VelvoVel
                     A[i - StartDrawPoint].Y = ((400 / FactorY) - ((int)((MIBEVIO_A1Parameter.PrintRect1.S1Y) * C0)) + (32 / FactorY)) + TopY;  //サンプル１
 
                 }
-                // As in the other graphs, at least two points are needed, otherwise DrawLines
-                // throws.
-                e.DrawLines(PenHistory, A);
+                // As in the other graphs, DrawLines needs at least two points, so a single
+                // sample is not drawn.
+                if (A.Length > 1)
+                {
+                    e.DrawLines(PenHistory, A);
+                }
             }
             else
             {
