@@ -87,6 +87,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 6;
+                        PDAT_E1Parameter.Node[6].Exist = !PDAT_E1Parameter.Node[6].Exist;
+                        panelNetworkNodeNode06.BackColor = PDAT_E1Parameter.Node[6].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 case MouseButtons.Left:
