@@ -81,6 +81,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 7;
+                        PDAT_E1Parameter.Node[7].Exist = !PDAT_E1Parameter.Node[7].Exist;
+                        panelNetworkNodeNode07.BackColor = PDAT_E1Parameter.Node[7].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 case MouseButtons.Left:
