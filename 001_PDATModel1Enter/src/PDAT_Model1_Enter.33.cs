@@ -62,6 +62,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 5;
+                        PDAT_E1Parameter.Node[5].Exist = !PDAT_E1Parameter.Node[5].Exist;
+                        panelNetworkNodeNode05.BackColor = PDAT_E1Parameter.Node[5].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 // Left double-clicks do nothing here; the left single click has already run.
