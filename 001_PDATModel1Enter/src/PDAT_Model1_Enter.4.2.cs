@@ -79,6 +79,8 @@ namespace PDAT_Model1_Enter
                         // The first right double-click marks slot 8 as the source of the copy.
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 8;
+                        PDAT_E1Parameter.Node[8].Exist = !PDAT_E1Parameter.Node[8].Exist;
+                        panelNetworkNodeNode08.BackColor = PDAT_E1Parameter.Node[8].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 case MouseButtons.Left:
