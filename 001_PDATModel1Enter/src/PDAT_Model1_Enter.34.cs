@@ -104,6 +104,8 @@ namespace PDAT_Model1_Enter
                         // Record this tile as the copy source. Destinated_Node holds the source of
                         // the copy, not its target.
                         PDAT_E1Parameter.Destinated_Node = 9;
+                        PDAT_E1Parameter.Node[9].Exist = !PDAT_E1Parameter.Node[9].Exist;
+                        panelNetworkNodeNode09.BackColor = PDAT_E1Parameter.Node[9].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
 
@@ -274,6 +276,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true; //  タブNetworkNode　ノード重複ボタン押下タイミング回避
                         PDAT_E1Parameter.Destinated_Node = 10;
+                        PDAT_E1Parameter.Node[10].Exist = !PDAT_E1Parameter.Node[10].Exist;
+                        panelNetworkNodeNode10.BackColor = PDAT_E1Parameter.Node[10].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
 
@@ -425,6 +429,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true; //  タブNetworkNode　ノード重複ボタン押下タイミング回避
                         PDAT_E1Parameter.Destinated_Node = 11;
+                        PDAT_E1Parameter.Node[11].Exist = !PDAT_E1Parameter.Node[11].Exist;
+                        panelNetworkNodeNode11.BackColor = PDAT_E1Parameter.Node[11].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
 
@@ -576,6 +582,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true; //  タブNetworkNode　ノード重複ボタン押下タイミング回避
                         PDAT_E1Parameter.Destinated_Node = 12;
+                        PDAT_E1Parameter.Node[12].Exist = !PDAT_E1Parameter.Node[12].Exist;
+                        panelNetworkNodeNode12.BackColor = PDAT_E1Parameter.Node[12].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
 
