@@ -63,6 +63,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 16;
+                        PDAT_E1Parameter.Node[16].Exist = !PDAT_E1Parameter.Node[16].Exist;
+                        panelNetworkNodeNode16.BackColor = PDAT_E1Parameter.Node[16].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 // A left double-click does nothing here. The left single click of the pair has
@@ -200,6 +202,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 17;
+                        PDAT_E1Parameter.Node[17].Exist = !PDAT_E1Parameter.Node[17].Exist;
+                        panelNetworkNodeNode17.BackColor = PDAT_E1Parameter.Node[17].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 case MouseButtons.Left:
@@ -306,6 +310,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 18;
+                        PDAT_E1Parameter.Node[18].Exist = !PDAT_E1Parameter.Node[18].Exist;
+                        panelNetworkNodeNode18.BackColor = PDAT_E1Parameter.Node[18].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 case MouseButtons.Left:
@@ -413,6 +419,8 @@ namespace PDAT_Model1_Enter
                     {
                         NodeDuplicate = true;
                         PDAT_E1Parameter.Destinated_Node = 19;
+                        PDAT_E1Parameter.Node[19].Exist = !PDAT_E1Parameter.Node[19].Exist;
+                        panelNetworkNodeNode19.BackColor = PDAT_E1Parameter.Node[19].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
                     }
                     break;
                 case MouseButtons.Left:
