@@ -121,6 +121,8 @@ namespace PDAT_Model1_Enter {
 					// panel, which copies the slot onto itself.
 					NodeDuplicate = true;
 					PDAT_E1Parameter.Destinated_Node = 13;
+					PDAT_E1Parameter.Node[13].Exist = !PDAT_E1Parameter.Node[13].Exist;
+					panelNetworkNodeNode13.BackColor = PDAT_E1Parameter.Node[13].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
 				}
 				break;
 			default:
@@ -220,6 +222,8 @@ namespace PDAT_Model1_Enter {
 				else {
 					NodeDuplicate = true;
 					PDAT_E1Parameter.Destinated_Node = 14;
+					PDAT_E1Parameter.Node[14].Exist = !PDAT_E1Parameter.Node[14].Exist;
+					panelNetworkNodeNode14.BackColor = PDAT_E1Parameter.Node[14].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
 				}
 				break;
 			default:
@@ -310,6 +314,8 @@ namespace PDAT_Model1_Enter {
 				else {
 					NodeDuplicate = true;
 					PDAT_E1Parameter.Destinated_Node = 15;
+					PDAT_E1Parameter.Node[15].Exist = !PDAT_E1Parameter.Node[15].Exist;
+					panelNetworkNodeNode15.BackColor = PDAT_E1Parameter.Node[15].Exist ? Color.FromName("LightCyan") : Color.FromName("PaleTurquoise");
 				}
 				break;
 			default:
