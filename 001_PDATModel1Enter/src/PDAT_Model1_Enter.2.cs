@@ -44,20 +44,20 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Handles every mouse button on tile 0. Selected_Lot and ParamChanged are set before the
-        /// button is checked, so even a button that is ignored still moves the selection and marks
-        /// the parameters as changed.
+        /// Handles every mouse button on tile 0. ParamChanged is set before the button is checked,
+        /// so even a button that is ignored marks the parameters as changed; only a left click
+        /// moves the selection.
         /// </summary>
         private void panelParameterLotNumber00_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 0;
             PDAT_E1Parameter.ParamChanged = true;
 
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 0;
                     // A left click opens the details only for an assigned lot. Clicking an
-                    // unassigned tile still selects it, as set above, but shows nothing.
+                    // unassigned tile still selects it, as set here, but shows nothing.
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     {
                         Show_panelParameterLotNumberContent();
@@ -66,12 +66,12 @@ namespace PDAT_Model1_Enter
                 case MouseButtons.Right:
                     // A right click flips the assignment, so two right clicks bring the lot back
                     // to where it started.
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
+                    PDAT_E1Parameter.LotNumber[0].Assigned = !PDAT_E1Parameter.LotNumber[0].Assigned;
                     // The background must be set again after each flip, because the tile color is
                     // the only sign of the assignment on screen. LightYellow means assigned and
                     // Transparent means not assigned. The same rule sets the color when a tile is
                     // built.
-                    this.panelParameterLotNumber00.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    this.panelParameterLotNumber00.BackColor = PDAT_E1Parameter.LotNumber[0].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
                 default:
                     return;
@@ -150,26 +150,26 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Click handler for tile 1. The selection is fixed at 1 and the flag is set for any button
-        /// before the button is checked. Left opens the details of an assigned lot, and right flips
+        /// Click handler for tile 1. The flag is set for any button before the button is checked,
+        /// and a left click fixes the selection at 1 and opens the details of an assigned lot; right flips
         /// the assignment and the highlight.
         /// </summary>
         private void panelParameterLotNumber01_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 1;
             PDAT_E1Parameter.ParamChanged = true;
 
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 1;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    this.panelParameterLotNumber01.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[1].Assigned = !PDAT_E1Parameter.LotNumber[1].Assigned;
+                    this.panelParameterLotNumber01.BackColor = PDAT_E1Parameter.LotNumber[1].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
                 default:
                     return;
@@ -233,26 +233,26 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Click handler for tile 2. Any button sets the selection to 2 and sets ParamChanged. Left
+        /// Click handler for tile 2. Any button sets ParamChanged; left sets the selection to 2 and
         /// opens the details only if the lot is assigned, and right flips the assignment and the
         /// highlight.
         /// </summary>
         private void panelParameterLotNumber02_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 2;
             PDAT_E1Parameter.ParamChanged = true;
 
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 2;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    this.panelParameterLotNumber02.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[2].Assigned = !PDAT_E1Parameter.LotNumber[2].Assigned;
+                    this.panelParameterLotNumber02.BackColor = PDAT_E1Parameter.LotNumber[2].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
                 default:
                     return;
@@ -313,25 +313,25 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Click handler for tile 3. Any button sets the selection to 3 and sets ParamChanged. Left
+        /// Click handler for tile 3. Any button sets ParamChanged; left sets the selection to 3 and
         /// shows the details of an assigned lot, and right flips the assignment and the highlight.
         /// </summary>
         private void panelParameterLotNumber03_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 3;
             PDAT_E1Parameter.ParamChanged = true;
 
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 3;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    this.panelParameterLotNumber03.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[3].Assigned = !PDAT_E1Parameter.LotNumber[3].Assigned;
+                    this.panelParameterLotNumber03.BackColor = PDAT_E1Parameter.LotNumber[3].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
                 default:
                     return;
@@ -392,25 +392,25 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Click handler for tile 4. Any button sets the selection to 4 and sets ParamChanged. Left
+        /// Click handler for tile 4. Any button sets ParamChanged; left sets the selection to 4 and
         /// shows the details of an assigned lot, and right flips the assignment and the highlight.
         /// </summary>
         private void panelParameterLotNumber04_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 4;
             PDAT_E1Parameter.ParamChanged = true;
 
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 4;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    this.panelParameterLotNumber04.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[4].Assigned = !PDAT_E1Parameter.LotNumber[4].Assigned;
+                    this.panelParameterLotNumber04.BackColor = PDAT_E1Parameter.LotNumber[4].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
                 default:
                     return;
@@ -473,25 +473,25 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Click handler for tile 5. Any button sets the selection to 5 and sets ParamChanged. Left
+        /// Click handler for tile 5. Any button sets ParamChanged; left sets the selection to 5 and
         /// shows the details of an assigned lot, and right flips the assignment and the highlight.
         /// </summary>
         private void panelParameterLotNumber05_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 5;
             PDAT_E1Parameter.ParamChanged = true;
 
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 5;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    this.panelParameterLotNumber05.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[5].Assigned = !PDAT_E1Parameter.LotNumber[5].Assigned;
+                    this.panelParameterLotNumber05.BackColor = PDAT_E1Parameter.LotNumber[5].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
                 default:
                     return;
@@ -554,25 +554,25 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Click handler for tile 6. Any button sets the selection to 6 and sets ParamChanged. Left
+        /// Click handler for tile 6. Any button sets ParamChanged; left sets the selection to 6 and
         /// shows the details of an assigned lot, and right flips the assignment and the highlight.
         /// </summary>
         private void panelParameterLotNumber06_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 6;
             PDAT_E1Parameter.ParamChanged = true;
 
             switch (e.Button)
             {
                 case MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 6;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     {
                         Show_panelParameterLotNumberContent();
                     }
                     break;
                 case MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    this.panelParameterLotNumber06.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+                    PDAT_E1Parameter.LotNumber[6].Assigned = !PDAT_E1Parameter.LotNumber[6].Assigned;
+                    this.panelParameterLotNumber06.BackColor = PDAT_E1Parameter.LotNumber[6].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
                     break;
                 default:
                     return;
