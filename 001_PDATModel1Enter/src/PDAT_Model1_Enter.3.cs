@@ -36,21 +36,21 @@ namespace PDAT_Model1_Enter
 			Draw_panelParameterLotNumber07(g);
 		}
 		/// <summary>
-		/// Handles every mouse button on the tile. The selected lot and ParamChanged are set before
-		/// the button is checked. A middle click, or a left click on an unassigned lot, still
-		/// selects the lot and marks the parameters as changed.
+		/// Handles every mouse button on the tile. ParamChanged is set before the button is checked,
+		/// so any click marks the parameters as changed; a left click, also on an unassigned lot,
+		/// selects the lot.
 		/// </summary>
 		private void panelParameterLotNumber07_MouseClick(object sender, MouseEventArgs e)
 		{
-			// Set first because the detail routine below takes no index. It works from whichever
-			// lot is selected at the moment it is called.
-			PDAT_E1Parameter.Selected_Lot = 7;
 			PDAT_E1Parameter.ParamChanged = true;
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
+					// Set first because the detail routine below takes no index. It works from whichever
+					// lot is selected at the moment it is called.
+					PDAT_E1Parameter.Selected_Lot = 7;
 					// A left click opens details only for an assigned lot. On an unassigned lot it
-					// does nothing more than the selection above.
+					// does nothing more than the selection.
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -61,9 +61,9 @@ namespace PDAT_Model1_Enter
 					// A right click flips Assigned. The background is then set from the new value,
 					// so colour and state stay in step: LightYellow when assigned, Transparent
 					// when not.
-					PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
-						= !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-					panelParameterLotNumber07.BackColor =PDAT_E1Parameter. LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[7].Assigned
+						= !PDAT_E1Parameter.LotNumber[7].Assigned;
+					panelParameterLotNumber07.BackColor =PDAT_E1Parameter. LotNumber[7].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}
@@ -124,11 +124,11 @@ namespace PDAT_Model1_Enter
 		/// </summary>
 		private void panelParameterLotNumber08_MouseClick(object sender, MouseEventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Lot = 8;
 			PDAT_E1Parameter.ParamChanged = true;
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
+					PDAT_E1Parameter.Selected_Lot = 8;
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -136,8 +136,8 @@ namespace PDAT_Model1_Enter
 
 					break;
 				case MouseButtons.Right:
-					PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-					panelParameterLotNumber08.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[8].Assigned = !PDAT_E1Parameter.LotNumber[8].Assigned;
+					panelParameterLotNumber08.BackColor = PDAT_E1Parameter.LotNumber[8].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}
@@ -184,11 +184,11 @@ namespace PDAT_Model1_Enter
 		/// </summary>
 		private void panelParameterLotNumber09_MouseClick(object sender, MouseEventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Lot = 9;
 			PDAT_E1Parameter.ParamChanged = true;
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
+					PDAT_E1Parameter.Selected_Lot = 9;
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -196,8 +196,8 @@ namespace PDAT_Model1_Enter
 
 					break;
 				case MouseButtons.Right:
-					PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-					panelParameterLotNumber09.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[9].Assigned = !PDAT_E1Parameter.LotNumber[9].Assigned;
+					panelParameterLotNumber09.BackColor = PDAT_E1Parameter.LotNumber[9].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}
@@ -244,11 +244,11 @@ namespace PDAT_Model1_Enter
 		/// </summary>
 		private void panelParameterLotNumber10_MouseClick(object sender, MouseEventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Lot = 10;
 			PDAT_E1Parameter.ParamChanged = true;
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
+					PDAT_E1Parameter.Selected_Lot = 10;
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -256,8 +256,8 @@ namespace PDAT_Model1_Enter
 
 					break;
 				case MouseButtons.Right:
-					PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-					panelParameterLotNumber10.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[10].Assigned = !PDAT_E1Parameter.LotNumber[10].Assigned;
+					panelParameterLotNumber10.BackColor = PDAT_E1Parameter.LotNumber[10].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}
@@ -305,11 +305,11 @@ namespace PDAT_Model1_Enter
 		/// </summary>
 		private void panelParameterLotNumber11_MouseClick(object sender, MouseEventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Lot = 11;
 			PDAT_E1Parameter.ParamChanged = true;
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
+					PDAT_E1Parameter.Selected_Lot = 11;
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -317,8 +317,8 @@ namespace PDAT_Model1_Enter
 
 					break;
 				case MouseButtons.Right:
-					PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-					panelParameterLotNumber11.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[11].Assigned = !PDAT_E1Parameter.LotNumber[11].Assigned;
+					panelParameterLotNumber11.BackColor = PDAT_E1Parameter.LotNumber[11].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}
@@ -368,11 +368,11 @@ namespace PDAT_Model1_Enter
 		/// </summary>
 		private void panelParameterLotNumber12_MouseClick(object sender, MouseEventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Lot = TopXcheckBoxParameterLotHiphone;
 			PDAT_E1Parameter.ParamChanged = true;
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
+					PDAT_E1Parameter.Selected_Lot = TopXcheckBoxParameterLotHiphone;
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -380,8 +380,8 @@ namespace PDAT_Model1_Enter
 
 					break;
 				case MouseButtons.Right:
-					PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-					panelParameterLotNumber12.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].Assigned = !PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].Assigned;
+					panelParameterLotNumber12.BackColor = PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}
@@ -428,11 +428,11 @@ namespace PDAT_Model1_Enter
 		/// </summary>
 		private void panelParameterLotNumber13_MouseClick(object sender, MouseEventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Lot = 13;
 			PDAT_E1Parameter.ParamChanged = true;
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
+					PDAT_E1Parameter.Selected_Lot = 13;
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -440,8 +440,8 @@ namespace PDAT_Model1_Enter
 
 					break;
 				case MouseButtons.Right:
-					PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-					panelParameterLotNumber13.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[13].Assigned = !PDAT_E1Parameter.LotNumber[13].Assigned;
+					panelParameterLotNumber13.BackColor = PDAT_E1Parameter.LotNumber[13].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}
