@@ -36,7 +36,6 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber14_MouseClick(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 14;
             PDAT_E1Parameter.ParamChanged = true;
 
             //Lot番号登録済みで左クリックの時、当Lot番号の設定画面へ行く
@@ -45,13 +44,14 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 14;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     { Show_panelParameterLotNumberContent(); }
                     break;
 
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber14.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
+                    PDAT_E1Parameter.LotNumber[14].Assigned = !PDAT_E1Parameter.LotNumber[14].Assigned;
+                    panelParameterLotNumber14.BackColor = PDAT_E1Parameter.LotNumber[14].Assigned
                             ? System.Drawing.Color.FromName("LightYellow") : System.Drawing.Color.FromName("Transparent");
                     break;
             }
@@ -111,7 +111,6 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber15_MouseClick(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 15;
             PDAT_E1Parameter.ParamChanged = true;
 
             //Lot番号登録済みで左クリックの時、当Lot番号の設定画面へ行く
@@ -120,13 +119,14 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 15;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     { Show_panelParameterLotNumberContent(); }
                     break;
 
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber15.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
+                    PDAT_E1Parameter.LotNumber[15].Assigned = !PDAT_E1Parameter.LotNumber[15].Assigned;
+                    panelParameterLotNumber15.BackColor = PDAT_E1Parameter.LotNumber[15].Assigned
                             ? System.Drawing.Color.FromName("LightYellow") : System.Drawing.Color.FromName("Transparent");
                     break;
             }
@@ -186,7 +186,6 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber16_MouseClick(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 16;
             PDAT_E1Parameter.ParamChanged = true;
 
             //Lot番号登録済みで左クリックの時、当Lot番号の設定画面へ行く
@@ -195,13 +194,14 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 16;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     { Show_panelParameterLotNumberContent(); }
                     break;
 
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber16.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
+                    PDAT_E1Parameter.LotNumber[16].Assigned = !PDAT_E1Parameter.LotNumber[16].Assigned;
+                    panelParameterLotNumber16.BackColor = PDAT_E1Parameter.LotNumber[16].Assigned
                             ? System.Drawing.Color.FromName("LightYellow") : System.Drawing.Color.FromName("Transparent");
                     break;
             }
@@ -261,7 +261,6 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber17_MouseClick(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 17;
             PDAT_E1Parameter.ParamChanged = true;
 
             //Lot番号登録済みで左クリックの時、当Lot番号の設定画面へ行く
@@ -270,13 +269,14 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 17;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     { Show_panelParameterLotNumberContent(); }
                     break;
 
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber17.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
+                    PDAT_E1Parameter.LotNumber[17].Assigned = !PDAT_E1Parameter.LotNumber[17].Assigned;
+                    panelParameterLotNumber17.BackColor = PDAT_E1Parameter.LotNumber[17].Assigned
                             ? System.Drawing.Color.FromName("LightYellow") : System.Drawing.Color.FromName("Transparent");
                     break;
             }
@@ -336,7 +336,6 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber18_MouseClick(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 18;
             PDAT_E1Parameter.ParamChanged = true;
 
             //Lot番号登録済みで左クリックの時、当Lot番号の設定画面へ行く
@@ -345,13 +344,14 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 18;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     { Show_panelParameterLotNumberContent(); }
                     break;
 
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber18.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
+                    PDAT_E1Parameter.LotNumber[18].Assigned = !PDAT_E1Parameter.LotNumber[18].Assigned;
+                    panelParameterLotNumber18.BackColor = PDAT_E1Parameter.LotNumber[18].Assigned
                             ? System.Drawing.Color.FromName("LightYellow") : System.Drawing.Color.FromName("Transparent");
                     break;
             }
@@ -411,7 +411,6 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber19_MouseClick(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 19;
             PDAT_E1Parameter.ParamChanged = true;
 
             //Lot番号登録済みで左クリックの時、当Lot番号の設定画面へ行く
@@ -420,13 +419,14 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 19;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     { Show_panelParameterLotNumberContent(); }
                     break;
 
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber19.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
+                    PDAT_E1Parameter.LotNumber[19].Assigned = !PDAT_E1Parameter.LotNumber[19].Assigned;
+                    panelParameterLotNumber19.BackColor = PDAT_E1Parameter.LotNumber[19].Assigned
                             ? System.Drawing.Color.FromName("LightYellow") : System.Drawing.Color.FromName("Transparent");
                     break;
             }
@@ -486,7 +486,6 @@ namespace PDAT_Model1_Enter
 
         private void panelParameterLotNumber20_MouseClick(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Lot = 20;
             PDAT_E1Parameter.ParamChanged = true;
 
             //Lot番号登録済みで左クリックの時、当Lot番号の設定画面へ行く
@@ -495,13 +494,14 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
+                    PDAT_E1Parameter.Selected_Lot = 20;
                     if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
                     { Show_panelParameterLotNumberContent(); }
                     break;
 
                 case System.Windows.Forms.MouseButtons.Right:
-                    PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned = !PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned;
-                    panelParameterLotNumber20.BackColor = PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned
+                    PDAT_E1Parameter.LotNumber[20].Assigned = !PDAT_E1Parameter.LotNumber[20].Assigned;
+                    panelParameterLotNumber20.BackColor = PDAT_E1Parameter.LotNumber[20].Assigned
                             ? System.Drawing.Color.FromName("LightYellow") : System.Drawing.Color.FromName("Transparent");
                     break;
             }
