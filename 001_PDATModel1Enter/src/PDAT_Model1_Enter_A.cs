@@ -35,6 +35,8 @@ namespace PDAT_Model1_Enter
             labelProductContentNode0ControlSensor1AllowedMinimum.Text
                 = string.Format(NamelabelProductContentNodeControlSensorAllowedMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Unit);
 
+            labelProductContentNode0ControlSensor1DisplayMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Unit);
+            labelProductContentNode0ControlSensor1DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Unit);
             // The flag is set again here even though the label click already set it, so a
             // committed choice always marks the data as changed.
             PDAT_E1Parameter.ParamChanged = true;
@@ -227,9 +229,8 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// Unlike the allowed-limit clicks, this does not set ParamChanged on open, and the commit
-        /// handler does not set it either, so editing display limits alone leaves the flag
-        /// unchanged.
+        /// Unlike the allowed-limit clicks, this does not set ParamChanged on open; the commit
+        /// handler sets it when it stores a value.
         /// </summary>
         private void labelProductContentNode0ControlSensor1DisplayMaximum_Click(object sender, EventArgs e)
         {
@@ -273,6 +274,7 @@ namespace PDAT_Model1_Enter
             {
                 //パラメータ値のセット
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.DisplayMaximum = NumericValue;
+                PDAT_E1Parameter.ParamChanged = true;
             }
             // This is outside the TryParse block on purpose of the display-limit pattern: the
             // label always shows the stored value after the box closes, whichever way the parse
@@ -302,7 +304,7 @@ namespace PDAT_Model1_Enter
         }
 
         /// <summary>
-        /// As with DisplayMaximum, ParamChanged is not set on open or on commit.
+        /// As with DisplayMaximum, ParamChanged is set on commit, not on open.
         /// </summary>
         private void labelProductContentNode0ControlSensor1DisplayMinimum_Click(object sender, EventArgs e)
         {
@@ -344,6 +346,7 @@ namespace PDAT_Model1_Enter
             {
                 //パラメータ値のセット
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.DisplayMinimum = NumericValue;
+                PDAT_E1Parameter.ParamChanged = true;
             }
             labelProductContentNode0ControlSensor1DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor1.Unit);
 
@@ -435,6 +438,12 @@ namespace PDAT_Model1_Enter
             labelProductContentNode0ControlSensor2AllowedMinimum.Text
                 = string.Format(NamelabelProductContentNodeControlSensorAllowedMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.Unit);
 
+            labelProductContentNode0ControlSensor2DisplayMaximum.Text = string.Format("表示最大 " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.Kind, 0),
+                                                                                      PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.DisplayMaximum,
+                                                                                      PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.Unit);
+            labelProductContentNode0ControlSensor2DisplayMinimum.Text = string.Format("表示最少 " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.Kind, 0),
+                                                                                      PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.DisplayMinimum,
+                                                                                      PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node0.ControlSensor2.Unit);
             PDAT_E1Parameter.ParamChanged = true;
         }
 
