@@ -173,7 +173,7 @@ namespace PDAT_Model1_Enter
         private void labelProductContentNode1ControlSensor2DisplayMaximum_Click(object sender, EventArgs e)
         {
             // Unlike the allowed limits, opening a display-limit editor does not set ParamChanged.
-            // Committing a value in the double-click handler does not set it either.
+            // Committing a value in the double-click handler sets it.
             this.labelProductContentNode1ControlSensor2DisplayMaximum.Text = NamelabelProductContentNodeControlSensorDisplayMaximum;
             Creat_textBoxProductContentNode1ControlSensor2DisplayMaximum();
         }
@@ -207,6 +207,7 @@ namespace PDAT_Model1_Enter
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.DisplayMaximum
                     = dmy;
+                PDAT_E1Parameter.ParamChanged = true;
             }
 
             // This label refresh runs whether or not the parse succeeded. Text that is not a
@@ -273,6 +274,7 @@ namespace PDAT_Model1_Enter
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node1.ControlSensor2.DisplayMinimum
                     = dmy;
+                PDAT_E1Parameter.ParamChanged = true;
             }
 
             this.labelProductContentNode1ControlSensor2DisplayMinimum.Text
