@@ -94,6 +94,8 @@ namespace PDAT_Model1_Enter
 			// value and the unit.
 			this.labelProductContentNode2ControlSensor1AllowedMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorAllowedMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.AllowedMaximum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
 			this.labelProductContentNode2ControlSensor1AllowedMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorAllowedMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.AllowedMinimum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
+			this.labelProductContentNode2ControlSensor1DisplayMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.DisplayMaximum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
+			this.labelProductContentNode2ControlSensor1DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.DisplayMinimum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
 			PDAT_E1Parameter.ParamChanged = true;
 		}
 		/// <summary>
@@ -237,7 +239,7 @@ namespace PDAT_Model1_Enter
 			this.labelProductContentNode2ControlSensor1DisplayMaximum.Click += new System.EventHandler(this.labelProductContentNode2ControlSensor1DisplayMaximum_Click);
 		}
 		/// <summary>
-		/// Opens the edit for the display maximum. This handler does not set ParamChanged.
+		/// Opens the edit for the display maximum. This handler does not set ParamChanged; the commit does.
 		/// </summary>
 		private void labelProductContentNode2ControlSensor1DisplayMaximum_Click(object sender,System.EventArgs e)
 		{
@@ -267,6 +269,7 @@ namespace PDAT_Model1_Enter
 			if (double.TryParse(this.textBoxProductContentNode2ControlSensor1DisplayMaximum.Text, out temp))
 			{
 				PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.DisplayMaximum = temp;
+				PDAT_E1Parameter.ParamChanged = true;
 			}
 			this.labelProductContentNode2ControlSensor1DisplayMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.DisplayMaximum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
 			this.textBoxProductContentNode2ControlSensor1DisplayMaximum.Dispose();
@@ -312,6 +315,7 @@ namespace PDAT_Model1_Enter
 			if (double.TryParse(this.textBoxProductContentNode2ControlSensor1DisplayMinimum.Text, out temp))
 			{
 				PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.DisplayMinimum = temp;
+				PDAT_E1Parameter.ParamChanged = true;
 			}
 			this.labelProductContentNode2ControlSensor1DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Kind, 0),PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.DisplayMinimum,PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor1.Unit);
 			this.textBoxProductContentNode2ControlSensor1DisplayMinimum.Dispose();
