@@ -36,6 +36,8 @@ namespace PDAT_Model1_Enter
 			// new kind also changes how many decimals are shown.
 			labelProductContentNode2ControlSensor2AllowedMaximum.Text = String.Format("許容最高 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.AllowedMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Unit);
 			labelProductContentNode2ControlSensor2AllowedMinimum.Text = String.Format("許容最低 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Unit);
+			labelProductContentNode2ControlSensor2DisplayMaximum.Text = String.Format("表示最大 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Unit);
+			labelProductContentNode2ControlSensor2DisplayMinimum.Text = String.Format("表示最少 " + PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.Unit);
 			// A kind change always marks the settings changed, whether or not the kind actually
 			// differs from before.
 			PDAT_E1Parameter.ParamChanged = true;
@@ -202,8 +204,8 @@ namespace PDAT_Model1_Enter
 		private void labelProductContentNode2ControlSensor2DisplayMaximum_Click(object sender, EventArgs e)
 		{
 			labelProductContentNode2ControlSensor2DisplayMaximum.Text = NamelabelProductContentNodeControlSensorDisplayMaximum;
-			// The display maximum click does not set ParamChanged, and neither does its commit
-			// handler below.
+			// The display maximum click does not set ParamChanged; its commit handler below
+			// sets it.
 			Creat_textBoxProductContentNode2ControlSensor2DisplayMaximum();
 		}
 		//
@@ -230,6 +232,7 @@ namespace PDAT_Model1_Enter
 			if(double.TryParse(textBoxProductContentNode2ControlSensor2DisplayMaximum.Text, out d))
 			{
 				PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.DisplayMaximum = d;
+				PDAT_E1Parameter.ParamChanged = true;
 			}
 			// Unlike the allowed-range handlers, this label is always rebuilt from the stored
 			// value. A bad entry therefore brings back the previous value instead of leaving the
@@ -258,7 +261,7 @@ namespace PDAT_Model1_Enter
 		private void labelProductContentNode2ControlSensor2DisplayMinimum_Click(object sender, EventArgs e)
 		{
 			labelProductContentNode2ControlSensor2DisplayMinimum.Text = NamelabelProductContentNodeControlSensorDisplayMinimum;
-			// The display minimum click also leaves ParamChanged untouched.
+			// The display minimum click also leaves ParamChanged to its commit handler.
 			Creat_textBoxProductContentNode2ControlSensor2DisplayMinimum();
 		}
 		//
@@ -285,6 +288,7 @@ namespace PDAT_Model1_Enter
 			if(double.TryParse(textBoxProductContentNode2ControlSensor2DisplayMinimum.Text, out d))
 			{
 				PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node2.ControlSensor2.DisplayMinimum = d;
+				PDAT_E1Parameter.ParamChanged = true;
 			}
 			// The label is always rebuilt, so it shows the stored display minimum even when
 			// parsing failed.
