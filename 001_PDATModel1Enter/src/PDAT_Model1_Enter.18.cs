@@ -72,6 +72,7 @@ namespace PDAT_Model1_Enter
             if (double.TryParse(this.textBoxProductContentNode3ControlSensor0DisplayMinimum.Text, out setValue))
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.DisplayMinimum = setValue;
+                PDAT_E1Parameter.ParamChanged = true;
             }
             this.labelProductContentNode3ControlSensor0DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor0.Unit);
             // Disposing the box also removes it from the panel's Controls, so the label row is
@@ -149,6 +150,8 @@ namespace PDAT_Model1_Enter
             this.labelProductContentNode3ControlSensor1Unit.Text = string.Format(FormatlabelProductContentNodeControlSensorUnit, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
             this.labelProductContentNode3ControlSensor1AllowedMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorAllowedMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.AllowedMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
             this.labelProductContentNode3ControlSensor1AllowedMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorAllowedMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.AllowedMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
+            this.labelProductContentNode3ControlSensor1DisplayMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
+            this.labelProductContentNode3ControlSensor1DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
             PDAT_E1Parameter.ParamChanged = true;
         }
         /// <summary>
@@ -305,8 +308,8 @@ namespace PDAT_Model1_Enter
             this.labelProductContentNode3ControlSensor1DisplayMaximum.Click += new System.EventHandler(this.labelProductContentNode3ControlSensor1DisplayMaximum_Click);
         }
         /// <summary>
-        /// The display-range handlers do not set ParamChanged, unlike the Kind and allowed-range
-        /// handlers.
+        /// The display-range clicks do not set ParamChanged, unlike the Kind and allowed-range
+        /// handlers; their commits set it when they store a value.
         /// </summary>
         private void labelProductContentNode3ControlSensor1DisplayMaximum_Click(object sender, System.EventArgs e)
         {
@@ -338,6 +341,7 @@ namespace PDAT_Model1_Enter
             if (double.TryParse(this.textBoxProductContentNode3ControlSensor1DisplayMaximum.Text, out setValue))
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.DisplayMaximum = setValue;
+                PDAT_E1Parameter.ParamChanged = true;
             }
             this.labelProductContentNode3ControlSensor1DisplayMaximum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMaximum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.DisplayMaximum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
             this.textBoxProductContentNode3ControlSensor1DisplayMaximum.Dispose();
@@ -393,6 +397,7 @@ namespace PDAT_Model1_Enter
             if (double.TryParse(this.textBoxProductContentNode3ControlSensor1DisplayMinimum.Text, out setValue))
             {
                 PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.DisplayMinimum = setValue;
+                PDAT_E1Parameter.ParamChanged = true;
             }
             this.labelProductContentNode3ControlSensor1DisplayMinimum.Text = string.Format(NamelabelProductContentNodeControlSensorDisplayMinimum + " " + PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Kind, 0), PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.DisplayMinimum, PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Node3.ControlSensor1.Unit);
             this.textBoxProductContentNode3ControlSensor1DisplayMinimum.Dispose();
