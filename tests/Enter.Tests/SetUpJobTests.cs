@@ -176,6 +176,19 @@ namespace Enter.Tests
         }
 
         [Fact]
+        public void E7_ADisplayLimitEditAloneIsSavedByThePanelDoubleClick()
+        {
+            var f = new Form();
+            SetP("ParamChanged", false);
+            f.Click("buttonEnterModeProduct_Click");
+            f.Mouse("panelProductEnterUnit02_MouseClick", Left);
+            f.Click("labelProductContentNode2ControlSensor0DisplayMaximum_Click");
+            f.Edit("textBoxProductContentNode2ControlSensor0DisplayMaximum", "77", "textBoxProductContentNode2ControlSensor0DisplayMaximum_DoubleClick");
+            f.Click("panelProductContent_DoubleClick");
+            Assert.Equal(77, Read(FS.Product_FileName(), FS.Read_Product, 20)[2].Node2.ControlSensor0.DisplayMaximum);
+        }
+
+        [Fact]
         public void E8_OptionsAndTheAutomaticLotChainAreSaved()
         {
             var f = new Form();
