@@ -189,6 +189,27 @@ namespace Enter.Tests
         }
 
         [Fact]
+        public void E4_ARightDoubleClickCopyKeepsTheSourceNodePresent()
+        {
+            var f = new Form();
+            f.Click("toolStripMenuItemNode_Click");
+            var nodes = P<PDAT_C1Parameter.Node_Type[]>("Node");
+            nodes[0].Exist = true;
+            nodes[0].Name = "Alpha";
+            // each right double-click comes as a right click, then the double-click
+            f.Mouse("panelNetworkNodeNode00_MouseClick", Right);
+            f.Mouse("panelNetworkNodeNode00_MouseDoubleClick", Right);
+            f.Mouse("panelNetworkNodeNode05_MouseClick", Right);
+            f.Mouse("panelNetworkNodeNode05_MouseDoubleClick", Right);
+            f.Do("PDAT_Model1_Enter_FormClosing", f.F, new FormClosingEventArgs(CloseReason.UserClosing, false));
+
+            var saved = Read(FS.Node_FileName(), FS.Read_Node, 20);
+            Assert.True(saved[0].Exist);
+            Assert.True(saved[5].Exist);
+            Assert.Equal("Alpha", saved[5].Name);
+        }
+
+        [Fact]
         public void E8_OptionsAndTheAutomaticLotChainAreSaved()
         {
             var f = new Form();
