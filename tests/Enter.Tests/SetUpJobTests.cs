@@ -210,6 +210,24 @@ namespace Enter.Tests
         }
 
         [Fact]
+        public void E8_ARightClickOnAnotherLotKeepsTheOpenLotsEditWithItsLot()
+        {
+            var f = new Form();
+            f.Click("toolStripMenuItemParameter_Click");
+            f.Click("buttonParameterLotAutoCreat_Click");
+            f.Mouse("panelParameterLotNumber05_MouseClick", Left);
+            f.Click("labelParameterLotNumberContentCustomerID_Click");
+            f.Field<TextBox>("textBoxParameterLotNumberContentCustomerID").Text = "CUST-5";
+            f.Mouse("panelParameterLotNumber21_MouseClick", Right);
+            f.Mouse("panelParameterLotNumberContent_MouseDoubleClick", Left);
+
+            var lots = Read(FS.LotNumber_FileName(), FS.Read_LotNumber, 24);
+            Assert.Equal("CUST-5", lots[5].CustomerID);
+            Assert.NotEqual("CUST-5", lots[21].CustomerID);
+            Assert.False(lots[21].Assigned);
+        }
+
+        [Fact]
         public void E8_OptionsAndTheAutomaticLotChainAreSaved()
         {
             var f = new Form();
