@@ -141,6 +141,8 @@ namespace GalnoDor
 			labelConNode03Sensor0VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor0.VoltageMax);
 			labelConNode03Sensor0VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor0.VoltageMin);
 			labelConNode03Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[3].Sensor0.AveragePoint);
+			labelConNode03Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[3].Sensor0.AverageCount);
+			labelConNode03Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[3].Sensor0.ADCPermit);
 		}
 		
 		private void conboBoxlabelConNode03Sensor0Kind_SelectionChangeCommitted(System.Object sender, System.EventArgs e)
@@ -245,6 +247,7 @@ namespace GalnoDor
 					labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo);
 					labelConNode03Sensor0Info.Visible = true;
 					textBoxConNode03Sensor0Info.Dispose();
+					textBoxConNode03Sensor0Info = null;
 					break;
 			}
 		}
@@ -265,6 +268,7 @@ namespace GalnoDor
 				// A right double-click discards the edit without marking a change.
 				case MouseButtons.Right:
 					textBoxConNode03Sensor0Info.Dispose();
+					textBoxConNode03Sensor0Info = null;
 					break;
 			}
 			// This runs after either button, so the label always ends up visible and showing the
