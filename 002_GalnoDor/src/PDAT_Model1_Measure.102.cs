@@ -346,6 +346,7 @@ namespace GalnoDor
                     labelConNode01Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[(int)ConNodeName.ConNode01].Sensor0.SensorInfo);
                     labelConNode01Sensor0Info.Visible = true;
                     textBoxConNode01Sensor0Info.Dispose();
+                    textBoxConNode01Sensor0Info = null;
                     break;
             }
         }
@@ -374,6 +375,7 @@ namespace GalnoDor
                 case MouseButtons.Right:
 
                     textBoxConNode01Sensor0Info.Dispose();
+                    textBoxConNode01Sensor0Info = null;
 
                     break;
             }
