@@ -319,6 +319,7 @@ namespace GalnoDor
             // SelectedIndex being -1 here; the event fires only when the user commits a choice
             // from the list.
             PDAT_M1Parameter.Remote[1].Sensor1.Unit = this.comboBoxConNode01Sensor1Unit.Items[this.comboBoxConNode01Sensor1Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             this.labelConNode01Sensor1Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[1].Sensor1.Unit);
             // Every range label embeds the unit through the sensor-kind format, so all four are
             // rebuilt after a unit change; otherwise they would keep showing the old unit until
