@@ -198,6 +198,7 @@ namespace GalnoDor
           labelConNode01Sensor2Info.Text = string.Format( FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[ 1 ].Sensor2.SensorInfo );
           labelConNode01Sensor2Info.Visible = true;
           textBoxConNode01Sensor2Info.Dispose();
+          textBoxConNode01Sensor2Info = null;
           break;
       }
     }
@@ -218,6 +219,7 @@ namespace GalnoDor
           break;
         case MouseButtons.Right:
           textBoxConNode01Sensor2Info.Dispose();
+          textBoxConNode01Sensor2Info = null;
           break;
       }
       labelConNode01Sensor2Info.Text = string.Format( FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[ 1 ].Sensor2.SensorInfo );
