@@ -249,6 +249,7 @@ namespace GalnoDor
 		{
 			// The unit is saved as the item's text, not its index.
 			PDAT_M1Parameter.Remote[1].Sensor2.Unit = comboBoxConNode01Sensor2Unit.Items[comboBoxConNode01Sensor2Unit.SelectedIndex].ToString();
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode01Sensor2Unit.Text         = string.Format("単位 {0}",PDAT_M1Parameter.Remote[1].Sensor2.Unit);
 			// All four range labels embed the unit, so each one is redrawn at once. Without this
 			// they would keep showing the old unit until rebuilt.
@@ -257,7 +258,7 @@ namespace GalnoDor
 			labelConNode01Sensor2PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind,0),PDAT_M1Parameter.Remote[1].Sensor2.PermittedMax,PDAT_M1Parameter.Remote[1].Sensor2.Unit);
 			labelConNode01Sensor2PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind,0),PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin,PDAT_M1Parameter.Remote[1].Sensor2.Unit);
 			labelConNode01Sensor2Unit.Visible      = true;
-			// Unlike the numeric editors, a unit change does not set ParamChanged here.
+			// As in the numeric editors, a unit change sets ParamChanged.
 			comboBoxConNode01Sensor2Unit.Dispose();
 		}
 
