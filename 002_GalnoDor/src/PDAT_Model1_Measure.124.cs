@@ -128,6 +128,7 @@ namespace GalnoDor
                 // Cancel: the stored value is untouched, and the label below is redrawn from it.
                 case MouseButtons.Right:
                     textBoxConNode00Sensor0Info.Dispose();
+                    textBoxConNode00Sensor0Info = null;
                     break;
             }
             // ダブルクリックイベントのラベルの文字列更新
@@ -880,6 +881,7 @@ namespace GalnoDor
             // Reached only through a user selection, so SelectedIndex points at a listed item.
             // Text typed into the box without choosing an item is never stored.
             PDAT_M1Parameter.Remote[0].Sensor0.Unit = comboBoxConNode00Sensor0Unit.Items[comboBoxConNode00Sensor0Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             // ラベルの文字列更新
             labelConNode00Sensor0Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[0].Sensor0.Unit);
             // 再描画
