@@ -379,9 +379,9 @@ namespace GalnoDor
             textBoxConNode00Sensor0CoefB.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             textBoxConNode00Sensor0CoefB.BringToFront();
             textBoxConNode00Sensor0CoefB.Focus();
-            // The box text is rounded to four decimals, so a store without editing replaces CoefB
-            // with that rounded value. For example, 1.234567 becomes 1.2346.
-            textBoxConNode00Sensor0CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[0].Sensor0.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode00Sensor0CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[0].Sensor0.CoefB);
             textBoxConNode00Sensor0CoefB.MouseClick += new MouseEventHandler(textBoxConNode00Sensor0CoefB_MouseClick);
             textBoxConNode00Sensor0CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode00Sensor0CoefB_MouseDoubleClick);
 
