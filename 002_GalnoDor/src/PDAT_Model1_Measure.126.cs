@@ -20,6 +20,7 @@ namespace GalnoDor
 			{
 				PDAT_M1Parameter.Remote[0].Sensor0.AveragePoint = iValue;
 			}
+			PDAT_M1Parameter.ParamChanged = true;
 			// Disposing the edit box removes it from the panel, so the label below it is the only
 			// control left showing the value; the label is rewritten after the dispose.
 			textBoxConNode00Sensor0AveragePoint.Dispose();
@@ -63,6 +64,7 @@ namespace GalnoDor
 			// Both edit boxes are disposed before the flag changes, so that no box stays open
 			// under a label that is about to be hidden.
 			PDAT_M1Parameter.Remote[0].Sensor0.HighElelimation = checkBoxConNode00Sensor0HighElelimation.Checked;
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode00Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[0].Sensor0.HighElelimation;
 			labelConNode00Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[0].Sensor0.HighElelimation;
 		}
@@ -186,6 +188,7 @@ namespace GalnoDor
 			{
 				PDAT_M1Parameter.Remote[0].Sensor0.ADCPermit = iValue;
 			}
+			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode00Sensor0ADCPermit.Dispose();
 			labelConNode00Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor0.ADCPermit);
 		}
@@ -376,6 +379,7 @@ namespace GalnoDor
 			if(labelConNode00Sensor1Kind != null)
 			{
 				labelConNode00Sensor1Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[0].Sensor1.Kind);		
+				labelConNode00Sensor1Kind.Visible = true;
 			}
 			if(textBoxConNode00Sensor1Info != null)
 			{
