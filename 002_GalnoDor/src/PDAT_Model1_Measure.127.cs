@@ -212,6 +212,7 @@ namespace GalnoDor
                     labelConNode00Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[0].Sensor1.SensorInfo);
                     labelConNode00Sensor1Info.Visible = true;
                     textBoxConNode00Sensor1Info.Dispose();
+                    textBoxConNode00Sensor1Info = null;
                     break;
             }
         }
@@ -230,6 +231,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode00Sensor1Info.Dispose();
+                    textBoxConNode00Sensor1Info = null;
                     break;
             }
             // The label is refreshed from the stored value on both buttons. After a cancel it
