@@ -222,6 +222,7 @@ namespace GalnoDor
         private void comboBoxConNode00Sensor1Unit_SelectionChangeCommitted(object sender, EventArgs e)
         {
             PDAT_M1Parameter.Remote[0].Sensor1.Unit = comboBoxConNode00Sensor1Unit.Items[comboBoxConNode00Sensor1Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode00Sensor1Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[0].Sensor1.Unit);
             labelConNode00Sensor1DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[0].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[0].Sensor1.Unit);
             labelConNode00Sensor1DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[0].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[0].Sensor1.Unit);
