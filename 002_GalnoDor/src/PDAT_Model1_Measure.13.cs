@@ -54,6 +54,7 @@ namespace GalnoDor
             if (labelConNode07Sensor0Kind != null)
             {
                 labelConNode07Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind);
+                labelConNode07Sensor0Kind.Visible = true;
             }
             if (textBoxConNode07Sensor0Info != null)
             {
@@ -593,6 +594,7 @@ namespace GalnoDor
                     labelConNode07Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[7].Sensor0.SensorInfo);
                     labelConNode07Sensor0Info.Visible = true;
                     textBoxConNode07Sensor0Info.Dispose();
+                    textBoxConNode07Sensor0Info = null;
                     break;
             }
         }
