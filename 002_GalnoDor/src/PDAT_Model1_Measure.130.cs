@@ -397,9 +397,9 @@ namespace GalnoDor
             textBoxConNode00Sensor2CoefB.Font = new System.Drawing.Font(BasicFontName, 8F * MagnifFontSize);
             textBoxConNode00Sensor2CoefB.BringToFront();
             textBoxConNode00Sensor2CoefB.Focus();
-            // Four decimals only. Committing without editing rounds the stored value, so 1.234567
-            // is stored back as 1.2346.
-            textBoxConNode00Sensor2CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[0].Sensor2.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode00Sensor2CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[0].Sensor2.CoefB);
             textBoxConNode00Sensor2CoefB.MouseClick += new MouseEventHandler(textBoxConNode00Sensor2CoefB_MouseClick);
             textBoxConNode00Sensor2CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode00Sensor2CoefB_MouseDoubleClick);
         }
@@ -674,8 +674,7 @@ namespace GalnoDor
         }
 
         /// <summary>
-        /// Commits the averaging count. Unlike the other fields, this path leaves ParamChanged as
-        /// it was.
+        /// Commits the averaging count. As in the other fields, this path sets ParamChanged.
         /// </summary>
         private void textBoxConNode00Sensor2AveragePoint_DoubleClick(object sender, EventArgs e)
         {
@@ -687,6 +686,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[0].Sensor2.AveragePoint = globalVar;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label is redrawn. The redraw reads only the stored
             // value, so this order is harmless.
             textBoxConNode00Sensor2AveragePoint.Dispose();
