@@ -26,6 +26,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[7].Sensor1.AveragePoint = iParam;
             }
 
+            PDAT_M1Parameter.ParamChanged = true;
             // ユーザー入力コンポを削除
             textBoxConNode07Sensor1AveragePoint.Dispose();
 
@@ -106,6 +107,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[7].Sensor0.AveragePoint = iParam;
             }
 
+            PDAT_M1Parameter.ParamChanged = true;
             // ユーザー入力コンポを削除
             textBoxConNode07Sensor0AveragePoint.Dispose();
 
@@ -158,6 +160,7 @@ namespace GalnoDor
             // The parameter takes the new state first, and both label visibilities are then
             // derived from it. The screen and the setting therefore cannot disagree.
             PDAT_M1Parameter.Remote[7].Sensor0.HighElelimation = checkBoxConNode07Sensor0HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode07Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[7].Sensor0.HighElelimation; // 高圧排除有り時のみ表示
             labelConNode07Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[7].Sensor0.HighElelimation; // 高圧排除有り時のみ表示
         }
@@ -300,6 +303,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[7].Sensor0.ADCPermit = iParam;
             }
 
+            PDAT_M1Parameter.ParamChanged = true;
             // ユーザー入力コンポを削除
             textBoxConNode07Sensor0ADCPermit.Dispose();
 
@@ -430,6 +434,7 @@ namespace GalnoDor
             if (labelConNode07Sensor1Kind != null)
             {
                 labelConNode07Sensor1Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor1.Kind);
+                labelConNode07Sensor1Kind.Visible = true;
             }
 
             // テキストボックス系をラベルと入れ替え
