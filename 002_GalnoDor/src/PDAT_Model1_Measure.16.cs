@@ -279,6 +279,7 @@ namespace GalnoDor
                     this.labelConNode07Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[7].Sensor1.SensorInfo);
                     labelConNode07Sensor1Info.Visible = true;
                     textBoxConNode07Sensor1Info.Dispose();
+                    textBoxConNode07Sensor1Info = null;
                     break;
             }
         }
@@ -300,6 +301,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode07Sensor1Info.Dispose();
+                    textBoxConNode07Sensor1Info = null;
                     break;
             }
             // This runs for both buttons, so the label always shows what is actually stored.
