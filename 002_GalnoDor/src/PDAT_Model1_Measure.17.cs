@@ -380,6 +380,7 @@ namespace GalnoDor
             // SelectedIndex is always valid here, because this event only follows a user selection
             // from Items.
             PDAT_M1Parameter.Remote[7].Sensor1.Unit = comboBoxConNode07Sensor1Unit.Items[comboBoxConNode07Sensor1Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode07Sensor1Unit.Text = String.Format("単位 {0}", PDAT_M1Parameter.Remote[7].Sensor1.Unit);
 
             // DisplayMax is refreshed here even though this file has no editor for it. The label
