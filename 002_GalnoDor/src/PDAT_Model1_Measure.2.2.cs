@@ -318,6 +318,7 @@ namespace GalnoDor
                     this.labelConNode04Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[4].Sensor1.SensorInfo);
                     this.labelConNode04Sensor1Info.Visible = true;
                     this.textBoxConNode04Sensor1Info.Dispose();
+                    this.textBoxConNode04Sensor1Info = null;
                     break;
                 default:
                     break;
@@ -340,6 +341,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     this.textBoxConNode04Sensor1Info.Dispose();
+                    this.textBoxConNode04Sensor1Info = null;
                     break;
                 default:
                     break;
