@@ -174,6 +174,7 @@ namespace GalnoDor
 			if ( labelConNode06Sensor0Kind != null )
 			{
 				labelConNode06Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[6].Sensor0.Kind) ;
+				labelConNode06Sensor0Kind.Visible = true;
 			}
 
 			if ( textBoxConNode06Sensor0Info != null )
