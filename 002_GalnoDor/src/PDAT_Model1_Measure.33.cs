@@ -190,6 +190,7 @@ namespace GalnoDor
                         // A right single-click cancels the edit. The label is redrawn from the
                         // stored value and the typed text is discarded with the box.
                         textBoxConNode06Sensor0Info.Dispose();
+                        textBoxConNode06Sensor0Info = null;
                         break;
                     }
             }
@@ -216,6 +217,7 @@ namespace GalnoDor
                 case MouseButtons.Right:
                     {
                         textBoxConNode06Sensor0Info.Dispose();
+                        textBoxConNode06Sensor0Info = null;
                         break;
                     }
             }
