@@ -286,11 +286,12 @@ namespace GalnoDor {
     private void textBoxConNode06Sensor0AveragePoint_DoubleClick(object sender, System.EventArgs e)
     {
       int Temp=0;
-      // On parse failure the old count stays. This commit path does not set ParamChanged, and
+      // On parse failure the old count stays. This commit path sets ParamChanged, and
       // there is no button check, so any double-click commits.
       if ( Int32.TryParse( textBoxConNode06Sensor0AveragePoint.Text, out Temp ) ) {
         PDAT_M1Parameter.Remote[6].Sensor0.AveragePoint = Temp;
       }
+      PDAT_M1Parameter.ParamChanged = true;
       textBoxConNode06Sensor0AveragePoint.Dispose();
       // The box is disposed before the label text is restored; the label refresh reads only the
       // stored parameter, not the disposed box.
@@ -332,9 +333,10 @@ namespace GalnoDor {
       if( this.textBoxConNode06Sensor0ADCPermit != null ) {
         this.textBoxConNode06Sensor0ADCPermit.Dispose();
       }
-      // The checkbox writes the parameter at once on every toggle but does not set ParamChanged,
-      // unlike the voltage editors.
+      // The checkbox writes the parameter at once on every toggle and sets ParamChanged,
+      // like the voltage editors.
       PDAT_M1Parameter.Remote[6].Sensor0.HighElelimation=this.checkBoxConNode06Sensor0HighElelimation.Checked;
+      PDAT_M1Parameter.ParamChanged = true;
       labelConNode06Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[6].Sensor0.HighElelimation;
       labelConNode06Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[6].Sensor0.HighElelimation;
     }
@@ -444,6 +446,7 @@ namespace GalnoDor {
       if ( Int32.TryParse( textBoxConNode06Sensor0ADCPermit.Text, out Temp ) ) {
         PDAT_M1Parameter.Remote[6].Sensor0.ADCPermit = Temp;
       }
+      PDAT_M1Parameter.ParamChanged = true;
       textBoxConNode06Sensor0ADCPermit.Dispose();
       // Shows the stored threshold, which is the old one if the text did not parse.
       labelConNode06Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit,PDAT_M1Parameter.Remote[6].Sensor0.ADCPermit );
