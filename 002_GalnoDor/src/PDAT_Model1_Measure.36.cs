@@ -27,6 +27,7 @@ namespace GalnoDor
             if (labelConNode06Sensor1Kind != null)
             {
                 labelConNode06Sensor1Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[6].Sensor1.Kind);
+                labelConNode06Sensor1Kind.Visible = true;
             }
             if (textBoxConNode06Sensor1Info != null)
             {
@@ -568,6 +569,7 @@ namespace GalnoDor
                     labelConNode06Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[6].Sensor1.SensorInfo);
                     labelConNode06Sensor1Info.Visible = true;
                     textBoxConNode06Sensor1Info.Dispose();
+                    textBoxConNode06Sensor1Info = null;
                     break;
             }
         }
@@ -590,6 +592,7 @@ namespace GalnoDor
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
                     textBoxConNode06Sensor1Info.Dispose();
+                    textBoxConNode06Sensor1Info = null;
                     break;
             }
             labelConNode06Sensor1Info.Text=string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[6].Sensor1.SensorInfo);
