@@ -630,6 +630,7 @@ namespace GalnoDor
             // The chosen item's text becomes the unit shown in every limit label and in the unit
             // label.
             PDAT_M1Parameter.Remote[6].Sensor1.Unit = this.comboBoxConNode06Sensor1Unit.Items[this.comboBoxConNode06Sensor1Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             this.labelConNode06Sensor1Unit.Text = String.Format("単位 {0}", PDAT_M1Parameter.Remote[6].Sensor1.Unit);
             // All four limit labels are reformatted because their format includes the unit as {1}.
             // Without this step they would keep the old unit text.
