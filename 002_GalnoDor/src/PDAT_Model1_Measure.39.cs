@@ -44,6 +44,7 @@ namespace GalnoDor {
             if (textBoxConNode06Sensor1AverageCount != null) { textBoxConNode06Sensor1AverageCount.Dispose(); }
             if (textBoxConNode06Sensor1ADCPermit != null) { textBoxConNode06Sensor1ADCPermit.Dispose(); }
             PDAT_M1Parameter.Remote[06].Sensor1.HighElelimation = checkBoxConNode06Sensor1HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode06Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[06].Sensor1.HighElelimation;
             labelConNode06Sensor1ADCPermit.Visible = PDAT_M1Parameter.Remote[06].Sensor1.HighElelimation;
         }
@@ -131,6 +132,7 @@ namespace GalnoDor {
         private void textBoxConNode06Sensor1ADCPermit_DoubleClick(object sender, EventArgs e) {
             int a = 0;
             if (int.TryParse(textBoxConNode06Sensor1ADCPermit.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor1.ADCPermit = a; }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode06Sensor1ADCPermit.Dispose();
             labelConNode06Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[06].Sensor1.ADCPermit);
         }
@@ -196,6 +198,7 @@ namespace GalnoDor {
             if (conboBoxlabelConNode06Sensor2Kind != null) { conboBoxlabelConNode06Sensor2Kind.Dispose(); }
             if (labelConNode06Sensor2Kind != null) {
                 labelConNode06Sensor2Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[06].Sensor2.Kind);
+                labelConNode06Sensor2Kind.Visible = true;
             }
             #endregion
             #region Sensor2 Info
