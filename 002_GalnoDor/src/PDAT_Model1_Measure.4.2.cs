@@ -94,6 +94,7 @@ namespace GalnoDor
             // SelectedIndex is valid here because the event follows a committed pick.
             // Items[i].ToString returns the added string unchanged.
             PDAT_M1Parameter.Remote[1].Sensor0.Unit = comboBoxConNode01Sensor0Unit.Items[comboBoxConNode01Sensor0Unit.SelectedIndex].ToString();//選択した単位を変数に記録する
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode01Sensor0Unit.Text = String.Format("単位 {0}", PDAT_M1Parameter.Remote[1].Sensor0.Unit);
             // These four labels must already exist, since the combo can only appear after the
             // panel's labels are built.
