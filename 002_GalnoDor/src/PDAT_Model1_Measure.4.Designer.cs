@@ -575,6 +575,7 @@ namespace GalnoDor
 		private void comboBoxConNode04Sensor1Unit_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			PDAT_M1Parameter.Remote[4].Sensor1.Unit = this.comboBoxConNode04Sensor1Unit.Items[this.comboBoxConNode04Sensor1Unit.SelectedIndex].ToString();
+			PDAT_M1Parameter.ParamChanged = true;
 			this.labelConNode04Sensor1Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[4].Sensor1.Unit);
 			this.labelConNode04Sensor1DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[4].Sensor1.Unit);
 			this.labelConNode04Sensor1DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[4].Sensor1.Unit);
