@@ -325,6 +325,7 @@ namespace GalnoDor
             // SelectedIndex is valid here because the event is only raised after the user picks an
             // item.
             PDAT_M1Parameter.Remote[6].Sensor2.Unit = comboBoxConNode06Sensor2Unit.Items[comboBoxConNode06Sensor2Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode06Sensor2Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[6].Sensor2.Unit);
             labelConNode06Sensor2DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor2.DisplayMax,
                                                                     PDAT_M1Parameter.Remote[6].Sensor2.Unit);
