@@ -25,6 +25,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[5].Sensor0.AveragePoint = wkValue;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             // The editor is closed whether or not the value was accepted.
             textBoxConNode05Sensor0AveragePoint.Dispose();
             labelConNode05Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor0.AveragePoint);
@@ -70,6 +71,7 @@ namespace GalnoDor
             if (textBoxConNode05Sensor0AverageCount != null) { textBoxConNode05Sensor0AverageCount.Dispose(); }
             if (textBoxConNode05Sensor0ADCPermit != null) { textBoxConNode05Sensor0ADCPermit.Dispose(); }
             PDAT_M1Parameter.Remote[5].Sensor0.HighElelimation = checkBoxConNode05Sensor0HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode05Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[5].Sensor0.HighElelimation;
             labelConNode05Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[5].Sensor0.HighElelimation;
         }
@@ -208,6 +210,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[5].Sensor0.ADCPermit = wkValue;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode05Sensor0ADCPermit.Dispose();
             labelConNode05Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor0.ADCPermit);
         }
@@ -290,7 +293,7 @@ namespace GalnoDor
             if (conboBoxlabelConNode05Sensor1Kind != null) { conboBoxlabelConNode05Sensor1Kind.Dispose(); }
             // Closing the kind selector falls back to the label, which shows the name of the
             // stored kind.
-            if (labelConNode05Sensor1Kind != null) { labelConNode05Sensor1Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind); }
+            if (labelConNode05Sensor1Kind != null) { labelConNode05Sensor1Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind); labelConNode05Sensor1Kind.Visible = true; }
             if (textBoxConNode05Sensor1Info != null)
             {
                 // Empty text is not stored, so closing an untouched or cleared box keeps the
