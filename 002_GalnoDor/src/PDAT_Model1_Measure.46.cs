@@ -214,6 +214,7 @@ namespace GalnoDor
                     labelConNode05Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor1.SensorInfo);
                     labelConNode05Sensor1Info.Visible = true;
                     textBoxConNode05Sensor1Info.Dispose();
+                    textBoxConNode05Sensor1Info = null;
                     break;
             }
         }
@@ -236,6 +237,7 @@ namespace GalnoDor
                 // is then refreshed from the unchanged value.
                 case MouseButtons.Right:
                     textBoxConNode05Sensor1Info.Dispose();
+                    textBoxConNode05Sensor1Info = null;
                     break;
             }
             // This runs for every button, so the label is visible again after any double-click.
