@@ -275,6 +275,7 @@ namespace GalnoDor
 		{
 			// SelectedIndex is valid here because the event follows a user choice from Items.
 			PDAT_M1Parameter.Remote[5].Sensor1.Unit         = comboBoxConNode05Sensor1Unit.Items[ comboBoxConNode05Sensor1Unit.SelectedIndex ].ToString();
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode05Sensor1Unit.Text               = string.Format("単位 {0}", PDAT_M1Parameter.Remote[5].Sensor1.Unit);
 			// Every limit label embeds the unit, so all four are rebuilt after a unit change.
 			// DisplayMax and DisplayMin must already exist at this point.
@@ -282,7 +283,7 @@ namespace GalnoDor
 			labelConNode05Sensor1DisplayMin.Text         = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[5].Sensor1.Unit);
 			labelConNode05Sensor1PermittedMax.Text       = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[5].Sensor1.Unit);
 			labelConNode05Sensor1PermittedMin.Text       = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[5].Sensor1.Unit);
-			// Unlike the numeric fields, a unit change does not set ParamChanged here.
+			// As in the numeric fields, a unit change sets ParamChanged.
 			labelConNode05Sensor1Unit.Visible            = true;  //①labelUnitを表示
 			comboBoxConNode05Sensor1Unit.Dispose();             //      comboBoxUnitを破棄
 		}
