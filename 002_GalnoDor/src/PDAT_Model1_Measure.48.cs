@@ -41,9 +41,9 @@ namespace GalnoDor
             // The box is put above the label it covers, so it takes the clicks and the typing.
             this.textBoxConNode05Sensor1CoefB.BringToFront();
             this.textBoxConNode05Sensor1CoefB.Focus();
-            // Four decimals are shown. For example, 1.23456 shows as "1.2346", so committing that
-            // text without an edit stores the rounded value, not the full stored double.
-            this.textBoxConNode05Sensor1CoefB.Text = String.Format("{0:0.0000}", PDAT_M1Parameter.Remote[5].Sensor1.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            this.textBoxConNode05Sensor1CoefB.Text = String.Format("{0:R}", PDAT_M1Parameter.Remote[5].Sensor1.CoefB);
 
             // A single left click only marks the parameters as changed. A double click commits the
             // value.
@@ -374,12 +374,13 @@ namespace GalnoDor
         void textBoxConNode05Sensor1AveragePoint_DoubleClick(object sender, System.EventArgs e)
         {
             // Only text that int.TryParse accepts is stored, so "12.5" or an empty box keeps the
-            // old count. ParamChanged is not set in this handler.
+            // old count. ParamChanged is set either way.
             int value = 0;
             if(int.TryParse(textBoxConNode05Sensor1AveragePoint.Text,out value))
             {
                 PDAT_M1Parameter.Remote[5].Sensor1.AveragePoint = value;
             }           
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label is refreshed, and the refresh reads the stored
             // value.
             textBoxConNode05Sensor1AveragePoint.Dispose();
@@ -435,8 +436,9 @@ namespace GalnoDor
             }
             
             // The flag is written to the shared parameters as soon as the box is toggled, with no
-            // double-click step. ParamChanged is not set here.
+            // double-click step. ParamChanged is set here.
             PDAT_M1Parameter.Remote[5].Sensor1.HighElelimation = checkBoxConNode05Sensor1HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             this.labelConNode05Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[5].Sensor1.HighElelimation;
             this.labelConNode05Sensor1ADCPermit.Visible = PDAT_M1Parameter.Remote[5].Sensor1.HighElelimation;
         }
@@ -587,6 +589,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[5].Sensor1.ADCPermit = value;
             }
             
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode05Sensor1ADCPermit.Dispose();
 
             labelConNode05Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor1.ADCPermit);
