@@ -25,7 +25,7 @@ namespace GalnoDor
             if (conboBoxlabelConNode05Sensor2Kind != null) { conboBoxlabelConNode05Sensor2Kind.Dispose(); }
             // Any open kind combo box is discarded without reading it. A kind change takes effect
             // only through SelectionChangeCommitted.
-            if (labelConNode05Sensor2Kind != null) { labelConNode05Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor2.Kind); }
+            if (labelConNode05Sensor2Kind != null) { labelConNode05Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor2.Kind); labelConNode05Sensor2Kind.Visible = true; }
 
             if (textBoxConNode05Sensor2Info != null) 
             {
@@ -477,6 +477,7 @@ namespace GalnoDor
                     labelConNode05Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor2.SensorInfo);
                     labelConNode05Sensor2Info.Visible = true;
                     textBoxConNode05Sensor2Info.Dispose();
+                    textBoxConNode05Sensor2Info = null;
                     break;
             }
         }
@@ -495,6 +496,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode05Sensor2Info.Dispose();
+                    textBoxConNode05Sensor2Info = null;
                     break;
             }
             labelConNode05Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor2.SensorInfo);
