@@ -256,6 +256,7 @@ namespace GalnoDor
             // SelectedIndex is read from the committed choice, which is always a valid index when
             // this event fires.
             PDAT_M1Parameter.Remote[4].Sensor0.Unit = comboBoxConNode04Sensor0Unit.Items[comboBoxConNode04Sensor0Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode04Sensor0Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[4].Sensor0.Unit);
 
             // 選択した単位が代わったら項目(液晶表示最大・最小　通報制限外上限・下限)の値を書き換える
@@ -734,14 +735,14 @@ namespace GalnoDor
 			if(textBoxConNode04Sensor0CoefB != null){
 				textBoxConNode04Sensor0CoefB.Dispose();
 			}
-			// The CoefB box text uses four decimals, so committing it unchanged cuts CoefB to four
-			// decimals. For example, 1.234567 is stored as 1.2346.
+			// The CoefB box text uses the round-trip form, so committing it unchanged keeps every
+			// digit of CoefB.
 			textBoxConNode04Sensor0CoefB = new TextBox();
 			panelConNode04Sensor0.Controls.Add(textBoxConNode04Sensor0CoefB);
             textBoxConNode04Sensor0CoefB.Location = new System.Drawing.Point((int)(62.0f * MagnifXMainWindow), (int)(200.0f * MagnifYMainWindow));                      //こっち2016/01/09
 			textBoxConNode04Sensor0CoefB.Size = new System.Drawing.Size((int)(80.0f * MagnifXMainWindow), (int)(20.0f * MagnifYMainWindow));
 			textBoxConNode04Sensor0CoefB.Font = new Font(BasicFontName, 8.0f * MagnifFontSize);
-			textBoxConNode04Sensor0CoefB.Text = string.Format("{0:0.0000}" , PDAT_M1Parameter.Remote[4].Sensor0.CoefB);
+			textBoxConNode04Sensor0CoefB.Text = string.Format("{0:R}" , PDAT_M1Parameter.Remote[4].Sensor0.CoefB);
 			textBoxConNode04Sensor0CoefB.MouseClick += new MouseEventHandler(this.textBoxConNode04Sensor0CoefB_MouseClick);
             textBoxConNode04Sensor0CoefB.MouseDoubleClick += new MouseEventHandler(this.textBoxConNode04Sensor0CoefB_MouseDoubleClick);
         }
