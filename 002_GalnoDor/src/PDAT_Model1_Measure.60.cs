@@ -25,7 +25,7 @@ namespace GalnoDor
             if (this.conboBoxlabelConNode04Sensor1Kind != null) this.conboBoxlabelConNode04Sensor1Kind.Dispose();
             // The kind combo box saves its choice in its own handler, so here the label is only
             // refreshed from the stored kind.
-            if (this.labelConNode04Sensor1Kind != null) this.labelConNode04Sensor1Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind);
+            if (this.labelConNode04Sensor1Kind != null) { this.labelConNode04Sensor1Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind); this.labelConNode04Sensor1Kind.Visible = true; }
             // Each editor is checked for null before it is used, because it only exists after its
             // label was clicked. Disposing a control does not null the field, so a disposed editor
             // can still pass this check. Its last Text is then read again, and Dispose runs a
