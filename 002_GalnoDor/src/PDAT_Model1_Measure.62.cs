@@ -202,6 +202,7 @@ namespace GalnoDor
                     labelConNode04Sensor2Info.Text = String.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[4].Sensor2.SensorInfo);
                     labelConNode04Sensor2Info.Visible = true;
                     textBoxConNode04Sensor2Info.Dispose();
+                    textBoxConNode04Sensor2Info = null;
                     break;
             }
         }
@@ -221,6 +222,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode04Sensor2Info.Dispose();
+                    textBoxConNode04Sensor2Info = null;
                     break;
             }
             // Runs after either button and refreshes the label from the stored value. A middle
