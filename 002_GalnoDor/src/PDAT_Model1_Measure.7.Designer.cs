@@ -236,6 +236,7 @@ namespace GalnoDor
         {
 
             PDAT_M1Parameter.Remote[3].Sensor2.Unit = comboBoxConNode03Sensor2Unit.Items[comboBoxConNode03Sensor2Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
 
             labelConNode03Sensor2Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[3].Sensor2.Unit);
 
