@@ -129,9 +129,9 @@ namespace GalnoDor
                 new Size((int)(95 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
             textBoxConNode03ProductName.Font =
                 new Font(BasicFontName, 8 * MagnifFontSize);
-            // The box starts with the label's current text. The click handler has just set that
-            // text to the bare caption, before this method runs.
-            textBoxConNode03ProductName.Text = labelConNode03ProductName.Text;
+            // The box starts with the stored name, not the label, which the click handler has just
+            // set to the bare caption.
+            textBoxConNode03ProductName.Text = PDAT_M1Parameter.Remote[3].ProductName;
             textBoxConNode03ProductName.BringToFront();
             textBoxConNode03ProductName.Focus();
             textBoxConNode03ProductName.DoubleClick +=
@@ -536,7 +536,7 @@ namespace GalnoDor
                 ir = PDAT_M1Parameter.Remote[3].Sampling/60000*60000;
                 
                 PDAT_M1Parameter.Remote[3].Sampling
-                     = ir + iqs;
+                     = ir + iqs * 1000;
             }
             comboBoxBoxConNode03SamplingSecond.Dispose();
             if (comboBoxBoxConNode03SamplingMinute == null)
