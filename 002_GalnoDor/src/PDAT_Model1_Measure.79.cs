@@ -362,6 +362,7 @@ namespace GalnoDor
         private void comboBoxConNode03Sensor0Unit_SelectionChangeCommitted(object sender, EventArgs e)
         {
             PDAT_M1Parameter.Remote[3].Sensor0.Unit = comboBoxConNode03Sensor0Unit.Items[comboBoxConNode03Sensor0Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode03Sensor0Unit.Text = String.Format("単位 {0}", PDAT_M1Parameter.Remote[3].Sensor0.Unit);
 
             // All four limit labels embed the unit through their format, so each one is redrawn
