@@ -253,6 +253,7 @@ namespace GalnoDor
                         );
                     labelConNode02Sensor0Info.Visible = true;
                     textBoxConNode02Sensor0Info.Dispose();
+                    textBoxConNode02Sensor0Info = null;
                     break;
             }
         }
@@ -276,6 +277,7 @@ namespace GalnoDor
 
                 case System.Windows.Forms.MouseButtons.Right:
                     textBoxConNode02Sensor0Info.Dispose();
+                    textBoxConNode02Sensor0Info = null;
                     break;
             }
             labelConNode02Sensor0Info.Text =
