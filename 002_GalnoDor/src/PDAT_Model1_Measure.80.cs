@@ -64,9 +64,9 @@ namespace GalnoDor
             textBoxConNode03Sensor0CoefB.BringToFront();
             // Focus is given at creation so typing goes straight into the new box.
             textBoxConNode03Sensor0CoefB.Focus();
-            // The box shows four decimals, so committing unchanged text rounds the stored value.
-            // For example, 1.23456 is shown as 1.2346 and is saved as 1.2346.
-            textBoxConNode03Sensor0CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[3].Sensor0.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode03Sensor0CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[3].Sensor0.CoefB);
             textBoxConNode03Sensor0CoefB.MouseClick += new MouseEventHandler(textBoxConNode03Sensor0CoefB_MouseClick);
             textBoxConNode03Sensor0CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode03Sensor0CoefB_MouseDoubleClick);
         }
@@ -314,6 +314,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[3].Sensor0.AveragePoint = tempI;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label is rewritten. The label is a separate control,
             // so this order has no effect on the text shown.
             textBoxConNode03Sensor0AveragePoint.Dispose();
@@ -353,9 +354,10 @@ namespace GalnoDor
             if (textBoxConNode03Sensor0AverageCount != null) { textBoxConNode03Sensor0AverageCount.Dispose(); }
             if (textBoxConNode03Sensor0ADCPermit != null) { textBoxConNode03Sensor0ADCPermit.Dispose(); }
 
-            // Toggling the box writes HighElelimation at once, but this handler never sets
+            // Toggling the box writes HighElelimation at once, and this handler sets
             // ParamChanged.
             PDAT_M1Parameter.Remote[3].Sensor0.HighElelimation = checkBoxConNode03Sensor0HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode03Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[3].Sensor0.HighElelimation;
             labelConNode03Sensor0ADCPermit.Visible = PDAT_M1Parameter.Remote[3].Sensor0.HighElelimation;
         }
@@ -471,6 +473,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[3].Sensor0.ADCPermit = tempI;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode03Sensor0ADCPermit.Dispose();
             labelConNode03Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,
                 PDAT_M1Parameter.Remote[3].Sensor0.ADCPermit);
