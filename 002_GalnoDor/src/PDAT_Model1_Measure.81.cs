@@ -567,6 +567,7 @@ namespace GalnoDor
             // SelectedIndex is valid here because this event is raised only after the user has
             // committed a choice from the list.
             PDAT_M1Parameter.Remote[3].Sensor1.Unit = comboBoxConNode03Sensor1Unit.Items[comboBoxConNode03Sensor1Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode03Sensor1Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[3].Sensor1.Unit);
             labelConNode03Sensor1DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[3].Sensor1.Unit);
             labelConNode03Sensor1DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[3].Sensor1.Unit);
