@@ -269,6 +269,7 @@ namespace GalnoDor
                     // The box is disposed last, after the label is visible again, so the field
                     // never shows a blank space.
                     this.textBoxConNode03Sensor2Info.Dispose();
+                    this.textBoxConNode03Sensor2Info = null;
                     break;
             }
         }
@@ -293,6 +294,7 @@ namespace GalnoDor
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
                     this.textBoxConNode03Sensor2Info.Dispose();
+                    this.textBoxConNode03Sensor2Info = null;
                     break;
             }
             // The label is always redrawn from the stored value, so it shows the committed text
