@@ -161,6 +161,7 @@ namespace GalnoDor
             if (labelConNode02Sensor0Kind != null)
             {
                 labelConNode02Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind);
+                labelConNode02Sensor0Kind.Visible = true;
             }
 
             if (textBoxConNode02Sensor0Info != null)
