@@ -128,6 +128,7 @@ namespace GalnoDor
 		private void comboBoxConNode02Sensor0Unit_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			PDAT_M1Parameter.Remote[2].Sensor0.Unit = comboBoxConNode02Sensor0Unit.Items[comboBoxConNode02Sensor0Unit.SelectedIndex].ToString();
+			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode02Sensor0Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[2].Sensor0.Unit);
 			labelConNode02Sensor0DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor0.DisplayMax, PDAT_M1Parameter.Remote[2].Sensor0.Unit);
 			labelConNode02Sensor0DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[2].Sensor0.Unit);
@@ -429,7 +430,7 @@ namespace GalnoDor
 			textBoxConNode02Sensor0CoefB.Font = new Font(BasicFontName, 8f * MagnifFontSize);
 			textBoxConNode02Sensor0CoefB.BringToFront();
 			textBoxConNode02Sensor0CoefB.Focus();
-			textBoxConNode02Sensor0CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[2].Sensor0.CoefB);
+			textBoxConNode02Sensor0CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[2].Sensor0.CoefB);
 			textBoxConNode02Sensor0CoefB.MouseClick += textBoxConNode02Sensor0CoefB_MouseClick;
 			textBoxConNode02Sensor0CoefB.MouseDoubleClick += textBoxConNode02Sensor0CoefB_MouseDoubleClick;
 		}
