@@ -583,6 +583,7 @@ namespace GalnoDor
             // The unit is stored as the item's text, not its index, so two items with the same
             // text store the same unit. A committed choice has a SelectedIndex of zero or more.
             PDAT_M1Parameter.Remote[2].Sensor1.Unit = comboBoxConNode02Sensor1Unit.Items[comboBoxConNode02Sensor1Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode02Sensor1Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             // The four range labels include the unit in their text, so all of them are rebuilt
             // here. Without this they would keep showing the old unit until they are next created.
