@@ -98,6 +98,8 @@ namespace GalnoDor
             labelConNode02Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMax);
             labelConNode02Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMin);
             labelConNode02Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor2.AveragePoint);
+            labelConNode02Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor2.AverageCount);
+            labelConNode02Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor2.ADCPermit);
         }
 
         /// <summary>
@@ -227,6 +229,7 @@ namespace GalnoDor
                     labelConNode02Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[2].Sensor2.SensorInfo);
                     labelConNode02Sensor2Info.Visible = true;
                     textBoxConNode02Sensor2Info.Dispose();
+                    textBoxConNode02Sensor2Info = null;
                     break;
             }
         }
@@ -249,6 +252,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode02Sensor2Info.Dispose();
+                    textBoxConNode02Sensor2Info = null;
                     break;
             }
             // On both paths the label is refreshed from the stored value, so it shows what was
