@@ -265,6 +265,7 @@ namespace GalnoDor
             // SelectedIndex is taken as valid here because the event follows a commit from the
             // list.
             PDAT_M1Parameter.Remote[2].Sensor2.Unit = comboBoxConNode02Sensor2Unit.Items[comboBoxConNode02Sensor2Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode02Sensor2Unit.Text = String.Format("単位 {0}", PDAT_M1Parameter.Remote[2].Sensor2.Unit);
 
             // Every label that prints the unit is rebuilt, so the new unit shows at once beside
@@ -286,8 +287,6 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[2].Sensor2.PermittedMin,
                 PDAT_M1Parameter.Remote[2].Sensor2.Unit);
 
-            // ParamChanged is not set here, so a unit change alone does not mark the settings as
-            // changed.
             labelConNode02Sensor2Unit.Visible = true;
             comboBoxConNode02Sensor2Unit.Dispose();
         }
