@@ -43,7 +43,7 @@ namespace GalnoDor
             // CoefBフォーカス取得
             textBoxConNode02Sensor2CoefB.Focus();
             // CoefB文字表示
-            textBoxConNode02Sensor2CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[2].Sensor2.CoefB);
+            textBoxConNode02Sensor2CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[2].Sensor2.CoefB);
             // CoefBイベントハンドラ作成
             textBoxConNode02Sensor2CoefB.MouseClick += new MouseEventHandler(textBoxConNode02Sensor2CoefB_MouseClick);
             // A single click only flags the parameters as changed. A left double-click is what
@@ -473,13 +473,14 @@ namespace GalnoDor
             int averagePoint = 0;
 
             // Unlike the mouse handlers above, this DoubleClick handler commits on any button and
-            // never sets ParamChanged.
+            // sets ParamChanged.
             if (int.TryParse(textBoxConNode02Sensor2AveragePoint.Text, out averagePoint))
             {
                 // 入力値に問題ない場合パラメータにセットする
                 PDAT_M1Parameter.Remote[2].Sensor2.AveragePoint = averagePoint;
             }
 
+            PDAT_M1Parameter.ParamChanged = true;
             // The box is disposed before the label is refreshed. The refresh only reads the stored
             // parameter, so it does not depend on the disposed box.
             textBoxConNode02Sensor2AveragePoint.Dispose();
@@ -547,6 +548,7 @@ namespace GalnoDor
             // The stored flag follows the box at once, without waiting for a commit step. Both
             // dependent labels are shown only while it is on.
             PDAT_M1Parameter.Remote[2].Sensor2.HighElelimation = checkBoxConNode02Sensor2HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode02Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[2].Sensor2.HighElelimation;
             labelConNode02Sensor2ADCPermit.Visible = PDAT_M1Parameter.Remote[2].Sensor2.HighElelimation;
         }
@@ -748,6 +750,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[2].Sensor2.ADCPermit = adcPermit;
             }
 
+            PDAT_M1Parameter.ParamChanged = true;
             // The label is refreshed from the stored parameter, not from the box, so it always
             // matches what was saved.
             textBoxConNode02Sensor2ADCPermit.Dispose();
