@@ -218,6 +218,7 @@ namespace GalnoDor
 					labelConNode04Sensor0Info.Visible = true;
 					// 一旦入力欄を掃除する
 					textBoxConNode04Sensor0Info.Dispose();
+					textBoxConNode04Sensor0Info = null;
 					break;
 			}
 		}
@@ -247,6 +248,7 @@ namespace GalnoDor
 				case MouseButtons.Right:
 					// 一旦入力欄を掃除する
 					textBoxConNode04Sensor0Info.Dispose();
+					textBoxConNode04Sensor0Info = null;
 					break;
 			}
 			// センサー情報をパラメータの値にする
