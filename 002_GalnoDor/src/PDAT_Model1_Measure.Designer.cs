@@ -371,7 +371,7 @@ namespace GalnoDor
             textBoxConNode07Sensor0CoefB.Font = new Font(BasicFontName, 8F * MagnifFontSize);
             textBoxConNode07Sensor0CoefB.BringToFront();
             textBoxConNode07Sensor0CoefB.Focus();
-            textBoxConNode07Sensor0CoefB.Text = string.Format("{0:0.0000}", PDAT_M1Parameter.Remote[7].Sensor0.CoefB);
+            textBoxConNode07Sensor0CoefB.Text = string.Format("{0:R}", PDAT_M1Parameter.Remote[7].Sensor0.CoefB);
 
             textBoxConNode07Sensor0CoefB.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBoxConNode07Sensor0CoefB_MouseClick);
             textBoxConNode07Sensor0CoefB.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.textBoxConNode07Sensor0CoefB_MouseDoubleClick);
