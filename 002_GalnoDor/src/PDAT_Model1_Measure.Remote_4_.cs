@@ -278,6 +278,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[4].Sensor2.AveragePoint = it;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode04Sensor2AveragePoint.Dispose();
             labelConNode04Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor2.AveragePoint);
         }
@@ -321,9 +322,10 @@ namespace GalnoDor
             {
                 textBoxConNode04Sensor2ADCPermit.Dispose();
             }
-            // The checkbox state is written straight into the shared parameters. This handler does
-            // not touch ParamChanged.
+            // The checkbox state is written straight into the shared parameters. This handler also
+            // sets ParamChanged.
             PDAT_M1Parameter.Remote[4].Sensor2.HighElelimation = checkBoxConNode04Sensor2HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode04Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[4].Sensor2.HighElelimation;
             labelConNode04Sensor2ADCPermit.Visible = PDAT_M1Parameter.Remote[4].Sensor2.HighElelimation;
         }
@@ -439,6 +441,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[4].Sensor2.ADCPermit = it;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode04Sensor2ADCPermit.Dispose();
             labelConNode04Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor2.ADCPermit);
         }
