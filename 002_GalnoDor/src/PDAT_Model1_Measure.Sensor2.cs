@@ -626,6 +626,7 @@ namespace GalnoDor
 			// this event fires.
 			PDAT_M1Parameter.Remote[0].Sensor2.Unit
 				= comboBoxConNode00Sensor2Unit.Items[comboBoxConNode00Sensor2Unit.SelectedIndex].ToString();
+			PDAT_M1Parameter.ParamChanged = true;
 
 			labelConNode00Sensor2Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[0].Sensor2.Unit);
 			labelConNode00Sensor2DisplayMax.Text
