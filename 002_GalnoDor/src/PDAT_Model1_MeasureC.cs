@@ -37,6 +37,7 @@ namespace GalnoDor
             // or hide the labels according to the previous state.
             PDAT_M1Parameter.Remote[4].Sensor1.HighElelimation =
                 checkBoxConNode04Sensor1HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
 
             labelConNode04Sensor1AverageCount.Visible =
                 PDAT_M1Parameter.Remote[4].Sensor1.HighElelimation;
@@ -225,6 +226,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[4].Sensor1.ADCPermit = numInt;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode04Sensor1ADCPermit.Dispose();
             labelConNode04Sensor1ADCPermit.Text =
                 String.Format(FormatlabelConNodeSensorADCPermit,
@@ -429,6 +431,7 @@ namespace GalnoDor
                 labelConNode04Sensor2Kind.Text =
                     PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(
                         PDAT_M1Parameter.Remote[4].Sensor2.Kind);
+                labelConNode04Sensor2Kind.Visible = true;
             }
 
             // An empty info box keeps the previous text, so info cannot be cleared to an empty
