@@ -337,9 +337,9 @@ namespace GalnoDor
             textBoxConNode05Sensor0CoefB.Font = new Font(BasicFontName, 8.0f * MagnifFontSize);
             textBoxConNode05Sensor0CoefB.BringToFront();
             textBoxConNode05Sensor0CoefB.Focus();
-            // The prefill has four decimals. For example, a stored 1.23456 comes back as 1.2346
-            // after an unedited double-click.
-            textBoxConNode05Sensor0CoefB.Text = String.Format("{0:0.0000}", PDAT_M1Parameter.Remote[5].Sensor0.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode05Sensor0CoefB.Text = String.Format("{0:R}", PDAT_M1Parameter.Remote[5].Sensor0.CoefB);
             textBoxConNode05Sensor0CoefB.MouseClick += new MouseEventHandler(textBoxConNode05Sensor0CoefB_MouseClick);
             textBoxConNode05Sensor0CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode05Sensor0CoefB_MouseDoubleClick);
 
