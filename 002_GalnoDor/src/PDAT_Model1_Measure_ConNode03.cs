@@ -40,9 +40,9 @@ namespace GalnoDor
             // the label.
             textBoxConNode03Sensor2CoefB.Focus();
 
-            // Four decimals are shown, e.g. a stored 1.23456 appears as "1.2346". Committing that
-            // text back stores the rounded value.
-            textBoxConNode03Sensor2CoefB.Text = String.Format("{0:0.0000}", PDAT_M1Parameter.Remote[3].Sensor2.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode03Sensor2CoefB.Text = String.Format("{0:R}", PDAT_M1Parameter.Remote[3].Sensor2.CoefB);
 
             // Only the double-click commits. A single left click just marks the parameters as
             // changed.
@@ -314,8 +314,8 @@ namespace GalnoDor
             textBoxConNode03Sensor2AveragePoint.DoubleClick += new EventHandler(textBoxConNode03Sensor2AveragePoint_DoubleClick);
         }
         /// <summary>
-        /// A plain DoubleClick with any button commits here. ParamChanged is not set, so the change
-        /// is not flagged as an edit.
+        /// A plain DoubleClick with any button commits here. ParamChanged is set, so the change
+        /// is flagged as an edit.
         /// </summary>
         private void textBoxConNode03Sensor2AveragePoint_DoubleClick(object sender, EventArgs e)
         {
@@ -326,6 +326,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[3].Sensor2.AveragePoint = i;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             // Disposing before the label is refreshed makes no difference to the result, because
             // the label reads the stored value, not the text box.
             textBoxConNode03Sensor2AveragePoint.Dispose();
@@ -369,9 +370,10 @@ namespace GalnoDor
             if (textBoxConNode03Sensor2ADCPermit != null)
                 textBoxConNode03Sensor2ADCPermit.Dispose();
 
-            // The stored flag takes effect as soon as the box is ticked. ParamChanged is not set
+            // The stored flag takes effect as soon as the box is ticked. ParamChanged is set
             // here.
             PDAT_M1Parameter.Remote[3].Sensor2.HighElelimation = checkBoxConNode03Sensor2HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode03Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[3].Sensor2.HighElelimation;
             labelConNode03Sensor2ADCPermit.Visible = PDAT_M1Parameter.Remote[3].Sensor2.HighElelimation;
         }
@@ -492,6 +494,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[3].Sensor2.ADCPermit = i;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode03Sensor2ADCPermit.Dispose();
             labelConNode03Sensor2ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[3].Sensor2.ADCPermit);
 
