@@ -299,6 +299,7 @@ namespace GalnoDor
             // is an item index here. The unit is stored as the item's text, so the duplicate
             // entries give the same stored string whichever copy is picked.
             PDAT_M1Parameter.Remote[4].Sensor2.Unit = comboBoxConNode04Sensor2Unit.Items[comboBoxConNode04Sensor2Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             labelConNode04Sensor2Unit.Text = String.Format("単位 {0}", PDAT_M1Parameter.Remote[4].Sensor2.Unit);
             // Every limit label puts the unit into its format, so all four are rebuilt here.
             // Otherwise they would keep showing the old unit until recreated.
@@ -772,9 +773,9 @@ namespace GalnoDor
             textBoxConNode04Sensor2CoefB.Location = new Point((int)(62F * MagnifXMainWindow), (int)(200F * MagnifYMainWindow));
             textBoxConNode04Sensor2CoefB.Size = new Size((int)(80 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
             textBoxConNode04Sensor2CoefB.Font = new Font(BasicFontName, 8.00f * MagnifFontSize);
-            // Four decimals are used here, so 2.34567 is seeded as 2.3457, and committing it
-            // unchanged stores that rounded value.
-            textBoxConNode04Sensor2CoefB.Text = String.Format( "{0:0.0000}", PDAT_M1Parameter.Remote[4].Sensor2.CoefB);
+            // The box shows the round-trip form, so committing it unchanged keeps every digit
+            // of the stored coefficient.
+            textBoxConNode04Sensor2CoefB.Text = String.Format( "{0:R}", PDAT_M1Parameter.Remote[4].Sensor2.CoefB);
             textBoxConNode04Sensor2CoefB.MouseClick += new MouseEventHandler(textBoxConNode04Sensor2CoefB_MouseClick);
             textBoxConNode04Sensor2CoefB.MouseDoubleClick += new MouseEventHandler(textBoxConNode04Sensor2CoefB_MouseDoubleClick);
         }
