@@ -339,6 +339,7 @@ namespace GalnoDor {
 					);
 					labelConNode06Sensor2Info.Visible = true;
 					textBoxConNode06Sensor2Info.Dispose();
+					textBoxConNode06Sensor2Info = null;
 					break;
 				default :
 					break;
@@ -367,6 +368,7 @@ namespace GalnoDor {
 				case MouseButtons.Right :
 					// A right double-click closes the editor without storing anything.
 					textBoxConNode06Sensor2Info.Dispose();
+					textBoxConNode06Sensor2Info = null;
 					break;
 				default :
 					break;
