@@ -459,6 +459,7 @@ namespace GalnoDor
             // the stored Unit is the text of the chosen entry. The list repeats several unit
             // strings, so different indexes can store the same Unit text.
             PDAT_M1Parameter.Remote[7].Sensor2.Unit = this.comboBoxConNode07Sensor2Unit.Items[this.comboBoxConNode07Sensor2Unit.SelectedIndex].ToString();
+            PDAT_M1Parameter.ParamChanged = true;
             this.labelConNode07Sensor2Unit.Text = string.Format("単位 {0}", PDAT_M1Parameter.Remote[7].Sensor2.Unit);
             // Every limit label embeds Unit through the kind's format, so all four are rebuilt
             // here; otherwise they would keep the old unit until their next edit.
