@@ -17,7 +17,7 @@ namespace GalnoDor
 			// The combo box for the kind is dropped without reading it, because a kind change is
 			// applied in its SelectionChangeCommitted handler. Here the label only shows the
 			// stored kind.
-			if (this.labelConNode07Sensor2Kind != null) this.labelConNode07Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind);
+			if (this.labelConNode07Sensor2Kind != null) { this.labelConNode07Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind); this.labelConNode07Sensor2Kind.Visible = true; }
 
 
 			// *** センサ情報 ***
@@ -653,6 +653,7 @@ namespace GalnoDor
 				this.labelConNode07Sensor2Info.Text = string.Format(this.FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[7].Sensor2.SensorInfo); // もとのセンサ情報を表示してやる
 				this.labelConNode07Sensor2Info.Visible = true;
 				this.textBoxConNode07Sensor2Info.Dispose();
+				this.textBoxConNode07Sensor2Info = null;
 				break;
 			case MouseButtons.Left:
 				// A left click marks the parameters changed even if no text was edited.
@@ -671,6 +672,7 @@ namespace GalnoDor
 			// A right double click closes the editor without saving.
 			case MouseButtons.Right:
 				this.textBoxConNode07Sensor2Info.Dispose();
+				this.textBoxConNode07Sensor2Info = null;
 				break;
 			case MouseButtons.Left:
 				// A left double click saves non-blank text, so blank input keeps the old
