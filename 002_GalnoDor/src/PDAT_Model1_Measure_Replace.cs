@@ -23,7 +23,7 @@ namespace GalnoDor
             if (conboBoxlabelConNode02Sensor2Kind != null) conboBoxlabelConNode02Sensor2Kind.Dispose();
             // The combo box is disposed without reading it, so the kind shown is whatever its own
             // handler has already stored.
-            if (labelConNode02Sensor2Kind != null) labelConNode02Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind);
+            if (labelConNode02Sensor2Kind != null) { labelConNode02Sensor2Kind.Text = PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind); labelConNode02Sensor2Kind.Visible = true; }
             #endregion
             #region センサ情報
             // label表示時はtextBox 情報を読み込み、再表示する
