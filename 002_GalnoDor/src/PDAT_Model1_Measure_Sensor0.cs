@@ -64,6 +64,7 @@ namespace GalnoDor
             if (labelConNode05Sensor0Kind != null)
             {
                 labelConNode05Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[5].Sensor0.Kind);
+                labelConNode05Sensor0Kind.Visible = true;
             }
 
             #endregion
@@ -670,6 +671,7 @@ namespace GalnoDor
                     labelConNode05Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor0.SensorInfo);
                     labelConNode05Sensor0Info.Visible = true;
                     textBoxConNode05Sensor0Info.Dispose();
+                    textBoxConNode05Sensor0Info = null;
                     break;
             }
         }
