@@ -54,6 +54,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor1ADCPermit != null) textBoxConNode02Sensor1ADCPermit.Dispose();
             // 変更結果をセット  
             PDAT_M1Parameter.Remote[2].Sensor1.HighElelimation = checkBoxConNode02Sensor1HighElelimation.Checked;
+            PDAT_M1Parameter.ParamChanged = true;
             // 追加パラメータの表示について
             labelConNode02Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[2].Sensor1.HighElelimation;
             // The two labels follow the flag on every toggle; they are created hidden and only
@@ -215,6 +216,7 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[2].Sensor1.ADCPermit = Value;
             }
+            PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode02Sensor1ADCPermit.Dispose();
             labelConNode02Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor1.ADCPermit);
         }
