@@ -82,5 +82,91 @@ namespace Measure.Tests
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
+
+        // Opening an editor and committing it without retyping keeps the stored value.
+        [Fact]
+        public void AnUnchangedEditorCommitKeepsTheStoredValue()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            try
+            {
+                Gui.Event(form, "panelNode01_DoubleClick");
+                Gui.Remote[1].Sensor1.CoefB = 0.123456;
+                Gui.Remote[1].ProductName = "品番A";
+                Gui.Event(form, "labelConNode01Sensor1CoefB_Click");
+                Gui.Mouse(form, "textBoxConNode01Sensor1CoefB_MouseDoubleClick");
+                Gui.Event(form, "labelConNode01ProductName_Click");
+                Gui.Event(form, "textBoxConNode01ProductName_DoubleClick");
+                Gui.Event(form, "panelConNode01_Click");
+
+                Assert.Equal(0.123456, Gui.Remote[1].Sensor1.CoefB);
+                Assert.Equal("品番A", Gui.Remote[1].ProductName);
+            }
+            finally { Gui.Stop(form); }
+        }
+
+        // Seconds typed or picked for the sampling time are stored in milliseconds.
+        [Fact]
+        public void SamplingSecondsAreStoredInMilliseconds()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            try
+            {
+                Gui.Event(form, "panelNode01_DoubleClick");
+                Gui.Event(form, "labelConNode01Sampling_Click");
+                Gui.Get<TextBox>(form, "textBoxConNode01SamplingSecond").Text = "30";
+                Gui.Event(form, "textBoxConNode01SamplingSecond_DoubleClick");
+                Assert.Equal(90000ul, Gui.Remote[1].Sampling);
+
+                Gui.Event(form, "labelConNode01Sampling_Click");
+                Gui.Event(form, "labelConNode01Sampling_DoubleClick");
+                Gui.Get<ComboBox>(form, "comboBoxBoxConNode01SamplingSecond").SelectedIndex = 20;
+                Gui.Event(form, "comboBoxBoxConNode01SamplingSecond_SelectionChangeCommitted");
+                Assert.Equal(80000ul, Gui.Remote[1].Sampling);
+            }
+            finally { Gui.Stop(form); }
+        }
+
+        // An edit of one field alone still brings the save prompt when the panel closes.
+        [Fact]
+        public void AnEditOfOnlyTheAveragePointAsksToSaveIt()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            try
+            {
+                Gui.Event(form, "panelNode00_DoubleClick");
+                Gui.Event(form, "labelConNode00Sensor1AveragePoint_Click");
+                Gui.Get<TextBox>(form, "textBoxConNode00Sensor1AveragePoint").Text = "24";
+                Gui.Event(form, "textBoxConNode00Sensor1AveragePoint_DoubleClick");
+                Gui.Event(form, "panelConNode00_Click");
+
+                Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "panelConNode00_DoubleClick")));
+                Assert.Equal(24, Gui.ReadRemotes()[0].Sensor1.AveragePoint);
+            }
+            finally { Gui.Stop(form); }
+        }
+
+        // A description edit cancelled by a right double-click is not saved by a later panel click.
+        [Fact]
+        public void ACancelledDescriptionIsNotSavedByTheNextPanelClick()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            try
+            {
+                Gui.Event(form, "panelNode00_DoubleClick");
+                string info = Gui.Remote[0].Sensor2.SensorInfo;
+                Gui.Event(form, "labelConNode00Sensor2Info_Click");
+                Gui.Get<TextBox>(form, "textBoxConNode00Sensor2Info").Text = "取消する説明";
+                Gui.Call(form, "textBoxConNode00Sensor2Info_MouseDoubleClick", form, new MouseEventArgs(MouseButtons.Right, 2, 0, 0, 0));
+                Gui.Event(form, "panelConNode00_Click");
+
+                Assert.Equal(info, Gui.Remote[0].Sensor2.SensorInfo);
+            }
+            finally { Gui.Stop(form); }
+        }
     }
 }
