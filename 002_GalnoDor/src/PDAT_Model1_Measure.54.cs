@@ -100,7 +100,6 @@ namespace GalnoDor
 
             //文字表示
             g.DrawString(Set_LargeAbnormalString(4), fontSensor, brush, pt);
-            g.Dispose();
         }
 
         private void panelLargeWarning04_Paint(object sender, PaintEventArgs e)
