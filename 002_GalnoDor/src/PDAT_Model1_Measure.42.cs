@@ -407,10 +407,6 @@ namespace GalnoDor
             Point p = new Point((int)(50 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
 
             g.DrawString(Set_LargeAbnormalString(5), drawfont, mBrush, p);
-
-            // This Dispose call applies to whatever Graphics is passed in, so callers must not use
-            // g after this method returns.
-            g.Dispose();
         }
 
         private void panelLargeWarning05_Paint(object sender, PaintEventArgs e)
