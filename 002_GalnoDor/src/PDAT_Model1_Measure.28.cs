@@ -818,7 +818,6 @@ namespace GalnoDor
 
             g = panelLargeWarning06.CreateGraphics();
 
-            // Note that WarningContentDisplay06 disposes the Graphics it is given.
             WarningContentDisplay06( g );
             
             g.Dispose();
@@ -850,9 +849,6 @@ namespace GalnoDor
             Point    p = new Point( ( int )( 50 * MagnifXMainWindow ), ( int )( 50 * MagnifYMainWindow ) );
             
             g.DrawString( Set_LargeAbnormalString(6), f, Brush, p );
-            // This disposes the Graphics it was passed, including e.Graphics when called from the
-            // Paint handler.
-            g.Dispose();
         }
 
         private void  panelLargeWarning06_Paint(object sender, PaintEventArgs e)
