@@ -64,8 +64,9 @@ namespace GalnoDor
                 Transmitter.Send_Network_Command();
                 // Each request waits with the same arguments (5, 300) before the reply fields are
                 // read.
-                Utillities.Received_or_Timeout((int)5, (uint)300, false);
-                RF_Result = RF_Result && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+                bool Received = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                Parameter.received = false;
+                RF_Result = RF_Result && Received && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
                 // The temperature is kept only if the first reply passed the status check.
                 // Otherwise the remote's InternalTemp is set to 0 below.
                 if (RF_Result) Remote_Temp = Parameter.Receiving.Temperature;
@@ -76,10 +77,11 @@ namespace GalnoDor
                 Parameter.Sending.Span = 2;
                 Parameter.Send_Buffer_Length = Transmitter.Command_GetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span);
                 Transmitter.Send_Network_Command();
-                Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                Received = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                Parameter.received = false;
                 // RF_Result accumulates over both requests, so a failure in either one makes the
                 // method return false.
-                RF_Result = RF_Result && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
+                RF_Result = RF_Result && Received && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
 
                 // Transition
                 PDAT_M1Parameter.Remote[Remote_Number].ADCBatt = Parameter.Receiving.ADCBatt;
