@@ -41,12 +41,10 @@ namespace GalnoDor
             // Axis end time is the span of 2048 samples. Sampling is in milliseconds, so 2048 ×
             // Sampling / 1000 gives seconds, and integer division drops the fraction. For example,
             // Sampling 60000 gives 122880 s, which is 1 day 10 h 8 min. The span is added to the
-            // default DateTime (day 1 of month 1), so Day - 1 is the number of whole days elapsed
-            // while the span stays inside that first month.
+            // default DateTime, so its ticks give the number of whole days elapsed.
             CurrentTime = CurrentTime.AddSeconds(((2048 * (ulong)PDAT_M1Parameter.Remote[7].Sampling) / 1000));
-            // Day is 1-based on the default DateTime, hence the minus one; the 122880 s example
-            // shows "1, 10, 8".
-            this.labelXDispMax07.Text = string.Format(FormatNodelabelXDispMax, CurrentTime.Day - 1, CurrentTime.Hour, CurrentTime.Minute);
+            // The 122880 s example shows "1, 10, 8".
+            this.labelXDispMax07.Text = string.Format(FormatNodelabelXDispMax, new TimeSpan(CurrentTime.Ticks).Days, CurrentTime.Hour, CurrentTime.Minute);
             this.labelXDispMax07.Visible = true;
         }
         void Creat_labelXDispMin07()
