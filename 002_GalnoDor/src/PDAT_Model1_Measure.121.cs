@@ -58,10 +58,9 @@ namespace GalnoDor
             // gives 2048 seconds, which is 34 minutes 8 seconds. The product is computed in ulong
             // before the division, so sub-second intervals still count.
             aDateTime = aDateTime.AddSeconds((double)(2048ul * PDAT_M1Parameter.Remote[0].Sampling / (ulong)1000));
-            // The span is added to a default DateTime, which starts on day 1, so Day - 1 is the
-            // number of whole days elapsed. The formatting works only while the span is under one
-            // month; a longer span rolls into the month and that part is not shown.
-            labelXDispMax00.Text = string.Format(FormatNodelabelXDispMax, aDateTime.Day - 1, aDateTime.Hour, aDateTime.Minute);
+            // The span is added to a default DateTime, so its ticks give the number of whole
+            // days elapsed.
+            labelXDispMax00.Text = string.Format(FormatNodelabelXDispMax, new TimeSpan(aDateTime.Ticks).Days, aDateTime.Hour, aDateTime.Minute);
             labelXDispMax00.Visible = true;
         }
         private void Creat_labelXDispMin00()
