@@ -379,9 +379,8 @@ namespace GalnoDor
         // seconds. Example: Sampling 60000 gives 2048*60000/1000 = 122880 s, shown as 1 day 10 h 8
         // min.
         temp= temp.AddSeconds((double)(2048 * PDAT_M1Parameter.Remote[0].Sampling/1000));
-        // Adding to a default DateTime starts at day 1, so Day - 1 gives whole elapsed days. Spans
-        // of a month or more wrap and are not counted in the day figure.
-        labelXDispMax00.Text = String.Format(FormatNodelabelXDispMax, (temp.Day - 1), temp.Hour,temp.Minute);
+        // Adding to a default DateTime, its ticks give whole elapsed days.
+        labelXDispMax00.Text = String.Format(FormatNodelabelXDispMax, new TimeSpan(temp.Ticks).Days, temp.Hour,temp.Minute);
       }
 
       if (PDAT_M1Parameter.Remote[0].Active) {
