@@ -127,17 +127,16 @@ namespace GalnoDor
             if (PDAT_M1Parameter.ParamChanged)
                 if (labelXDispMax01 != null)
                 {
-                    // The span is measured from the default DateTime, midnight on day 1, so Day -
-                    // 1 gives whole elapsed days. For example, Sampling 60000 gives 2048 * 60000 /
-                    // 1000 = 122880 s, which is day 2, 10:08, and the label shows 1 day, 10 h, 8
-                    // min.
+                    // The span is measured from the default DateTime, so its ticks give whole
+                    // elapsed days. For example, Sampling 60000 gives 2048 * 60000 / 1000 =
+                    // 122880 s, and the label shows 1 day, 10 h, 8 min.
                     DateTime limitDate;
                     limitDate = new DateTime();
                     // The division is unsigned integer division on a ulong, so any fraction of a
                     // second is dropped. Sampling is scaled by 1/1000 here to get seconds.
                     limitDate = limitDate.AddSeconds((2048 * PDAT_M1Parameter.Remote[1].Sampling) / 1000);
                     labelXDispMax01.Text = string
-                        .Format(FormatNodelabelXDispMax, limitDate.Day - 1, limitDate.Hour, limitDate.Minute);
+                        .Format(FormatNodelabelXDispMax, new TimeSpan(limitDate.Ticks).Days, limitDate.Hour, limitDate.Minute);
                 }
 
             // The graph panels are refreshed only for an active unit. An inactive unit keeps
@@ -382,7 +381,10 @@ namespace GalnoDor
                 conboBoxlabelConNode01Sensor0Kind.Dispose();
 
             if (labelConNode01Sensor0Kind != null)
+            {
                 labelConNode01Sensor0Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind);
+                labelConNode01Sensor0Kind.Visible = true;
+            }
            
             if (textBoxConNode01Sensor0Info != null)
             {
