@@ -184,11 +184,9 @@ namespace GalnoDor
 			DateTime sampling_time = new DateTime();
 			// 測定間隔に2048を乗じた値より最大測定時刻を演算する FORMEND(6-)2010/09/11
 			sampling_time = sampling_time.AddSeconds((double)(2048UL * PDAT_M1Parameter.Remote[6].Sampling / 1000UL));
-			// DateTime starts on day 1, so Day - 1 is the number of whole days elapsed. Example:
-			// 122880 s lands on day 2, 10:08, shown as 1 day 10 h 8 min. A span of 31 days or more
-			// rolls into the month and the day count drops back, so only spans under a month show
-			// correctly here.
-			labelXDispMax06.Text = string.Format(FormatNodelabelXDispMax, sampling_time.Day - 1,
+			// The ticks from DateTime's zero value give the number of whole days elapsed.
+			// Example: 122880 s is shown as 1 day 10 h 8 min.
+			labelXDispMax06.Text = string.Format(FormatNodelabelXDispMax, new TimeSpan(sampling_time.Ticks).Days,
 																			sampling_time.Hour,
 																			sampling_time.Minute);
 			labelXDispMax06.Visible = true;//# 20100407 Change for get remote values
