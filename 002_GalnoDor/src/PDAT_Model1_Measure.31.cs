@@ -540,13 +540,10 @@ namespace GalnoDor
 
                     // Runs 2048 sampling periods, Sampling in ms, as seconds onto DateTime's
                     // minimum date so Day/Hour/Minute split the total. Example: Sampling 60000
-                    // gives 122880 s, which is day 2, 10:08, shown as 1 day 10 h 8 min. Spans of
-                    // 31 days or more would roll the month, and Day alone would no longer be the
-                    // day count.
+                    // gives 122880 s, shown as 1 day 10 h 8 min.
                     DateTimetemp = DateTimetemp.AddSeconds((UInt64)((2048 * PDAT_M1Parameter.Remote[6].Sampling) / 1000));
-                    // Day is 1-based on the minimum date, so one is taken away to show elapsed
-                    // whole days.
-                    this.labelXDispMax06.Text = string.Format(FormatNodelabelXDispMax, DateTimetemp.Day - 1, DateTimetemp.Hour, DateTimetemp.Minute);
+                    // The ticks from the minimum date give the elapsed whole days.
+                    this.labelXDispMax06.Text = string.Format(FormatNodelabelXDispMax, new TimeSpan(DateTimetemp.Ticks).Days, DateTimetemp.Hour, DateTimetemp.Minute);
                 }
             }
 
