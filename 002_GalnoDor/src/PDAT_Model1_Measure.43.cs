@@ -130,7 +130,7 @@ private void comboBoxBoxConNode05SamplingSecond_SelectionChangeCommitted(object 
         // through Replace_Second.
         textBoxConNode05SamplingSecond.Text = inputValue1.ToString();
         inputValue2 = PDAT_M1Parameter.Remote[5].Sampling / 60000 * 60000;
-        PDAT_M1Parameter.Remote[5].Sampling = inputValue2 + inputValue1;
+        PDAT_M1Parameter.Remote[5].Sampling = inputValue2 + inputValue1 * 1000;
     }
     comboBoxBoxConNode05SamplingSecond.Dispose();
     // The label is refreshed here only when no minute combo box field is set. Otherwise the minute
@@ -394,10 +394,10 @@ private void Replace_Remote05MainPortion()
             // for example 2048 * 60000 / 1000 = 122880 s. The multiply and divide run in ulong
             // before the cast, so any fraction of a second is dropped.
             lastDate = lastDate.AddSeconds((double)(2048 * PDAT_M1Parameter.Remote[5].Sampling / 1000));
-            // DateTime counts from day 1, so Day - 1 gives elapsed whole days. For 122880 s this
+            // The ticks from DateTime's zero value give elapsed whole days. For 122880 s this
             // shows 1 day, 10 h, 8 min.
             labelXDispMax05.Text = string.Format(FormatNodelabelXDispMax,
-                                                 lastDate.Day - 1, lastDate.Hour, lastDate.Minute);
+                                                 new TimeSpan(lastDate.Ticks).Days, lastDate.Hour, lastDate.Minute);
         }
     }
     // The graph captions, colours, units and places are refreshed only for an active node. An
