@@ -166,8 +166,8 @@ namespace GalnoDor
 
         /// <summary>
         /// Stores the typed seconds on double click. Sampling / 60000 * 60000 keeps the whole
-        /// minutes, and the typed value times 1040 is added. Example: Sampling 185000 with "5"
-        /// typed gives 180000 + 5200 = 185200.
+        /// minutes, and the typed value times 1000 is added. Example: Sampling 185000 with "5"
+        /// typed gives 180000 + 5000 = 185000.
         /// </summary>
         private void textBoxConNode04SamplingSecond_DoubleClick(object sender, EventArgs e)
         {
@@ -176,12 +176,12 @@ namespace GalnoDor
 
             if (UInt64.TryParse(textBoxConNode04SamplingSecond.Text, out tUInt64))
             {
-                tUInt64 = tUInt64 * 1040;
+                tUInt64 = tUInt64 * 1000;
                 tUI64Time = PDAT_M1Parameter.Remote[4].Sampling / 60000 * 60000;
                 PDAT_M1Parameter.Remote[4].Sampling = tUI64Time + tUInt64;
 
                 // Sampling never ends up below 2000 here. Example: 0 minutes with "1" typed gives
-                // 1040, which is raised to 2000.
+                // 1000, which is raised to 2000.
                 if (PDAT_M1Parameter.Remote[4].Sampling < 2000) { PDAT_M1Parameter.Remote[4].Sampling = 2000; }
 
                 PDAT_M1Parameter.ParamChanged = true;
@@ -288,13 +288,13 @@ namespace GalnoDor
             UInt64 tUInt64;
             UInt64 tUI64Time;
 
-            // Keeps the whole minutes and adds the selected value. Example: Sampling 185000 with
-            // 20 selected gives 180020. No lower limit is applied here.
+            // Keeps the whole minutes and adds the selected seconds. Example: Sampling 185000 with
+            // 20 selected gives 200000. No lower limit is applied here.
             if (UInt64.TryParse(comboBoxBoxConNode04SamplingSecond.Items[comboBoxBoxConNode04SamplingSecond.SelectedIndex].ToString(), out tUInt64))
             {
                 textBoxConNode04SamplingSecond.Text = tUInt64.ToString();
                 tUI64Time = PDAT_M1Parameter.Remote[4].Sampling / 60000 * 60000;
-                PDAT_M1Parameter.Remote[4].Sampling = tUI64Time + tUInt64;
+                PDAT_M1Parameter.Remote[4].Sampling = tUI64Time + tUInt64 * 1000;
             }
             comboBoxBoxConNode04SamplingSecond.Dispose();
 
@@ -549,15 +549,14 @@ namespace GalnoDor
                 labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);
             }
 
-            // The graph span is recomputed only when something changed. 2048*Sampling/1040 is
-            // integer division on UInt64 before the cast. Example: Sampling 60000 gives 118153 s,
-            // which is 1 day 8 h 49 min. A new DateTime starts on day 1, which is why 1 is taken
-            // from Day.
+            // The graph span is recomputed only when something changed. 2048*Sampling/1000 is
+            // integer division on UInt64 before the cast. Example: Sampling 60000 gives 122880 s,
+            // which is 1 day 10 h 8 min. The ticks from a new DateTime give the whole days.
             if ((PDAT_M1Parameter.ParamChanged == true) && (labelXDispMax04 != null))
             {
                 DateTime tDT = new DateTime();
-                tDT = tDT.AddSeconds((double)(2048 * PDAT_M1Parameter.Remote[4].Sampling / 1040));
-                labelXDispMax04.Text = string.Format(FormatNodelabelXDispMax, tDT.Day - 1, tDT.Hour, tDT.Minute);
+                tDT = tDT.AddSeconds((double)(2048 * PDAT_M1Parameter.Remote[4].Sampling / 1000));
+                labelXDispMax04.Text = string.Format(FormatNodelabelXDispMax, new TimeSpan(tDT.Ticks).Days, tDT.Hour, tDT.Minute);
             }
 
             // The graph box is refreshed only for an active node. Each inactive sensor is
