@@ -325,9 +325,8 @@ namespace GalnoDor
       // keeps large sampling periods from overflowing int. The division truncates to whole
       // seconds. With Sampling 1000, this gives 2048 s, which shows as 0 days, 0 h, 34 min.
       dtempmax = dtempmax.AddSeconds(2048UL * PDAT_M1Parameter.Remote[3].Sampling / 1000);
-      // DateTime starts on day 1, so Day - 1 is the elapsed day count. This holds only while the
-      // span stays under 31 days, because Day restarts after the first month.
-      labelXDispMax03.Text = String.Format(FormatNodelabelXDispMax, dtempmax.Day - 1, dtempmax.Hour, dtempmax.Minute);
+      // The ticks from DateTime's zero value give the elapsed day count.
+      labelXDispMax03.Text = String.Format(FormatNodelabelXDispMax, new TimeSpan(dtempmax.Ticks).Days, dtempmax.Hour, dtempmax.Minute);
 
       labelXDispMax03.Visible = true;
     }
