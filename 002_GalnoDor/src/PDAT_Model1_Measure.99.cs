@@ -522,7 +522,7 @@ namespace GalnoDor
 
 			//Setting
 			labelXDispMax01.Text = string.Format(FormatNodelabelXDispMax,
-				dt.Day - 1, dt.Hour,dt. Minute
+				new TimeSpan(dt.Ticks).Days, dt.Hour,dt. Minute
 				);
 			labelXDispMax01.Visible = true;
 		}
