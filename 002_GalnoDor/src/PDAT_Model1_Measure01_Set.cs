@@ -402,11 +402,10 @@ namespace GalnoDor
                 {
                     DateTime tempTime = new DateTime();
                     // Adding the span to DateTime's zero value splits it into days, hours and
-                    // minutes, e.g. 10240 s becomes day 1, 2:50.
+                    // minutes, e.g. 10240 s becomes 0 days, 2:50.
                     tempTime = tempTime.AddSeconds(2048ul * PDAT_M1Parameter.Remote[7].Sampling / 1000 );
-                    // Day is 1-based, so subtracting 1 gives the number of elapsed days. Spans of
-                    // a month or more would wrap into the month and be lost from this display.
-                    labelXDispMax07.Text = String.Format(FormatNodelabelXDispMax, tempTime.Day - 1, tempTime.Hour , tempTime.Minute);
+                    // The ticks from DateTime's zero value give the number of elapsed days.
+                    labelXDispMax07.Text = String.Format(FormatNodelabelXDispMax, new TimeSpan(tempTime.Ticks).Days, tempTime.Hour , tempTime.Minute);
                 }
             }
 
