@@ -87,11 +87,11 @@ namespace GalnoDor
             // gives 122880 s, which is 1 day, 10 h and 8 min.
             cnvTime = cnvTime.AddSeconds(
                 ((1024 * 2) * PDAT_M1Parameter.Remote[05].Sampling) / 1000);
-            // DateTime() starts on day 1, so Day - 1 is the number of whole days elapsed. In the
-            // 122880 s example, Day is 2 and the label shows 1 day, 10 h and 8 min.
+            // The ticks from DateTime() give the number of whole days elapsed. In the 122880 s
+            // example the label shows 1 day, 10 h and 8 min.
             labelXDispMax05.Text = string.Format(
                 FormatNodelabelXDispMax,
-                cnvTime.Day - 1, cnvTime.Hour, cnvTime.Minute);
+                new TimeSpan(cnvTime.Ticks).Days, cnvTime.Hour, cnvTime.Minute);
             labelXDispMax05.Visible = true;
         }
 
