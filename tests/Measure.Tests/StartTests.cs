@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GalnoDor;
 using PDAT_Common_Model1;
@@ -52,6 +53,26 @@ namespace Measure.Tests
                 Assert.True(nodes[0].Exist && nodes[1].Exist && nodes[2].Exist);
                 Assert.False(nodes[3].Exist);
                 Assert.Equal(LPR2430ERAV2.Simulator.Nodes[1].Mac, nodes[1].MAC);
+            }
+            finally { form.Dispose(); }
+        }
+
+        // The first start (no remotes file, no sensor file) writes the preset sensors.
+        [Fact]
+        public void FirstStartWritesThePresetSensorFile()
+        {
+            LPR2430ERAV2.Simulator.BasePort = "COM3";
+            if (Directory.Exists(PDAT_C1FileSystem.System_Dir_FolderName())) Directory.Delete(PDAT_C1FileSystem.System_Dir_FolderName(), true);
+            var form = new PDAT_Model1_Measure();
+            try
+            {
+                Gui.Event(form, "PDAT_Model1_Measure_Load");
+                var preset = PDAT_C1Parameter.Set_PresetSensor(1);
+                PDAT_C1Parameter.Sensor_Type[] saved;
+                using (var r = new BinaryReader(File.OpenRead(PDAT_C1FileSystem.Sensor_FileName())))
+                    saved = Enumerable.Range(0, 16).Select(i => PDAT_C1FileSystem.Read_Sensor(r)).ToArray();
+                Assert.Equal(preset.Select(p => p.Kind), saved.Select(p => p.Kind));
+                Assert.Equal(preset.Select(p => p.SensorInfo), Gui.M1<PDAT_C1Parameter.Sensor_Type[]>("Sensor").Select(p => p.SensorInfo));
             }
             finally { form.Dispose(); }
         }
