@@ -309,6 +309,27 @@ namespace Measure.Tests
             Assert.Equal(0, Simulator.Nodes[0].Registers[6, 30]);
         }
 
+        // Spike removal (HighElelimation) averages the samples from the lowest of the window up to
+        // ADCPermit above it; a failed read (a zero sample) in the window is no lowest.
+        [Fact]
+        public void M5_AFailedReadInTheSpikeWindowKeepsTheAverageOfTheGoodSamples()
+        {
+            StartRegistered();
+            Remote[0].Sensor0.HighElelimation = true;
+            StartMeasuring();
+            Tick(2);
+            Simulator.Nodes[0].Silent = true;
+            Tick(1);
+            Simulator.Nodes[0].Silent = false;
+            Tick(1);
+            var d = Data[0];
+            var s0 = Remote[0].Sensor0;
+            Assert.Equal(0, d.MeasuredData0[1]);
+            var good = new[] { d.MeasuredData0[0], d.MeasuredData0[2], d.MeasuredData0[3] };
+            double adc = ((d.CalculatedData0[0] - s0.CoefB) / s0.CoefA - s0.ADCB) / s0.ADCA;
+            Assert.InRange(adc, good.Min() - 0.001, good.Max() + 0.001);
+        }
+
         [Fact]
         public void M6_SensorChoiceRescalesTheTrendGraphAndItsLimitLines()
         {
