@@ -330,6 +330,21 @@ namespace Measure.Tests
             Assert.InRange(adc, good.Min() - 0.001, good.Max() + 0.001);
         }
 
+        // With SustainPreviousValue a zero reading shows the last good value.
+        [Fact]
+        public void M5_AZeroReadingHoldsThePreviousValue()
+        {
+            StartRegistered();
+            SetM1("MeasureSetting", "SustainPreviousValue", true);
+            StartMeasuring();
+            Tick(2);
+            Simulator.Nodes[0].Silent = true;
+            Tick(1);
+            Assert.Equal(0, Data[0].MeasuredData0[0]);
+            Assert.NotEqual(0.0, Data[0].CalculatedData0[1]);
+            Assert.Equal(Data[0].CalculatedData0[1], Data[0].CalculatedData0[0]);
+        }
+
         [Fact]
         public void M6_SensorChoiceRescalesTheTrendGraphAndItsLimitLines()
         {
