@@ -345,6 +345,20 @@ namespace Measure.Tests
             Assert.Equal(Data[0].CalculatedData0[1], Data[0].CalculatedData0[0]);
         }
 
+        // The statistics view: samples 2 and 4 have the standard deviation 1.
+        [Fact]
+        public void M6_StatisticsShowTheStandardDeviationOfTheSamples()
+        {
+            StartRegistered();
+            Remote[0].DispSensor = 0;
+            Remote[0].LastDisplayed = 3;
+            Data[0].CalculatedData0[0] = 2;
+            Data[0].CalculatedData0[1] = 4;
+            for (int i = 0; i < 3; i++) Click("buttonSelect00_Click");   // graph, data, statistics
+            Assert.Contains("平均値:3.000", F<RichTextBox>("richTextBoxNode00").Text);
+            Assert.Contains("標準偏差：1.000000", F<RichTextBox>("richTextBoxNode00").Text);
+        }
+
         [Fact]
         public void M6_SensorChoiceRescalesTheTrendGraphAndItsLimitLines()
         {
