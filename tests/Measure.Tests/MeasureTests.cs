@@ -359,6 +359,19 @@ namespace Measure.Tests
             Assert.Contains("標準偏差：1.000000", F<RichTextBox>("richTextBoxNode00").Text);
         }
 
+        // The time that 2048 samples take, shown on the graph, counts whole days past a month.
+        [Fact]
+        public void M9_ALongSamplingTimeShowsTheWholeRequiredDays()
+        {
+            StartRegistered();
+            Click("panelNode02_DoubleClick");
+            Click("labelConNode02Sampling_Click");
+            F<TextBox>("textBoxConNode02SamplingMinute").Text = "30";
+            Click("panelConNode02_Click");
+            Assert.Equal(1800000ul, Remote[2].Sampling);
+            Assert.Equal("所要時間 42日16時間0分", F<Label>("labelXDispMax02").Text);   // 2048 × 30 min
+        }
+
         [Fact]
         public void M6_SensorChoiceRescalesTheTrendGraphAndItsLimitLines()
         {
