@@ -372,6 +372,20 @@ namespace Measure.Tests
             Assert.Equal("所要時間 42日16時間0分", F<Label>("labelXDispMax02").Text);   // 2048 × 30 min
         }
 
+        // The large warning panel draws on the paint event's graphics and leaves it to its owner.
+        [Fact]
+        public void M8_LargeWarningPaintLeavesThePaintGraphicsUsable()
+        {
+            StartRegistered();
+            var panel = F<Panel>("panelLargeWarning00");
+            using (var bmp = new Bitmap(panel.Width, panel.Height))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                Call(form, "panelLargeWarning00_Paint", panel, new PaintEventArgs(g, new Rectangle(Point.Empty, bmp.Size)));
+                g.Clear(Color.White);
+            }
+        }
+
         [Fact]
         public void M6_SensorChoiceRescalesTheTrendGraphAndItsLimitLines()
         {
