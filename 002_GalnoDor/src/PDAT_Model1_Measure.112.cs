@@ -80,6 +80,7 @@ namespace GalnoDor
         private void ButtonADCCoefSensor0Measure3_Click ( System.Object Sender,
                                                           System.EventArgs e )
         {
+            if (ADCCoefMeasureOnGoing) return;
             DateTime end;
             int NumRecords;
 
@@ -106,10 +107,11 @@ namespace GalnoDor
             {
                 ProgressBarMeasureOnGoing.PerformStep ();
 
-                // Busy-wait until the next sample slot is due. The wait blocks the UI thread,
+                // Wait until the next sample slot is due, handling the window's messages and
                 // polling every 100 ms, so a slot can run up to about 100 ms late.
                 while (end.CompareTo (DateTime.Now) > 0)
                 {
+                    Application.DoEvents ();
                     Thread.Sleep (100);
                 }
 
@@ -127,9 +129,8 @@ namespace GalnoDor
             }
             while ((PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [PDAT_M1Parameter.SelectedMeasureBox].MeasuredNumber < NumRecords) && !PDAT_M1Parameter.ProcessAvort);
 
-            // Done is set from the abort flag here, but DoAverage sets it to true again whenever
-            // at least one reading exists. In practice an aborted run that took a reading still
-            // ends up marked done.
+            // Done is set from the abort flag here, and DoAverage keeps it, so an aborted run is
+            // not marked done.
             PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [PDAT_M1Parameter.SelectedMeasureBox].Done = !PDAT_M1Parameter.ProcessAvort;
             // The average is worked out before the combo box is refilled. The list built inside
             // DoAverage is cleared again just below, so the box ends up holding string copies of
@@ -269,10 +270,10 @@ namespace GalnoDor
 
                 ComboBoxADCCoefSensor0Measure4.Text = String.Format ("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].AverageValue);
 
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].Done = true;
-                // After a successful average, the label is validated with false, which matches the
-                // manual double-click acceptance.
-                Validate_LabelADCCoefSensor0Measure (4, false);
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].Done = !PDAT_M1Parameter.ProcessAvort;
+                // After a run that was not aborted, the label is validated with false, which matches
+                // the manual double-click acceptance.
+                Validate_LabelADCCoefSensor0Measure (4, PDAT_M1Parameter.ProcessAvort);
             }
         }
 
@@ -330,6 +331,7 @@ namespace GalnoDor
         private void ButtonADCCoefSensor0Measure4_Click ( System.Object Sender,
                                                           System.EventArgs e )
         {
+            if (ADCCoefMeasureOnGoing) return;
             DateTime end;
             int NumRecords;
 
@@ -353,6 +355,7 @@ namespace GalnoDor
 
                 while (end.CompareTo (DateTime.Now) > 0)
                 {
+                    Application.DoEvents ();
                     Thread.Sleep (100);
                 }
 
@@ -482,8 +485,8 @@ namespace GalnoDor
 
                 ComboBoxADCCoefSensor0Measure5.Text = String.Format ("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].AverageValue);
 
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].Done = true;
-                Validate_LabelADCCoefSensor0Measure (5, false);
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].Done = !PDAT_M1Parameter.ProcessAvort;
+                Validate_LabelADCCoefSensor0Measure (5, PDAT_M1Parameter.ProcessAvort);
             }
         }
 
@@ -539,6 +542,7 @@ namespace GalnoDor
         private void ButtonADCCoefSensor0Measure5_Click ( System.Object Sender,
                                                           System.EventArgs e )
         {
+            if (ADCCoefMeasureOnGoing) return;
             DateTime end;
             int NumRecords;
 
@@ -560,6 +564,7 @@ namespace GalnoDor
 
                 while (end.CompareTo (DateTime.Now) > 0)
                 {
+                    Application.DoEvents ();
                     Thread.Sleep (100);
                 }
 
