@@ -466,6 +466,8 @@ namespace GalnoDor
             ProgressBarMeasureOnGoing.Value = 0;
             ProgressBarMeasureOnGoing.Visible = true;
             ProgressBarMeasureOnGoing.BringToFront();
+            ButtonADCCoefMeasureOnGoing.Visible = true;
+            ADCCoefMeasureOnGoing = true;
         }
     }
 }
