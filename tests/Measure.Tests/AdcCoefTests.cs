@@ -109,5 +109,33 @@ namespace Measure.Tests
             }
             finally { Gui.Stop(form); }
         }
+
+        // Reference values with fractions (0.5 and 1.5 at readings 1000 and 3000) are fitted as
+        // they are, on each of the three sensors: 0.0005 and 0.
+        [Fact]
+        public void FractionalReferenceValuesAreFittedAsEntered()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            try
+            {
+                Gui.Event(form, "panelNode00_Click");
+                Gui.Event(form, "toolStripMenuItemADCCoefSet_Click");
+                var expected = form.GetType().GetField("FormatLabelADCCoefSetSensorNewADCCoefs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(form) as string;
+                for (int s = 0; s < 3; s++)
+                {
+                    string[] x = { "1000", "3000" }, y = { "0.5", "1.5" };
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor" + s + "Measure" + i).Text = x[i];
+                        Gui.Get<TextBox>(form, "TextBoxADCCoefSensor" + s + "Measure" + i).Text = y[i];
+                        Gui.Call(form, "Validate_LabelADCCoefSensor" + s + "Measure", i, false);
+                    }
+                    Gui.Event(form, "ButtonADCCoefSensor" + s + "GoCalcul_Click");
+                    Assert.Equal(string.Format(expected, 0.0005, 0.0), Gui.Get<Label>(form, "LabelADCCoefSetSensor" + s + "NewADCCoefs").Text);
+                }
+            }
+            finally { Gui.Stop(form); }
+        }
     }
 }
