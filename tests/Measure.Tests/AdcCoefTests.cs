@@ -137,5 +137,43 @@ namespace Measure.Tests
             }
             finally { Gui.Stop(form); }
         }
+
+        // While a point is measured the window keeps working: a second measure click is ignored,
+        // and the abort ends the run early and leaves the point open (not Done, out of the fit).
+        [Fact]
+        public void AMeasurementCanBeAbortedAndASecondClickIsIgnored()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            var timer = new Timer { Interval = 300 };
+            try
+            {
+                Gui.Remote[1].Sampling = 200;
+                Gui.Event(form, "panelNode01_Click");
+                Gui.Event(form, "toolStripMenuItemADCCoefSet_Click");
+                var times = Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Times");
+                times.SelectedIndex = 1;
+                Gui.Event(form, "ComboBoxADCCoefSensor0Times_SelectionChangeCommitted");
+                LPR2430ERAV2.Parameter.Sending.Bank = 1;
+
+                timer.Tick += (o, e) =>
+                {
+                    timer.Stop();
+                    Gui.Event(form, "ButtonADCCoefSensor0Measure1_Click");
+                    Gui.Event(form, "ButtonADCCoefMeasureOnGoing_Click");
+                };
+                timer.Start();
+                Gui.Event(form, "ButtonADCCoefSensor0Measure0_Click");
+
+                object set = Gui.M1<object>("ADCCoefSetSensor0");
+                var boxes = (Array)set.GetType().GetField("SensorReadingBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(set);
+                Func<int, string, object> box = (i, f) => boxes.GetValue(i).GetType().GetField(f, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(boxes.GetValue(i));
+                Assert.InRange((int)box(0, "MeasuredNumber"), 1, 9);
+                Assert.False((bool)box(0, "Done"));
+                Assert.True(Gui.Get<Button>(form, "ButtonADCCoefSensor0Measure0").Enabled);
+                Assert.Empty(Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor0Measure1").Items);
+            }
+            finally { timer.Dispose(); Gui.Stop(form); }
+        }
     }
 }
