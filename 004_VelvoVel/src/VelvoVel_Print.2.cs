@@ -171,7 +171,10 @@ namespace VelvoVel
                     // Keep the two in step if the box size or margin changes.
                     TempPoint[i - Start].Y = 400 / FactorY - (int)doubleTempMax + 32 / FactorY + TopY;
                 }
-                e.DrawLines(printPen, TempPoint);
+                if (TempPoint.Length > 1)
+                {
+                    e.DrawLines(printPen, TempPoint);
+                }
                 #endregion "--- カスだと思われてた処理の整理 ---"
             }
             else
@@ -289,7 +292,10 @@ namespace VelvoVel
                     // above.
                     TempPoint[i - Start].Y = 400 / FactorY - (int)doubleTempMax + 32 / FactorY + TopY;
                 }
-                e.DrawLines(printPen, TempPoint);
+                if (TempPoint.Length > 1)
+                {
+                    e.DrawLines(printPen, TempPoint);
+                }
                 #endregion "--- カスだと思われてた処理の整理 ---"
             }
             else
