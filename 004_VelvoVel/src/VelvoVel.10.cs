@@ -141,8 +141,8 @@ namespace VelvoVel
                 // A span of fewer than two samples leaves the view as it is.
                 if ((int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) < (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + 2) return;
                 int Start = PDAT_A1Parameter.StartDrawPoint[2];
-                PDAT_A1Parameter.StartDrawPoint[2] = (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start;
-                PDAT_A1Parameter.EndDrawPoint[2] = (int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start;
+                PDAT_A1Parameter.StartDrawPoint[2] = Math.Max(0, (int)(Math.Min(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start);
+                PDAT_A1Parameter.EndDrawPoint[2] = Math.Min(PDAT_A1Parameter.DispData.MeasuredTime.Length - 1, (int)(Math.Max(HoldPosX, e.X) / PDAT_A1Parameter.DispRect.S2X) + Start);
                 Calcul_MagniRect2(PDAT_A1Parameter.StartDrawPoint[2], PDAT_A1Parameter.EndDrawPoint[2]);
                 GraphBoxNodeSensor(2);
                 PDAT_A1Parameter.FirstPointSet[2] = true;
@@ -333,8 +333,8 @@ namespace VelvoVel
         }
 
         /// <summary>
-        /// Toggles two-point zoom and always turns one-point mode off. Magnification and the drawn
-        /// range are left as they are.
+        /// Toggles two-point zoom and always turns one-point mode off; the magnification, the drawn
+        /// range and the data display buttons are reset and the graph is redrawn.
         /// </summary>
         private void buttonGraph2TwoPointMag_Click(object sender, EventArgs e)
         {
@@ -342,6 +342,13 @@ namespace VelvoVel
             PDAT_A1Parameter.OnePointMagMode[2] = false;
             buttonGraph2OnePointMag.BackColor = PDAT_A1Parameter.OnePointMagMode[2] ? Color.FromName(buttonGraphOnColor) : Color.FromName(buttonGraphOffColor);
             buttonGraph2TwoPointMag.BackColor = PDAT_A1Parameter.TwoPointMagMode[2] ? Color.FromName(buttonGraphOnColor) : Color.FromName(buttonGraphOffColor);
+            PDAT_A1Parameter.PointRange[2].Magnification = 1;
+            buttonGraph2OnePointMag.Text = NamebuttonGraphOnePointMag;
+            Valid_DataDispButtons(2, true);
+            Assign_MagnifParam2(PDAT_A1Parameter.SelectedDispRemote);
+            Calcul_MagniRect2(PDAT_A1Parameter.StartDrawPoint[2], PDAT_A1Parameter.EndDrawPoint[2]);
+            GraphBoxNodeSensor(2);
+            richTextGraph2DataBox.Text = DispDataString(2);
         }
 
         private void Creat_richTextGraph2DataBox()
