@@ -192,8 +192,8 @@ namespace VelvoVel
 				// A span of fewer than two samples leaves the view as it is.
 				if( (int)( Math.Max( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) < (int)( Math.Min( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + 2 ) return;
 				int Start = PDAT_A1Parameter.StartDrawPoint1[2];
-				PDAT_A1Parameter.StartDrawPoint1[2] = (int)( Math.Min( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;
-				PDAT_A1Parameter.EndDrawPoint1[2] = (int)( Math.Max( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start;
+				PDAT_A1Parameter.StartDrawPoint1[2] = Math.Max( 0, (int)( Math.Min( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start );
+				PDAT_A1Parameter.EndDrawPoint1[2] = Math.Min( PDAT_A1Parameter.DispData1.MeasuredTime.Length - 1, (int)( Math.Max( HoldPosX, e.X ) / PDAT_A1Parameter.DispRect1.S2X ) + Start );
 				Calcul_MagniRect12( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
 				GraphBoxNodeSensor1( 2 );
 				PDAT_A1Parameter.FirstPointSet1[2] = true;
@@ -364,6 +364,13 @@ namespace VelvoVel
 			PDAT_A1Parameter.OnePointMagMode1[2] = false;
 			buttonGraph12OnePointMag.BackColor = ( PDAT_A1Parameter.OnePointMagMode1[2] == true )? Color.FromName(buttonGraphOnColor)  : Color.FromName(buttonGraphOffColor);
 			buttonGraph12TwoPointMag.BackColor = ( PDAT_A1Parameter.TwoPointMagMode1[2] == true )? Color.FromName(buttonGraphOnColor)  : Color.FromName(buttonGraphOffColor);
+			PDAT_A1Parameter.PointRange1[2].Magnification = 1;
+			buttonGraph12OnePointMag.Text = NamebuttonGraphOnePointMag;
+			Valid_DataDispButtons( 2, true );
+			Assign_MagnifParam12( PDAT_A1Parameter.SelectedDispRemote1 );
+			Calcul_MagniRect12( PDAT_A1Parameter.StartDrawPoint1[2], PDAT_A1Parameter.EndDrawPoint1[2] );
+			GraphBoxNodeSensor1( 2 );
+			richTextGraph12DataBox.Text = DispDataString1( 2 );
 		}
 		
 		private void Creat_richTextGraph12DataBox()
