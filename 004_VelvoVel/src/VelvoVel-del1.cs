@@ -497,8 +497,8 @@ namespace VelvoVel
                         // Convert both edges of the selection from pixels to data indexes relative
                         // to the current start, using the same pixel-to-point mapping as a click;
                         // the end first, while the start is still the old one.
-                        PDAT_A1Parameter.EndDrawPoint[0] = (int)(AreaRect[0].Right / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0];
-                        PDAT_A1Parameter.StartDrawPoint[0] = (int)(AreaRect[0].Left / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0];
+                        PDAT_A1Parameter.EndDrawPoint[0] = Math.Min(PDAT_A1Parameter.DispData.MeasuredTime.Length - 1, (int)(AreaRect[0].Right / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0]);
+                        PDAT_A1Parameter.StartDrawPoint[0] = Math.Max(0, (int)(AreaRect[0].Left / PDAT_A1Parameter.DispRect.S0X) + PDAT_A1Parameter.StartDrawPoint[0]);
 
                         // Only the span of samples is zoomed; the height keeps the display range.
                         Calcul_MagniRect0(PDAT_A1Parameter.StartDrawPoint[0], PDAT_A1Parameter.EndDrawPoint[0]);
