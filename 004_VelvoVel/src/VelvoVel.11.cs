@@ -274,9 +274,9 @@ namespace VelvoVel
 		{
 			if(PDAT_A1Parameter.DispRemote.Sensor2.Active == true)
 			{
-				// For sensor 2 the divisor is Stop - Start, without subtracting 1. For example,
-				// with Start 100 and Stop 200, the scale is 348 / 100 = 3.48.
-				PDAT_A1Parameter.DispRect.S2X = (float)(348f * MagnifXAnalysisWindow) / (Stop - Start);		
+				// As for sensors 0 and 1, the divisor is Stop - Start - 1. For example, with
+				// Start 100 and Stop 201, the scale is 348 / 100 = 3.48.
+				PDAT_A1Parameter.DispRect.S2X = (float)(348f * MagnifXAnalysisWindow) / (Stop - Start-1);		
 				PDAT_A1Parameter.DispRect.S2Y = (float)(350f * MagnifYAnalysisWindow) / (float)(PDAT_A1Parameter.DispRemote.Sensor2.DisplayMax - PDAT_A1Parameter.DispRemote.Sensor2.DisplayMin);			
 			}
 			return;
@@ -285,8 +285,8 @@ namespace VelvoVel
 		{
 			if(PDAT_A1Parameter.DispRemote.Sensor2.Active == true)
 			{
-				// As for the other sensor 2 overload, the divisor here is Stop - Start.
-				PDAT_A1Parameter.DispRect.S2X = (float)(348f * MagnifXAnalysisWindow) / (Stop - Start);		
+				// As for the other sensor 2 overload, the divisor here is Stop - Start - 1.
+				PDAT_A1Parameter.DispRect.S2X = (float)(348f * MagnifXAnalysisWindow) / (Stop - Start-1);		
 				PDAT_A1Parameter.DispRect.S2Y = (float)(350f * MagnifYAnalysisWindow) / (High - Low);			
 			}
 			return;
