@@ -59,13 +59,9 @@ public partial class VelvoVel : Form
     {
         double pt = 0.0;
         int Height = 0;
-        // All three graphs take their height from GraphSensor0, so they are assumed to be the same
-        // height. If that control does not exist yet, the height is derived from the 400-unit
-        // layout height. For example, a magnification of 1.5 gives 600.
-        if (this.GraphSensor0 != null)
-            Height = this.GraphSensor0.Height;
-        else
-            Height = (int)(400f * this.MagnifYAnalysisWindow);
+        // All three graphs use the 350-unit height scaled by MagnifYAnalysisWindow, the same
+        // baseline the limit lines use.
+        Height = (int)(350f * this.MagnifYAnalysisWindow);
         
         switch (GraphNumber)
         {
