@@ -165,6 +165,9 @@ namespace VelvoVel
 			buttonGraph10OnePointMag.BackColor = ( PDAT_A1Parameter.OnePointMagMode1[ 0 ] ) ? Color.FromName( buttonGraphOnColor ) : Color.FromName( buttonGraphOffColor );
 			buttonGraph10TwoPointMag.BackColor = ( PDAT_A1Parameter.TwoPointMagMode1[ 0 ] ) ? Color.FromName( buttonGraphOnColor ) : Color.FromName( buttonGraphOffColor );
 
+			PDAT_A1Parameter.PointRange1[ 0 ].Magnification = 1;
+			buttonGraph10OnePointMag.Text = NamebuttonGraphOnePointMag;
+			Valid_DataDispButtons( 0, true );
 			if( PDAT_A1Parameter.TwoPointMagMode1[ 0 ] == true ){
 				// Entering two-point mode resets the view to the whole record and the full display
 				// height, and redraws it, so a drag is measured on what is shown. With an empty
