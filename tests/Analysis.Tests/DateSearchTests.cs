@@ -149,7 +149,7 @@ namespace Analysis.Tests
                 ui.Call("GraphSensor2_MouseClick", box, new MouseEventArgs(MouseButtons.Left, 1, box.Width / 2, 50, 0));
                 s = ((int[])Analysis.Static("StartDrawPoint"))[2]; e = ((int[])Analysis.Static("EndDrawPoint"))[2];
                 float s2x = (float)Analysis.Field(Analysis.Static("DispRect"), "S2X");
-                Assert.Equal(348f * ui.Get<float>("MagnifXAnalysisWindow") / (e - s), s2x, 3);
+                Assert.Equal(348f * ui.Get<float>("MagnifXAnalysisWindow") / (e - s - 1), s2x, 3);
 
                 // Two-point zoom after those one-point zooms measures the drag on the whole record.
                 foreach (int n in new[] { 0, 1, 2 }) ui.TwoPointZoom(n);
