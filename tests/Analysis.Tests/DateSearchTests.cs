@@ -107,6 +107,34 @@ namespace Analysis.Tests
         }
 
         [Fact]
+        public void A4_ZoomDragPastTheEdgeAndModeSwitch()
+        {
+            var a = Analysis.Remote("A4edge", 0x53, K.ThermoCouple, K.Humidity, K.Humidity);
+            Analysis.Write(a, Start, 100);
+            using (var ui = new Ui())
+            {
+                ui.OpenDay(DateTime.Today);
+                // A right click on the search panel before any remote is shown builds nothing.
+                ui.Call("panelSearchDate_MouseClick", null, new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0));
+                Assert.Null(ui.Get<Panel>("panelRemoteGeneralInfo"));
+                ui.Pick("Remote", Analysis.Folder(a));
+
+                // 2点拡大 after 1点拡大 gives the data display buttons back.
+                ui.Click("buttonGraph1OnePointMag_Click");
+                Assert.False(ui.Get<Button>("buttonGraph1AllData").Enabled);
+                ui.Click("buttonGraph1TwoPointMag_Click");
+                Assert.True(ui.Get<Button>("buttonGraph1AllData").Enabled);
+
+                // A drag that leaves the graph on the left zooms from the first record.
+                var box = ui.Get<PictureBox>("GraphSensor1");
+                ui.Call("GraphSensor1_MouseDown", box, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
+                ui.Call("GraphSensor1_MouseMove", box, new MouseEventArgs(MouseButtons.Left, 0, -40, 200, 0));
+                ui.Call("GraphSensor1_MouseUp", box, new MouseEventArgs(MouseButtons.Left, 1, -40, 200, 0));
+                Assert.Equal(0, ((int[])Analysis.Static("StartDrawPoint"))[1]);
+            }
+        }
+
+        [Fact]
         public void A4_ZoomListsAndStatistics()
         {
             var a = Analysis.Remote("A4remote", 0x51, K.ThermoCouple, K.Humidity, K.Humidity);
