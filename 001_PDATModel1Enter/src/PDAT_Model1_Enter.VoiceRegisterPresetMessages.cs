@@ -1,6 +1,6 @@
 //*****************************************************************************
 // プロジェクト　名: D.A.T Project (Software of Maintenance mode)
-// ファイル　名: PDAT_Model1_Enter.Commissioning.cs
+// ファイル　名: PDAT_Model1_Enter.VoiceRegisterPresetMessages.cs
 // バージョン ：1.0.0
 // 概　　　要： メンテナンスモードを実行する。[ 連続モード版 ]
 // 作　成　日:	2008/02/09
