@@ -337,10 +337,7 @@ namespace PDAT_Model1_Enter
 			panelParameterLotNumber12.Location = new Point((int)(1 * MagnifXEnterWindow), (int)(209 * MagnifYEnterWindow));
 			panelParameterLotNumber12.Size = new Size((int)(214 * MagnifXEnterWindow), (int)(92 * MagnifYEnterWindow));
 			panelParameterLotNumber12.BorderStyle = BorderStyle.Fixed3D;
-			// This tile reads and colours the entry at index TopXcheckBoxParameterLotHiphone, not
-			// a literal index. Drawing and clicking use the same index, so all three stay on one
-			// entry.
-			panelParameterLotNumber12.BackColor = PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+			panelParameterLotNumber12.BackColor = PDAT_E1Parameter.LotNumber[12].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 
 			Graphics g = panelParameterLotNumber12.CreateGraphics();
 			Draw_panelParameterLotNumber12(g);
@@ -352,10 +349,10 @@ namespace PDAT_Model1_Enter
 
 		private void Draw_panelParameterLotNumber12(Graphics g)
 		{
-			g.DrawString(string.Format("ロット番号 {0}", PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].LotNumber), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 5 * MagnifYEnterWindow));
-			g.DrawString(string.Format("製品名 {0}", PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].ProductName), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 25 * MagnifYEnterWindow));
-			g.DrawString(string.Format("有効日 {0}年{1}月{2}日", PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].EffectiveDate.Year, PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].EffectiveDate.Month, PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].EffectiveDate.Day), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 45 * MagnifYEnterWindow));
-			g.DrawString(string.Format(FormatpanelParameterLotNumberCustomerID, PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].CustomerID), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 65 * MagnifYEnterWindow));
+			g.DrawString(string.Format("ロット番号 {0}", PDAT_E1Parameter.LotNumber[12].LotNumber), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 5 * MagnifYEnterWindow));
+			g.DrawString(string.Format("製品名 {0}", PDAT_E1Parameter.LotNumber[12].ProductName), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 25 * MagnifYEnterWindow));
+			g.DrawString(string.Format("有効日 {0}年{1}月{2}日", PDAT_E1Parameter.LotNumber[12].EffectiveDate.Year, PDAT_E1Parameter.LotNumber[12].EffectiveDate.Month, PDAT_E1Parameter.LotNumber[12].EffectiveDate.Day), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 45 * MagnifYEnterWindow));
+			g.DrawString(string.Format(FormatpanelParameterLotNumberCustomerID, PDAT_E1Parameter.LotNumber[12].CustomerID), new Font(BasicFontName, 9 * MagnifFontSize), Brushes.Black, new PointF(5 * MagnifXEnterWindow, 65 * MagnifYEnterWindow));
 		}
 
 		private void panelParameterLotNumber12_Paint(object sender, PaintEventArgs e)
@@ -364,7 +361,7 @@ namespace PDAT_Model1_Enter
 			Draw_panelParameterLotNumber12(g);
 		}
 		/// <summary>
-		/// Selection uses TopXcheckBoxParameterLotHiphone, the same index used to draw this tile.
+		/// Selection uses index 12, the same index used to draw this tile.
 		/// </summary>
 		private void panelParameterLotNumber12_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -372,7 +369,7 @@ namespace PDAT_Model1_Enter
 			switch (e.Button)
 			{
 				case MouseButtons.Left:
-					PDAT_E1Parameter.Selected_Lot = TopXcheckBoxParameterLotHiphone;
+					PDAT_E1Parameter.Selected_Lot = 12;
 					if (PDAT_E1Parameter.LotNumber[PDAT_E1Parameter.Selected_Lot].Assigned)
 					{
 						Show_panelParameterLotNumberContent();
@@ -380,8 +377,8 @@ namespace PDAT_Model1_Enter
 
 					break;
 				case MouseButtons.Right:
-					PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].Assigned = !PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].Assigned;
-					panelParameterLotNumber12.BackColor = PDAT_E1Parameter.LotNumber[TopXcheckBoxParameterLotHiphone].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
+					PDAT_E1Parameter.LotNumber[12].Assigned = !PDAT_E1Parameter.LotNumber[12].Assigned;
+					panelParameterLotNumber12.BackColor = PDAT_E1Parameter.LotNumber[12].Assigned ? Color.FromName("LightYellow") : Color.FromName("Transparent");
 					break;
 			}
 		}

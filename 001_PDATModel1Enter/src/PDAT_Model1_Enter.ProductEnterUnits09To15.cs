@@ -358,7 +358,7 @@ namespace PDAT_Model1_Enter
             switch (e.Button)
             {
                 case MouseButtons.Left:
-                    PDAT_E1Parameter.Selected_Product = TopXcheckBoxParameterLotHiphone;
+                    PDAT_E1Parameter.Selected_Product = 12;
                     Show_ProductContent();
                     break;
                 case MouseButtons.Right:
@@ -397,42 +397,42 @@ namespace PDAT_Model1_Enter
         private void Draw_panelProductEnterUnit12(Graphics g, float FontSize)
         {
             g.DrawString(string.Format("製品名 {0}",
-                PDAT_E1Parameter.Product[TopXcheckBoxParameterLotHiphone].ProductName
+                PDAT_E1Parameter.Product[12].ProductName
                 ),
                     new Font(BasicFontName, FontSize * MagnifFontSize),
                     Brushes.Black, 5F * MagnifXEnterWindow, 5F * MagnifYEnterWindow);
 
             g.DrawString(string.Format(FormatlabelProductEnterUnitCatagory,
-                PDAT_E1Parameter.Product[TopXcheckBoxParameterLotHiphone].ProductionCatagory
+                PDAT_E1Parameter.Product[12].ProductionCatagory
                 ),
                     new Font(BasicFontName, FontSize * MagnifFontSize),
                     Brushes.Black, 5F * MagnifXEnterWindow, 20F * MagnifYEnterWindow);
 
             g.DrawString(string.Format("測定方法 {0}",
                 PDAT_C1Constant.EnumName_Method(
-                PDAT_E1Parameter.Product[TopXcheckBoxParameterLotHiphone].Method)),
+                PDAT_E1Parameter.Product[12].Method)),
                     new Font(BasicFontName, 8F * MagnifFontSize),
                     Brushes.Black, 5F * MagnifXEnterWindow, 35F * MagnifYEnterWindow);
 
             g.DrawString(string.Format(FormatlabelProductEnterUnitNode0,
-                PDAT_E1Parameter.Product[TopXcheckBoxParameterLotHiphone].Node0.Name),
+                PDAT_E1Parameter.Product[12].Node0.Name),
                     new Font(BasicFontName, FontSize * MagnifFontSize),
                     Brushes.Black, 5F * MagnifXEnterWindow, 50F * MagnifYEnterWindow);
 
             g.DrawString(string.Format(FormatlabelProductEnterUnitNode1,
-                PDAT_E1Parameter.Product[TopXcheckBoxParameterLotHiphone].Node1.Name
+                PDAT_E1Parameter.Product[12].Node1.Name
                 ),
                     new Font(BasicFontName, FontSize * MagnifFontSize),
                     Brushes.Black, 5F * MagnifXEnterWindow, 65F * MagnifYEnterWindow);
 
             g.DrawString(string.Format(FormatlabelProductEnterUnitNode2,
-                PDAT_E1Parameter.Product[TopXcheckBoxParameterLotHiphone].Node2.Name
+                PDAT_E1Parameter.Product[12].Node2.Name
                 ),
                     new Font(BasicFontName, FontSize * MagnifFontSize),
                     Brushes.Black, 5F * MagnifXEnterWindow, 80F * MagnifYEnterWindow);
 
             g.DrawString(string.Format(FormatlabelProductEnterUnitNode3,
-                PDAT_E1Parameter.Product[TopXcheckBoxParameterLotHiphone].Node3.Name
+                PDAT_E1Parameter.Product[12].Node3.Name
                 ),
                     new Font(BasicFontName, FontSize * MagnifFontSize),
                     Brushes.Black, 5F * MagnifXEnterWindow, 95F * MagnifYEnterWindow);

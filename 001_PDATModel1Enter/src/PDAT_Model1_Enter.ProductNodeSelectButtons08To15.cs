@@ -450,11 +450,11 @@ namespace PDAT_Model1_Enter
 			buttonProductNodeSelect12.Size     = new Size((int)(90 * MagnifXEnterWindow),(int)(50 * MagnifYEnterWindow));
 			// The node index comes from a named member, not a literal. The text, the enabled state
 			// and the selection handlers below all use that same member, so they stay consistent.
-			buttonProductNodeSelect12.Text     = PDAT_E1Parameter.Node[TopXcheckBoxParameterLotHiphone].Exist
-				? PDAT_E1Parameter.Node[TopXcheckBoxParameterLotHiphone].Name + "\n" + PDAT_C1Constant.EnumName_NodeHardware(PDAT_E1Parameter.Node[TopXcheckBoxParameterLotHiphone].NodeHardWare)
+			buttonProductNodeSelect12.Text     = PDAT_E1Parameter.Node[12].Exist
+				? PDAT_E1Parameter.Node[12].Name + "\n" + PDAT_C1Constant.EnumName_NodeHardware(PDAT_E1Parameter.Node[12].NodeHardWare)
 				: "未設定";
 			buttonProductNodeSelect12.Font     = new Font(BasicFontName,8 * MagnifFontSize);
-			buttonProductNodeSelect12.Enabled  = PDAT_E1Parameter.Node[TopXcheckBoxParameterLotHiphone].Exist;
+			buttonProductNodeSelect12.Enabled  = PDAT_E1Parameter.Node[12].Exist;
 
 			buttonProductNodeSelect12.MouseDown  += new System.Windows.Forms.MouseEventHandler(buttonProductNodeSelect12_MouseDown);
 			buttonProductNodeSelect12.MouseMove  += new System.Windows.Forms.MouseEventHandler(buttonProductNodeSelect12_MouseMove);
@@ -467,7 +467,7 @@ namespace PDAT_Model1_Enter
 
 		private void buttonProductNodeSelect12_MouseDown(object sender, MouseEventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Node = TopXcheckBoxParameterLotHiphone;
+			PDAT_E1Parameter.Selected_Node = 12;
 			buttonNodeMoving = true;
 			HoldPosX		= e.X;
 			HoldPosY		= e.Y;
@@ -508,7 +508,7 @@ namespace PDAT_Model1_Enter
 		{
 			if( buttonNodeMoving == false )
 			{
-				PDAT_E1Parameter.Selected_Node = TopXcheckBoxParameterLotHiphone;
+				PDAT_E1Parameter.Selected_Node = 12;
 
 				Init_panelProductNodeContent();
 			}
@@ -523,7 +523,7 @@ namespace PDAT_Model1_Enter
 
 		private void buttonProductNodeSelect12_Click(object sender, EventArgs e)
 		{
-			PDAT_E1Parameter.Selected_Node = TopXcheckBoxParameterLotHiphone;
+			PDAT_E1Parameter.Selected_Node = 12;
 
 			Assign_ProductNode();
 

@@ -342,11 +342,11 @@ namespace PDAT_Model1_Enter
 
             this.buttonProductSensorSelect12.Location = new Point((int)(5 * this.MagnifXEnterWindow), (int)(362 * this.MagnifYEnterWindow));
             this.buttonProductSensorSelect12.Size = new Size((int)(90 * this.MagnifXEnterWindow), (int)(50 * this.MagnifYEnterWindow));
-            this.buttonProductSensorSelect12.Text = PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Active
-                ? string.Format("{0}\n{1}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Kind), PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].SensorInfo)
+            this.buttonProductSensorSelect12.Text = PDAT_E1Parameter.Sensor[12].Active
+                ? string.Format("{0}\n{1}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[12].Kind), PDAT_E1Parameter.Sensor[12].SensorInfo)
                 : "未設定";
             this.buttonProductSensorSelect12.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
-            this.buttonProductSensorSelect12.Enabled = PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Active;
+            this.buttonProductSensorSelect12.Enabled = PDAT_E1Parameter.Sensor[12].Active;
 
             this.buttonProductSensorSelect12.MouseDown += new MouseEventHandler(this.buttonProductSensorSelect12_MouseDown);
             this.buttonProductSensorSelect12.MouseMove += new MouseEventHandler(this.buttonProductSensorSelect12_MouseMove);
@@ -358,7 +358,7 @@ namespace PDAT_Model1_Enter
 
         private void buttonProductSensorSelect12_MouseDown(object sender, MouseEventArgs e)
         {
-            PDAT_E1Parameter.Selected_Sensor = TopXcheckBoxParameterLotHiphone;
+            PDAT_E1Parameter.Selected_Sensor = 12;
             this.buttonSensorMoving = true;
             this.HoldPosX = e.X;
             this.HoldPosY = e.Y;
@@ -394,7 +394,7 @@ namespace PDAT_Model1_Enter
         {
             if (!this.buttonSensorMoving)
             {
-                PDAT_E1Parameter.Selected_Sensor = TopXcheckBoxParameterLotHiphone;
+                PDAT_E1Parameter.Selected_Sensor = 12;
                 this.Show_panelProductSensorContent();
             }
         }
@@ -406,7 +406,7 @@ namespace PDAT_Model1_Enter
 
         private void buttonProductSensorSelect12_Click(object sender, EventArgs e)
         {
-            PDAT_E1Parameter.Selected_Sensor = TopXcheckBoxParameterLotHiphone;
+            PDAT_E1Parameter.Selected_Sensor = 12;
             this.Assign_ProductSensor();
             this.Dispose_panelProductSensorSelect();
         }

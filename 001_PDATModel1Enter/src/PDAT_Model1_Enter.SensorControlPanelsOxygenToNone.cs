@@ -8,7 +8,7 @@ namespace PDAT_Model1_Enter
     public partial class PDAT_Model1_Enter : Form
     {
         /// <summary>
-        /// Draws the card for the sensor at index TopXcheckBoxParameterLotHiphone. Rows sit 20
+        /// Draws the card for the sensor at index 12. Rows sit 20
         /// unscaled units apart, from y 5 to y 145. Column x 5 holds labels, x 60 the display
         /// limits and x 130 the permitted limits, under the heading drawn at y 45. Every value is
         /// read from PDAT_E1Parameter at draw time, so a repaint always shows the current
@@ -17,12 +17,12 @@ namespace PDAT_Model1_Enter
         private void Draw_panelSensorOxygenControl(Graphics g)
         {
             // センサ種類
-            g.DrawString(string.Format(FormatlabelSensorGeneralKind, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Kind)),
+            g.DrawString(string.Format(FormatlabelSensorGeneralKind, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_E1Parameter.Sensor[12].Kind)),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(5 * MagnifXEnterWindow, 5 * MagnifYEnterWindow));
 
             // センサ情報
-            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].SensorInfo),
+            g.DrawString(string.Format(FormatlabelSensorGeneralInfo, PDAT_E1Parameter.Sensor[12].SensorInfo),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(5 * MagnifXEnterWindow, 25 * MagnifYEnterWindow));
 
@@ -38,16 +38,16 @@ namespace PDAT_Model1_Enter
                 new PointF(5 * MagnifXEnterWindow, 65 * MagnifYEnterWindow));
 
             // 上限値表示限界値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Kind, 0),
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].DisplayMax,
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[12].Kind, 0),
+                PDAT_E1Parameter.Sensor[12].DisplayMax,
+                PDAT_E1Parameter.Sensor[12].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(60 * MagnifXEnterWindow, 65 * MagnifYEnterWindow));
 
             // 上限値　許容限界値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Kind, 0),
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].PermittedMax,
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[12].Kind, 0),
+                PDAT_E1Parameter.Sensor[12].PermittedMax,
+                PDAT_E1Parameter.Sensor[12].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(130 * MagnifXEnterWindow, 65 * MagnifYEnterWindow));
 
@@ -57,37 +57,37 @@ namespace PDAT_Model1_Enter
                 new PointF(5 * MagnifXEnterWindow, 85 * MagnifYEnterWindow));
 
             // 下限値表示限界値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Kind, 0),
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].DisplayMin,
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[12].Kind, 0),
+                PDAT_E1Parameter.Sensor[12].DisplayMin,
+                PDAT_E1Parameter.Sensor[12].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(60 * MagnifXEnterWindow, 85 * MagnifYEnterWindow));
 
             // 下限値許容限界値
-            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Kind, 0),
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].PermittedMin,
-                PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Unit),
+            g.DrawString(string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_E1Parameter.Sensor[12].Kind, 0),
+                PDAT_E1Parameter.Sensor[12].PermittedMin,
+                PDAT_E1Parameter.Sensor[12].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(130 * MagnifXEnterWindow, 85 * MagnifYEnterWindow));
 
 
             // 単位
-            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Unit),
+            g.DrawString(string.Format(FormatlabelSensorGeneralUnit, PDAT_E1Parameter.Sensor[12].Unit),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(5 * MagnifXEnterWindow, 105 * MagnifYEnterWindow));
 
             // パーセント
-            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].Percent),
+            g.DrawString(string.Format(FormatlabelSensorGeneralPercent, PDAT_E1Parameter.Sensor[12].Percent),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(130 * MagnifXEnterWindow, 105 * MagnifYEnterWindow));
 
             // ＡＤＣＡ
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].ADCA),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCA, PDAT_E1Parameter.Sensor[12].ADCA),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(5 * MagnifXEnterWindow, 125 * MagnifYEnterWindow));
 
             // ＡＤＣＢ
-            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_E1Parameter.Sensor[TopXcheckBoxParameterLotHiphone].ADCB),
+            g.DrawString(string.Format(FormatlabelSensorGeneralADCB, PDAT_E1Parameter.Sensor[12].ADCB),
                 new Font(BasicFontName, 8 * MagnifFontSize), Brushes.Black,
                 new PointF(5 * MagnifXEnterWindow, 145 * MagnifYEnterWindow));
 
@@ -106,7 +106,7 @@ namespace PDAT_Model1_Enter
         {
             // The card's sensor becomes the selected one before the button is checked, so any
             // button, including middle, selects it and sets ParamChanged.
-            PDAT_E1Parameter.Selected_Sensor = TopXcheckBoxParameterLotHiphone;
+            PDAT_E1Parameter.Selected_Sensor = 12;
             // ParamChanged is raised even on a left click that changes no sensor value, so
             // selecting a card alone counts as a parameter change.
             PDAT_E1Parameter.ParamChanged = true;
