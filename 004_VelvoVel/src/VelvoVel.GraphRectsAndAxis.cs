@@ -20,103 +20,103 @@ namespace VelvoVel
 			Creat_buttonSearchDate00Day();							//	日付検索：デイ：各日付
 			// A button is clickable only when that day's folder is active, so an inactive day can
 			// never be picked.
-			buttonSearchDate00Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue00];
+			buttonSearchDate00Day.Enabled = PDAT_A1Parameter.DayFolderActive[0];
 			// Active days are shown in pale green and inactive days stay transparent, so the
 			// colour always matches Enabled.
-			buttonSearchDate00Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue00] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate00Day.BackColor = (PDAT_A1Parameter.DayFolderActive[0] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate01Day();							//	日付検索：デイ：各日付
-			buttonSearchDate01Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue01];
-			buttonSearchDate01Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue01] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate01Day.Enabled = PDAT_A1Parameter.DayFolderActive[1];
+			buttonSearchDate01Day.BackColor = (PDAT_A1Parameter.DayFolderActive[1] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate02Day();							//	日付検索：デイ：各日付
-			buttonSearchDate02Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue02];
-			buttonSearchDate02Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue02] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate02Day.Enabled = PDAT_A1Parameter.DayFolderActive[2];
+			buttonSearchDate02Day.BackColor = (PDAT_A1Parameter.DayFolderActive[2] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate03Day();							//	日付検索：デイ：各日付
-			buttonSearchDate03Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue03];
-			buttonSearchDate03Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue03] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate03Day.Enabled = PDAT_A1Parameter.DayFolderActive[3];
+			buttonSearchDate03Day.BackColor = (PDAT_A1Parameter.DayFolderActive[3] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate04Day();							//	日付検索：デイ：各日付
-			buttonSearchDate04Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue04];
-			buttonSearchDate04Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue04] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate04Day.Enabled = PDAT_A1Parameter.DayFolderActive[4];
+			buttonSearchDate04Day.BackColor = (PDAT_A1Parameter.DayFolderActive[4] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate05Day();							//	日付検索：デイ：各日付
-			buttonSearchDate05Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue05];
-			buttonSearchDate05Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue05] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate05Day.Enabled = PDAT_A1Parameter.DayFolderActive[5];
+			buttonSearchDate05Day.BackColor = (PDAT_A1Parameter.DayFolderActive[5] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate06Day();							//	日付検索：デイ：各日付
-			buttonSearchDate06Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue06];
-			buttonSearchDate06Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue06] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate06Day.Enabled = PDAT_A1Parameter.DayFolderActive[6];
+			buttonSearchDate06Day.BackColor = (PDAT_A1Parameter.DayFolderActive[6] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate07Day();							//	日付検索：デイ：各日付
-			buttonSearchDate07Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue07];
-			buttonSearchDate07Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue07] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate07Day.Enabled = PDAT_A1Parameter.DayFolderActive[7];
+			buttonSearchDate07Day.BackColor = (PDAT_A1Parameter.DayFolderActive[7] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate08Day();							//	日付検索：デイ：各日付
-			buttonSearchDate08Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue08];
-			buttonSearchDate08Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue08] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate08Day.Enabled = PDAT_A1Parameter.DayFolderActive[8];
+			buttonSearchDate08Day.BackColor = (PDAT_A1Parameter.DayFolderActive[8] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate09Day();							//	日付検索：デイ：各日付
-			buttonSearchDate09Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue09];
-			buttonSearchDate09Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue09] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate09Day.Enabled = PDAT_A1Parameter.DayFolderActive[9];
+			buttonSearchDate09Day.BackColor = (PDAT_A1Parameter.DayFolderActive[9] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate10Day();							//	日付検索：デイ：各日付
-			buttonSearchDate10Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue10];
-			buttonSearchDate10Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue10] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate10Day.Enabled = PDAT_A1Parameter.DayFolderActive[10];
+			buttonSearchDate10Day.BackColor = (PDAT_A1Parameter.DayFolderActive[10] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate11Day();							//	日付検索：デイ：各日付
-			buttonSearchDate11Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue11];
-			buttonSearchDate11Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue11] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate11Day.Enabled = PDAT_A1Parameter.DayFolderActive[11];
+			buttonSearchDate11Day.BackColor = (PDAT_A1Parameter.DayFolderActive[11] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate12Day();							//	日付検索：デイ：各日付
-			buttonSearchDate12Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue12];
-			buttonSearchDate12Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue12] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate12Day.Enabled = PDAT_A1Parameter.DayFolderActive[12];
+			buttonSearchDate12Day.BackColor = (PDAT_A1Parameter.DayFolderActive[12] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate13Day();							//	日付検索：デイ：各日付
-			buttonSearchDate13Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue13];
-			buttonSearchDate13Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue13] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate13Day.Enabled = PDAT_A1Parameter.DayFolderActive[13];
+			buttonSearchDate13Day.BackColor = (PDAT_A1Parameter.DayFolderActive[13] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate14Day();							//	日付検索：デイ：各日付
-			buttonSearchDate14Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue14];
-			buttonSearchDate14Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue14] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate14Day.Enabled = PDAT_A1Parameter.DayFolderActive[14];
+			buttonSearchDate14Day.BackColor = (PDAT_A1Parameter.DayFolderActive[14] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate15Day();							//	日付検索：デイ：各日付
-			buttonSearchDate15Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue15];
-			buttonSearchDate15Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue15] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate15Day.Enabled = PDAT_A1Parameter.DayFolderActive[15];
+			buttonSearchDate15Day.BackColor = (PDAT_A1Parameter.DayFolderActive[15] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate16Day();							//	日付検索：デイ：各日付
-			buttonSearchDate16Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue16];
-			buttonSearchDate16Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue16] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate16Day.Enabled = PDAT_A1Parameter.DayFolderActive[16];
+			buttonSearchDate16Day.BackColor = (PDAT_A1Parameter.DayFolderActive[16] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate17Day();							//	日付検索：デイ：各日付
-			buttonSearchDate17Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue17];
-			buttonSearchDate17Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue17] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate17Day.Enabled = PDAT_A1Parameter.DayFolderActive[17];
+			buttonSearchDate17Day.BackColor = (PDAT_A1Parameter.DayFolderActive[17] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate18Day();							//	日付検索：デイ：各日付
-			buttonSearchDate18Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue18];
-			buttonSearchDate18Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue18] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate18Day.Enabled = PDAT_A1Parameter.DayFolderActive[18];
+			buttonSearchDate18Day.BackColor = (PDAT_A1Parameter.DayFolderActive[18] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate19Day();							//	日付検索：デイ：各日付
-			buttonSearchDate19Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue19];
-			buttonSearchDate19Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue19] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate19Day.Enabled = PDAT_A1Parameter.DayFolderActive[19];
+			buttonSearchDate19Day.BackColor = (PDAT_A1Parameter.DayFolderActive[19] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate20Day();							//	日付検索：デイ：各日付
-			buttonSearchDate20Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue20];
-			buttonSearchDate20Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue20] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate20Day.Enabled = PDAT_A1Parameter.DayFolderActive[20];
+			buttonSearchDate20Day.BackColor = (PDAT_A1Parameter.DayFolderActive[20] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate21Day();							//	日付検索：デイ：各日付
-			buttonSearchDate21Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue21];
-			buttonSearchDate21Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue21] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate21Day.Enabled = PDAT_A1Parameter.DayFolderActive[21];
+			buttonSearchDate21Day.BackColor = (PDAT_A1Parameter.DayFolderActive[21] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate22Day();							//	日付検索：デイ：各日付
-			buttonSearchDate22Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue22];
-			buttonSearchDate22Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue22] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate22Day.Enabled = PDAT_A1Parameter.DayFolderActive[22];
+			buttonSearchDate22Day.BackColor = (PDAT_A1Parameter.DayFolderActive[22] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate23Day();							//	日付検索：デイ：各日付
-			buttonSearchDate23Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue23];
-			buttonSearchDate23Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue23] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate23Day.Enabled = PDAT_A1Parameter.DayFolderActive[23];
+			buttonSearchDate23Day.BackColor = (PDAT_A1Parameter.DayFolderActive[23] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate24Day();							//	日付検索：デイ：各日付
-			buttonSearchDate24Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue24];
-			buttonSearchDate24Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue24] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate24Day.Enabled = PDAT_A1Parameter.DayFolderActive[24];
+			buttonSearchDate24Day.BackColor = (PDAT_A1Parameter.DayFolderActive[24] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate25Day();							//	日付検索：デイ：各日付
-			buttonSearchDate25Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue25];
-			buttonSearchDate25Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue25] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate25Day.Enabled = PDAT_A1Parameter.DayFolderActive[25];
+			buttonSearchDate25Day.BackColor = (PDAT_A1Parameter.DayFolderActive[25] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate26Day();							//	日付検索：デイ：各日付
-			buttonSearchDate26Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue26];
-			buttonSearchDate26Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue26] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate26Day.Enabled = PDAT_A1Parameter.DayFolderActive[26];
+			buttonSearchDate26Day.BackColor = (PDAT_A1Parameter.DayFolderActive[26] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate27Day();							//	日付検索：デイ：各日付
-			buttonSearchDate27Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue27];
-			buttonSearchDate27Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue27] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate27Day.Enabled = PDAT_A1Parameter.DayFolderActive[27];
+			buttonSearchDate27Day.BackColor = (PDAT_A1Parameter.DayFolderActive[27] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate28Day();							//	日付検索：デイ：各日付
-			buttonSearchDate28Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue28];
-			buttonSearchDate28Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue28] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate28Day.Enabled = PDAT_A1Parameter.DayFolderActive[28];
+			buttonSearchDate28Day.BackColor = (PDAT_A1Parameter.DayFolderActive[28] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate29Day();							//	日付検索：デイ：各日付
-			buttonSearchDate29Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue29];
-			buttonSearchDate29Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue29] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate29Day.Enabled = PDAT_A1Parameter.DayFolderActive[29];
+			buttonSearchDate29Day.BackColor = (PDAT_A1Parameter.DayFolderActive[29] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate30Day();							//	日付検索：デイ：各日付
-			buttonSearchDate30Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue30];
-			buttonSearchDate30Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue30] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate30Day.Enabled = PDAT_A1Parameter.DayFolderActive[30];
+			buttonSearchDate30Day.BackColor = (PDAT_A1Parameter.DayFolderActive[30] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 			Creat_buttonSearchDate31Day();							//	日付検索：デイ：各日付
-			buttonSearchDate31Day.Enabled = PDAT_A1Parameter.DayFolderActive[GraphDataValue31];
-			buttonSearchDate31Day.BackColor = (PDAT_A1Parameter.DayFolderActive[GraphDataValue31] == true) ? Color.FromName(SetColorPaleGreen) : Color.Transparent;
+			buttonSearchDate31Day.Enabled = PDAT_A1Parameter.DayFolderActive[31];
+			buttonSearchDate31Day.BackColor = (PDAT_A1Parameter.DayFolderActive[31] == true) ? Color.FromName(BackColorbuttonSearchDateDay) : Color.Transparent;
 		}
 		private void Init_panelSearchDateRemote()
 		{
@@ -131,37 +131,37 @@ namespace VelvoVel
 			// Slots 00 to 15 read RemoteFolderActive, which needs at least 16 entries. Each button
 			// is enabled only when that remote's folder is active.
 			Creat_buttonSearchDate00Remote();						//	日付検索：リモートアダプタ：各アドレス		
-			buttonSearchDate00Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue00];
+			buttonSearchDate00Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[0];
 			Creat_buttonSearchDate01Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate01Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue01];
+			buttonSearchDate01Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[1];
 			Creat_buttonSearchDate02Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate02Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue02];
+			buttonSearchDate02Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[2];
 			Creat_buttonSearchDate03Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate03Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue03];
+			buttonSearchDate03Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[3];
 			Creat_buttonSearchDate04Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate04Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue04];
+			buttonSearchDate04Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[4];
 			Creat_buttonSearchDate05Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate05Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue05];
+			buttonSearchDate05Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[5];
 			Creat_buttonSearchDate06Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate06Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue06];
+			buttonSearchDate06Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[6];
 			Creat_buttonSearchDate07Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate07Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue07];
+			buttonSearchDate07Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[7];
 			Creat_buttonSearchDate08Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate08Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue08];
+			buttonSearchDate08Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[8];
 			Creat_buttonSearchDate09Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate09Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue09];
+			buttonSearchDate09Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[9];
 			Creat_buttonSearchDate10Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate10Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue10];
+			buttonSearchDate10Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[10];
 			Creat_buttonSearchDate11Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate11Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue11];
+			buttonSearchDate11Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[11];
 			Creat_buttonSearchDate12Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate12Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue12];
+			buttonSearchDate12Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[12];
 			Creat_buttonSearchDate13Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate13Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue13];
+			buttonSearchDate13Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[13];
 			Creat_buttonSearchDate14Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate14Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue14];
+			buttonSearchDate14Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[14];
 			Creat_buttonSearchDate15Remote();						//	日付検索：リモートアダプタ：各アドレス
-			buttonSearchDate15Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[GraphDataValue15];
+			buttonSearchDate15Remote.Enabled = PDAT_A1Parameter.RemoteFolderActive[15];
 
 			// Display data is reset last, after the panel is built, so nothing is graphed until a
 			// remote is chosen again.

@@ -308,13 +308,6 @@ namespace VelvoVel
         const float FontSizebuttonSearchDateDay = 12f;
         const string FormatbuttonSearchDateDay = "{0}";
         const string BackColorbuttonSearchDateDay = "PaleGreen";
-        // Slot indices: day button NN reads DayFolderActive[NN], remote button NN RemoteFolderActive[NN].
-        const string SetColorPaleGreen = BackColorbuttonSearchDateDay;
-        const int
-            GraphDataValue00 = 0, GraphDataValue01 = 1, GraphDataValue02 = 2, GraphDataValue03 = 3, GraphDataValue04 = 4, GraphDataValue05 = 5, GraphDataValue06 = 6, GraphDataValue07 = 7,
-            GraphDataValue08 = 8, GraphDataValue09 = 9, GraphDataValue10 = 10, GraphDataValue11 = 11, GraphDataValue12 = 12, GraphDataValue13 = 13, GraphDataValue14 = 14, GraphDataValue15 = 15,
-            GraphDataValue16 = 16, GraphDataValue17 = 17, GraphDataValue18 = 18, GraphDataValue19 = 19, GraphDataValue20 = 20, GraphDataValue21 = 21, GraphDataValue22 = 22, GraphDataValue23 = 23,
-            GraphDataValue24 = 24, GraphDataValue25 = 25, GraphDataValue26 = 26, GraphDataValue27 = 27, GraphDataValue28 = 28, GraphDataValue29 = 29, GraphDataValue30 = 30, GraphDataValue31 = 31;
         #endregion
 
         #region パネルSearchDateRemote 測定子機
