@@ -237,7 +237,7 @@ namespace VelvoVel
 
             for (int Channel = 0; Channel < 3; Channel++)
                 Calculate_Stat(Channel);
-            Print_Statistics(e.Graphics, 40, TopXlabelSearchDateAbnormalEnd);
+            Print_Statistics(e.Graphics, 40, 330);
 
             for (int Channel = 0; Channel < 3; Channel++)
                 Look_OutOfBound(Channel);
@@ -372,7 +372,7 @@ namespace VelvoVel
 
             // All three channels are calculated before the statistics block reads them.
             for (int Channel = 0; Channel < 3; Channel++) Calculate_Stat1(Channel);
-            Print_Statistics1(e.Graphics, 40, TopXlabelSearchDateAbnormalEnd);
+            Print_Statistics1(e.Graphics, 40, 330);
 
             for (int Channel = 0; Channel < 3; Channel++) Look_OutOfBound1(Channel);
             Print_AbnormalData1(e.Graphics, 40, PrintReportYAbnormalData, 2, 2);
@@ -458,22 +458,19 @@ namespace VelvoVel
             Print_ChannelInfo6_0(e.Graphics, 35, 390, 2, 2);
 
             Print_Graph1(e.Graphics, 10, 480, 2, 2);
-            Print_ChannelInfo6_1(e.Graphics, 35, TopXlabelRemoteGeneralLotNumber, 2, 2);
+            Print_ChannelInfo6_1(e.Graphics, 35, 720, 2, 2);
 
             Print_Graph2(e.Graphics, 10, 810, 2, 2);
             Print_ChannelInfo6_2(e.Graphics, 35, 1050, 2, 2);
 
             Print_Graph10(e.Graphics, 410, 150, 2, 2);
-            // The compact panels of the second unit take their x from TopYpanelSensorCondition.
-            // Their middle-row y comes from TopXlabelRemoteGeneralLotNumber, the same as the first
-            // unit's middle row, so both columns align.
-            Print_ChannelInfo6_10(e.Graphics, TopYpanelSensorCondition, 390, 2, 2);
+            Print_ChannelInfo6_10(e.Graphics, 435, 390, 2, 2);
 
             Print_Graph11(e.Graphics, 410, 480, 2, 2);
-            Print_ChannelInfo6_11(e.Graphics, TopYpanelSensorCondition, TopXlabelRemoteGeneralLotNumber, 2, 2);
+            Print_ChannelInfo6_11(e.Graphics, 435, 720, 2, 2);
 
             Print_Graph12(e.Graphics, 410, 810, 2, 2);
-            Print_ChannelInfo6_12(e.Graphics, TopYpanelSensorCondition, 1050, 2, 2);
+            Print_ChannelInfo6_12(e.Graphics, 435, 1050, 2, 2);
 
             e.HasMorePages = false;
         }

@@ -41,7 +41,7 @@ namespace VelvoVel
             // headings.
             e.DrawString(String.Format("{0}", PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote1.Sensor0.Kind)), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 90);
             e.DrawString(String.Format("{0}", PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote1.Sensor1.Kind)), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 90);
-            e.DrawString(String.Format("{0}", PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote1.Sensor2.Kind)), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 90);
+            e.DrawString(String.Format("{0}", PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote1.Sensor2.Kind)), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 90);
 
             // Format comes from EnumFormat_SensorKind and is expected to contain a {0} placeholder
             // for the value; " {1}" is appended for the unit name in each row below.
@@ -55,44 +55,44 @@ namespace VelvoVel
                 e.DrawString(NamePrintgraphBoxAbsoluteMax, DrawFont, PenBrush, TopX + 5, TopY + 40 + 105);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor0.DisplayMax, UnitNameSen0), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 105);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor1.DisplayMax, UnitNameSen1), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 105);
-                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.DisplayMax, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 105);
+                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.DisplayMax, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 105);
 
                 e.DrawString(NamePrintgraphBoxAbsoluteMin, DrawFont, PenBrush, TopX + 5, TopY + 40 + 120);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor0.DisplayMin, UnitNameSen0), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 120);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor1.DisplayMin, UnitNameSen1), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 120);
-                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.DisplayMin, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 120);
+                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.DisplayMin, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 120);
 
                 e.DrawString(NamePrintgraphBoxPermittedMax, DrawFont, PenBrush, TopX + 5, TopY + 40 + 135);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor0.PermittedMax, UnitNameSen0), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 135);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor1.PermittedMax, UnitNameSen1), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 135);
-                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.PermittedMax, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 135);
+                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.PermittedMax, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 135);
 
                 e.DrawString(NamePrintgraphBoxPermittedMin, DrawFont, PenBrush, TopX + 5, TopY + 40 + 150);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor0.PermittedMin, UnitNameSen0), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 150);
                 e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor1.PermittedMin, UnitNameSen1), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 150);
-                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.PermittedMin, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 150);
+                e.DrawString(string.Format(Format + " {1}", PDAT_A1Parameter.DispRemote1.Sensor2.PermittedMin, UnitNameSen2), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 150);
 
                 e.DrawString(NamePrintgraphBoxADCA, DrawFont, PenBrush, TopX + 5, TopY + 40 + 165);
                 // Fixed decimal counts are used here instead of the sensor-kind format: eight
                 // places for ADCA, six for ADCB and CoefA, and four for CoefB.
                 e.DrawString(string.Format("{0:0.00000000}", PDAT_A1Parameter.DispRemote1.Sensor0.ADCA), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 165);
                 e.DrawString(string.Format("{0:0.00000000}", PDAT_A1Parameter.DispRemote1.Sensor1.ADCA), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 165);
-                e.DrawString(string.Format("{0:0.00000000}", PDAT_A1Parameter.DispRemote1.Sensor2.ADCA), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 165);
+                e.DrawString(string.Format("{0:0.00000000}", PDAT_A1Parameter.DispRemote1.Sensor2.ADCA), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 165);
 
                 e.DrawString(NamePrintgraphBoxADCB, DrawFont, PenBrush, TopX + 5, TopY + 40 + 180);
                 e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor0.ADCB), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 180);
                 e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor1.ADCB), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 180);
-                e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor2.ADCB), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 180);
+                e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor2.ADCB), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 180);
 
                 e.DrawString(NamePrintgraphBoxCalibA, DrawFont, PenBrush, TopX + 5, TopY + 40 + 195);
                 e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor0.CoefA), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 195);
                 e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor1.CoefA), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 195);
-                e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor2.CoefA), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 195);
+                e.DrawString(string.Format("{0:0.000000}", PDAT_A1Parameter.DispRemote1.Sensor2.CoefA), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 195);
 
                 e.DrawString(NamePrintgraphBoxCalibB, DrawFont, PenBrush, TopX + 5, TopY + 40 + 210);
                 e.DrawString(string.Format("{0:0.0000}", PDAT_A1Parameter.DispRemote1.Sensor0.CoefB), DrawFont, PenBrush, TopX + 5 + 90, TopY + 40 + 210);
                 e.DrawString(string.Format("{0:0.0000}", PDAT_A1Parameter.DispRemote1.Sensor1.CoefB), DrawFont, PenBrush, TopX + 5 + 180, TopY + 40 + 210);
-                e.DrawString(string.Format("{0:0.0000}", PDAT_A1Parameter.DispRemote1.Sensor2.CoefB), DrawFont, PenBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 40 + 210);
+                e.DrawString(string.Format("{0:0.0000}", PDAT_A1Parameter.DispRemote1.Sensor2.CoefB), DrawFont, PenBrush, TopX + 5 + 270, TopY + 40 + 210);
             }
         }
 
@@ -325,7 +325,7 @@ namespace VelvoVel
             // current DispData. An empty CalculatedData0 makes this call throw and stops the page.
             Calculate_Stat(0);
             e.DrawString(String.Format("総測定数: {0} 点", PDAT_A1Parameter.Statistics[0].Number), DrawFont, PenBrush, TopX + 5, TopY + 20 + PrintStatOffsetY);
-            e.DrawString("最大値", DrawFont, PenBrush, TopX + 5, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+            e.DrawString("最大値", DrawFont, PenBrush, TopX + 5, TopY + 20 + 51);
             e.DrawString("最小値", DrawFont, PenBrush, TopX + 5, TopY + 20 + 68);
             e.DrawString("平均値", DrawFont, PenBrush, TopX + 5, TopY + 20 + 85);
             e.DrawString(NamePrintStatSigma, DrawFont, PenBrush, TopX + 5, TopY + 20 + 102);
@@ -337,7 +337,7 @@ namespace VelvoVel
             e.DrawString(String.Format("{0}", Kind), DrawFont, PenBrush, TopX + 5 + 90, TopY + 20 + 34);
             // Maximum, minimum and average use the sensor-kind format with the unit appended
             // directly after the value, with no space, unlike the detail box.
-            e.DrawString(String.Format(Format + "{1}", PDAT_A1Parameter.Statistics[0].Maximum, UnitName), DrawFont, PenBrush, TopX + 5 + 90, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+            e.DrawString(String.Format(Format + "{1}", PDAT_A1Parameter.Statistics[0].Maximum, UnitName), DrawFont, PenBrush, TopX + 5 + 90, TopY + 20 + 51);
             e.DrawString(String.Format(Format + "{1}", PDAT_A1Parameter.Statistics[0].Minimum, UnitName), DrawFont, PenBrush, TopX + 5 + 90, TopY + 20 + 68);
             e.DrawString(String.Format(Format + "{1}", PDAT_A1Parameter.Statistics[0].Average, UnitName), DrawFont, PenBrush, TopX + 5 + 90, TopY + 20 + 85);
             // Sigma is always shown with five decimals, regardless of the sensor-kind format.

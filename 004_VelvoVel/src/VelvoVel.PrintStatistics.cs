@@ -33,9 +33,9 @@ namespace VelvoVel
                                                     PDAT_A1Parameter.Statistics[0].Number),
                 fnt, blackBrush, TopX + 5, TopY + 20 + PrintStatOffsetY);
             // The row offsets are the same in every statistics method
-            // (TopYbuttonRemoteGeneralGraphPrint, 68, 85, 102) so the labels line up with the
+            // (51, 68, 85, 102) so the labels line up with the
             // value columns. A change to one must be made in all four methods.
-            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + 51);
             e.DrawString("最小値", fnt, blackBrush, TopX + 5, TopY + 20 + 68);
             e.DrawString("平均値", fnt, blackBrush, TopX + 5, TopY + 20 + 85);
             e.DrawString(NamePrintStatSigma, fnt, blackBrush, TopX + 5, TopY + 20 + 102);
@@ -62,7 +62,7 @@ namespace VelvoVel
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[1].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + 180, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 180, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[1].Minimum,
                                                     strUnit),
@@ -81,7 +81,7 @@ namespace VelvoVel
 
         /// <summary>
         /// Draws the statistics box for channel 2 only, in the column at offset
-        /// TopXlabelGraphPermittedMin, which is the same place channel 2 takes in the three-channel
+        /// 270, which is the same place channel 2 takes in the three-channel
         /// box.
         /// </summary>
         private void Print_Statistics02(Graphics e, int TopX, int TopY)
@@ -98,7 +98,7 @@ namespace VelvoVel
             e.DrawString("総測定数: " + String.Format("{0} 点",
                                                     PDAT_A1Parameter.Statistics[0].Number),
                 fnt, blackBrush, TopX + 5, TopY + 20 + PrintStatOffsetY);
-            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + 51);
             e.DrawString("最小値", fnt, blackBrush, TopX + 5, TopY + 20 + 68);
             e.DrawString("平均値", fnt, blackBrush, TopX + 5, TopY + 20 + 85);
             e.DrawString(NamePrintStatSigma, fnt, blackBrush, TopX + 5, TopY + 20 + 102);
@@ -111,32 +111,32 @@ namespace VelvoVel
                 PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote.Sensor2.Kind);
 
             e.DrawString("" + string.Format("{0}", strSensorKind),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 34);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 34);
             // Calculate_Stat(2) must run before any Statistics[2] field below is read.
             Calculate_Stat(2);
 
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[2].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[2].Minimum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 68);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 68);
 
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[2].Average,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 85);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 85);
             // Sigma always prints with five fixed decimals and no unit.
             e.DrawString(string.Format("{0:0.00000}",
                     PDAT_A1Parameter.Statistics[2].Sigma),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 102);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 102);
         }
 
         /// <summary>
         /// Draws one box with all three channels side by side. The value columns are at +90
-        /// (channel 0), +180 (channel 1) and +TopXlabelGraphPermittedMin (channel 2) from the label
+        /// (channel 0), +180 (channel 1) and +270 (channel 2) from the label
         /// column. Each channel's format, unit and name are looked up again from its own Sensor
         /// kind before its column is drawn.
         /// </summary>
@@ -155,7 +155,7 @@ namespace VelvoVel
             e.DrawString("総測定数: " + String.Format("{0} 点",
                                                     PDAT_A1Parameter.Statistics[0].Number),
                 fnt, blackBrush, TopX + 5, TopY + 20 + PrintStatOffsetY);
-            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + 51);
             e.DrawString("最小値", fnt, blackBrush, TopX + 5, TopY + 20 + 68);
             e.DrawString("平均値", fnt, blackBrush, TopX + 5, TopY + 20 + 85);
             e.DrawString(NamePrintStatSigma, fnt, blackBrush, TopX + 5, TopY + 20 + 102);
@@ -173,7 +173,7 @@ namespace VelvoVel
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[0].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + 90, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 90, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[0].Minimum,
                                                     strUnit),
@@ -205,7 +205,7 @@ namespace VelvoVel
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[1].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + 180, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 180, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[1].Minimum,
                                                     strUnit),
@@ -228,26 +228,26 @@ namespace VelvoVel
                 PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote.Sensor2.Kind);
 
             e.DrawString("" + string.Format("{0}", strSensorKind),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 34);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 34);
             // Calculate_Stat(2) must stay ahead of the Statistics[2] reads below.
             Calculate_Stat(2);
 
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[2].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[2].Minimum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 68);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 68);
 
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics[2].Average,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 85);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 85);
             e.DrawString(string.Format("{0:0.00000}",
                     PDAT_A1Parameter.Statistics[2].Sigma),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 102);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 102);
         }
 
         /// <summary>
@@ -267,7 +267,7 @@ namespace VelvoVel
             e.DrawString("総測定数: " + String.Format("{0} 点",
                                                     PDAT_A1Parameter.Statistics1[0].Number),
                 fnt, blackBrush, TopX + 5, TopY + 20 + PrintStatOffsetY);
-            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+            e.DrawString("最大値", fnt, blackBrush, TopX + 5, TopY + 20 + 51);
             e.DrawString("最小値", fnt, blackBrush, TopX + 5, TopY + 20 + 68);
             e.DrawString("平均値", fnt, blackBrush, TopX + 5, TopY + 20 + 85);
             e.DrawString(NamePrintStatSigma, fnt, blackBrush, TopX + 5, TopY + 20 + 102);
@@ -285,7 +285,7 @@ namespace VelvoVel
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics1[0].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + 90, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 90, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics1[0].Minimum,
                                                     strUnit),
@@ -313,7 +313,7 @@ namespace VelvoVel
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics1[1].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + 180, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 180, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics1[1].Minimum,
                                                     strUnit),
@@ -335,24 +335,24 @@ namespace VelvoVel
                 PDAT_C1Constant.EnumName_SensorKind(PDAT_A1Parameter.DispRemote.Sensor2.Kind);
 
             e.DrawString("" + string.Format("{0}", strSensorKind),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 34);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 34);
             Calculate_Stat(2);
 
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics1[2].Maximum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + TopYbuttonRemoteGeneralGraphPrint);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 51);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics1[2].Minimum,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 68);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 68);
             e.DrawString(string.Format(strFormat + "{1}",
                                                     PDAT_A1Parameter.Statistics1[2].Average,
                                                     strUnit),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 85);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 85);
             e.DrawString(string.Format("{0:0.00000}",
                     PDAT_A1Parameter.Statistics1[2].Sigma),
-                fnt, blackBrush, TopX + 5 + TopXlabelGraphPermittedMin, TopY + 20 + 102);
+                fnt, blackBrush, TopX + 5 + 270, TopY + 20 + 102);
         }
 
         /// <summary>
