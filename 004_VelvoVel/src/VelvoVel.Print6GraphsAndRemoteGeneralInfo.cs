@@ -180,7 +180,7 @@ namespace VelvoVel
 
             // The top offset reuses the title font size as a pixel value, so the panel sits just
             // below the title at any magnification.
-            panelPrint6Graphs.Location = new Point((int)(400 * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            panelPrint6Graphs.Location = new Point((int)(400 * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
 
             panelPrint6Graphs.Size = new System.Drawing.Size((int)(200 * MagnifXAnalysisWindow), (int)(150 * MagnifYAnalysisWindow));
 
@@ -275,7 +275,7 @@ namespace VelvoVel
             // the other automatically.
             this.panelPrint6Graphs.Controls.Add(radioButtonFirstRemote);
 
-            radioButtonFirstRemote.Location = new Point((int)(10 * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            radioButtonFirstRemote.Location = new Point((int)(10 * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             radioButtonFirstRemote.Font = new Font(BasicFontName, (float)(9f * MagnifFontSize));
             radioButtonFirstRemote.AutoSize = true;
             radioButtonFirstRemote.BackColor = Color.FromName("LightGray");

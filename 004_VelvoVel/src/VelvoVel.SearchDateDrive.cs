@@ -109,7 +109,7 @@ namespace VelvoVel
             comboBoxSearchedRemote = new ComboBox();
             panelSearchedDate.Controls.Add(comboBoxSearchedRemote);
             comboBoxSearchedRemote.Location = new Point((int)(659 * MagnifXAnalysisWindow), (int)(5 * MagnifYAnalysisWindow));
-            comboBoxSearchedRemote.Size = new System.Drawing.Size((int)(150 * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            comboBoxSearchedRemote.Size = new System.Drawing.Size((int)(150 * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             comboBoxSearchedRemote.Font = new Font(BasicFontName, 10 * MagnifFontSize);
             comboBoxSearchedRemote.BringToFront();
             // Text is shown without selecting an item. SelectionChangeCommitted fires only when
@@ -569,7 +569,7 @@ namespace VelvoVel
             panelSearchDateDrive.Controls.Add(buttonSearchDate00Drive);
             // The first row's top uses the title font size as its offset, so the buttons start
             // below the caption label.
-            buttonSearchDate00Drive.Location = new Point((int)(2 * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            buttonSearchDate00Drive.Location = new Point((int)(2 * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             buttonSearchDate00Drive.Size = new Size((int)(129 * MagnifXAnalysisWindow), (int)(87 * MagnifYAnalysisWindow));
             buttonSearchDate00Drive.Text = PDAT_A1Parameter.DriveFolderName[0];
             buttonSearchDate00Drive.Click += new EventHandler(buttonSearchDate00Drive_Click);
@@ -598,7 +598,7 @@ namespace VelvoVel
             }
             buttonSearchDate01Drive = new Button();
             panelSearchDateDrive.Controls.Add(buttonSearchDate01Drive);
-            buttonSearchDate01Drive.Location = new Point((int)(133 * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            buttonSearchDate01Drive.Location = new Point((int)(133 * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             buttonSearchDate01Drive.Size = new Size((int)(129 * MagnifXAnalysisWindow), (int)(87 * MagnifYAnalysisWindow));
             buttonSearchDate01Drive.Text = PDAT_A1Parameter.DriveFolderName[1];
             buttonSearchDate01Drive.Click += new EventHandler(buttonSearchDate01Drive_Click);
@@ -621,7 +621,7 @@ namespace VelvoVel
             }
             buttonSearchDate02Drive = new Button();
             panelSearchDateDrive.Controls.Add(buttonSearchDate02Drive);
-            buttonSearchDate02Drive.Location = new Point((int)(264 * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            buttonSearchDate02Drive.Location = new Point((int)(264 * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             buttonSearchDate02Drive.Size = new Size((int)(129 * MagnifXAnalysisWindow), (int)(87 * MagnifYAnalysisWindow));
             buttonSearchDate02Drive.Text = PDAT_A1Parameter.DriveFolderName[2];
             buttonSearchDate02Drive.Click += new EventHandler(buttonSearchDate02Drive_Click);

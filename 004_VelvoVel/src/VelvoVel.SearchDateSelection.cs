@@ -47,9 +47,7 @@ namespace VelvoVel
             toolTipMain = new ToolTip ();
             toolTipMain.AutoPopDelay = 5000;
             toolTipMain.InitialDelay = 1000;
-            // The reshow delay is taken from PrintReportYAbnormalData, so changing that value also
-            // changes tooltip timing.
-            toolTipMain.ReshowDelay = PrintReportYAbnormalData;
+            toolTipMain.ReshowDelay = 500;
             toolTipMain.ShowAlways = true;
             // Tooltips are attached only to graphs that already exist; a graph created later gets
             // no tooltip unless this runs again.
@@ -461,7 +459,7 @@ namespace VelvoVel
             comboBoxSearchedDrive = new ComboBox ();
             panelSearchedDate.Controls.Add(comboBoxSearchedDrive);
             comboBoxSearchedDrive.Location = new Point ((int)(175f * MagnifXAnalysisWindow), (int)(5f * MagnifYAnalysisWindow));
-            comboBoxSearchedDrive.Size = new Size ((int)(40f * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            comboBoxSearchedDrive.Size = new Size ((int)(40f * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             comboBoxSearchedDrive.Font = new Font (BasicFontName, 10f * MagnifFontSize);
             Load_Drive() ;
             comboBoxSearchedDrive.BringToFront();
@@ -536,7 +534,7 @@ namespace VelvoVel
             comboBoxSearchedYear = new ComboBox();
             panelSearchedDate.Controls.Add(comboBoxSearchedYear);
             comboBoxSearchedYear.Location = new Point((int)(280f * MagnifXAnalysisWindow), (int)(5f * MagnifYAnalysisWindow));
-            comboBoxSearchedYear.Size = new Size((int)(60f * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            comboBoxSearchedYear.Size = new Size((int)(60f * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             comboBoxSearchedYear.Font = new Font(BasicFontName, 10f * MagnifFontSize);
             // No items are added to this combo box here; it shows the current year as text.
             comboBoxSearchedYear.BringToFront();
@@ -607,7 +605,7 @@ namespace VelvoVel
             comboBoxSearchedMonth = new ComboBox();
             panelSearchedDate.Controls.Add(comboBoxSearchedMonth);
             comboBoxSearchedMonth.Location = new Point((int)(400f * MagnifXAnalysisWindow), (int)(5f * MagnifYAnalysisWindow));
-            comboBoxSearchedMonth.Size = new Size((int)(40f * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            comboBoxSearchedMonth.Size = new Size((int)(40f * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             comboBoxSearchedMonth.Font = new Font(BasicFontName, 10f * MagnifFontSize);
             comboBoxSearchedMonth.BringToFront();
             comboBoxSearchedMonth.Text = PDAT_A1Parameter.DaySearchParam.AssignedMonth;
@@ -680,7 +678,7 @@ namespace VelvoVel
             comboBoxSearchedDay = new ComboBox();
             panelSearchedDate.Controls.Add(comboBoxSearchedDay);
             comboBoxSearchedDay.Location = new Point((int)(515f * MagnifXAnalysisWindow), (int)(5f * MagnifYAnalysisWindow));
-            comboBoxSearchedDay.Size = new Size((int)(40f * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            comboBoxSearchedDay.Size = new Size((int)(40f * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             comboBoxSearchedDay.Font = new Font(BasicFontName, 10f * MagnifFontSize);
             comboBoxSearchedDay.BringToFront();
             comboBoxSearchedDay.Text = PDAT_A1Parameter.DaySearchParam.AssignedDay;

@@ -62,14 +62,14 @@ namespace VelvoVel
 
         /// <summary>
         /// Must run after Creat_panelAnalysisWelcome, because the label is added to that panel. Its
-        /// y position reuses the title font size scaled by MagnifYAnalysisWindow.
+        /// y position is 20 scaled by MagnifYAnalysisWindow.
         /// </summary>
         private void Creat_labelAnalysisTitle()
         {
             if (labelAnalysisTitle != null) labelAnalysisTitle.Dispose();
             labelAnalysisTitle = new Label();
             panelAnalysisWelcome.Controls.Add(labelAnalysisTitle);
-            labelAnalysisTitle.Location = new Point((int)(40.0f * MagnifXAnalysisWindow), (int)(FontSizelabelAnalysisTitle * MagnifYAnalysisWindow));
+            labelAnalysisTitle.Location = new Point((int)(40.0f * MagnifXAnalysisWindow), (int)(20 * MagnifYAnalysisWindow));
             labelAnalysisTitle.Font = new Font(BasicFontName, (FontSizelabelAnalysisTitle * MagnifFontSize));
             labelAnalysisTitle.AutoSize = true;
             labelAnalysisTitle.Text = NamelabelAnalysisTitle;
