@@ -4,8 +4,6 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Drawing.Drawing2D;
 
-using PDAT_Common_Class = VelvoVel;
-
 namespace VelvoVel
 { 
     public partial class VelvoVel : System.Windows.Forms.Form
@@ -49,10 +47,10 @@ namespace VelvoVel
                     // is formatted through its ToString, and if it is null its slot is left empty
                     // rather than throwing.
                     this.buttonSearchDate00Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     break;
 
                 case 1:
@@ -60,354 +58,354 @@ namespace VelvoVel
                     // CandNumber always equals the case label here, so the label, the field suffix
                     // and the entry read from AbnormalCand must stay in step.
                     buttonSearchDate01Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate01Abnormal.Visible = true;
 
                     break;
 
                 case 2:
                     this.buttonSearchDate02Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate02Abnormal.Visible = true;
 
                     break;
 
                 case 3:
                     this.buttonSearchDate03Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate03Abnormal.Visible = true;
                     break;
 
                 case 4:
                     this.buttonSearchDate04Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate04Abnormal.Visible = true;
                     break;
 
                 case 5:
                     this.buttonSearchDate05Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate05Abnormal.Visible = true;
                     break;
 
                 case 6:
                     this.buttonSearchDate06Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate06Abnormal.Visible = true;
                     break;
 
                 case 7:
                     this.buttonSearchDate07Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate07Abnormal.Visible = true;
                     break;
 
                 case 8:
                     this.buttonSearchDate08Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate08Abnormal.Visible = true;
                     break;
 
                 case 9:
                     this.buttonSearchDate09Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate09Abnormal.Visible = true;
                     break;
 
                 case 10:
                     this.buttonSearchDate10Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate10Abnormal.Visible = true;
                     break;
 
                 case 11:
                     this.buttonSearchDate11Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate11Abnormal.Visible = true;
                     break;
 
                 case 12:
                     this.buttonSearchDate12Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate12Abnormal.Visible = true;
                     break;
 
                 case 13:
                     this.buttonSearchDate13Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate13Abnormal.Visible = true;
                     break;
 
                 case 14:
                     this.buttonSearchDate14Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate14Abnormal.Visible = true;
                     break;
 
                 case 15:
                     this.buttonSearchDate15Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate15Abnormal.Visible = true;
                     break;
 
                 case 16:
                     this.buttonSearchDate16Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate16Abnormal.Visible = true;
                     break;
 
                 case 17:
                     this.buttonSearchDate17Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate17Abnormal.Visible = true;
                     break;
 
                 case 18:
                     this.buttonSearchDate18Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate18Abnormal.Visible = true;
                     break;
 
                 case 19:
                     this.buttonSearchDate19Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate19Abnormal.Visible = true;
                     break;
 
                 case 20:
                     this.buttonSearchDate20Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate20Abnormal.Visible = true;
                     break;
 
                 case 21:
                     this.buttonSearchDate21Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate21Abnormal.Visible = true;
                     break;
 
                 case 22:
                     this.buttonSearchDate22Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate22Abnormal.Visible = true;
                     break;
 
                 case 23:
                     this.buttonSearchDate23Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate23Abnormal.Visible = true;
                     break;
 
                 case 24:
                     this.buttonSearchDate24Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate24Abnormal.Visible = true;
                     break;
 
                 case 25:
                     this.buttonSearchDate25Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate25Abnormal.Visible = true;
                     break;
 
                 case 26:
                     this.buttonSearchDate26Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate26Abnormal.Visible = true;
                     break;
 
                 case 27:
                     this.buttonSearchDate27Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate27Abnormal.Visible = true;
                     break;
 
                 case 28:
                     this.buttonSearchDate28Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate28Abnormal.Visible = true;
                     break;
 
                 case 29:
                     this.buttonSearchDate29Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate29Abnormal.Visible = true;
                     break;
 
                 case 30:
                     this.buttonSearchDate30Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                        PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                        PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate30Abnormal.Visible = true;
                     break;
 
                 case 31:
                     this.buttonSearchDate31Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                  PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                  PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                  PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                  PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                  PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                  PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                  PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                  PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate31Abnormal.Visible = true;
                     break;
 
                 case 32:
                     this.buttonSearchDate32Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate32Abnormal.Visible = true;
                     break;
 
                 case 33:
                     this.buttonSearchDate33Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate33Abnormal.Visible = true;
                     break;
 
                 case 34:
                     this.buttonSearchDate34Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate34Abnormal.Visible = true;
                     break;
 
                 case 35:
                     this.buttonSearchDate35Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate35Abnormal.Visible = true;
                     break;
 
                 case 36:
                     this.buttonSearchDate36Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate36Abnormal.Visible = true;
                     break;
 
                 case 37:
                     this.buttonSearchDate37Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                          PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                          PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                          PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                          PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                          PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                          PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                          PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                          PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate37Abnormal.Visible = true;
                     break;
 
                 case 38:
                     this.buttonSearchDate38Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                           PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                           PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate38Abnormal.Visible = true;
                     break;
 
                 case 39:
                     this.buttonSearchDate39Abnormal.Text = string.Format(VelvoVel.FormatbuttonSearchDateAbnormal,
-                            PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
-                            PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
-                            PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
-                            PDAT_Common_Class.PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
+                            PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Year,
+                            PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Month,
+                            PDAT_A1Parameter.AbnormalCand[CandNumber].OccuredDate.Day,
+                            PDAT_A1Parameter.AbnormalCand[CandNumber].MAC);
                     this.buttonSearchDate39Abnormal.Visible = true;
                     break;
             }
