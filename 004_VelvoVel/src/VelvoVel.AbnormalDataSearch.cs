@@ -277,7 +277,7 @@ namespace VelvoVel
             // A range without data says so in the first result row.
             if (Found == 0)
             {
-                buttonSearchDate00Abnormal.Text = AnalysisDataContentFound;
+                buttonSearchDate00Abnormal.Text = AnalysisDataContentNotFound;
                 buttonSearchDate00Abnormal.Visible = true;
             }
 
@@ -450,7 +450,7 @@ namespace VelvoVel
             Assign_SearchDay();
             Fill_AbnormalRemoteList();
             Init_SearchAbnormalGobyday();
-            buttonSearchAbnormalFoundDay.Text = PDAT_A1Parameter.AbnormalCand[Cand].Valid ? string.Format(FormatbuttonSearchAbnormalFoundDay, PDAT_A1Parameter.AbnormalCand[Cand].OccuredDate.ToString("yyyy/MM/dd")) : AnalysisDataContentFound;
+            buttonSearchAbnormalFoundDay.Text = PDAT_A1Parameter.AbnormalCand[Cand].Valid ? string.Format(FormatbuttonSearchAbnormalFoundDay, PDAT_A1Parameter.AbnormalCand[Cand].OccuredDate.ToString("yyyy/MM/dd")) : AnalysisDataContentNotFound;
         }
 
         private void Open_AbnormalDayRemote(int Number)

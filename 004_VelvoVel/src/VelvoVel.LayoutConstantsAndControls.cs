@@ -111,7 +111,7 @@ namespace VelvoVel
         /// The text shown here reads "no data" although the name says Found; the two names and
         /// texts must be read by content, not by name.
         /// </summary>
-        const string AnalysisDataContentFound = "データがありません";
+        const string AnalysisDataContentNotFound = "データがありません";
         const string panelDiskDataContentNotFound = "データがあります";
 
         #endregion
