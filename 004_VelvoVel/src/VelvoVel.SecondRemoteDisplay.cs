@@ -219,7 +219,7 @@ namespace VelvoVel
         /// </summary>
         private void Init_panelRemoteGeneralInfo1()
         {
-            Creat_panelRemoteGenera1lInfo();
+            Creat_panelRemoteGeneral1Info();
             Creat_labelRemoteGeneral1Title();
             Creat_labelRemoteGeneral1NetworkAddress();
             Creat_labelRemoteGeneral1MacAddress();

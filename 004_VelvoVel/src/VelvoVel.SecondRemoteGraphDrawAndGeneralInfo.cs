@@ -518,7 +518,7 @@ namespace VelvoVel
         }
 
         // パネル； 項目のみ２（※収集終了時のステータス表示がなくなったので２を廃止する
-        private void Creat_panelRemoteGenera1lInfo()               
+        private void Creat_panelRemoteGeneral1Info()               
         {
             if (panelRemoteGeneral1Info != null)
             {
@@ -644,7 +644,7 @@ namespace VelvoVel
                 // パネルはアイコンドロップ
                 case MouseButtons.Right:
                     // A right double-click hides the info panel. Only a new panel made by
-                    // Creat_panelRemoteGenera1lInfo brings it back, because a left double-click
+                    // Creat_panelRemoteGeneral1Info brings it back, because a left double-click
                     // needs the panel to be visible.
                     panelRemoteGeneral1Info.Visible = false;
                     break;
