@@ -362,7 +362,7 @@ namespace PDAT_Common_Model1
         public const int PercentOC = 1;
         public const float VoltageMaxOC = 0f;
         public const float VoltageMinOC = 0f;
-        public const string BackColorOC = "Comsilk";
+        public const string BackColorOC = "Cornsilk";
         public const string SensorInfoOC = "その他";
         public const string DisplayFormatOC = "0.0";
 
