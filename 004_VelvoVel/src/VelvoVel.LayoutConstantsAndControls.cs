@@ -644,7 +644,7 @@ namespace VelvoVel
         /// This string is not one of the known colour names, so Color.FromName gives a colour with
         /// zero alpha instead of an error.
         /// </summary>
-        const string buttonGraphOffColor = "Transparant";
+        const string buttonGraphOffColor = "Transparent";
 
         // picture
         const int TopXbuttonGraphOnePointMag = 2;
@@ -876,7 +876,7 @@ namespace VelvoVel
         const int TopYpanelSearchAnbormalGobyday = 75;
         const int SizeXpanelSearchAnbormalGobyday = 1000;
         const int SizeYpanelSearchAnbormalGobyday = 360;
-        const string BackColorpanelSearchAnbormalGobyday = "LightGrey";
+        const string BackColorpanelSearchAnbormalGobyday = "LightGray";
 
         const int TopXlabelSearchAbnormalGobyday = 10;
         const int TopYlabelSearchAbnormalGobyday = 10;
