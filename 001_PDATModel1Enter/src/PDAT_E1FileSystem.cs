@@ -40,7 +40,7 @@ namespace PDAT_Model1_Enter {
                             // The record count is not stored in the file, so the count here must
                             // match the save loop. A shorter file throws EndOfStreamException, and
                             // that is reported as false.
-                            for (Int16 RLoop = 0; RLoop < 16; RLoop ++) {
+                            for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_Sensor; RLoop ++) {
                                 // Records read before a failure stay in the array, so a partial
                                 // load can leave sensors mixing file data with earlier values.
                                 PDAT_E1Parameter.Sensor[RLoop] = Read_Sensor(br);
@@ -55,7 +55,7 @@ namespace PDAT_Model1_Enter {
                 // through leaves a cut-off file that a later load will reject.
                 using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write)) {
                     using (BinaryWriter bw = new BinaryWriter(fs)) {
-                        for (Int16 RLoop = 0; RLoop < 16; RLoop++) {
+                        for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_Sensor; RLoop++) {
                             Write_Sensor(bw, PDAT_E1Parameter.Sensor[RLoop]);
                         }
                     }
@@ -90,7 +90,7 @@ namespace PDAT_Model1_Enter {
                         using (BinaryReader br = new BinaryReader(fs)) {
                             // There are always 20 product records. This count has to match the
                             // save loop below and the size of the Product array.
-                            for (Int16 RLoop = 0; RLoop < 20; RLoop++) {
+                            for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_Product; RLoop++) {
                                 PDAT_E1Parameter.Product[RLoop] = Read_Product(br);
                             }
                         }
@@ -102,7 +102,7 @@ namespace PDAT_Model1_Enter {
                try {
                     using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write)) {
                         using (BinaryWriter bw = new BinaryWriter(fs)) {
-                            for (Int16 RLoop = 0; RLoop < 20; RLoop++) {
+                            for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_Product; RLoop++) {
                                 Write_Product(bw, PDAT_E1Parameter.Product[RLoop]);
                             }
                         }
@@ -138,7 +138,7 @@ namespace PDAT_Model1_Enter {
                 try {
                     using (FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read)) {
                         using (BinaryReader br = new BinaryReader(fs)) {
-                            for (Int16 RLoop = 0; RLoop < 20; RLoop++) {
+                            for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_Node; RLoop++) {
                                 PDAT_E1Parameter.Node[RLoop] = Read_Node(br);
                             }
                         }
@@ -149,7 +149,7 @@ namespace PDAT_Model1_Enter {
             } else {
                 using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write)) {
                     using (BinaryWriter bw = new BinaryWriter(fs)) {
-                        for (Int16 RLoop = 0; RLoop < 20; RLoop++) {
+                        for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_Node; RLoop++) {
                             Write_Node(bw, PDAT_E1Parameter.Node[RLoop]);
                         }
                     }
@@ -300,7 +300,7 @@ namespace PDAT_Model1_Enter {
                 try {
                     using (FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read)) {
                         using (BinaryReader br = new BinaryReader(fs)) {
-                            for (Int16 RLoop = 0; RLoop < 24; RLoop++) {
+                            for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_LotNumber; RLoop++) {
                                 PDAT_E1Parameter.LotNumber[RLoop] = Read_LotNumber(br);
                             }
                         }
@@ -311,7 +311,7 @@ namespace PDAT_Model1_Enter {
             } else {
                 using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write)) {
                     using (BinaryWriter bw = new BinaryWriter(fs)) {
-                        for (Int16 RLoop = 0; RLoop < 24; RLoop++) {
+                        for (Int16 RLoop = 0; RLoop < PDAT_C1Constant.Max_LotNumber; RLoop++) {
                             Write_LotNumber(bw, PDAT_E1Parameter.LotNumber[RLoop]);
                         }
                     }

@@ -110,7 +110,7 @@ namespace PDAT_Model1_Enter
             // There are 16 sensor and 16 remote slots, and 20 product, 20 node and 24 lot slots.
             // Indexes outside these ranges throw.
             Sensor = new PDAT_C1Parameter.Sensor_Type[16];
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Sensor; i++)
             {
                 Sensor[i] = Init_SingleSensor();
             }
@@ -118,7 +118,7 @@ namespace PDAT_Model1_Enter
         internal static void Init_Remote()
         {
             Remote = new PDAT_C1Parameter.Remote_Type[16];
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
             {
                 Remote[i] = Init_SingleRemote();
             }
@@ -126,7 +126,7 @@ namespace PDAT_Model1_Enter
         internal static void Init_Product()
         {
             Product = new PDAT_C1Parameter.Product_Type[20];
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Product; i++)
             {
                 Product[i] = Init_SingleProduct();
             }
@@ -134,7 +134,7 @@ namespace PDAT_Model1_Enter
         internal static void Init_Node()
         {
             Node = new PDAT_C1Parameter.Node_Type[20];
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Node; i++)
             {
                 Node[i] = Init_SingleNode();
             }
@@ -142,7 +142,7 @@ namespace PDAT_Model1_Enter
         internal static void Init_LotNumber()
         {
             LotNumber = new PDAT_C1Parameter.LotNumber_Type[24];
-            for (int i = 0; i < 24; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_LotNumber; i++)
             {
                 LotNumber[i] = Init_SingleLotNumber();
             }
