@@ -40,7 +40,7 @@ namespace PDAT_Model1_Enter
             //デバイス制御コマンドデータセット
 
             LPR2430ERAV2.Parameter.Sending.Data = new byte[1];
-            LPR2430ERAV2.Parameter.Sending.Data[0] = (byte)0x3F;
+            LPR2430ERAV2.Parameter.Sending.Data[0] = 0x3F;
 
             // The packet length returned here goes into Send_Buffer_Length. Send_Network_Command
             // runs after it, so the packet must be built before the send below.
@@ -103,7 +103,7 @@ namespace PDAT_Model1_Enter
 
             // A carriage return (0x0D) ends the text. With an empty Message, the payload is that
             // single byte.
-            LPR2430ERAV2.Parameter.Sending.Data[Message.Length] = (byte)0x0D;
+            LPR2430ERAV2.Parameter.Sending.Data[Message.Length] = 0x0D;
 
             //コマンドパケットを構成する｡
             LPR2430ERAV2.Parameter.Send_Buffer_Length = LPR2430ERAV2.Transmitter.Command_TxData(LPR2430ERAV2.Parameter.Sending.NwkAddr, LPR2430ERAV2.Parameter.Sending.Data);
@@ -140,8 +140,8 @@ namespace PDAT_Model1_Enter
             LPR2430ERAV2.Parameter.Sending.NwkAddr[1] = (byte)(NodeNumber / 0x100);
 
             // The payload is one byte: 0x01 for on and 0x00 for off.
-            if (On) { LPR2430ERAV2.Parameter.Sending.Data[0] = (byte)0x01; }
-            else { LPR2430ERAV2.Parameter.Sending.Data[0] = (byte)0x00; }
+            if (On) { LPR2430ERAV2.Parameter.Sending.Data[0] = 0x01; }
+            else { LPR2430ERAV2.Parameter.Sending.Data[0] = 0x00; }
 
             //コマンドパケット構築
 
