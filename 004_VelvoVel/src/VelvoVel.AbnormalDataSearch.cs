@@ -311,7 +311,7 @@ namespace VelvoVel
             //★★★現在のパネルの配置など★★★
 
             //パネルをクライアント基準に配置する
-            panelSearchDateAbnormal.Location = new System.Drawing.Point((int)(0), (int)(72 * MagnifYAnalysisWindow));  //縦基準位置
+            panelSearchDateAbnormal.Location = new System.Drawing.Point(0, (int)(72 * MagnifYAnalysisWindow));  //縦基準位置
 
             //パネルの大きさを指定する
             panelSearchDateAbnormal.Size = new System.Drawing.Size((int)(1286 * MagnifXAnalysisWindow), 920);   //高さ
