@@ -9,7 +9,7 @@ namespace GalnoDor
     public partial class PDAT_Model1_Measure : Form
     {
         //*****************************************
-        // PDAT_Model1_Measure_Node05.cs
+        // PDAT_Model1_Measure.ConNode05ActiveToSamplingSecond.cs
         //      リモートノード05関連メソッド
         //*****************************************
         #region メソッド
