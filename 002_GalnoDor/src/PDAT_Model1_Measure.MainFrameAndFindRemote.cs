@@ -111,13 +111,13 @@ namespace GalnoDor
 
         #endregion
 
-        #region statusStripPCNWM3Main
+        #region statusStripPDAT_M1Main
 
         /// <summary>
-        /// statusStripPCNWM3Main を新規に作るとき、画面上に設置　最初に一回だけ
+        /// statusStripPDAT_M1Main を新規に作るとき、画面上に設置　最初に一回だけ
         /// </summary>
         /// <returns></returns>
-        private void Creat_statusStripPCNWM3Main()
+        private void Creat_statusStripPDAT_M1Main()
         {
             //オブジェクトが存在する場合は、中の要素を空にする
             if (statusStripPDAT_M1Main != null)
@@ -597,13 +597,13 @@ namespace GalnoDor
 
             Creat_menuStripPDAT_M1Main();
 
-            // The status items come first because Creat_statusStripPCNWM3Main adds them to the
+            // The status items come first because Creat_statusStripPDAT_M1Main adds them to the
             // strip.
             Creat_toolStripStatusLabelDate();
             Creat_toolStripStatusLabelComment();
             Creat_toolStripProgressBarMain();
             Creat_toolStripStatusLabelTime();
-            Creat_statusStripPCNWM3Main();
+            Creat_statusStripPDAT_M1Main();
 
             // The context menu is built before its items, which add themselves to it.
             Creat_ContexMenuPDAT_M1Main();
@@ -625,7 +625,7 @@ namespace GalnoDor
 
         #endregion
 
-        #region Init ContexMenuPCNWM3Main
+        #region Init ContexMenuPDAT_M1Main
 
         /// <summary>
         /// コンテキストメニューを作り直す
