@@ -78,11 +78,11 @@ namespace GalnoDor
 			conboBoxlabelConNode04Sensor0Kind.Text = Kind;
 
 			// 次の作業で使用される PDAT_C1Constant.SensorKind_Type 型を備えた Kind
-			PDAT_C1Constant.SensorKind_Type Sensor0TypeByGenerateForNextWork = PDAT_C1Constant.EnumType_SensorType(Kind);
+			PDAT_C1Constant.SensorKind_Type selectedKind = PDAT_C1Constant.EnumType_SensorType(Kind);
 
 			///////////////////////////////////////////////////////
 			// 割り当てセンサーと違う種類が選ばれたら 変更して良いか尋ねる
-			if (Sensor0TypeByGenerateForNextWork != PDAT_M1Parameter.Remote[4].AssignedSensor.Sensor0)
+			if (selectedKind != PDAT_M1Parameter.Remote[4].AssignedSensor.Sensor0)
 			{
                 // A kind other than the assigned sensor changes Sensor0 only on Yes. On No, Kind,
                 // the parameters and ParamChanged all stay as they were, and the kind label below
@@ -92,7 +92,7 @@ namespace GalnoDor
                     // Kind must be written before the rebuild call, because the rebuild creates
                     // Sensor0 from Sensor0.Kind. Reversing the order would rebuild with the old
                     // kind.
-                    PDAT_M1Parameter.Remote[4].Sensor0.Kind = Sensor0TypeByGenerateForNextWork;	// ユーザーの選択によりセンサーの種類が変更するのでパラメータ変数を書き換える
+                    PDAT_M1Parameter.Remote[4].Sensor0.Kind = selectedKind;	// ユーザーの選択によりセンサーの種類が変更するのでパラメータ変数を書き換える
                     MessageBox.Show(MessageConNodelabelConNodeSensorKindDoChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.OK);
 					// The rebuild replaces the whole Sensor0 object with the one
 					// EnumData_SensorKind returns. Values edited earlier on this screen, such as
@@ -104,11 +104,11 @@ namespace GalnoDor
 			}
 
             // 割り当てセンサーと同じ種類だが 現在のセンサーの種類と違う場合は そのまま変更する
-            else if (PDAT_M1Parameter.Remote[4].Sensor0.Kind != Sensor0TypeByGenerateForNextWork)
+            else if (PDAT_M1Parameter.Remote[4].Sensor0.Kind != selectedKind)
             {
                 // This path switches back to the assigned kind, so no Yes/No question is asked
                 // before the parameters are rebuilt.
-                PDAT_M1Parameter.Remote[4].Sensor0.Kind = Sensor0TypeByGenerateForNextWork;	// ユーザーの選択によりセンサーの種類が変更するのでパラメータ変数を書き換える
+                PDAT_M1Parameter.Remote[4].Sensor0.Kind = selectedKind;	// ユーザーの選択によりセンサーの種類が変更するのでパラメータ変数を書き換える
                 MessageBox.Show(MessageConNodelabelConNodeSensorKindDoChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.OK);
                 // As in the branch above, Kind is already set, so the rebuild uses the newly
                 // chosen kind.
