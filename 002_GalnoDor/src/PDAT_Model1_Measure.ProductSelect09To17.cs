@@ -118,11 +118,11 @@ else
    PDAT_M1Parameter.SelectedProduct = 10;
    // Covers station indexes 0 to 15 and skips inactive ones. With no active station, nothing is
    // applied.
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
    
@@ -240,11 +240,11 @@ else
  ProductButtonDropped = false;
    // Must be set before the loop, because the assignment reads the selected product.
    PDAT_M1Parameter.SelectedProduct = 11;
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
 }
@@ -340,11 +340,11 @@ else
  ProductButtonDropped = false;
    // Apply to every active station among indexes 0 to 15.
    PDAT_M1Parameter.SelectedProduct = 12;
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
 }
@@ -437,11 +437,11 @@ else
  ProductButtonDropped = false;
    // Selected product is written before any station is assigned.
    PDAT_M1Parameter.SelectedProduct = 13;
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
 }
@@ -533,11 +533,11 @@ else
  ProductButtonDropped = false;
    // Apply to every active station among indexes 0 to 15.
    PDAT_M1Parameter.SelectedProduct = 14;
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
 }
@@ -630,11 +630,11 @@ else
  ProductButtonDropped = false;
    // Selected product is written before any station is assigned.
    PDAT_M1Parameter.SelectedProduct = 15;
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
 }
@@ -728,11 +728,11 @@ else
    // Product index 16 is applied to station indexes 0 to 15. The station index and the product
    // index are separate ranges.
    PDAT_M1Parameter.SelectedProduct = 16;
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
 }
@@ -825,11 +825,11 @@ else
  ProductButtonDropped = false;
    // Selected product is written before any station is assigned.
    PDAT_M1Parameter.SelectedProduct = 17;
-   for(int foo = 0; foo < 16; foo++)
+   for(int i = 0; i < 16; i++)
    {
-      if(PDAT_M1Parameter.Remote[foo].Active)
+      if(PDAT_M1Parameter.Remote[i].Active)
       {
-        Assign_ProductCondition(foo);
+        Assign_ProductCondition(i);
       }
    }
 }
