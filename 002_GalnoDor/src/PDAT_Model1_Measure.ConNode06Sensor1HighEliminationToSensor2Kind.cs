@@ -277,8 +277,8 @@ namespace GalnoDor {
             if (textBoxConNode06Sensor2Percent != null) {
                 // Percent, VoltageMax and VoltageMin are float fields and are parsed with
                 // float.TryParse. The other limits are doubles.
-                float aaa = 0.0F;
-                if (float.TryParse(textBoxConNode06Sensor2Percent.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor2.Percent = aaa; }
+                float value = 0.0F;
+                if (float.TryParse(textBoxConNode06Sensor2Percent.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.Percent = value; }
                 textBoxConNode06Sensor2Percent.Dispose();
             }
             if (labelConNode06Sensor2Percent != null) {
@@ -331,16 +331,16 @@ namespace GalnoDor {
             #endregion
             #region Voltage Max Min
             if (textBoxConNode06Sensor2VoltageMax != null) {
-                float aaa = 0.0F;
-                if (float.TryParse(textBoxConNode06Sensor2VoltageMax.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMax = aaa; }
+                float value = 0.0F;
+                if (float.TryParse(textBoxConNode06Sensor2VoltageMax.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMax = value; }
                 textBoxConNode06Sensor2VoltageMax.Dispose();
             }
             if (labelConNode06Sensor2VoltageMax != null) {
                 labelConNode06Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[06].Sensor2.VoltageMax);
             }
             if (textBoxConNode06Sensor2VoltageMin != null) {
-                float aaa = 0.0F;
-                if (float.TryParse(textBoxConNode06Sensor2VoltageMin.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMin = aaa; }
+                float value = 0.0F;
+                if (float.TryParse(textBoxConNode06Sensor2VoltageMin.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMin = value; }
                 textBoxConNode06Sensor2VoltageMin.Dispose();
             }
             if (labelConNode06Sensor2VoltageMin != null) {
@@ -349,8 +349,8 @@ namespace GalnoDor {
             #endregion
             #region AveragePoint
             if (textBoxConNode06Sensor2AveragePoint != null) {
-                int aaa = 0;
-                if (int.TryParse(textBoxConNode06Sensor2AveragePoint.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint = aaa; }
+                int value = 0;
+                if (int.TryParse(textBoxConNode06Sensor2AveragePoint.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint = value; }
                 textBoxConNode06Sensor2AveragePoint.Dispose();
                 labelConNode06Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint);
             }
@@ -361,14 +361,14 @@ namespace GalnoDor {
             // The count and permit labels are updated only inside these branches, when an editor
             // was actually open.
             if (textBoxConNode06Sensor2AverageCount != null) {
-                int aaa = 0;
-                if (int.TryParse(textBoxConNode06Sensor2AverageCount.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor2.AverageCount = aaa; }
+                int value = 0;
+                if (int.TryParse(textBoxConNode06Sensor2AverageCount.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.AverageCount = value; }
                 textBoxConNode06Sensor2AverageCount.Dispose();
                 labelConNode06Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[06].Sensor2.AverageCount);
             }
             if (textBoxConNode06Sensor2ADCPermit != null) {
-                int aaa = 0;
-                if (int.TryParse(textBoxConNode06Sensor2ADCPermit.Text, out aaa)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCPermit = aaa; }
+                int value = 0;
+                if (int.TryParse(textBoxConNode06Sensor2ADCPermit.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCPermit = value; }
                 textBoxConNode06Sensor2ADCPermit.Dispose();
                 labelConNode06Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[06].Sensor2.ADCPermit);
             }
