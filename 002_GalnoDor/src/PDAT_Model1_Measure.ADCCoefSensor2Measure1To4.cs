@@ -121,13 +121,13 @@ namespace GalnoDor
       private void ComboBoxADCCoefSensor2Measure1_SelectedIndexChanged(object sender, EventArgs e)
       {
          // Holds the parsed reading; it is used only when TryParse succeeds.
-         Int32 novo;
+         Int32 average;
 
          // Picking a single reading replaces the computed average with that reading. Entries that
          // do not parse as Int32 leave AverageValue as it was.
-         if (Int32.TryParse(ComboBoxADCCoefSensor2Measure1.Items[ComboBoxADCCoefSensor2Measure1.SelectedIndex].ToString(), out novo))
+         if (Int32.TryParse(ComboBoxADCCoefSensor2Measure1.Items[ComboBoxADCCoefSensor2Measure1.SelectedIndex].ToString(), out average))
          {
-            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].AverageValue = novo;
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[1].AverageValue = average;
          }
       }
 
@@ -366,12 +366,12 @@ namespace GalnoDor
 
       private void ComboBoxADCCoefSensor2Measure2_SelectedIndexChanged(object sender, EventArgs e)
       {
-         Int32 novo;
+         Int32 average;
 
          // The chosen reading replaces the average; entries that fail to parse leave it unchanged.
-         if (Int32.TryParse(ComboBoxADCCoefSensor2Measure2.Items[ComboBoxADCCoefSensor2Measure2.SelectedIndex].ToString(), out novo))
+         if (Int32.TryParse(ComboBoxADCCoefSensor2Measure2.Items[ComboBoxADCCoefSensor2Measure2.SelectedIndex].ToString(), out average))
          {
-            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].AverageValue = novo;
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[2].AverageValue = average;
          }
       }
 
@@ -581,11 +581,11 @@ namespace GalnoDor
 
       private void ComboBoxADCCoefSensor2Measure3_SelectedIndexChanged(object sender, EventArgs e)
       {
-         Int32 novo;
+         Int32 average;
 
-         if (Int32.TryParse(ComboBoxADCCoefSensor2Measure3.Items[ComboBoxADCCoefSensor2Measure3.SelectedIndex].ToString(), out novo))
+         if (Int32.TryParse(ComboBoxADCCoefSensor2Measure3.Items[ComboBoxADCCoefSensor2Measure3.SelectedIndex].ToString(), out average))
          {
-            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].AverageValue = novo;
+            PDAT_M1Parameter.ADCCoefSetSensor2.SensorReadingBox[3].AverageValue = average;
          }
       }
 
