@@ -247,13 +247,13 @@ namespace GalnoDor
             // The sum is unsigned, so each reading is cast to UInt32. A negative reading would
             // wrap around to a large value, and a sum above UInt32.MaxValue would wrap as well.
             // Example: three readings of 2000000000 already exceed that limit.
-            UInt32 Tempo = 0;
+            UInt32 sum = 0;
 
             ComboBoxADCCoefSensor0Measure4.Items.Clear ();
 
             for (int i = 0; i < PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].MeasuredNumber; i++)
             {
-                Tempo += (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].ReadingValue [i];
+                sum += (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].ReadingValue [i];
                 // These items are boxed values, not strings. Whenever the measure button's click
                 // handler runs afterwards, it replaces them.
                 ComboBoxADCCoefSensor0Measure4.Items.Add (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].ReadingValue [i]);
@@ -265,8 +265,8 @@ namespace GalnoDor
             {
                 // Integer division truncates the result. Example: 10 + 11 + 11 = 32, and 32 / 3 =
                 // 10.
-                Tempo /= (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].MeasuredNumber;
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].AverageValue = (int)Tempo;
+                sum /= (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].MeasuredNumber;
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].AverageValue = (int)sum;
 
                 ComboBoxADCCoefSensor0Measure4.Text = String.Format ("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [4].AverageValue);
 
@@ -467,21 +467,21 @@ namespace GalnoDor
 
         private void DoAverage_ADCCoefRemoteSensor0Measure5 ()
         {
-            UInt32 Tempo = 0;
+            UInt32 sum = 0;
 
             ComboBoxADCCoefSensor0Measure5.Items.Clear ();
 
             for (int i = 0; i < PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].MeasuredNumber; i++)
             {
-                Tempo += (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].ReadingValue [i];
+                sum += (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].ReadingValue [i];
                 ComboBoxADCCoefSensor0Measure5.Items.Add (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].ReadingValue [i]);
             }
 
             if (PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].MeasuredNumber > 0)
             {
                 // Truncating average, the same as for point 4.
-                Tempo /= (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].MeasuredNumber;
-                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].AverageValue = (int)Tempo;
+                sum /= (UInt32)PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].MeasuredNumber;
+                PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].AverageValue = (int)sum;
 
                 ComboBoxADCCoefSensor0Measure5.Text = String.Format ("{0}", PDAT_M1Parameter.ADCCoefSetSensor0.SensorReadingBox [5].AverageValue);
 
