@@ -150,16 +150,16 @@ namespace GalnoDor
 			// SelectedIndex is read without a range check, so this handler relies on firing only
 			// after a committed pick from the fixed list, when the index is 0 or higher and names
 			// one of the sixteen entries.
-			var pns_item = conboBoxlabelConNode03Sensor0Kind.Items[conboBoxlabelConNode03Sensor0Kind.SelectedIndex].ToString();
-			conboBoxlabelConNode03Sensor0Kind.Text = pns_item;
+			var selectedKindName = conboBoxlabelConNode03Sensor0Kind.Items[conboBoxlabelConNode03Sensor0Kind.SelectedIndex].ToString();
+			conboBoxlabelConNode03Sensor0Kind.Text = selectedKindName;
 			// The chosen display name is mapped back to a kind value, so each string added to the
 			// list must be one that EnumType_SensorType recognises.
-			var Type = PDAT_C1Constant.EnumType_SensorType(pns_item);
+			var Type = PDAT_C1Constant.EnumType_SensorType(selectedKindName);
 			// A kind that differs from the node's assigned sensor asks for a Yes/No warning first;
 			// answering No leaves Kind and ParamChanged untouched, and the label is then simply
 			// rebuilt from the unchanged kind.
 			if (Type != PDAT_M1Parameter.Remote[3].AssignedSensor.Sensor0) {
-				if (MessageBox.Show(string.Format(MessageConNodelabelConNodeSensorKind, pns_item), CaptionConNodelabelConNodeSensorKind, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
+				if (MessageBox.Show(string.Format(MessageConNodelabelConNodeSensorKind, selectedKindName), CaptionConNodelabelConNodeSensorKind, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes) {
 					PDAT_M1Parameter.Remote[3].Sensor0.Kind = Type;
 					MessageBox.Show(MessageConNodelabelConNodeSensorKindDoChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.OK);
 					NeedToBeModifiedRemote03Sensor0();

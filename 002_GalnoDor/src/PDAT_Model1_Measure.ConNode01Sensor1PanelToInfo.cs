@@ -588,17 +588,17 @@ namespace GalnoDor
         private void conboBoxlabelConNode01Sensor1Kind_SelectionChangeCommitted(object sender, System.EventArgs e)
         {
             //  センサー１の種類変更
-            string warning = conboBoxlabelConNode01Sensor1Kind.Items[conboBoxlabelConNode01Sensor1Kind.SelectedIndex].ToString();
+            string selectedKindName = conboBoxlabelConNode01Sensor1Kind.Items[conboBoxlabelConNode01Sensor1Kind.SelectedIndex].ToString();
             // The chosen item's text is written to the combo box before its name is converted to a
             // type.
-            conboBoxlabelConNode01Sensor1Kind.Text = warning;
-            PDAT_C1Constant.SensorKind_Type SensorType = PDAT_C1Constant.EnumType_SensorType(warning);
+            conboBoxlabelConNode01Sensor1Kind.Text = selectedKindName;
+            PDAT_C1Constant.SensorKind_Type SensorType = PDAT_C1Constant.EnumType_SensorType(selectedKindName);
 
             // AssignedSensor is the kind this sensor slot expects, so moving away from it needs
             // confirmation.
             if (SensorType != PDAT_M1Parameter.Remote[1].AssignedSensor.Sensor1)
             {
-                if (MessageBox.Show(string.Format(MessageConNodelabelConNodeSensorKind, warning), CaptionConNodelabelConNodeSensorKind,
+                if (MessageBox.Show(string.Format(MessageConNodelabelConNodeSensorKind, selectedKindName), CaptionConNodelabelConNodeSensorKind,
                            MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.Kind = SensorType;

@@ -87,19 +87,19 @@ namespace GalnoDor
             // SelectionChangeCommitted fires only on a user pick, so SelectedIndex is expected to
             // be a valid index here; changing Text or Items in code does not raise this handler
             // again.
-            string StrDummy1 = conboBoxlabelConNode04Sensor2Kind.Items[conboBoxlabelConNode04Sensor2Kind.SelectedIndex].ToString();
-            conboBoxlabelConNode04Sensor2Kind.Text = StrDummy1;
-            PDAT_C1Constant.SensorKind_Type SNKindDummy1 = PDAT_C1Constant.EnumType_SensorType(StrDummy1);
+            string selectedKindName = conboBoxlabelConNode04Sensor2Kind.Items[conboBoxlabelConNode04Sensor2Kind.SelectedIndex].ToString();
+            conboBoxlabelConNode04Sensor2Kind.Text = selectedKindName;
+            PDAT_C1Constant.SensorKind_Type selectedKind = PDAT_C1Constant.EnumType_SensorType(selectedKindName);
             // Compares the picked kind with the kind assigned to this slot on the node. A
             // different kind asks for confirmation with a warning before anything is stored;
             // answering No leaves Kind unchanged.
-            if (SNKindDummy1 != PDAT_M1Parameter.Remote[4].AssignedSensor.Sensor2)
+            if (selectedKind != PDAT_M1Parameter.Remote[4].AssignedSensor.Sensor2)
             {
-                if (MessageBox.Show(String.Format(MessageConNodelabelConNodeSensorKind, StrDummy1), CaptionConNodelabelConNodeSensorKind, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                if (MessageBox.Show(String.Format(MessageConNodelabelConNodeSensorKind, selectedKindName), CaptionConNodelabelConNodeSensorKind, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
                     // Kind must be stored before NeedToBeModifiedRemote04Sensor2 runs, because
                     // that method rebuilds Sensor2 from Kind.
-                    PDAT_M1Parameter.Remote[4].Sensor2.Kind = SNKindDummy1;
+                    PDAT_M1Parameter.Remote[4].Sensor2.Kind = selectedKind;
                     MessageBox.Show(MessageConNodelabelConNodeSensorKindDoChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.OK);
                     NeedToBeModifiedRemote04Sensor2();
                     PDAT_M1Parameter.ParamChanged = true;
@@ -109,9 +109,9 @@ namespace GalnoDor
             {
                 // The pick matches the assigned kind but differs from the current Kind, so Kind is
                 // set back to the assigned kind without asking.
-                if (PDAT_M1Parameter.Remote[4].Sensor2.Kind != SNKindDummy1)
+                if (PDAT_M1Parameter.Remote[4].Sensor2.Kind != selectedKind)
                 {
-                    PDAT_M1Parameter.Remote[4].Sensor2.Kind = SNKindDummy1;
+                    PDAT_M1Parameter.Remote[4].Sensor2.Kind = selectedKind;
                     MessageBox.Show(MessageConNodelabelConNodeSensorKindDoChange, CaptionConNodelabelConNodeSensorKindChange, MessageBoxButtons.OK);
                     NeedToBeModifiedRemote04Sensor2();
                     PDAT_M1Parameter.ParamChanged = true;

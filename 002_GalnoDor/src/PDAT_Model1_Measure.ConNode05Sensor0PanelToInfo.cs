@@ -563,9 +563,9 @@ namespace GalnoDor
             // The chosen kind is taken from the clicked item's text, not from the index, so the
             // item strings must match the names that EnumType_SensorType maps back to a
             // SensorKind_Type.
-            string modelname = conboBoxlabelConNode05Sensor0Kind.Items[conboBoxlabelConNode05Sensor0Kind.SelectedIndex].ToString();
-            conboBoxlabelConNode05Sensor0Kind.Text = modelname;
-            PDAT_C1Constant.SensorKind_Type Temp = PDAT_C1Constant.EnumType_SensorType(modelname);
+            string selectedKindName = conboBoxlabelConNode05Sensor0Kind.Items[conboBoxlabelConNode05Sensor0Kind.SelectedIndex].ToString();
+            conboBoxlabelConNode05Sensor0Kind.Text = selectedKindName;
+            PDAT_C1Constant.SensorKind_Type Temp = PDAT_C1Constant.EnumType_SensorType(selectedKindName);
 
             // The three branches compare the choice with the sensor assigned to this node and with
             // the slot's current kind. A kind different from the assigned one changes only after
@@ -574,7 +574,7 @@ namespace GalnoDor
             // its defaults.
             if (Temp != PDAT_M1Parameter.Remote[5].AssignedSensor.Sensor0)
             {
-                if (MessageBox.Show(string.Format(MessageConNodelabelConNodeSensorKind, modelname), CaptionConNodelabelConNodeSensorKind, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                if (MessageBox.Show(string.Format(MessageConNodelabelConNodeSensorKind, selectedKindName), CaptionConNodelabelConNodeSensorKind, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     // The kind is stored before NeedToBeModifiedRemote05Sensor0 runs, because that
                     // method rebuilds the whole slot from Sensor0.Kind.
