@@ -36,7 +36,7 @@ namespace GalnoDor
  
         Label LabelADCCoefRemoteSensor2;
         Label LabelADCCoefRemote2ADCA;
-        Label LabelABCCoefRemote2ADCB; 
+        Label LabelADCCoefRemote2ADCB; 
 
         Button ButtonADCCoefDispCurRead;
         Button ButtonADCCoefLoadOldRead;
@@ -415,7 +415,7 @@ namespace GalnoDor
  
             Creat_LabelADCCoefRemoteSensor2();
             Creat_LabelADCCoefRemote2ADCA();
-            Creat_LabelABCCoefRemote2ADCB();
+            Creat_LabelADCCoefRemote2ADCB();
 
             Creat_ButtonADCCoefDispCurRead();
             Creat_ButtonADCCoefLoadOldRead();
@@ -596,7 +596,7 @@ namespace GalnoDor
 
             if (LabelADCCoefRemoteSensor2 != null) { LabelADCCoefRemoteSensor2.Dispose(); }
             if (LabelADCCoefRemote2ADCA != null) { LabelADCCoefRemote2ADCA.Dispose(); }
-            if (LabelABCCoefRemote2ADCB != null) { LabelABCCoefRemote2ADCB.Dispose(); }
+            if (LabelADCCoefRemote2ADCB != null) { LabelADCCoefRemote2ADCB.Dispose(); }
 
             if (ButtonADCCoefDispCurRead != null) { ButtonADCCoefDispCurRead.Dispose(); }
             if (ButtonADCCoefLoadOldRead != null) { ButtonADCCoefLoadOldRead.Dispose(); }

@@ -404,7 +404,7 @@ namespace GalnoDor
             // that were just stored for Sensor2.
             Replace_ADCCoefSet(2);
             LabelADCCoefRemote2ADCA.Text = string.Format(FormatLabelADCCoefRemoteADCA, PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCA);
-            LabelABCCoefRemote2ADCB.Text = string.Format(FormatLabelADCCoefRemoteADCB, PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCB);
+            LabelADCCoefRemote2ADCB.Text = string.Format(FormatLabelADCCoefRemoteADCB, PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCB);
         }
 
         private void PanelADCCoefSetSensor2_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)

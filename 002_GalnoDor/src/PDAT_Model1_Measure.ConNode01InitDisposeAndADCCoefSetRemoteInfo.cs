@@ -507,7 +507,7 @@ namespace GalnoDor
                                                     PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor1.ADCB);
             LabelADCCoefRemote2ADCA.Text = string.Format(FormatLabelADCCoefRemoteADCA,
                                                     PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCA);
-            LabelABCCoefRemote2ADCB.Text = string.Format(FormatLabelADCCoefRemoteADCB,
+            LabelADCCoefRemote2ADCB.Text = string.Format(FormatLabelADCCoefRemoteADCB,
                                                     PDAT_M1Parameter.Remote[PDAT_M1Parameter.SelectedADCRemote].Sensor2.ADCB);
         }
 
@@ -655,17 +655,17 @@ namespace GalnoDor
 
         }
 
-        private void Creat_LabelABCCoefRemote2ADCB()
+        private void Creat_LabelADCCoefRemote2ADCB()
         {
-            if (LabelABCCoefRemote2ADCB != null) LabelABCCoefRemote2ADCB.Dispose();
-            LabelABCCoefRemote2ADCB = new Label();
-            PanelADCCOefSetRemoteInfo.Controls.Add(LabelABCCoefRemote2ADCB);
-            LabelABCCoefRemote2ADCB.Location = new System.Drawing.Point(
+            if (LabelADCCoefRemote2ADCB != null) LabelADCCoefRemote2ADCB.Dispose();
+            LabelADCCoefRemote2ADCB = new Label();
+            PanelADCCOefSetRemoteInfo.Controls.Add(LabelADCCoefRemote2ADCB);
+            LabelADCCoefRemote2ADCB.Location = new System.Drawing.Point(
                 (int)(696 * MagnifXMainWindow),
                 (int)(155 * MagnifYMainWindow));
-            LabelABCCoefRemote2ADCB.Font = new System.Drawing.Font(BasicFontName,
+            LabelADCCoefRemote2ADCB.Font = new System.Drawing.Font(BasicFontName,
                                                                    11 * MagnifFontSize);
-            LabelABCCoefRemote2ADCB.AutoSize = true;
+            LabelADCCoefRemote2ADCB.AutoSize = true;
         }
         #endregion
 
