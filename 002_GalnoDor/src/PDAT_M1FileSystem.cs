@@ -229,7 +229,7 @@ namespace GalnoDor
                             // The count of 16 must match the save loop below and the length of the
                             // Sensor array. The file carries no count, so a change on one side
                             // shifts every later record.
-                            for (int i = 0; i < 16; i++)
+                            for (int i = 0; i < PDAT_C1Constant.Max_Sensor; i++)
                             {
                                 PDAT_M1Parameter.Sensor[i] = PDAT_C1FileSystem.Read_Sensor(reader);
                             }
@@ -248,7 +248,7 @@ namespace GalnoDor
                 {
                     using (BinaryWriter writer = new BinaryWriter(File))
                     {
-                        for (int i = 0; i < 16; i++)
+                        for (int i = 0; i < PDAT_C1Constant.Max_Sensor; i++)
                         {
                             PDAT_C1FileSystem.Write_Sensor(writer, PDAT_M1Parameter.Sensor[i]);
                         }
@@ -279,9 +279,9 @@ namespace GalnoDor
                     {
                         using (BinaryReader reader = new BinaryReader(File))
                         {
-                            // The 20 here must equal the 20 in the save loop and must not exceed
+                            // The count here must equal the count in the save loop and must not exceed
                             // the Product array length.
-                            for (int i = 0; i < 20; i++)
+                            for (int i = 0; i < PDAT_C1Constant.Max_Product; i++)
                             {
                                 PDAT_M1Parameter.Product[i] = PDAT_C1FileSystem.Read_Product(reader);
                             }
@@ -299,7 +299,7 @@ namespace GalnoDor
                 {
                     using (BinaryWriter writer = new BinaryWriter(File))
                     {
-                        for (int i = 0; i < 20; i++)
+                        for (int i = 0; i < PDAT_C1Constant.Max_Product; i++)
                         {
                             PDAT_C1FileSystem.Write_Product(writer, PDAT_M1Parameter.Product[i]);
                         }
@@ -330,9 +330,9 @@ namespace GalnoDor
                     {
                         using (BinaryReader reader = new BinaryReader(File))
                         {
-                            // The 20 here must equal the 20 in the save loop and must not exceed
+                            // The count here must equal the count in the save loop and must not exceed
                             // the Node array length.
-                            for (int i = 0; i < 20; i++)
+                            for (int i = 0; i < PDAT_C1Constant.Max_Node; i++)
                             {
                                 PDAT_M1Parameter.Node[i] = PDAT_C1FileSystem.Read_Node(reader);
                             }
@@ -350,7 +350,7 @@ namespace GalnoDor
                 {
                     using (BinaryWriter writer = new BinaryWriter(File))
                     {
-                        for (int i = 0; i < 20; i++)
+                        for (int i = 0; i < PDAT_C1Constant.Max_Node; i++)
                         {
                             PDAT_C1FileSystem.Write_Node(writer, PDAT_M1Parameter.Node[i]);
                         }
@@ -516,7 +516,7 @@ namespace GalnoDor
                         {
                             // The count of 16 must match the save loop below. Save_Acquired_Data
                             // indexes the same Remote array.
-                            for (int i = 0; i < 16; i++)
+                            for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                             {
                                 PDAT_M1Parameter.Remote[i] = PDAT_C1FileSystem.Read_Remote(reader);
                             }
@@ -534,7 +534,7 @@ namespace GalnoDor
                 {
                     using (BinaryWriter writer = new BinaryWriter(File))
                     {
-                        for (int i = 0; i < 16; i++)
+                        for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                         {
                             PDAT_C1FileSystem.Write_Remote(writer, PDAT_M1Parameter.Remote[i]);
                         }
@@ -565,9 +565,9 @@ namespace GalnoDor
                     {
                         using (BinaryReader reader = new BinaryReader(File))
                         {
-                            // The 24 here must equal the 24 in the save loop and must not exceed
+                            // The count here must equal the count in the save loop and must not exceed
                             // the LotNumber array length.
-                            for (int i = 0; i < 24; i++)
+                            for (int i = 0; i < PDAT_C1Constant.Max_LotNumber; i++)
                             {
                                 PDAT_M1Parameter.LotNumber[i] = PDAT_C1FileSystem.Read_LotNumber(reader);
                             }
@@ -585,7 +585,7 @@ namespace GalnoDor
                 {
                     using (BinaryWriter writer = new BinaryWriter(File))
                     {
-                        for (int i = 0; i < 24; i++)
+                        for (int i = 0; i < PDAT_C1Constant.Max_LotNumber; i++)
                         {
                             PDAT_C1FileSystem.Write_LotNumber(writer, PDAT_M1Parameter.LotNumber[i]);
                         }
