@@ -152,7 +152,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.SelectedProduct = 2;
                 // Checks a fixed 16 remote slots, so Remote must hold at least 16 entries.
                 // Inactive remotes are skipped.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {
@@ -284,7 +284,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 3;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {
@@ -404,7 +404,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 4;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {
@@ -520,7 +520,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 5;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {
@@ -635,7 +635,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 6;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {
@@ -751,7 +751,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 7;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {
@@ -867,7 +867,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 8;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {
@@ -983,7 +983,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 9;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active == true)
                     {

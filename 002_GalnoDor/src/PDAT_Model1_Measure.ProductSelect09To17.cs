@@ -118,7 +118,7 @@ else
    PDAT_M1Parameter.SelectedProduct = 10;
    // Covers station indexes 0 to 15 and skips inactive ones. With no active station, nothing is
    // applied.
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {
@@ -240,7 +240,7 @@ else
  ProductButtonDropped = false;
    // Must be set before the loop, because the assignment reads the selected product.
    PDAT_M1Parameter.SelectedProduct = 11;
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {
@@ -340,7 +340,7 @@ else
  ProductButtonDropped = false;
    // Apply to every active station among indexes 0 to 15.
    PDAT_M1Parameter.SelectedProduct = 12;
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {
@@ -437,7 +437,7 @@ else
  ProductButtonDropped = false;
    // Selected product is written before any station is assigned.
    PDAT_M1Parameter.SelectedProduct = 13;
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {
@@ -533,7 +533,7 @@ else
  ProductButtonDropped = false;
    // Apply to every active station among indexes 0 to 15.
    PDAT_M1Parameter.SelectedProduct = 14;
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {
@@ -630,7 +630,7 @@ else
  ProductButtonDropped = false;
    // Selected product is written before any station is assigned.
    PDAT_M1Parameter.SelectedProduct = 15;
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {
@@ -728,7 +728,7 @@ else
    // Product index 16 is applied to station indexes 0 to 15. The station index and the product
    // index are separate ranges.
    PDAT_M1Parameter.SelectedProduct = 16;
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {
@@ -825,7 +825,7 @@ else
  ProductButtonDropped = false;
    // Selected product is written before any station is assigned.
    PDAT_M1Parameter.SelectedProduct = 17;
-   for(int i = 0; i < 16; i++)
+   for(int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
    {
       if(PDAT_M1Parameter.Remote[i].Active)
       {

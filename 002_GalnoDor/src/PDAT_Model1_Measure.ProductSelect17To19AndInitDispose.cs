@@ -93,7 +93,7 @@ namespace GalnoDor
                 
                 // Only remote slots 0 to 15 are checked, and only active remotes are given the
                 // product's conditions. Inactive nodes keep what they had.
-                for ( int i = 0 ; i < 16 ; i++ )
+                for ( int i = 0 ; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote ; i++ )
                 {
                     if ( PDAT_M1Parameter.Remote[i].Active )
                     {
@@ -227,7 +227,7 @@ namespace GalnoDor
                 
                 PDAT_M1Parameter.SelectedProduct = 19;
                 
-                for ( int i = 0 ; i < 16 ; i++ )
+                for ( int i = 0 ; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote ; i++ )
                 {
                     if ( PDAT_M1Parameter.Remote[i].Active )
                     {

@@ -483,7 +483,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 0;
-                for (int n = 0; n < 16; n++)
+                for (int n = 0; n < PDAT_C1Constant.Max_Remote; n++)
                 {
                     if (PDAT_M1Parameter.Remote[n].Active)
                     {
@@ -579,7 +579,7 @@ namespace GalnoDor
                 buttonProductMoving = false;
                 ProductButtonDropped = false;
                 PDAT_M1Parameter.SelectedProduct = 1;
-                for (int n = 0; n < 16; n++)
+                for (int n = 0; n < PDAT_C1Constant.Max_Remote; n++)
                 {
                     if (PDAT_M1Parameter.Remote[n].Active)
                     {
