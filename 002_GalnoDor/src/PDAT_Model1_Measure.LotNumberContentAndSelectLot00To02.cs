@@ -582,7 +582,7 @@ namespace GalnoDor
 				buttonLotNumberMoving = false;
 				LotNumberButtonDropped = false;
 				PDAT_M1Parameter.SelectedLot = 0;
-				for (int SelectLot = 0; SelectLot < 16; SelectLot = SelectLot + 1)
+				for (int SelectLot = 0; SelectLot < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; SelectLot = SelectLot + 1)
 				{
 					if (PDAT_M1Parameter.Remote[SelectLot].Active)
 					{
@@ -687,7 +687,7 @@ namespace GalnoDor
 				buttonLotNumberMoving = false;
 				LotNumberButtonDropped = false;
 				PDAT_M1Parameter.SelectedLot = 1;
-				for (int SelectLot = 0; SelectLot < 16; SelectLot = SelectLot + 1)
+				for (int SelectLot = 0; SelectLot < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; SelectLot = SelectLot + 1)
 				{
 					if (PDAT_M1Parameter.Remote[SelectLot].Active)
 					{
@@ -787,7 +787,7 @@ namespace GalnoDor
 				buttonLotNumberMoving = false;
 				LotNumberButtonDropped = false;
 				PDAT_M1Parameter.SelectedLot = 2;
-				for (int SelectLot = 0; SelectLot < 16; SelectLot = SelectLot + 1)
+				for (int SelectLot = 0; SelectLot < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; SelectLot = SelectLot + 1)
 				{
 					if (PDAT_M1Parameter.Remote[SelectLot].Active)
 					{

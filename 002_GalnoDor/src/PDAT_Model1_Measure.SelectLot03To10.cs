@@ -129,7 +129,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.SelectedLot = 3;
                 // Fixed bound of 16 remote units. PDAT_M1Parameter.Remote must hold at least 16
                 // entries.
-                for (int i = 0; i < 16; ++i)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; ++i)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -230,7 +230,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 4;
-                for (int i = 0; i < 16; ++i)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; ++i)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -320,7 +320,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 5;
-                for (int i = 0; i < 16; ++i)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; ++i)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -410,7 +410,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 6;
-                for (int i = 0; i < 16; ++i)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; ++i)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -500,7 +500,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 7;
-                for (int i = 0; i < 16; ++i)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; ++i)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -590,7 +590,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 8;
-                for (int i = 0; i < 16; ++i)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; ++i)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -680,7 +680,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 9;
-                for (int i = 0; i < 16; ++i)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; ++i)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {

@@ -30,7 +30,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.SelectedLot = 10;
                 // Remote has 16 entries, indexed 0 to 15. Inactive stations keep their current
                 // lot.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -193,7 +193,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 11;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -306,7 +306,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 12;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -417,7 +417,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 13;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -528,7 +528,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 14;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -639,7 +639,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 15;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -750,7 +750,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 16;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -861,7 +861,7 @@ namespace GalnoDor
                 buttonLotNumberMoving = false;
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 17;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {

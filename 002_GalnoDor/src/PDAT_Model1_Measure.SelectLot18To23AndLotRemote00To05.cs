@@ -150,7 +150,7 @@ namespace GalnoDor
 
                 // Walks remote indices 0 to 15, so Remote must hold at least 16 entries. Only
                 // Active units receive the lot. The panel shows checkboxes only for units 0 to 5.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -324,7 +324,7 @@ namespace GalnoDor
                 LotNumberButtonDropped = false;
                 PDAT_M1Parameter.SelectedLot = 19;
 
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -483,7 +483,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.SelectedLot = 20;
 
                 // Only the first 16 Remote entries are visited, and inactive ones are skipped.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -639,7 +639,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.SelectedLot = 21;
 
                 // Only the first 16 Remote entries are visited, and inactive ones are skipped.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -793,7 +793,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.SelectedLot = 22;
 
                 // Only the first 16 Remote entries are visited, and inactive ones are skipped.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
@@ -948,7 +948,7 @@ namespace GalnoDor
                 // remote units.
                 PDAT_M1Parameter.SelectedLot = TopYlabelConNodeSensorInfo;
 
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     if (PDAT_M1Parameter.Remote[i].Active)
                     {
