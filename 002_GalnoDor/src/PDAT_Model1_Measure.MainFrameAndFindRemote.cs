@@ -688,7 +688,7 @@ namespace GalnoDor
             // Resets all 16 remote slots and clears their slot-to-node mapping: -1 in RefIndex
             // marks a slot with no node found yet, and Find_Remote writes the node index there
             // when a MAC matches.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
             {
                 PDAT_M1Parameter.Remote[i].Active = false;
                 PDAT_M1Parameter.Remote[i].MeasureStatus = false;
@@ -698,7 +698,7 @@ namespace GalnoDor
 
             // Node has 20 entries, one per polled network address, while Remote has 16 slots; the
             // two loop bounds must match those array sizes.
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Node; i++)
             {
                 PDAT_M1Parameter.Node[i].Exist = false;
             }
@@ -980,7 +980,7 @@ namespace GalnoDor
             // Returns how many were assigned, at most 16.
             int AssignedNodes = 0;
 
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
             {
                 // Every slot is reinitialised, so slots past the last found node stay empty and
                 // earlier assignments are lost.

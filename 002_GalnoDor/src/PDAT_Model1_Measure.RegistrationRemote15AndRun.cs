@@ -150,7 +150,7 @@ namespace GalnoDor
         }
         private void buttonRegistrationDone_Click(object sender, System.EventArgs e)
         {
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
             {
                 Show_ActiveRemote(i);
             }
@@ -551,14 +551,14 @@ namespace GalnoDor
 
             Start_Registration();
 
-            for (i = 0; i < 16; i++)
+            for (i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
             {
                 toolStripProgressBarMain.Value = i + 1;
                 Find_Remote(i);
                 Show_panelRegistrationRemoteByOne(i);
             }
             PDAT_M1Parameter.RegistrationDone = true;
-            for (i = 0; i < 16; i++)
+            for (i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
             {
                 Get_RemoteWorkingCondition(i);
             }
@@ -569,7 +569,7 @@ namespace GalnoDor
         }
         private void Assign_LiveSensorNumber()
         {
-            for (int Index = 0; Index < 16; Index++)
+            for (int Index = 0; Index < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; Index++)
             {
                 if (PDAT_M1Parameter.Remote[Index].Active)
                 {
@@ -600,7 +600,7 @@ namespace GalnoDor
             int NumberRemote = 0;
             Set_MenuStripMain(PDAT_M1Constant.MainMode_Type.Registration);
             panelRegistration.Visible = true;
-            for (int Index = 0; Index < 16; Index++)
+            for (int Index = 0; Index < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; Index++)
             {
                 if (PDAT_M1Parameter.Remote[Index].Assigned) NumberRemote++;
             }
@@ -609,7 +609,7 @@ namespace GalnoDor
             {
                 // やり直し
                 panelRegistration.Visible = true;
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                 {
                     Show_panelRegistrationRemoteByOne(i);
                 }
@@ -622,7 +622,7 @@ namespace GalnoDor
                 if (LPR2430ERAV2.Parameter.Registered_Remote == NumberRemote)
                 {
                     Check = true;
-                    for (int Index = 0; Index < 16; Index++)
+                    for (int Index = 0; Index < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; Index++)
                     {
                         if (PDAT_M1Parameter.Remote[Index].Assigned)
                         {
@@ -643,7 +643,7 @@ namespace GalnoDor
                     labelRegistrationTitle.Text
                       = "登録測定子機状況        (正常に登録されました)";
                     Assign_LiveSensorNumber();
-                    for (int i = 0; i < 16; i++)
+                    for (int i = 0; i < PDAT_Common_Model1.PDAT_C1Constant.Max_Remote; i++)
                     {
                         Show_ActiveRemote(i);
                     }
