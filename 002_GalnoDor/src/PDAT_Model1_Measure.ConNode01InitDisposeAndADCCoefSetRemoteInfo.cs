@@ -396,7 +396,7 @@ namespace GalnoDor
         {
             ComboBoxADCCoefRemoteSelect.Items.Clear();
 
-            for ( Int32 i = 0; i < 16; i ++ )
+            for ( Int32 i = 0; i < PDAT_C1Constant.Max_Remote; i ++ )
             {
                 // Only active remotes show their own name.
                 if (PDAT_M1Parameter.Remote[i].Active == true)

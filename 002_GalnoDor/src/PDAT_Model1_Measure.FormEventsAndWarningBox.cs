@@ -710,7 +710,7 @@ namespace GalnoDor
                 // Walks all 16 node slots. Measure_Done is cleared for every slot on every tick,
                 // whether or not it was set. A completion flag that is not handled on the tick it
                 // appears is therefore dropped.
-                for (z = 0; z < 16; z++)
+                for (z = 0; z < PDAT_C1Constant.Max_Remote; z++)
                 {
                     if (PDAT_M1Parameter.Measure_Done[z] == true)
                     {
@@ -782,7 +782,7 @@ namespace GalnoDor
             // alarm is raised for any of them.
             if (PDAT_M1Parameter.AlarmSetting.StartAlarm == false)
             {
-                for (int z = 0; z < 16; z++)
+                for (int z = 0; z < PDAT_C1Constant.Max_Remote; z++)
                 {
                     PDAT_M1Parameter.StartAlarmDone[z] = true;
                 }
@@ -844,7 +844,7 @@ namespace GalnoDor
             if (PDAT_M1Parameter.Go_Measure == true)
             {
                 PDAT_M1Parameter.Go_Measure = false;
-                for (int z = 0; z < 16; z++)
+                for (int z = 0; z < PDAT_C1Constant.Max_Remote; z++)
                 {
                     PDAT_M1FileSystem.Save_Acquired_Data(z);
                 }

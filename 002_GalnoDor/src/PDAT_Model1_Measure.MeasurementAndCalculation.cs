@@ -192,7 +192,7 @@ namespace GalnoDor
             bool[] IsTimeUp = new bool[2048];
             // Only the first 16 entries are read, one per node.
             IsTimeUp = Set_TimeupLocation();
-            for (int Remote_Number = 0; Remote_Number < 16; Remote_Number++)
+            for (int Remote_Number = 0; Remote_Number < PDAT_C1Constant.Max_Remote; Remote_Number++)
             {  
                 if (PDAT_M1Parameter.Remote[Remote_Number].MeasureStatus == true && 
                     PDAT_M1Parameter.Remote[Remote_Number].Active == true &&
@@ -211,7 +211,7 @@ namespace GalnoDor
             // so after a long pause several passes in a row can each trigger a check.
             if (DateTime.Now.CompareTo(PDAT_M1Parameter.Check_Internal) >= 0) 
             {
-                for (int Remote_Number = 0; Remote_Number < 16; Remote_Number++)
+                for (int Remote_Number = 0; Remote_Number < PDAT_C1Constant.Max_Remote; Remote_Number++)
                 {
                     Get_RemoteWorkingCondition(Remote_Number);    
                 }

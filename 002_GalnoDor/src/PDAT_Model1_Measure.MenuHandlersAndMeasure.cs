@@ -309,7 +309,7 @@ namespace GalnoDor
 
 						// This loop walks 16 remote slots, while the panels and buttons here cover
 						// only remotes 0 to 7.
-						for (int i = 0; i < 16; i++)
+						for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
 						{
 							if (PDAT_M1Parameter.Remote[i].Active)
 								Show_WarningBox(i, false);
@@ -360,7 +360,7 @@ namespace GalnoDor
 					// sees measuring as ended while the 16 slots are written.
 					PDAT_M1Parameter.Go_Measure = false;
 
-					for (int i = 0; i < 16; i++)
+					for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
 					{
 						// Data is saved for all 16 slots without checking Active or MeasureStatus.
 						PDAT_M1FileSystem.Save_Acquired_Data(i);

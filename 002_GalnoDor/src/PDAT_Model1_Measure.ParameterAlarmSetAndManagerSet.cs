@@ -165,13 +165,13 @@ namespace GalnoDor
             {
                 // Enabling the start-up alarm marks every slot as not yet done, so each node can
                 // raise its start-up alarm again.
-                for (int i = 0; i < 16; i++) PDAT_M1Parameter.StartAlarmDone[i] = false;
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++) PDAT_M1Parameter.StartAlarmDone[i] = false;
             }
             else
             {
                 // Disabling it marks every slot as done, so no start-up alarm is left pending for
                 // any node.
-                for (int i = 0; i < 16; i++) PDAT_M1Parameter.StartAlarmDone[i] = true;
+                for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++) PDAT_M1Parameter.StartAlarmDone[i] = true;
             }
 
             PDAT_M1Parameter.ParamChanged = true;
@@ -327,7 +327,7 @@ namespace GalnoDor
             // Items are cleared first so the list reflects the Active flags at the moment of the
             // click.
             comboBoxParameterAlarmSetBeeperNodeSelect.Items.Clear();
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
             {
                 // Only active remote slots out of the 16 are offered, each listed by the first
                 // byte of its network address.

@@ -543,7 +543,7 @@ namespace GalnoDor
         private void Set_Clock(bool NewRound)
         {
             // All 16 slots are reset, whether or not they are Active.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
             {
                 PDAT_M1Parameter.Remote[i].Clock = DateTime.Now;
                 switch (PDAT_M1Parameter.Remote[i].Method)
@@ -587,7 +587,7 @@ namespace GalnoDor
             bool[] Return_Bool = new bool[16] { false, false, false, false, false, false, false, false,
                                                 false, false, false, false, false, false, false, false };
             DateTime Now_Time = DateTime.Now;
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < PDAT_C1Constant.Max_Remote; i++)
             {
                 if (PDAT_M1Parameter.Remote[i].Active && PDAT_M1Parameter.Remote[i].MeasureStatus)
                 {
