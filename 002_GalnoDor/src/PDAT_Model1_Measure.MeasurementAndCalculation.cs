@@ -215,7 +215,7 @@ namespace GalnoDor
                 {
                     Get_RemoteWorkingCondition(Remote_Number);    
                 }
-                PDAT_M1Parameter.Check_Internal = PDAT_M1Parameter.Check_Internal.AddMinutes(20);
+                PDAT_M1Parameter.Check_Internal = PDAT_M1Parameter.Check_Internal.AddMinutes(PDAT_M1Constant.Check_Internal);
             }
         }
         #endregion

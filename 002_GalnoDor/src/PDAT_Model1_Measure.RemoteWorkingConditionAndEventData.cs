@@ -572,7 +572,7 @@ namespace GalnoDor
                 }
                 // The internal check is scheduled 20 minutes from now. It is set inside the loop,
                 // so the last iteration decides the time.
-                PDAT_M1Parameter.Check_Internal = DateTime.Now; PDAT_M1Parameter.Check_Internal = PDAT_M1Parameter.Check_Internal.AddMinutes(20);
+                PDAT_M1Parameter.Check_Internal = DateTime.Now; PDAT_M1Parameter.Check_Internal = PDAT_M1Parameter.Check_Internal.AddMinutes(PDAT_M1Constant.Check_Internal);
             }
         }
 
