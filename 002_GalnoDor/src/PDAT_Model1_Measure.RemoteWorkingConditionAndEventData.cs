@@ -102,13 +102,13 @@ namespace GalnoDor
         private bool Check_InternalStatus(int Remote_Number)
         {
             bool RF_Result = false;
-            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].Voltage < 2.7f) ? true : false;
+            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].Voltage < PDAT_C1Constant.LowBatteryLimit) ? true : false;
             RF_Result = RF_Result || PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow;
-            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].Voltage < 2.7f) ? true : false;
+            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].Voltage < PDAT_C1Constant.LowBatteryLimit) ? true : false;
             RF_Result = RF_Result || PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow;
-            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].InternalTemp < 110f) ? true : false;
+            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].InternalTemp < PDAT_C1Constant.InterTempLimit) ? true : false;
             RF_Result = RF_Result || PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow;
-            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].InternalTemp < 110f) ? true : false;
+            PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow = (PDAT_M1Parameter.Remote[Remote_Number].InternalTemp < PDAT_C1Constant.InterTempLimit) ? true : false;
             RF_Result = RF_Result || PDAT_M1Parameter.Remote[Remote_Number].DataStatus.BattryLow;
             return RF_Result;
         }
