@@ -758,7 +758,7 @@ namespace GalnoDor
             // The timer starts before the port search and the file loading. It only does
             // measurement work once Go_Measure is set.
             timer = new Timer();
-            timer.Interval = 50;
+            timer.Interval = PDAT_M1Constant.Time_Interval;
             timer.Tick += new EventHandler(timer_Tick);
             timer.Start();
             // FindBaseStationComPort fills PortName, and its result becomes the preselected text.
