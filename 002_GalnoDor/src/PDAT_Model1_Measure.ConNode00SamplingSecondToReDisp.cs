@@ -30,8 +30,8 @@ namespace GalnoDor
         PDAT_M1Parameter.Remote[0].Sampling = bufUInt64Min + bufUInt64;
         // Sampling never stays below 2000 ms (2 s) after an edit. Replace_Remote00MainPortion
         // applies the same floor.
-        if (PDAT_M1Parameter.Remote[0].Sampling < 2000) {
-          PDAT_M1Parameter.Remote[0].Sampling = 2000;
+        if (PDAT_M1Parameter.Remote[0].Sampling < PDAT_M1Constant.Minimun_Sampling) {
+          PDAT_M1Parameter.Remote[0].Sampling = PDAT_M1Constant.Minimun_Sampling;
         }
         PDAT_M1Parameter.ParamChanged = true;
 
@@ -364,8 +364,8 @@ namespace GalnoDor
       }
       // The 2000 ms floor is applied after both parts are merged, so a 0 min 0 s entry becomes 2
       // s.
-      if (PDAT_M1Parameter.Remote[0].Sampling < 2000 ) {
-        PDAT_M1Parameter.Remote[0].Sampling = 2000;
+      if (PDAT_M1Parameter.Remote[0].Sampling < PDAT_M1Constant.Minimun_Sampling ) {
+        PDAT_M1Parameter.Remote[0].Sampling = PDAT_M1Constant.Minimun_Sampling;
       }
       Int32[] buf =  PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[0].Sampling);
       if(labelConNode00Sampling != null) {

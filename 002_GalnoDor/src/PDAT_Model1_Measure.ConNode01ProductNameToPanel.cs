@@ -267,7 +267,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[1].Sampling = momentSampling + tempSampling;
 				// Sampling never drops below 2000 here, so a seconds entry of 0 on a zero-minute
 				// value still leaves a nonzero period.
-				if(PDAT_M1Parameter.Remote[1].Sampling < 2000) PDAT_M1Parameter.Remote[1].Sampling = 2000;
+				if(PDAT_M1Parameter.Remote[1].Sampling < PDAT_M1Constant.Minimun_Sampling) PDAT_M1Parameter.Remote[1].Sampling = PDAT_M1Constant.Minimun_Sampling;
 				PDAT_M1Parameter.ParamChanged = true;
 			}
 			// Mirror of the minutes handler: the label is rebuilt only when the minutes box has

@@ -113,8 +113,8 @@ namespace GalnoDor
             }
 
             // 最小定義データ
-            if (PDAT_M1Parameter.Remote[1].Sampling < 2000)
-                PDAT_M1Parameter.Remote[1].Sampling = 2000;
+            if (PDAT_M1Parameter.Remote[1].Sampling < PDAT_M1Constant.Minimun_Sampling)
+                PDAT_M1Parameter.Remote[1].Sampling = PDAT_M1Constant.Minimun_Sampling;
 
             // 測定分設定
             int[] replaceSamplingArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[1].Sampling);

@@ -158,8 +158,8 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[2].Sampling = wMinute + wSecond;
 				// Sampling is never left below 2000 ms here. For example, 0 min with "1" s gives
 				// 1000, which is raised to 2000.
-				if(PDAT_M1Parameter.Remote[2].Sampling < 2000)
-					PDAT_M1Parameter.Remote[2].Sampling = 2000;
+				if(PDAT_M1Parameter.Remote[2].Sampling < PDAT_M1Constant.Minimun_Sampling)
+					PDAT_M1Parameter.Remote[2].Sampling = PDAT_M1Constant.Minimun_Sampling;
 				PDAT_M1Parameter.ParamChanged = true;
 			}
 			// Mirrors the minutes handler, so the label is refreshed by whichever box closes last.
@@ -540,8 +540,8 @@ namespace GalnoDor
 			}
 				// Same 2000 ms lower bound as the seconds handler, applied after both parts have
 				// been committed.
-				if(PDAT_M1Parameter.Remote[2].Sampling < 2000)
-					PDAT_M1Parameter.Remote[2].Sampling = 2000;
+				if(PDAT_M1Parameter.Remote[2].Sampling < PDAT_M1Constant.Minimun_Sampling)
+					PDAT_M1Parameter.Remote[2].Sampling = PDAT_M1Constant.Minimun_Sampling;
 			int[] T = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[2].Sampling);
 			if(this.labelConNode02Sampling != null)
 				this.labelConNode02Sampling.Text = string.Format(FormatlabelConNodeSampling,

@@ -401,9 +401,9 @@ namespace GalnoDor
                      = ir + iqs;
                 // Sampling is never left below 2000 ms after a seconds edit. Typing 0 seconds with
                 // 0 minutes stores 2000, so the label then reads 0 min 2 s.
-                if (PDAT_M1Parameter.Remote[3].Sampling < 2000)
+                if (PDAT_M1Parameter.Remote[3].Sampling < PDAT_M1Constant.Minimun_Sampling)
                 {
-                    PDAT_M1Parameter.Remote[3].Sampling = 2000;
+                    PDAT_M1Parameter.Remote[3].Sampling = PDAT_M1Constant.Minimun_Sampling;
                 }
                 PDAT_M1Parameter.ParamChanged = true;
             }

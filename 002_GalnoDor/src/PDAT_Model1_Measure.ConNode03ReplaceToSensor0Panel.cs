@@ -107,8 +107,8 @@ namespace GalnoDor
 
 			/*---------------------------------------------------------------------------------------*/
 			//2000未満はすべて2000mSに切り上げ
-			if (PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sampling < 2000)
-				PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sampling = 2000;
+			if (PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sampling < PDAT_M1Constant.Minimun_Sampling)
+				PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sampling = PDAT_M1Constant.Minimun_Sampling;
 
 			// Comes after the 2000 ms floor so the label and the graph span never show an interval
 			// below the floor.

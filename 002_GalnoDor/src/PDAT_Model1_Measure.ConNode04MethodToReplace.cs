@@ -182,7 +182,7 @@ namespace GalnoDor
 
                 // Sampling never ends up below 2000 here. Example: 0 minutes with "1" typed gives
                 // 1000, which is raised to 2000.
-                if (PDAT_M1Parameter.Remote[4].Sampling < 2000) { PDAT_M1Parameter.Remote[4].Sampling = 2000; }
+                if (PDAT_M1Parameter.Remote[4].Sampling < PDAT_M1Constant.Minimun_Sampling) { PDAT_M1Parameter.Remote[4].Sampling = PDAT_M1Constant.Minimun_Sampling; }
 
                 PDAT_M1Parameter.ParamChanged = true;
             }
@@ -540,7 +540,7 @@ namespace GalnoDor
 
             // The 2000 floor is applied once, after both parts are merged, so this path also
             // covers values set through the drop-down lists.
-            if (PDAT_M1Parameter.Remote[4].Sampling < 2000) { PDAT_M1Parameter.Remote[4].Sampling = 2000; }
+            if (PDAT_M1Parameter.Remote[4].Sampling < PDAT_M1Constant.Minimun_Sampling) { PDAT_M1Parameter.Remote[4].Sampling = PDAT_M1Constant.Minimun_Sampling; }
 
             Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
 

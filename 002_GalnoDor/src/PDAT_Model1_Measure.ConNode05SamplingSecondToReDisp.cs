@@ -24,9 +24,9 @@ private void textBoxConNode05SamplingSecond_DoubleClick(object sender, EventArgs
         PDAT_M1Parameter.Remote[5].Sampling = inputValue2 + inputValue1;
         // Sampling has a floor of 2000 ms (2 s). This floor is also enforced in
         // Replace_Remote05MainPortion.
-        if (PDAT_M1Parameter.Remote[5].Sampling <  2000)
+        if (PDAT_M1Parameter.Remote[5].Sampling <  PDAT_M1Constant.Minimun_Sampling)
         {
-            PDAT_M1Parameter.Remote[5].Sampling =  2000;
+            PDAT_M1Parameter.Remote[5].Sampling =  PDAT_M1Constant.Minimun_Sampling;
         }
         PDAT_M1Parameter.ParamChanged = true;
     }
@@ -373,9 +373,9 @@ private void Replace_Remote05MainPortion()
     }
     // The 2 s floor is applied after both the minute and the second replacement. A result of 0 min
     // 0 s therefore becomes 2000 ms.
-    if (PDAT_M1Parameter.Remote[5].Sampling <  2000)
+    if (PDAT_M1Parameter.Remote[5].Sampling <  PDAT_M1Constant.Minimun_Sampling)
     {
-        PDAT_M1Parameter.Remote[5].Sampling =  2000;
+        PDAT_M1Parameter.Remote[5].Sampling =  PDAT_M1Constant.Minimun_Sampling;
     }
     int[] tempSampling = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime( PDAT_M1Parameter.Remote[5].Sampling);
     // The label may not exist yet, so the text is written only when it does.

@@ -155,9 +155,9 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[6].Sampling = temp1 + temp;
                 // The seconds editor clamps to 2000 ms. The minute editor does not clamp, so a
                 // zero minute with zero seconds stays at 0 until Replace_Remote06MainPortion runs.
-                if (PDAT_M1Parameter.Remote[6].Sampling < 2000)
+                if (PDAT_M1Parameter.Remote[6].Sampling < PDAT_M1Constant.Minimun_Sampling)
                 {
-                    PDAT_M1Parameter.Remote[6].Sampling = 2000;
+                    PDAT_M1Parameter.Remote[6].Sampling = PDAT_M1Constant.Minimun_Sampling;
                 }
                 PDAT_M1Parameter.ParamChanged = true;
             }
@@ -517,9 +517,9 @@ namespace GalnoDor
 
             // The stored Sampling never goes below 2000 ms here, whichever box was edited or
             // whether parsing failed.
-            if (PDAT_M1Parameter.Remote[6].Sampling < 2000)
+            if (PDAT_M1Parameter.Remote[6].Sampling < PDAT_M1Constant.Minimun_Sampling)
             { 
-                PDAT_M1Parameter.Remote[6].Sampling = 2000;
+                PDAT_M1Parameter.Remote[6].Sampling = PDAT_M1Constant.Minimun_Sampling;
             }
 
             int[] sep_temp = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[6].Sampling);

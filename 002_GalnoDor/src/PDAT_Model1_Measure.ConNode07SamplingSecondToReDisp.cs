@@ -28,7 +28,7 @@ namespace GalnoDor
 
                 // The interval is never allowed below 2000 ms; a typed 0 or 1 with zero minutes is
                 // raised to 2 seconds.
-                if (PDAT_M1Parameter.Remote[7].Sampling < 2000) PDAT_M1Parameter.Remote[7].Sampling = 2000;
+                if (PDAT_M1Parameter.Remote[7].Sampling < PDAT_M1Constant.Minimun_Sampling) PDAT_M1Parameter.Remote[7].Sampling = PDAT_M1Constant.Minimun_Sampling;
 
                 PDAT_M1Parameter.ParamChanged = true;
             }
@@ -385,7 +385,7 @@ namespace GalnoDor
             }
             // The 2000 ms floor is applied again after both parts are merged, because either part
             // on its own may have left the total below it.
-            if (PDAT_M1Parameter.Remote[7].Sampling < 2000) PDAT_M1Parameter.Remote[7].Sampling = 2000;
+            if (PDAT_M1Parameter.Remote[7].Sampling < PDAT_M1Constant.Minimun_Sampling) PDAT_M1Parameter.Remote[7].Sampling = PDAT_M1Constant.Minimun_Sampling;
 
             int[] MinuteAndSecond = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[7].Sampling);
 
