@@ -218,7 +218,7 @@ namespace GalnoDor
             LabelADCCoefSensor2Measure5 = new Label();
             PanelADCCoefSetSensor2.Controls.Add(LabelADCCoefSensor2Measure5);
             LabelADCCoefSensor2Measure5.Location = new Point((int)(10 * MagnifXMainWindow), (int)(260 * MagnifYMainWindow));
-            LabelADCCoefSensor2Measure5.Font = new Font(BasicFontName, (float)(11 * MagnifFontSize));
+            LabelADCCoefSensor2Measure5.Font = new Font(BasicFontName, 11 * MagnifFontSize);
             LabelADCCoefSensor2Measure5.AutoSize = true;
             // The label shows the box index plus one, so box 5 is shown as measure point 6.
             LabelADCCoefSensor2Measure5.Text = string.Format(FormatLabelADCCoefSeosorMeasure, "6");

@@ -24,7 +24,7 @@ namespace GalnoDor
             checkBoxConNode02Sensor1HighElelimation = new CheckBox();
             panelConNode02Sensor1.Controls.Add(checkBoxConNode02Sensor1HighElelimation);
             checkBoxConNode02Sensor1HighElelimation.Location = new Point((int)(3 * MagnifXMainWindow), (int)(280 * MagnifYMainWindow));
-            checkBoxConNode02Sensor1HighElelimation.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            checkBoxConNode02Sensor1HighElelimation.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             checkBoxConNode02Sensor1HighElelimation.AutoSize = true;
             checkBoxConNode02Sensor1HighElelimation.Text = NamecheckBoxConNodeSensorHighElelimation;
             // Checked is set before the handler is attached, so loading the stored value here does
@@ -73,7 +73,7 @@ namespace GalnoDor
             panelConNode02Sensor1.Controls.Add(labelConNode02Sensor1AverageCount);
             // サイズ、場所等
             labelConNode02Sensor1AverageCount.Location = new Point((int)(2 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
-            labelConNode02Sensor1AverageCount.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            labelConNode02Sensor1AverageCount.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             labelConNode02Sensor1AverageCount.AutoSize = true;
             labelConNode02Sensor1AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor1.AverageCount);
             // The label starts hidden and is shown only through the HighElelimation flag, so a
@@ -112,7 +112,7 @@ namespace GalnoDor
             // サイズ、場所等
             textBoxConNode02Sensor1AverageCount.Location = new Point((int)(40 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
             textBoxConNode02Sensor1AverageCount.Size = new Size((int)(50 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
-            textBoxConNode02Sensor1AverageCount.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            textBoxConNode02Sensor1AverageCount.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             // BringToFront keeps the box above the label it overlaps at the same height, and Focus
             // lets the operator type at once.
             textBoxConNode02Sensor1AverageCount.BringToFront();
@@ -157,7 +157,7 @@ namespace GalnoDor
             panelConNode02Sensor1.Controls.Add(labelConNode02Sensor1ADCPermit);
             // サイズ、場所等
             labelConNode02Sensor1ADCPermit.Location = new Point((int)(70 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
-            labelConNode02Sensor1ADCPermit.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            labelConNode02Sensor1ADCPermit.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             labelConNode02Sensor1ADCPermit.AutoSize = true;
             // The label starts hidden and is shown only through the HighElelimation flag.
             labelConNode02Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor1.ADCPermit);
@@ -193,7 +193,7 @@ namespace GalnoDor
             // サイズ、場所等
             textBoxConNode02Sensor1ADCPermit.Location = new Point((int)(135 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
             textBoxConNode02Sensor1ADCPermit.Size = new Size((int)(50 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
-            textBoxConNode02Sensor1ADCPermit.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            textBoxConNode02Sensor1ADCPermit.Font = new Font(BasicFontName, 8 * MagnifFontSize);
             textBoxConNode02Sensor1ADCPermit.BringToFront();
             textBoxConNode02Sensor1ADCPermit.Focus();
             // 表示
@@ -325,7 +325,7 @@ namespace GalnoDor
             checkBoxNode02Sensor2Active = new CheckBox();
             panelConNode02Sensor2.Controls.Add(checkBoxNode02Sensor2Active);
             checkBoxNode02Sensor2Active.Location = new Point((int)(04 * MagnifXMainWindow), (int)(02 * MagnifYMainWindow));
-            checkBoxNode02Sensor2Active.Font = new Font(BasicFontName, (float)(9 * MagnifFontSize));
+            checkBoxNode02Sensor2Active.Font = new Font(BasicFontName, 9 * MagnifFontSize);
             checkBoxNode02Sensor2Active.AutoSize = true;
             checkBoxNode02Sensor2Active.Text = NameConNodeSensor2Active;
             checkBoxNode02Sensor2Active.Checked = PDAT_M1Parameter.Remote[2].Sensor2.Active;
@@ -373,7 +373,7 @@ namespace GalnoDor
             panelConNode02Sensor2.Controls.Add(labelConNode02Sensor2Kind);
             // サイズ、場所等
             labelConNode02Sensor2Kind.Location = new Point((int)(80 * MagnifXMainWindow), (int)(03 * MagnifYMainWindow));
-            labelConNode02Sensor2Kind.Font = new Font(BasicFontName, (float)(9 * MagnifFontSize));
+            labelConNode02Sensor2Kind.Font = new Font(BasicFontName, 9 * MagnifFontSize);
             labelConNode02Sensor2Kind.AutoSize = true;
             // The back colour and the text both come from Sensor2.Kind, so they stay consistent
             // whenever the label is rebuilt.

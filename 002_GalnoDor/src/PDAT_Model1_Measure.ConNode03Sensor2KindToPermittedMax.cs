@@ -35,7 +35,7 @@ namespace GalnoDor
             conboBoxlabelConNode03Sensor2Kind.Location = new System.Drawing.Point((int)(80.0f * MagnifXMainWindow), (int)(3.0f * MagnifYMainWindow));
             conboBoxlabelConNode03Sensor2Kind.Size = new System.Drawing.Size((int)(0080.0f * MagnifXMainWindow), (int)(0020.0f * MagnifYMainWindow));
             // The font size is scaled by its own factor, separate from the X and Y layout factors.
-            conboBoxlabelConNode03Sensor2Kind.Font = new System.Drawing.Font(BasicFontName, (float)(9.0f * MagnifFontSize));
+            conboBoxlabelConNode03Sensor2Kind.Font = new System.Drawing.Font(BasicFontName, 9.0f * MagnifFontSize);
 
             // The handler is attached to the new instance only. The disposed one is discarded with
             // its subscription.
@@ -202,7 +202,7 @@ namespace GalnoDor
             labelConNode03Sensor2Info = new Label();
             this.panelConNode03Sensor2.Controls.Add(labelConNode03Sensor2Info);
             labelConNode03Sensor2Info.Location = new System.Drawing.Point((int)(2.0f * MagnifXMainWindow), (int)(23.0f * MagnifYMainWindow));
-            labelConNode03Sensor2Info.Font = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+            labelConNode03Sensor2Info.Font = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2Info.AutoSize = true;
             labelConNode03Sensor2Info.Text
                 = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor2.SensorInfo);
@@ -239,7 +239,7 @@ namespace GalnoDor
             this.panelConNode03Sensor2.Controls.Add(textBoxConNode03Sensor2Info);
             textBoxConNode03Sensor2Info.Location = new System.Drawing.Point((int)(2.0f * MagnifXMainWindow), (int)(23.0f * MagnifYMainWindow));
             textBoxConNode03Sensor2Info.Size = new System.Drawing.Size((int)(0150.0f * MagnifXMainWindow), (int)(0020.0f * MagnifYMainWindow));
-            textBoxConNode03Sensor2Info.Font = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+            textBoxConNode03Sensor2Info.Font = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             // The box starts with the raw stored text, not the formatted label text.
             textBoxConNode03Sensor2Info.Text = PDAT_M1Parameter.Remote[3].Sensor2.SensorInfo;
 
@@ -319,7 +319,7 @@ namespace GalnoDor
             labelConNode03Sensor2Location = new Label();
             this.panelConNode03Sensor2.Controls.Add(labelConNode03Sensor2Location);
             labelConNode03Sensor2Location.Location = new System.Drawing.Point((int)(2.0f * MagnifXMainWindow), (int)(42.0f * MagnifYMainWindow));
-            labelConNode03Sensor2Location.Font = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+            labelConNode03Sensor2Location.Font = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2Location.AutoSize = true;
             labelConNode03Sensor2Location.Text
                 = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor2.SensorLocation);
@@ -354,7 +354,7 @@ namespace GalnoDor
             // This box is 42 units high, more than the 20 used by the other edit boxes, which
             // gives more room for location text.
             textBoxConNode03Sensor2Location.Size = new System.Drawing.Size((int)(0150.0f * MagnifXMainWindow), (int)(0042.0f * MagnifYMainWindow));
-            textBoxConNode03Sensor2Location.Font = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+            textBoxConNode03Sensor2Location.Font = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             textBoxConNode03Sensor2Location.Text = PDAT_M1Parameter.Remote[3].Sensor2.SensorLocation;
             this.textBoxConNode03Sensor2Location.BringToFront();
             this.textBoxConNode03Sensor2Location.Focus();
@@ -423,7 +423,7 @@ namespace GalnoDor
             labelConNode03Sensor2MaxMin.Location
                 = new System.Drawing.Point((int)(50.0f * MagnifXMainWindow), (int)(60.0f * MagnifYMainWindow));
             labelConNode03Sensor2MaxMin.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2MaxMin.AutoSize = true;
             // This is a fixed caption with no click handler, so it is not editable.
             labelConNode03Sensor2MaxMin.Text = NamelabelConNodeSensorMaxMin;
@@ -446,7 +446,7 @@ namespace GalnoDor
             labelConNode03Sensor2MaxValue.Location
                 = new System.Drawing.Point((int)(2.0f * MagnifXMainWindow), (int)(80.0f * MagnifYMainWindow));
             labelConNode03Sensor2MaxValue.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2MaxValue.AutoSize = true;
             // This is a fixed row caption aligned with the display-max value at y 80.
             labelConNode03Sensor2MaxValue.Text = NamelabelConNodeSensorMaxValue;
@@ -469,7 +469,7 @@ namespace GalnoDor
             labelConNode03Sensor2MinValue.Location
                 = new System.Drawing.Point((int)(2.0f * MagnifXMainWindow), (int)(100.0f * MagnifYMainWindow));
             labelConNode03Sensor2MinValue.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2MinValue.AutoSize = true;
             // This is a fixed row caption aligned with the display-min value at y 100.
             labelConNode03Sensor2MinValue.Text = NamelabelConNodeSensorMinValue;
@@ -492,7 +492,7 @@ namespace GalnoDor
             labelConNode03Sensor2DisplayMax.Location
                 = new System.Drawing.Point((int)(44.0f * MagnifXMainWindow), (int)(80.0f * MagnifYMainWindow));
             labelConNode03Sensor2DisplayMax.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2DisplayMax.AutoSize = true;
             labelConNode03Sensor2DisplayMax.Text
                 = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor2.Kind, 0),  PDAT_M1Parameter.Remote[3].Sensor2.DisplayMax,  PDAT_M1Parameter.Remote[3].Sensor2.Unit);
@@ -528,7 +528,7 @@ namespace GalnoDor
             textBoxConNode03Sensor2DisplayMax.Size
                 = new System.Drawing.Size((int)(0090.0f * MagnifXMainWindow), (int)(0020.0f * MagnifYMainWindow));
             textBoxConNode03Sensor2DisplayMax.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
 
             this.textBoxConNode03Sensor2DisplayMax.BringToFront();
             this.textBoxConNode03Sensor2DisplayMax.Focus();
@@ -604,7 +604,7 @@ namespace GalnoDor
             labelConNode03Sensor2DisplayMin.Location
                 = new System.Drawing.Point((int)(44.0f * MagnifXMainWindow), (int)(100.0f * MagnifYMainWindow));
             labelConNode03Sensor2DisplayMin.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2DisplayMin.AutoSize = true;
             labelConNode03Sensor2DisplayMin.Text
                 = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor2.Kind, 0),  PDAT_M1Parameter.Remote[3].Sensor2.DisplayMin,  PDAT_M1Parameter.Remote[3].Sensor2.Unit);
@@ -640,7 +640,7 @@ namespace GalnoDor
             textBoxConNode03Sensor2DisplayMin.Size
                 = new System.Drawing.Size((int)(0090.0f * MagnifXMainWindow), (int)(0020.0f * MagnifYMainWindow));
             textBoxConNode03Sensor2DisplayMin.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
 
             this.textBoxConNode03Sensor2DisplayMin.BringToFront();
             this.textBoxConNode03Sensor2DisplayMin.Focus();
@@ -712,7 +712,7 @@ namespace GalnoDor
             labelConNode03Sensor2PermittedMax.Location
                 = new System.Drawing.Point((int)(100.0f * MagnifXMainWindow), (int)(80.0f * MagnifYMainWindow));
             labelConNode03Sensor2PermittedMax.Font
-                = new System.Drawing.Font(BasicFontName, (float)(8.0f * MagnifFontSize));
+                = new System.Drawing.Font(BasicFontName, 8.0f * MagnifFontSize);
             labelConNode03Sensor2PermittedMax.AutoSize = true;
             // This uses the same kind-dependent format as the display range, with the value as
             // argument 0 and the unit as argument 1.

@@ -503,7 +503,7 @@ namespace GalnoDor
             checkBoxNode04Sensor0Active = new CheckBox();
             panelConNode04Sensor0.Controls.Add(this.checkBoxNode04Sensor0Active);
             checkBoxNode04Sensor0Active.Location = new System.Drawing.Point((int)(4f * MagnifXMainWindow), (int)(2f * MagnifYMainWindow));
-            checkBoxNode04Sensor0Active.Font = new Font(BasicFontName, (float)(9f * MagnifFontSize));
+            checkBoxNode04Sensor0Active.Font = new Font(BasicFontName, 9f * MagnifFontSize);
             checkBoxNode04Sensor0Active.AutoSize = true;
             checkBoxNode04Sensor0Active.Text = NameConNodeSensor0Active;
             checkBoxNode04Sensor0Active.Checked = PDAT_M1Parameter.Remote[4].Sensor0.Active;

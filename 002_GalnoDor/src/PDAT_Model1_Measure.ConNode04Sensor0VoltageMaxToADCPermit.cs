@@ -83,7 +83,7 @@ namespace GalnoDor
         labelConNode04Sensor0VoltageMax.Location = new System.Drawing.Point((int)(2 * MagnifXMainWindow), (int)(240 * MagnifYMainWindow));
         // The font size scales with MagnifFontSize, for example 8 × 1.5 = 12 points. Each call
         // creates a new Font object.
-        labelConNode04Sensor0VoltageMax.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        labelConNode04Sensor0VoltageMax.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         labelConNode04Sensor0VoltageMax.AutoSize = true;
         // "{0:0.0}" shows one decimal place, so a stored 3.14 appears as "電圧高  3.1 V".
         labelConNode04Sensor0VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor0.VoltageMax);
@@ -107,7 +107,7 @@ namespace GalnoDor
         panelConNode04Sensor0.Controls.Add(textBoxConNode04Sensor0VoltageMax);
         textBoxConNode04Sensor0VoltageMax.Location = new System.Drawing.Point((int)(40 * MagnifXMainWindow), (int)(240 * MagnifYMainWindow));
         textBoxConNode04Sensor0VoltageMax.Size = new System.Drawing.Size((int)(40 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
-        textBoxConNode04Sensor0VoltageMax.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        textBoxConNode04Sensor0VoltageMax.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         // The box opens with the same one-decimal text as the label. Saving it unchanged therefore
         // stores the rounded value, 3.1 rather than 3.14.
         textBoxConNode04Sensor0VoltageMax.Text = String.Format("{0:0.0}", PDAT_M1Parameter.Remote[4].Sensor0.VoltageMax);
@@ -163,7 +163,7 @@ namespace GalnoDor
         labelConNode04Sensor0VoltageMin = new System.Windows.Forms.Label();
         panelConNode04Sensor0.Controls.Add(labelConNode04Sensor0VoltageMin);
         labelConNode04Sensor0VoltageMin.Location = new System.Drawing.Point((int)(80 * MagnifXMainWindow), (int)(240 * MagnifYMainWindow));
-        labelConNode04Sensor0VoltageMin.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        labelConNode04Sensor0VoltageMin.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         labelConNode04Sensor0VoltageMin.AutoSize = true;
         labelConNode04Sensor0VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor0.VoltageMin);
         labelConNode04Sensor0VoltageMin.Click += new System.EventHandler(this.labelConNode04Sensor0VoltageMin_Click);
@@ -185,7 +185,7 @@ namespace GalnoDor
         panelConNode04Sensor0.Controls.Add(textBoxConNode04Sensor0VoltageMin);
         textBoxConNode04Sensor0VoltageMin.Location = new System.Drawing.Point((int)(120 * MagnifXMainWindow), (int)(240 * MagnifYMainWindow));
         textBoxConNode04Sensor0VoltageMin.Size = new System.Drawing.Size((int)(40 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
-        textBoxConNode04Sensor0VoltageMin.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        textBoxConNode04Sensor0VoltageMin.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         textBoxConNode04Sensor0VoltageMin.Text = String.Format("{0:0.0}", PDAT_M1Parameter.Remote[4].Sensor0.VoltageMin);
         textBoxConNode04Sensor0VoltageMin.BringToFront();
         textBoxConNode04Sensor0VoltageMin.MouseClick += new System.Windows.Forms.MouseEventHandler(this.textBoxConNode04Sensor0VoltageMin_MouseClick);
@@ -225,7 +225,7 @@ namespace GalnoDor
         labelConNode04Sensor0AveragePoint = new System.Windows.Forms.Label();
         panelConNode04Sensor0.Controls.Add(labelConNode04Sensor0AveragePoint);
         labelConNode04Sensor0AveragePoint.Location = new System.Drawing.Point((int)(2 * MagnifXMainWindow), (int)(260 * MagnifYMainWindow));
-        labelConNode04Sensor0AveragePoint.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        labelConNode04Sensor0AveragePoint.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         labelConNode04Sensor0AveragePoint.AutoSize = true;
         labelConNode04Sensor0AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor0.AveragePoint);
         labelConNode04Sensor0AveragePoint.Visible = true;
@@ -248,7 +248,7 @@ namespace GalnoDor
         panelConNode04Sensor0.Controls.Add(textBoxConNode04Sensor0AveragePoint);
         textBoxConNode04Sensor0AveragePoint.Location = new System.Drawing.Point((int)(65 * MagnifXMainWindow), (int)(260 * MagnifYMainWindow));
         textBoxConNode04Sensor0AveragePoint.Size = new System.Drawing.Size((int)(50 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
-        textBoxConNode04Sensor0AveragePoint.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        textBoxConNode04Sensor0AveragePoint.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         textBoxConNode04Sensor0AveragePoint.Text = String.Format("{0:0}", PDAT_M1Parameter.Remote[4].Sensor0.AveragePoint);
         textBoxConNode04Sensor0AveragePoint.DoubleClick += new System.EventHandler(this.textBoxConNode04Sensor0AveragePoint_DoubleClick);
       }
@@ -278,7 +278,7 @@ namespace GalnoDor
         checkBoxConNode04Sensor0HighElelimation = new System.Windows.Forms.CheckBox();
         panelConNode04Sensor0.Controls.Add(checkBoxConNode04Sensor0HighElelimation);
         checkBoxConNode04Sensor0HighElelimation.Location = new System.Drawing.Point((int)(3 * MagnifXMainWindow), (int)(280 * MagnifYMainWindow));
-        checkBoxConNode04Sensor0HighElelimation.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        checkBoxConNode04Sensor0HighElelimation.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         checkBoxConNode04Sensor0HighElelimation.AutoSize = true;
         checkBoxConNode04Sensor0HighElelimation.Text = NamecheckBoxConNodeSensorHighElelimation;
         checkBoxConNode04Sensor0HighElelimation.Checked = PDAT_M1Parameter.Remote[4].Sensor0.HighElelimation;
@@ -315,7 +315,7 @@ namespace GalnoDor
         labelConNode04Sensor0AverageCount = new System.Windows.Forms.Label();
         panelConNode04Sensor0.Controls.Add(labelConNode04Sensor0AverageCount);
         labelConNode04Sensor0AverageCount.Location = new System.Drawing.Point((int)(2 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
-        labelConNode04Sensor0AverageCount.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        labelConNode04Sensor0AverageCount.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         labelConNode04Sensor0AverageCount.AutoSize = true;
         labelConNode04Sensor0AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[4].Sensor0.AverageCount);
         // The label starts hidden. Only the check-box creator and its CheckedChanged handler make
@@ -342,7 +342,7 @@ namespace GalnoDor
         panelConNode04Sensor0.Controls.Add(textBoxConNode04Sensor0AverageCount);
         textBoxConNode04Sensor0AverageCount.Location = new System.Drawing.Point((int)(40 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
         textBoxConNode04Sensor0AverageCount.Size = new System.Drawing.Size((int)(50 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
-        textBoxConNode04Sensor0AverageCount.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        textBoxConNode04Sensor0AverageCount.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         textBoxConNode04Sensor0AverageCount.Text = String.Format("{0:0}", PDAT_M1Parameter.Remote[4].Sensor0.AverageCount);
         textBoxConNode04Sensor0AverageCount.DoubleClick += new System.EventHandler(this.textBoxConNode04Sensor0AverageCount_DoubleClick);
       }
@@ -368,7 +368,7 @@ namespace GalnoDor
         labelConNode04Sensor0ADCPermit = new System.Windows.Forms.Label();
         panelConNode04Sensor0.Controls.Add(labelConNode04Sensor0ADCPermit);
         labelConNode04Sensor0ADCPermit.Location = new System.Drawing.Point((int)(70 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
-        labelConNode04Sensor0ADCPermit.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        labelConNode04Sensor0ADCPermit.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         labelConNode04Sensor0ADCPermit.AutoSize = true;
         labelConNode04Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit);
         labelConNode04Sensor0ADCPermit.Visible = false;
@@ -390,7 +390,7 @@ namespace GalnoDor
         panelConNode04Sensor0.Controls.Add(textBoxConNode04Sensor0ADCPermit);
         textBoxConNode04Sensor0ADCPermit.Location = new System.Drawing.Point((int)(135 * MagnifXMainWindow), (int)(300 * MagnifYMainWindow));
         textBoxConNode04Sensor0ADCPermit.Size = new System.Drawing.Size((int)(50 * MagnifXMainWindow), (int)(20 * MagnifYMainWindow));
-        textBoxConNode04Sensor0ADCPermit.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+        textBoxConNode04Sensor0ADCPermit.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
         textBoxConNode04Sensor0ADCPermit.Text = String.Format("{0:0}", PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit);
         textBoxConNode04Sensor0ADCPermit.DoubleClick += new System.EventHandler(this.textBoxConNode04Sensor0ADCPermit_DoubleClick);
       }

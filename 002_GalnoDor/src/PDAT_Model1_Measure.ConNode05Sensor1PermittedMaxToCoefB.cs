@@ -46,7 +46,7 @@ namespace GalnoDor
 			panelConNode05Sensor1.Controls.Add( textBoxConNode05Sensor1PermittedMax );
 			textBoxConNode05Sensor1PermittedMax.Location = new System.Drawing.Point( (int)(100F * MagnifXMainWindow), (int)(80F * MagnifYMainWindow) );
 			textBoxConNode05Sensor1PermittedMax.Size     = new System.Drawing.Size( (int)( 90F * MagnifXMainWindow), (int)(20F * MagnifYMainWindow) );
-			textBoxConNode05Sensor1PermittedMax.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			textBoxConNode05Sensor1PermittedMax.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			textBoxConNode05Sensor1PermittedMax.BringToFront();
 			textBoxConNode05Sensor1PermittedMax.Focus();
 			// The text is set after Focus, so the box starts out showing the stored limit.
@@ -113,7 +113,7 @@ namespace GalnoDor
 			labelConNode05Sensor1PermittedMin = new Label();
 			panelConNode05Sensor1.Controls.Add( labelConNode05Sensor1PermittedMin );
 			labelConNode05Sensor1PermittedMin.Location = new System.Drawing.Point( (int)(100F * MagnifXMainWindow), (int)(100F * MagnifYMainWindow) );
-			labelConNode05Sensor1PermittedMin.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			labelConNode05Sensor1PermittedMin.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			labelConNode05Sensor1PermittedMin.AutoSize = true;
 			labelConNode05Sensor1PermittedMin.Text     = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[5].Sensor1.Unit);
 			labelConNode05Sensor1PermittedMin.Click    += new System.EventHandler(labelConNode05Sensor1PermittedMin_Click);
@@ -142,7 +142,7 @@ namespace GalnoDor
 			panelConNode05Sensor1.Controls.Add( textBoxConNode05Sensor1PermittedMin );
 			textBoxConNode05Sensor1PermittedMin.Location = new System.Drawing.Point( (int)(100F * MagnifXMainWindow), (int)(100F * MagnifYMainWindow) );
 			textBoxConNode05Sensor1PermittedMin.Size     = new System.Drawing.Size( (int)( 90F * MagnifXMainWindow), (int)(20F * MagnifYMainWindow) );
-			textBoxConNode05Sensor1PermittedMin.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			textBoxConNode05Sensor1PermittedMin.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			textBoxConNode05Sensor1PermittedMin.Text     = PDAT_M1Parameter.Remote[5].Sensor1.PermittedMin.ToString();
 			textBoxConNode05Sensor1PermittedMin.BringToFront();
 			textBoxConNode05Sensor1PermittedMin.Focus();
@@ -213,7 +213,7 @@ namespace GalnoDor
 			labelConNode05Sensor1Unit          = new Label();
 			panelConNode05Sensor1.Controls.Add( labelConNode05Sensor1Unit );
 			labelConNode05Sensor1Unit.Location = new System.Drawing.Point((int)(  4F * MagnifXMainWindow), (int)(120F * MagnifYMainWindow));
-			labelConNode05Sensor1Unit.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			labelConNode05Sensor1Unit.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			labelConNode05Sensor1Unit.AutoSize = true;
 			labelConNode05Sensor1Unit.Text     = string.Format("単位 {0}", PDAT_M1Parameter.Remote[5].Sensor1.Unit);
 			labelConNode05Sensor1Unit.Click   += new System.EventHandler(labelConNode05Sensor1Unit_Click);
@@ -241,7 +241,7 @@ namespace GalnoDor
 			panelConNode05Sensor1.Controls.Add( comboBoxConNode05Sensor1Unit );
 			comboBoxConNode05Sensor1Unit.Location = new System.Drawing.Point( (int)(  4F * MagnifXMainWindow), (int)(120F * MagnifYMainWindow) );
 			comboBoxConNode05Sensor1Unit.Size     = new System.Drawing.Size( (int)( 75F * MagnifXMainWindow), (int)( 20F * MagnifYMainWindow) );
-			comboBoxConNode05Sensor1Unit.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			comboBoxConNode05Sensor1Unit.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			comboBoxConNode05Sensor1Unit.SelectionChangeCommitted      += new System.EventHandler(comboBoxConNode05Sensor1Unit_SelectionChangeCommitted);
 			comboBoxConNode05Sensor1Unit.BringToFront();
 			// The box is newly created, so its list is already empty here.
@@ -301,7 +301,7 @@ namespace GalnoDor
 			labelConNode05Sensor1Percent          = new Label();
 			panelConNode05Sensor1.Controls.Add( labelConNode05Sensor1Percent );
 			labelConNode05Sensor1Percent.Location = new System.Drawing.Point((int)( 70F * MagnifXMainWindow), (int)(120F * MagnifYMainWindow));
-			labelConNode05Sensor1Percent.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			labelConNode05Sensor1Percent.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			labelConNode05Sensor1Percent.AutoSize = true;
 			labelConNode05Sensor1Percent.Text     = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[5].Sensor1.Percent);
 			labelConNode05Sensor1Percent.Click   += new System.EventHandler(labelConNode05Sensor1Percent_Click);
@@ -325,7 +325,7 @@ namespace GalnoDor
 			panelConNode05Sensor1.Controls.Add( textBoxConNode05Sensor1Percent );
 			textBoxConNode05Sensor1Percent.Location = new System.Drawing.Point((int)(120F * MagnifXMainWindow), (int)(120F * MagnifYMainWindow) );
 			textBoxConNode05Sensor1Percent.Size     = new System.Drawing.Size((int)( 40F * MagnifXMainWindow), (int)( 20F * MagnifYMainWindow) );
-			textBoxConNode05Sensor1Percent.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			textBoxConNode05Sensor1Percent.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			textBoxConNode05Sensor1Percent.Text     = PDAT_M1Parameter.Remote[5].Sensor1.Percent.ToString();
 			textBoxConNode05Sensor1Percent.BringToFront();
 			textBoxConNode05Sensor1Percent.Focus();
@@ -385,7 +385,7 @@ namespace GalnoDor
 			labelConNode05Sensor1ADCA          = new Label();
 			panelConNode05Sensor1.Controls.Add( labelConNode05Sensor1ADCA );
 			labelConNode05Sensor1ADCA.Location = new System.Drawing.Point((int)(  2F * MagnifXMainWindow), (int)(140F * MagnifYMainWindow));
-			labelConNode05Sensor1ADCA.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			labelConNode05Sensor1ADCA.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			labelConNode05Sensor1ADCA.AutoSize = true;
 			labelConNode05Sensor1ADCA.Text     = string.Format("ADCA値     {0:0.00000000}",PDAT_M1Parameter.Remote[5].Sensor1.ADCA);
 			labelConNode05Sensor1ADCA.Click   += new System.EventHandler(labelConNode05Sensor1ADCA_Click);
@@ -409,7 +409,7 @@ namespace GalnoDor
 			panelConNode05Sensor1.Controls.Add( textBoxConNode05Sensor1ADCA );
 			textBoxConNode05Sensor1ADCA.Location = new System.Drawing.Point((int)( 62F * MagnifXMainWindow), (int)(140F * MagnifYMainWindow) );
 			textBoxConNode05Sensor1ADCA.Size     = new System.Drawing.Size((int)( 80F * MagnifXMainWindow), (int)( 20F * MagnifYMainWindow) );
-			textBoxConNode05Sensor1ADCA.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			textBoxConNode05Sensor1ADCA.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			// The box text uses the same eight decimals as the label, so an unedited double-click
 			// stores the value rounded to eight places.
 			textBoxConNode05Sensor1ADCA.Text     = string.Format("{0:0.00000000}", PDAT_M1Parameter.Remote[5].Sensor1.ADCA);
@@ -468,7 +468,7 @@ namespace GalnoDor
 			labelConNode05Sensor1ADCB          = new Label();
 			panelConNode05Sensor1.Controls.Add( labelConNode05Sensor1ADCB );
 			labelConNode05Sensor1ADCB.Location = new System.Drawing.Point((int)(  2F * MagnifXMainWindow), (int)(160F * MagnifYMainWindow));
-			labelConNode05Sensor1ADCB.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			labelConNode05Sensor1ADCB.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			labelConNode05Sensor1ADCB.AutoSize = true;
 			labelConNode05Sensor1ADCB.Text     = string.Format("ADCB値     {0:0.000000}",PDAT_M1Parameter.Remote[5].Sensor1.ADCB);
 			labelConNode05Sensor1ADCB.Click   += new System.EventHandler(labelConNode05Sensor1ADCB_Click);
@@ -488,7 +488,7 @@ namespace GalnoDor
 			panelConNode05Sensor1.Controls.Add( textBoxConNode05Sensor1ADCB );
 			textBoxConNode05Sensor1ADCB.Location = new System.Drawing.Point( (int)( 62F * MagnifXMainWindow), (int)(160F * MagnifYMainWindow) );
 			textBoxConNode05Sensor1ADCB.Size     = new System.Drawing.Size( (int)( 80F * MagnifXMainWindow), (int)( 20F * MagnifYMainWindow) );
-			textBoxConNode05Sensor1ADCB.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			textBoxConNode05Sensor1ADCB.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			// The edit text uses the shared six-decimal format. For example, 0.1234567 becomes
 			// "0.123457" and is stored that way on confirm.
 			textBoxConNode05Sensor1ADCB.Text     = string.Format(FormattextBoxCalibrationSimpleNewValue, PDAT_M1Parameter.Remote[5].Sensor1.ADCB);
@@ -548,7 +548,7 @@ namespace GalnoDor
 			labelConNode05Sensor1CoefA          = new Label();
 			panelConNode05Sensor1.Controls.Add( labelConNode05Sensor1CoefA );
 			labelConNode05Sensor1CoefA.Location = new System.Drawing.Point((int)(  2F * MagnifXMainWindow), (int)(180F * MagnifYMainWindow));
-			labelConNode05Sensor1CoefA.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			labelConNode05Sensor1CoefA.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			labelConNode05Sensor1CoefA.AutoSize = true;
 			labelConNode05Sensor1CoefA.Text     = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[5].Sensor1.CoefA);
 			labelConNode05Sensor1CoefA.Click   += new System.EventHandler(labelConNode05Sensor1CoefA_Click);
@@ -572,7 +572,7 @@ namespace GalnoDor
 			panelConNode05Sensor1.Controls.Add( textBoxConNode05Sensor1CoefA );
 			textBoxConNode05Sensor1CoefA.Location = new System.Drawing.Point( (int)( 62F * MagnifXMainWindow), (int)(180F * MagnifYMainWindow) );
 			textBoxConNode05Sensor1CoefA.Size     = new System.Drawing.Size( (int)( 80F * MagnifXMainWindow), (int)( 80F * MagnifYMainWindow) );
-			textBoxConNode05Sensor1CoefA.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			textBoxConNode05Sensor1CoefA.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			textBoxConNode05Sensor1CoefA.BringToFront();
 			textBoxConNode05Sensor1CoefA.Focus();
 			// Six decimals are shown here too, so an unedited confirm rounds CoefA to six places.
@@ -631,7 +631,7 @@ namespace GalnoDor
 			labelConNode05Sensor1CoefB          = new Label();
 			panelConNode05Sensor1.Controls.Add( labelConNode05Sensor1CoefB );
 			labelConNode05Sensor1CoefB.Location = new System.Drawing.Point((int)(  2F * MagnifXMainWindow), (int)(200F * MagnifYMainWindow));
-			labelConNode05Sensor1CoefB.Font     = new Font(BasicFontName, (float)(8F * MagnifFontSize));
+			labelConNode05Sensor1CoefB.Font     = new Font(BasicFontName, 8F * MagnifFontSize);
 			labelConNode05Sensor1CoefB.AutoSize = true;
 			labelConNode05Sensor1CoefB.Text     = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[5].Sensor1.CoefB);
 			labelConNode05Sensor1CoefB.Click   += new System.EventHandler(labelConNode05Sensor1CoefB_Click);

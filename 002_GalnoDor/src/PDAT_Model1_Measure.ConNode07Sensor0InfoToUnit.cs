@@ -66,7 +66,7 @@ namespace GalnoDor
             this.labelConNode07Sensor0Location.Location = new Point((int)(2 * this.MagnifXMainWindow), (int)(42 * this.MagnifYMainWindow));
             // The font size scales with MagnifFontSize. For example, a factor of 1.25 gives 8 *
             // 1.25 = 10 point.
-            this.labelConNode07Sensor0Location.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0Location.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0Location.AutoSize = true;
             this.labelConNode07Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation);
             this.labelConNode07Sensor0Location.Click += new EventHandler(this.labelConNode07Sensor0Location_Click);
@@ -92,7 +92,7 @@ namespace GalnoDor
             // The height uses 42 times the Y magnification, the same factor as the y position. A
             // single-line TextBox sizes its own height to the font.
             this.textBoxConNode07Sensor0Location.Size = new Size((int)(150 * this.MagnifXMainWindow), (int)(42 * this.MagnifYMainWindow));
-            this.textBoxConNode07Sensor0Location.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.textBoxConNode07Sensor0Location.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.textBoxConNode07Sensor0Location.Text = PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation;
             // BringToFront keeps the editor above the label, which is hidden only after this
             // method returns.
@@ -158,7 +158,7 @@ namespace GalnoDor
             // This is a fixed heading over the limit columns. It has no click handler, so it
             // cannot be edited.
             this.labelConNode07Sensor0MaxMin.Location = new Point((int)(50 * this.MagnifXMainWindow), (int)(60 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0MaxMin.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0MaxMin.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0MaxMin.AutoSize = true;
             this.labelConNode07Sensor0MaxMin.Text = NamelabelConNodeSensorMaxMin;
         }
@@ -171,7 +171,7 @@ namespace GalnoDor
             this.panelConNode07Sensor0.Controls.Add(this.labelConNode07Sensor0MaxValue);
 
             this.labelConNode07Sensor0MaxValue.Location = new Point((int)(2 * this.MagnifXMainWindow), (int)(80 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0MaxValue.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0MaxValue.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0MaxValue.AutoSize = true;
             this.labelConNode07Sensor0MaxValue.Text = NamelabelConNodeSensorMaxValue;
         }
@@ -184,7 +184,7 @@ namespace GalnoDor
             this.panelConNode07Sensor0.Controls.Add(this.labelConNode07Sensor0MinValue);
 
             this.labelConNode07Sensor0MinValue.Location = new Point((int)(2 * this.MagnifXMainWindow), (int)(100 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0MinValue.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0MinValue.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0MinValue.AutoSize = true;
             this.labelConNode07Sensor0MinValue.Text = NamelabelConNodeSensorMinValue;
         }
@@ -197,7 +197,7 @@ namespace GalnoDor
             this.panelConNode07Sensor0.Controls.Add(this.labelConNode07Sensor0DisplayMax);
 
             this.labelConNode07Sensor0DisplayMax.Location = new Point((int)(44 * this.MagnifXMainWindow), (int)(80 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0DisplayMax.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0DisplayMax.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0DisplayMax.AutoSize = true;
             // The format string comes from the sensor Kind. It is filled with {0} as the value and
             // {1} as the unit, so a change of Kind or Unit needs this label re-rendered.
@@ -222,7 +222,7 @@ namespace GalnoDor
             // are also 80 or 100 units tall, so the editor at x 44 extends to 134 and overlaps the
             // permitted column that starts at 100.
             this.textBoxConNode07Sensor0DisplayMax.Size = new Size((int)(90 * this.MagnifXMainWindow), (int)(20 * this.MagnifYMainWindow));
-            this.textBoxConNode07Sensor0DisplayMax.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.textBoxConNode07Sensor0DisplayMax.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.textBoxConNode07Sensor0DisplayMax.BringToFront();
             this.textBoxConNode07Sensor0DisplayMax.Focus();
             this.textBoxConNode07Sensor0DisplayMax.Text = PDAT_M1Parameter.Remote[7].Sensor0.DisplayMax.ToString();
@@ -285,7 +285,7 @@ namespace GalnoDor
             this.panelConNode07Sensor0.Controls.Add(this.labelConNode07Sensor0DisplayMin);
 
             this.labelConNode07Sensor0DisplayMin.Location = new Point((int)(44 * this.MagnifXMainWindow), (int)(100 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0DisplayMin.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0DisplayMin.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0DisplayMin.AutoSize = true;
             this.labelConNode07Sensor0DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[7].Sensor0.Unit);
             this.labelConNode07Sensor0DisplayMin.Click += new EventHandler(this.labelConNode07Sensor0DisplayMin_Click);
@@ -305,7 +305,7 @@ namespace GalnoDor
 
             this.textBoxConNode07Sensor0DisplayMin.Location = new Point((int)(44 * this.MagnifXMainWindow), (int)(100 * this.MagnifYMainWindow));
             this.textBoxConNode07Sensor0DisplayMin.Size = new Size((int)(90 * this.MagnifXMainWindow), (int)(20 * this.MagnifYMainWindow));
-            this.textBoxConNode07Sensor0DisplayMin.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.textBoxConNode07Sensor0DisplayMin.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.textBoxConNode07Sensor0DisplayMin.BringToFront();
             this.textBoxConNode07Sensor0DisplayMin.Focus();
             this.textBoxConNode07Sensor0DisplayMin.Text = PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin.ToString();
@@ -356,7 +356,7 @@ namespace GalnoDor
             // The permitted limits sit at x 100, and the display limits at x 44. Rows are 80 for
             // maximum and 100 for minimum, matching the 上限値 and 下限値 row labels at x 2.
             this.labelConNode07Sensor0PermittedMax.Location = new Point((int)(100 * this.MagnifXMainWindow), (int)(80 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0PermittedMax.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0PermittedMax.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0PermittedMax.AutoSize = true;
             this.labelConNode07Sensor0PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor0.PermittedMax, PDAT_M1Parameter.Remote[7].Sensor0.Unit);
             this.labelConNode07Sensor0PermittedMax.Click += new EventHandler(this.labelConNode07Sensor0PermittedMax_Click);
@@ -376,7 +376,7 @@ namespace GalnoDor
 
             this.textBoxConNode07Sensor0PermittedMax.Location = new Point((int)(100 * this.MagnifXMainWindow), (int)(80 * this.MagnifYMainWindow));
             this.textBoxConNode07Sensor0PermittedMax.Size = new Size((int)(90 * this.MagnifXMainWindow), (int)(20 * this.MagnifYMainWindow));
-            this.textBoxConNode07Sensor0PermittedMax.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.textBoxConNode07Sensor0PermittedMax.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.textBoxConNode07Sensor0PermittedMax.BringToFront();
             this.textBoxConNode07Sensor0PermittedMax.Focus();
             this.textBoxConNode07Sensor0PermittedMax.Text = PDAT_M1Parameter.Remote[7].Sensor0.PermittedMax.ToString();
@@ -426,7 +426,7 @@ namespace GalnoDor
             this.panelConNode07Sensor0.Controls.Add(this.labelConNode07Sensor0PermittedMin);
 
             this.labelConNode07Sensor0PermittedMin.Location = new Point((int)(100 * this.MagnifXMainWindow), (int)(100 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0PermittedMin.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0PermittedMin.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0PermittedMin.AutoSize = true;
             this.labelConNode07Sensor0PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor0.PermittedMin, PDAT_M1Parameter.Remote[7].Sensor0.Unit);
             this.labelConNode07Sensor0PermittedMin.Click += new EventHandler(this.labelConNode07Sensor0PermittedMin_Click);
@@ -446,7 +446,7 @@ namespace GalnoDor
 
             this.textBoxConNode07Sensor0PermittedMin.Location = new Point((int)(100 * this.MagnifXMainWindow), (int)(100 * this.MagnifYMainWindow));
             this.textBoxConNode07Sensor0PermittedMin.Size = new Size((int)(90 * this.MagnifXMainWindow), (int)(20 * this.MagnifYMainWindow));
-            this.textBoxConNode07Sensor0PermittedMin.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.textBoxConNode07Sensor0PermittedMin.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             // Text is set here before BringToFront and Focus, the reverse of the other numeric
             // editors. Either order shows the same value.
             this.textBoxConNode07Sensor0PermittedMin.Text = PDAT_M1Parameter.Remote[7].Sensor0.PermittedMin.ToString();
@@ -497,7 +497,7 @@ namespace GalnoDor
             this.panelConNode07Sensor0.Controls.Add(this.labelConNode07Sensor0Unit);
 
             this.labelConNode07Sensor0Unit.Location = new Point((int)(4 * this.MagnifXMainWindow), (int)(120 * this.MagnifYMainWindow));
-            this.labelConNode07Sensor0Unit.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.labelConNode07Sensor0Unit.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.labelConNode07Sensor0Unit.AutoSize = true;
             // This label is formatted from the stored Unit string. The combo box, by contrast,
             // starts from the Kind-based unit name.
@@ -521,7 +521,7 @@ namespace GalnoDor
 
             this.comboBoxConNode07Sensor0Unit.Location = new Point((int)(4 * this.MagnifXMainWindow), (int)(120 * this.MagnifYMainWindow));
             this.comboBoxConNode07Sensor0Unit.Size = new Size((int)(75 * this.MagnifXMainWindow), (int)(20 * this.MagnifYMainWindow));
-            this.comboBoxConNode07Sensor0Unit.Font = new Font(BasicFontName, (float)(8 * this.MagnifFontSize));
+            this.comboBoxConNode07Sensor0Unit.Font = new Font(BasicFontName, 8 * this.MagnifFontSize);
             this.comboBoxConNode07Sensor0Unit.SelectionChangeCommitted += new EventHandler(this.comboBoxConNode07Sensor0Unit_SelectionChangeCommitted);
             this.comboBoxConNode07Sensor0Unit.BringToFront();
             // Clearing Items has no effect on a new ComboBox, because it starts empty. The call

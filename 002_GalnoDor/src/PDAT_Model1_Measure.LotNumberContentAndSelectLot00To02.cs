@@ -48,7 +48,7 @@ namespace GalnoDor
 			radioButtonSelectbyDrop = new System.Windows.Forms.RadioButton();
 			panelLotNumberSelect.Controls.Add(radioButtonSelectbyDrop);
 			radioButtonSelectbyDrop.Location = new System.Drawing.Point((int)(5 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-			radioButtonSelectbyDrop.Font = new System.Drawing.Font(BasicFontName, (float)(8F * MagnifFontSize));
+			radioButtonSelectbyDrop.Font = new System.Drawing.Font(BasicFontName, 8F * MagnifFontSize);
 			radioButtonSelectbyDrop.AutoSize = true;
 			// Drop mode is the inverse of the stored check-mark flag, so the radio button reflects
 			// the persisted mode when it is created.
@@ -108,7 +108,7 @@ namespace GalnoDor
 			labelLotNumberLotNumber = new System.Windows.Forms.Label();
 			panelLotNumberContent.Controls.Add(labelLotNumberLotNumber);
 			labelLotNumberLotNumber.Location = new System.Drawing.Point((int)(5 * MagnifXMainWindow), (int)(5 * MagnifYMainWindow));
-			labelLotNumberLotNumber.Font = new System.Drawing.Font(BasicFontName, (float)(9F * MagnifFontSize));
+			labelLotNumberLotNumber.Font = new System.Drawing.Font(BasicFontName, 9F * MagnifFontSize);
 			labelLotNumberLotNumber.AutoSize = true;
 			labelLotNumberLotNumber.Text = string.Format(FormatlabelLotNumberLotNumber, PDAT_M1Parameter.LotNumber[SelectedLot].LotNumber);
 		}
@@ -122,7 +122,7 @@ namespace GalnoDor
 			labelLotNumberProductName = new System.Windows.Forms.Label();
 			panelLotNumberContent.Controls.Add(labelLotNumberProductName);
 			labelLotNumberProductName.Location = new System.Drawing.Point((int)(5 * MagnifXMainWindow), (int)(25 * MagnifYMainWindow));
-			labelLotNumberProductName.Font = new System.Drawing.Font(BasicFontName, (float)(9F * MagnifFontSize));
+			labelLotNumberProductName.Font = new System.Drawing.Font(BasicFontName, 9F * MagnifFontSize);
 			labelLotNumberProductName.AutoSize = true;
 			labelLotNumberProductName.Text = string.Format("製品 {0}", PDAT_M1Parameter.LotNumber[SelectedLot].ProductName);
 		}
@@ -138,7 +138,7 @@ namespace GalnoDor
 			// The detail labels are stacked 20 units apart: lot number at 5, product at 25, date
 			// at 45 and customer at 65.
 			labelLotNumberEffectiveDate.Location = new System.Drawing.Point((int)(5 * MagnifXMainWindow), (int)(45 * MagnifYMainWindow));
-			labelLotNumberEffectiveDate.Font = new System.Drawing.Font(BasicFontName, (float)(9F * MagnifFontSize));
+			labelLotNumberEffectiveDate.Font = new System.Drawing.Font(BasicFontName, 9F * MagnifFontSize);
 			labelLotNumberEffectiveDate.AutoSize = true;
 			// Year, month and day are passed separately, so FormatlabelLotNumberEffectiveDate must
 			// reference placeholders {0} to {2}.
@@ -154,7 +154,7 @@ namespace GalnoDor
 			labelLotNumberCustomerID = new System.Windows.Forms.Label();
 			panelLotNumberContent.Controls.Add(labelLotNumberCustomerID);
 			labelLotNumberCustomerID.Location = new System.Drawing.Point((int)(5 * MagnifXMainWindow), (int)(65 * MagnifYMainWindow));
-			labelLotNumberCustomerID.Font = new System.Drawing.Font(BasicFontName, (float)(9F * MagnifFontSize));
+			labelLotNumberCustomerID.Font = new System.Drawing.Font(BasicFontName, 9F * MagnifFontSize);
 			labelLotNumberCustomerID.AutoSize = true;
 			labelLotNumberCustomerID.Text = string.Format(FormatlabelLotNumberCustomerID, PDAT_M1Parameter.LotNumber[SelectedLot].CustomerID);
 		}
@@ -509,7 +509,7 @@ namespace GalnoDor
 				buttonSelectLot00.Text = "未設定";
 			}
 
-			buttonSelectLot00.Font = new System.Drawing.Font(BasicFontName, (float)(8F * MagnifFontSize));
+			buttonSelectLot00.Font = new System.Drawing.Font(BasicFontName, 8F * MagnifFontSize);
 			buttonSelectLot00.Enabled = PDAT_M1Parameter.LotNumber[0].Assigned;
 			buttonSelectLot00.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonSelectLot00_MouseDown);
 			buttonSelectLot00.MouseMove += new System.Windows.Forms.MouseEventHandler(this.buttonSelectLot00_MouseMove);
@@ -628,7 +628,7 @@ namespace GalnoDor
 			}
 
 
-			buttonSelectLot01.Font = new System.Drawing.Font(BasicFontName, (float)(8F * MagnifFontSize));
+			buttonSelectLot01.Font = new System.Drawing.Font(BasicFontName, 8F * MagnifFontSize);
 			buttonSelectLot01.Enabled = PDAT_M1Parameter.LotNumber[1].Assigned;
 			buttonSelectLot01.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonSelectLot01_MouseDown);
 			buttonSelectLot01.MouseMove += new System.Windows.Forms.MouseEventHandler(this.buttonSelectLot01_MouseMove);
@@ -728,7 +728,7 @@ namespace GalnoDor
 			}
 
 
-			buttonSelectLot02.Font = new System.Drawing.Font(BasicFontName, (float)(8F * MagnifFontSize));
+			buttonSelectLot02.Font = new System.Drawing.Font(BasicFontName, 8F * MagnifFontSize);
 			buttonSelectLot02.Enabled = PDAT_M1Parameter.LotNumber[2].Assigned;
 			buttonSelectLot02.MouseDown += new System.Windows.Forms.MouseEventHandler(this.buttonSelectLot02_MouseDown);
 			buttonSelectLot02.MouseMove += new System.Windows.Forms.MouseEventHandler(this.buttonSelectLot02_MouseMove);

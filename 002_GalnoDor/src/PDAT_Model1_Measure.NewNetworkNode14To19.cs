@@ -52,8 +52,8 @@ namespace GalnoDor
 			{
 				// Position and font size are scaled by the window magnification factors, like
 				// every other coordinate on this screen.
-				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, (float)(8
-					*MagnifFontSize)), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
+				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, 8
+					*MagnifFontSize), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
 				return;
 			}
 			// A unit can exist while the network is not yet built. It then gets only the short
@@ -62,7 +62,7 @@ namespace GalnoDor
 			{
 				// Argument is the index plus one (14 + 1 = 15), which the format string prints as
 				// "0F".
-				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 15), new Font(BasicFontName, (float)(8*MagnifFontSize),
+				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 15), new Font(BasicFontName, 8*MagnifFontSize,
 				FontStyle.Bold), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow);
 				return;
 			}
@@ -78,7 +78,7 @@ namespace GalnoDor
 			g.DrawString(String.Format("名称 {0}", PDAT_M1Parameter.Node[14].Name), new Font(BasicFontName, (float)(FontSize 
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 35*MagnifYMainWindow);
 			// Method line always uses size 8 and ignores the FontSize argument.
-			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[14].Method)), new Font(BasicFontName, (float)(8*MagnifFontSize)),
+			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[14].Method)), new Font(BasicFontName, 8*MagnifFontSize),
 				Brushes.Black, 5*MagnifXMainWindow, 50*MagnifYMainWindow);
 			// Sensor0 through Sensor2 are labelled 1 to 3 on screen. Lines are 15 units apart,
 			// scaled by MagnifYMainWindow.
@@ -119,7 +119,7 @@ namespace GalnoDor
 			// the window factors, so with a factor of 1.5, x 200 becomes 300.
 			panelNewNetworkNode15.Location = new System.Drawing.Point((int)(1*MagnifXMainWindow),(int)(423*MagnifYMainWindow));
 			panelNewNetworkNode15.Size = new System.Drawing.Size((int)(199*MagnifXMainWindow), (int)(131*MagnifYMainWindow));
-			panelNewNetworkNode15.Font = new System.Drawing.Font(BasicFontName, (float)(8*MagnifFontSize));
+			panelNewNetworkNode15.Font = new System.Drawing.Font(BasicFontName, 8*MagnifFontSize);
 			panelNewNetworkNode15.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			panelNewNetworkNode15.Paint += new System.Windows.Forms.PaintEventHandler(this.panelNewNetworkNode15_Paint);
 			// Created hidden. Show_panelNewNetworkNode decides when it becomes visible.
@@ -133,14 +133,14 @@ namespace GalnoDor
 			// Same two-step check as the other node panels: not found first, then not yet done.
 			if(PDAT_M1Parameter.Node[15].Exist == false)
 			{
-				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, (float)(8
-					*MagnifFontSize)), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
+				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, 8
+					*MagnifFontSize), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
 				return;
 			}
 			if(PDAT_M1Parameter.NewNetworkDone == false)
 			{
 				// Index 15 plus one gives 16, printed as "10".
-				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 16), new Font(BasicFontName, (float)(8*MagnifFontSize),
+				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 16), new Font(BasicFontName, 8*MagnifFontSize,
 					FontStyle.Bold), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow);
 				return;
 			}
@@ -153,7 +153,7 @@ namespace GalnoDor
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 20*MagnifYMainWindow);
 			g.DrawString(String.Format("名称 {0}", PDAT_M1Parameter.Node[15].Name), new Font(BasicFontName, (float)(FontSize
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 35*MagnifYMainWindow);
-			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[15].Method)), new Font(BasicFontName, (float)(8*MagnifFontSize)),
+			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[15].Method)), new Font(BasicFontName, 8*MagnifFontSize),
 				Brushes.Black, 5*MagnifXMainWindow, 50*MagnifYMainWindow);
 			g.DrawString(String.Format("設定センサ１ {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Node[15].Sensor0.Kind)), new Font(BasicFontName, (float)(FontSize*MagnifFontSize)),
 				Brushes.Black, 5*MagnifXMainWindow, 65*MagnifYMainWindow);
@@ -190,7 +190,7 @@ namespace GalnoDor
 			// Second column of the bottom row, at x = 200.
 			panelNewNetworkNode16.Location = new System.Drawing.Point((int)(200*MagnifXMainWindow),(int)(423*MagnifYMainWindow));
 			panelNewNetworkNode16.Size = new System.Drawing.Size((int)(199*MagnifXMainWindow), (int)(131*MagnifYMainWindow));
-			panelNewNetworkNode16.Font = new System.Drawing.Font(BasicFontName, (float)(8*MagnifFontSize));
+			panelNewNetworkNode16.Font = new System.Drawing.Font(BasicFontName, 8*MagnifFontSize);
 			panelNewNetworkNode16.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			panelNewNetworkNode16.Paint += new System.Windows.Forms.PaintEventHandler(this.panelNewNetworkNode16_Paint);
 			panelNewNetworkNode16.Visible = false;
@@ -203,14 +203,14 @@ namespace GalnoDor
 			// Not-found text takes priority over every other state.
 			if(PDAT_M1Parameter.Node[16].Exist == false)
 			{
-				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, (float)(8
-					*MagnifFontSize)), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
+				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, 8
+					*MagnifFontSize), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
 				return;
 			}
 			if(PDAT_M1Parameter.NewNetworkDone == false)
 			{
 				// Index 16 plus one gives 17, printed as "11".
-				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 17), new Font(BasicFontName, (float)(8*MagnifFontSize),
+				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 17), new Font(BasicFontName, 8*MagnifFontSize,
 					FontStyle.Bold), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow);
 				return;
 			}
@@ -222,7 +222,7 @@ namespace GalnoDor
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 20*MagnifYMainWindow);
 			g.DrawString(String.Format("名称 {0}", PDAT_M1Parameter.Node[16].Name), new Font(BasicFontName, (float)(FontSize
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 35*MagnifYMainWindow);
-			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[16].Method)), new Font(BasicFontName, (float)(8*MagnifFontSize)),
+			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[16].Method)), new Font(BasicFontName, 8*MagnifFontSize),
 				Brushes.Black, 5*MagnifXMainWindow, 50*MagnifYMainWindow);
 			g.DrawString(String.Format("設定センサ１ {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Node[16].Sensor0.Kind)), new Font(BasicFontName, (float)(FontSize*MagnifFontSize)),
 				Brushes.Black, 5*MagnifXMainWindow, 65*MagnifYMainWindow);
@@ -258,7 +258,7 @@ namespace GalnoDor
 			// Third column of the bottom row, at x = 399.
 			panelNewNetworkNode17.Location = new System.Drawing.Point((int)(399*MagnifXMainWindow),(int)(423*MagnifYMainWindow));
 			panelNewNetworkNode17.Size = new System.Drawing.Size((int)(199*MagnifXMainWindow), (int)(131*MagnifYMainWindow));
-			panelNewNetworkNode17.Font = new System.Drawing.Font(BasicFontName, (float)(8*MagnifFontSize));
+			panelNewNetworkNode17.Font = new System.Drawing.Font(BasicFontName, 8*MagnifFontSize);
 			panelNewNetworkNode17.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			panelNewNetworkNode17.Paint += new System.Windows.Forms.PaintEventHandler(this.panelNewNetworkNode17_Paint);
 			panelNewNetworkNode17.Visible = false;
@@ -271,14 +271,14 @@ namespace GalnoDor
 			// Not-found text takes priority over every other state.
 			if(PDAT_M1Parameter.Node[17].Exist == false)
 			{
-				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, (float)(8
-					*MagnifFontSize)), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
+				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, 8
+					*MagnifFontSize), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
 				return;
 			}
 			if(PDAT_M1Parameter.NewNetworkDone == false)
 			{
 				// Index 17 plus one gives 18, printed as "12".
-				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 18), new Font(BasicFontName, (float)(8*MagnifFontSize),
+				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 18), new Font(BasicFontName, 8*MagnifFontSize,
 					FontStyle.Bold), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow);
 				return;
 			}
@@ -290,7 +290,7 @@ namespace GalnoDor
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 20*MagnifYMainWindow);
 			g.DrawString(String.Format("名称 {0}", PDAT_M1Parameter.Node[17].Name), new Font(BasicFontName, (float)(FontSize
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 35*MagnifYMainWindow);
-			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[17].Method)), new Font(BasicFontName, (float)(8*MagnifFontSize)),
+			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[17].Method)), new Font(BasicFontName, 8*MagnifFontSize),
 				Brushes.Black, 5*MagnifXMainWindow, 50*MagnifYMainWindow);
 			g.DrawString(String.Format("設定センサ１ {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Node[17].Sensor0.Kind)), new Font(BasicFontName, (float)(FontSize*MagnifFontSize)),
 				Brushes.Black, 5*MagnifXMainWindow, 65*MagnifYMainWindow);
@@ -326,7 +326,7 @@ namespace GalnoDor
 			// Fourth column of the bottom row, at x = 598.
 			panelNewNetworkNode18.Location = new System.Drawing.Point((int)(598*MagnifXMainWindow),(int)(423*MagnifYMainWindow));
 			panelNewNetworkNode18.Size = new System.Drawing.Size((int)(199*MagnifXMainWindow), (int)(131*MagnifYMainWindow));
-			panelNewNetworkNode18.Font = new System.Drawing.Font(BasicFontName, (float)(8*MagnifFontSize));
+			panelNewNetworkNode18.Font = new System.Drawing.Font(BasicFontName, 8*MagnifFontSize);
 			panelNewNetworkNode18.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			panelNewNetworkNode18.Paint += new System.Windows.Forms.PaintEventHandler(this.panelNewNetworkNode18_Paint);
 			panelNewNetworkNode18.Visible = false;
@@ -339,14 +339,14 @@ namespace GalnoDor
 			// Not-found text takes priority over every other state.
 			if(PDAT_M1Parameter.Node[18].Exist == false)
 			{
-				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, (float)(8
-					*MagnifFontSize)), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
+				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, 8
+					*MagnifFontSize), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
 				return;
 			}
 			if(PDAT_M1Parameter.NewNetworkDone == false)
 			{
 				// Index 18 plus one gives 19, printed as "13".
-				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 19), new Font(BasicFontName, (float)(8*MagnifFontSize),
+				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 19), new Font(BasicFontName, 8*MagnifFontSize,
 					FontStyle.Bold), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow);
 				return;
 			}
@@ -358,7 +358,7 @@ namespace GalnoDor
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 20*MagnifYMainWindow);
 			g.DrawString(String.Format("名称 {0}", PDAT_M1Parameter.Node[18].Name), new Font(BasicFontName, (float)(FontSize
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 35*MagnifYMainWindow);
-			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[18].Method)), new Font(BasicFontName, (float)(8*MagnifFontSize)),
+			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[18].Method)), new Font(BasicFontName, 8*MagnifFontSize),
 				Brushes.Black, 5*MagnifXMainWindow, 50*MagnifYMainWindow);
 			g.DrawString(String.Format("設定センサ１ {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Node[18].Sensor0.Kind)), new Font(BasicFontName, (float)(FontSize*MagnifFontSize)),
 				Brushes.Black, 5*MagnifXMainWindow, 65*MagnifYMainWindow);
@@ -394,7 +394,7 @@ namespace GalnoDor
 			// Last column, at x = 797. Its right edge falls at 797 + 199 = 996 before scaling.
 			panelNewNetworkNode19.Location = new System.Drawing.Point((int)(797*MagnifXMainWindow),(int)(423*MagnifYMainWindow));
 			panelNewNetworkNode19.Size = new System.Drawing.Size((int)(199*MagnifXMainWindow), (int)(131*MagnifYMainWindow));
-			panelNewNetworkNode19.Font = new System.Drawing.Font(BasicFontName, (float)(8*MagnifFontSize));
+			panelNewNetworkNode19.Font = new System.Drawing.Font(BasicFontName, 8*MagnifFontSize);
 			panelNewNetworkNode19.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			panelNewNetworkNode19.Paint += new System.Windows.Forms.PaintEventHandler(this.panelNewNetworkNode19_Paint);
 			panelNewNetworkNode19.Visible = false;
@@ -407,14 +407,14 @@ namespace GalnoDor
 			// Not-found text takes priority over every other state.
 			if(PDAT_M1Parameter.Node[19].Exist == false)
 			{
-				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, (float)(8
-					*MagnifFontSize)), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
+				g.DrawString(NamelabelNewNetworkNodeNotFound, new Font(BasicFontName, 8
+					*MagnifFontSize), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow); 
 				return;
 			}
 			if(PDAT_M1Parameter.NewNetworkDone == false)
 			{
 				// Index 19 plus one gives 20, printed as "14".
-				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 20), new Font(BasicFontName, (float)(8*MagnifFontSize),
+				g.DrawString(String.Format(NamelabelNewNetworkNodeFound, 20), new Font(BasicFontName, 8*MagnifFontSize,
 					FontStyle.Bold), Brushes.Black, 10*MagnifXMainWindow, 20*MagnifYMainWindow);
 				return;
 			}
@@ -426,7 +426,7 @@ namespace GalnoDor
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 20*MagnifYMainWindow);
 			g.DrawString(String.Format("名称 {0}", PDAT_M1Parameter.Node[19].Name), new Font(BasicFontName, (float)(FontSize
 				* MagnifFontSize)), Brushes.Black, 5*MagnifXMainWindow, 35*MagnifYMainWindow);
-			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[19].Method)), new Font(BasicFontName, (float)(8*MagnifFontSize)),
+			g.DrawString(String.Format("測定方法 {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_Method(PDAT_M1Parameter.Node[19].Method)), new Font(BasicFontName, 8*MagnifFontSize),
 				Brushes.Black, 5*MagnifXMainWindow, 50*MagnifYMainWindow);
 			g.DrawString(String.Format("設定センサ１ {0}", PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Node[19].Sensor0.Kind)), new Font(BasicFontName, (float)(FontSize*MagnifFontSize)),
 				Brushes.Black, 5*MagnifXMainWindow, 65*MagnifYMainWindow);
@@ -463,7 +463,7 @@ namespace GalnoDor
 			// 770 + 80 = 850 and this one starts at 880.
 			buttonNewNetworkDone.Location = new System.Drawing.Point((int)(880*MagnifXMainWindow),(int)(561*MagnifYMainWindow));
 			buttonNewNetworkDone.Size = new System.Drawing.Size((int)(110*MagnifXMainWindow), (int)(36*MagnifYMainWindow));
-			buttonNewNetworkDone.Font = new System.Drawing.Font(BasicFontName, (float)(9*MagnifFontSize), FontStyle.Bold);
+			buttonNewNetworkDone.Font = new System.Drawing.Font(BasicFontName, 9*MagnifFontSize, FontStyle.Bold);
 			buttonNewNetworkDone.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			buttonNewNetworkDone.FlatAppearance.BorderSize = 3;
 			// Green border marks the save action. The search-again button uses yellow.
@@ -507,7 +507,7 @@ namespace GalnoDor
 			// against 36), which centres it on the same line.
 			buttonNewNetworkAgain.Location = new System.Drawing.Point((int)(770*MagnifXMainWindow),(int)(564*MagnifYMainWindow));
 			buttonNewNetworkAgain.Size = new System.Drawing.Size((int)(80*MagnifXMainWindow), (int)(30*MagnifYMainWindow));
-			buttonNewNetworkAgain.Font = new System.Drawing.Font(BasicFontName, (float)(9*MagnifFontSize), FontStyle.Bold);
+			buttonNewNetworkAgain.Font = new System.Drawing.Font(BasicFontName, 9*MagnifFontSize, FontStyle.Bold);
 			buttonNewNetworkAgain.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			buttonNewNetworkAgain.FlatAppearance.BorderSize = 3;
 			buttonNewNetworkAgain.FlatAppearance.BorderColor = Color.FromName("Yellow");

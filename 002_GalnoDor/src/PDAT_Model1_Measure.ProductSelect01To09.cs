@@ -112,7 +112,7 @@ namespace GalnoDor
             // window magnification.
             buttonProductSelect02.Location = new Point((int)(5 * MagnifXMainWindow), (int)(172 * MagnifYMainWindow));
             buttonProductSelect02.Size = new System.Drawing.Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-            buttonProductSelect02.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect02.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[2].Assigned == true)
             {
                 // Name and category are shown on two lines of the button.
@@ -250,7 +250,7 @@ namespace GalnoDor
             panelProductSelect.Controls.Add(buttonProductSelect03);
             buttonProductSelect03.Location = new Point((int)(97 * MagnifXMainWindow), (int)(172 * MagnifYMainWindow));
             buttonProductSelect03.Size = new System.Drawing.Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-            buttonProductSelect03.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect03.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[3].Assigned == true)
             {
                 buttonProductSelect03.Text = PDAT_M1Parameter.Product[3].ProductName + "\n" + PDAT_M1Parameter.Product[3].ProductionCatagory;
@@ -370,7 +370,7 @@ namespace GalnoDor
             panelProductSelect.Controls.Add(buttonProductSelect04);
             buttonProductSelect04.Location = new Point((int)(5 * MagnifXMainWindow), (int)(224 * MagnifYMainWindow));
             buttonProductSelect04.Size = new System.Drawing.Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-            buttonProductSelect04.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect04.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[4].Assigned == true)
             {
                 buttonProductSelect04.Text = PDAT_M1Parameter.Product[4].ProductName + "\n" + PDAT_M1Parameter.Product[4].ProductionCatagory;
@@ -486,7 +486,7 @@ namespace GalnoDor
             panelProductSelect.Controls.Add(buttonProductSelect05);
             buttonProductSelect05.Location = new Point((int)(97 * MagnifXMainWindow), (int)(224 * MagnifYMainWindow));
             buttonProductSelect05.Size = new System.Drawing.Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-            buttonProductSelect05.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect05.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[5].Assigned == true)
             {
                 buttonProductSelect05.Text = PDAT_M1Parameter.Product[5].ProductName + "\n" + PDAT_M1Parameter.Product[5].ProductionCatagory;
@@ -601,7 +601,7 @@ namespace GalnoDor
             panelProductSelect.Controls.Add(buttonProductSelect06);
             buttonProductSelect06.Location = new Point((int)(5 * MagnifXMainWindow), (int)(276 * MagnifYMainWindow));
             buttonProductSelect06.Size = new System.Drawing.Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-            buttonProductSelect06.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect06.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[6].Assigned == true)
             {
                 buttonProductSelect06.Text = PDAT_M1Parameter.Product[6].ProductName + "\n" + PDAT_M1Parameter.Product[6].ProductionCatagory;
@@ -717,7 +717,7 @@ namespace GalnoDor
             panelProductSelect.Controls.Add(buttonProductSelect07);
             buttonProductSelect07.Location = new Point((int)(97 * MagnifXMainWindow), (int)(276 * MagnifYMainWindow));
             buttonProductSelect07.Size = new System.Drawing.Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
-            buttonProductSelect07.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect07.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[7].Assigned == true)
             {
                 buttonProductSelect07.Text = PDAT_M1Parameter.Product[7].ProductName + "\n" + PDAT_M1Parameter.Product[7].ProductionCatagory;
@@ -841,7 +841,7 @@ namespace GalnoDor
             {
                 buttonProductSelect08.Text = "未設定";
             }
-            buttonProductSelect08.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect08.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[8].Assigned == true)
             {
                 buttonProductSelect08.Enabled = true;
@@ -957,7 +957,7 @@ namespace GalnoDor
             {
                 buttonProductSelect09.Text = "未設定";
             }
-            buttonProductSelect09.Font = new System.Drawing.Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonProductSelect09.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
             if (PDAT_M1Parameter.Product[9].Assigned == true)
             {
                 buttonProductSelect09.Enabled = true;

@@ -70,7 +70,7 @@ namespace GalnoDor
             buttonProductSelect18.Text = ( PDAT_M1Parameter.Product[18].Assigned ) ? string.Format( "{0}\n{1}",
                                                                                                     PDAT_M1Parameter.Product[18].ProductName,
                                                                                                     PDAT_M1Parameter.Product[18].ProductionCatagory ) : "未設定";
-            buttonProductSelect18.Font = new System.Drawing.Font( BasicFontName, (float)( 8 * MagnifFontSize ) );
+            buttonProductSelect18.Font = new System.Drawing.Font( BasicFontName, 8 * MagnifFontSize );
             // Unassigned products are disabled, so they cannot be hovered, dragged or applied to
             // nodes.
             buttonProductSelect18.Enabled = PDAT_M1Parameter.Product[18].Assigned;
@@ -205,7 +205,7 @@ namespace GalnoDor
             buttonProductSelect19.Text = ( PDAT_M1Parameter.Product[19].Assigned ) ? string.Format( "{0}\n{1}",
                                                                                                     PDAT_M1Parameter.Product[19].ProductName,
                                                                                                     PDAT_M1Parameter.Product[19].ProductionCatagory ) : "未設定";
-            buttonProductSelect19.Font = new System.Drawing.Font( BasicFontName, (float)( 8 * MagnifFontSize ) );
+            buttonProductSelect19.Font = new System.Drawing.Font( BasicFontName, 8 * MagnifFontSize );
             buttonProductSelect19.Enabled = PDAT_M1Parameter.Product[19].Assigned;
 
             buttonProductSelect19.MouseDown  += new System.Windows.Forms.MouseEventHandler( buttonProductSelect19_MouseDown );

@@ -75,7 +75,7 @@ namespace GalnoDor
             buttonRemoteNodeSelect09.Text = (PDAT_M1Parameter.Node[9].Exist) ? string.Format("{0}\n{1}", PDAT_M1Parameter.Node[9].Name, PDAT_C1Constant.EnumName_NodeHardware(PDAT_M1Parameter.Node[9].NodeHardWare)) : "未設定";
             // The font size scales with the window, so the two-line text still fits the scaled 90
             // by 50 button.
-            buttonRemoteNodeSelect09.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonRemoteNodeSelect09.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 
             // A node that does not exist gets a disabled button, which then takes no clicks, drags
             // or hover details.
@@ -183,7 +183,7 @@ namespace GalnoDor
             buttonRemoteNodeSelect10.Location = new Point((int)(5 * MagnifXMainWindow), (int)(320 * MagnifYMainWindow));
             buttonRemoteNodeSelect10.Size = new Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
             buttonRemoteNodeSelect10.Text = (PDAT_M1Parameter.Node[10].Exist) ? string.Format("{0}\n{1}", PDAT_M1Parameter.Node[10].Name, PDAT_C1Constant.EnumName_NodeHardware(PDAT_M1Parameter.Node[10].NodeHardWare)) : "未設定";
-            buttonRemoteNodeSelect10.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonRemoteNodeSelect10.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 
             buttonRemoteNodeSelect10.Enabled = (PDAT_M1Parameter.Node[10].Exist);
 
@@ -259,7 +259,7 @@ namespace GalnoDor
             buttonRemoteNodeSelect11.Location = new Point((int)(97 * MagnifXMainWindow), (int)(320 * MagnifYMainWindow));
             buttonRemoteNodeSelect11.Size = new Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
             buttonRemoteNodeSelect11.Text = (PDAT_M1Parameter.Node[11].Exist) ? string.Format("{0}\n{1}", PDAT_M1Parameter.Node[11].Name, PDAT_C1Constant.EnumName_NodeHardware(PDAT_M1Parameter.Node[11].NodeHardWare)) : "未設定";
-            buttonRemoteNodeSelect11.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonRemoteNodeSelect11.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 
             buttonRemoteNodeSelect11.Enabled = (PDAT_M1Parameter.Node[11].Exist);
 
@@ -335,7 +335,7 @@ namespace GalnoDor
             buttonRemoteNodeSelect12.Location = new Point((int)(5 * MagnifXMainWindow), (int)(372 * MagnifYMainWindow));
             buttonRemoteNodeSelect12.Size = new Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
             buttonRemoteNodeSelect12.Text = (PDAT_M1Parameter.Node[12].Exist) ? string.Format("{0}\n{1}", PDAT_M1Parameter.Node[12].Name, PDAT_C1Constant.EnumName_NodeHardware(PDAT_M1Parameter.Node[12].NodeHardWare)) : "未設定";
-            buttonRemoteNodeSelect12.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonRemoteNodeSelect12.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 
             buttonRemoteNodeSelect12.Enabled = (PDAT_M1Parameter.Node[12].Exist);
 
@@ -411,7 +411,7 @@ namespace GalnoDor
             buttonRemoteNodeSelect13.Location = new Point((int)(97 * MagnifXMainWindow), (int)(372 * MagnifYMainWindow));
             buttonRemoteNodeSelect13.Size = new Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
             buttonRemoteNodeSelect13.Text = (PDAT_M1Parameter.Node[13].Exist) ? string.Format("{0}\n{1}", PDAT_M1Parameter.Node[13].Name, PDAT_C1Constant.EnumName_NodeHardware(PDAT_M1Parameter.Node[13].NodeHardWare)) : "未設定";
-            buttonRemoteNodeSelect13.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonRemoteNodeSelect13.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 
             buttonRemoteNodeSelect13.Enabled = (PDAT_M1Parameter.Node[13].Exist);
 
@@ -487,7 +487,7 @@ namespace GalnoDor
             buttonRemoteNodeSelect14.Location = new Point((int)(5 * MagnifXMainWindow), (int)(424 * MagnifYMainWindow));
             buttonRemoteNodeSelect14.Size = new Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
             buttonRemoteNodeSelect14.Text = (PDAT_M1Parameter.Node[14].Exist) ? string.Format("{0}\n{1}", PDAT_M1Parameter.Node[14].Name, PDAT_C1Constant.EnumName_NodeHardware(PDAT_M1Parameter.Node[14].NodeHardWare)) : "未設定";
-            buttonRemoteNodeSelect14.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonRemoteNodeSelect14.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 
             buttonRemoteNodeSelect14.Enabled = (PDAT_M1Parameter.Node[14].Exist);
 
@@ -563,7 +563,7 @@ namespace GalnoDor
             buttonRemoteNodeSelect15.Location = new Point((int)(97 * MagnifXMainWindow), (int)(424 * MagnifYMainWindow));
             buttonRemoteNodeSelect15.Size = new Size((int)(90 * MagnifXMainWindow), (int)(50 * MagnifYMainWindow));
             buttonRemoteNodeSelect15.Text = (PDAT_M1Parameter.Node[15].Exist) ? string.Format("{0}\n{1}", PDAT_M1Parameter.Node[15].Name, PDAT_C1Constant.EnumName_NodeHardware(PDAT_M1Parameter.Node[15].NodeHardWare)) : "未設定";
-            buttonRemoteNodeSelect15.Font = new Font(BasicFontName, (float)(8 * MagnifFontSize));
+            buttonRemoteNodeSelect15.Font = new Font(BasicFontName, 8 * MagnifFontSize);
 
             buttonRemoteNodeSelect15.Enabled = (PDAT_M1Parameter.Node[15].Exist);
 
