@@ -64,7 +64,7 @@ namespace GalnoDor
                 Transmitter.Send_Network_Command();
                 // Each request waits with the same arguments (5, 300) before the reply fields are
                 // read.
-                bool Received = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                bool Received = Utillities.Received_or_Timeout(5, 300, false);
                 Parameter.received = false;
                 RF_Result = RF_Result && Received && Utillities.Test_4thByte(Parameter.Receiving.TxStatus, Parameter.Receiving.AnnStatus);
                 // The temperature is kept only if the first reply passed the status check.
@@ -77,7 +77,7 @@ namespace GalnoDor
                 Parameter.Sending.Span = 2;
                 Parameter.Send_Buffer_Length = Transmitter.Command_GetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span);
                 Transmitter.Send_Network_Command();
-                Received = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                Received = Utillities.Received_or_Timeout(5, 300, false);
                 Parameter.received = false;
                 // RF_Result accumulates over both requests, so a failure in either one makes the
                 // method return false.
@@ -193,7 +193,7 @@ namespace GalnoDor
                     Transmitter.Send_Network_Command();
                     // BaseExist is overwritten after every command, so after the method it
                     // reflects only the last reply.
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
 
                 }
                 #endregion Timer
@@ -208,7 +208,7 @@ namespace GalnoDor
                     Parameter.Sending.Span = 2;     /* Register Span */
                     Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
 
                     Val = LowerADCValue(Remote_Num, (int)PDAT_C1Constant.Sensors.LOAD);
 
@@ -216,7 +216,7 @@ namespace GalnoDor
                     Parameter.Sending.Span = 2;     /* Register Span */
                     Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
                 }
                 #endregion ADC2 Upper Lower
                 #region ADC1 Upper Lower - Strain
@@ -228,7 +228,7 @@ namespace GalnoDor
                     Parameter.Sending.Span = 2;     /* Register Span */
                     Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
 
                     Val = LowerADCValue(Remote_Num, (int)PDAT_C1Constant.Sensors.STRAIN);
 
@@ -236,7 +236,7 @@ namespace GalnoDor
                     Parameter.Sending.Span = 2;     /* Register Span */
                     Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
                 }
                 #endregion ADC1 Upper Lower
                 #region ADC0 Upper Lower - Displacement
@@ -248,7 +248,7 @@ namespace GalnoDor
                     Parameter.Sending.Span = 2;     /* Register Span */
                     Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
 
                     Val = LowerADCValue(Remote_Num, (int)PDAT_C1Constant.Sensors.DISPL);
 
@@ -256,7 +256,7 @@ namespace GalnoDor
                     Parameter.Sending.Span = 2;     /* Register Span */
                     Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                     Transmitter.Send_Network_Command();
-                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                    PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
                 }
                 #endregion ADC0 Upper Lower
                 #region gpio 76
@@ -268,7 +268,7 @@ namespace GalnoDor
                 Parameter.Sending.Span = 1;     /* Register Span */
                 Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                 Transmitter.Send_Network_Command();
-                PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)5, (uint)300, false);
+                PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(5, 300, false);
                 #endregion gpio 76
 
                 #region Report start
@@ -282,14 +282,14 @@ namespace GalnoDor
                 Val[0] = 1;
                 Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                 Transmitter.Send_Network_Command();
-                PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)25, (uint)300, false);
+                PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(25, 300, false);
 
                 Parameter.Sending.Reg = 0;      /* Register Address */
                 Parameter.Sending.Span = 1;     /* Register Span */
                 Val[0] = 0;
                 Parameter.Send_Buffer_Length = Transmitter.Command_SetRemoteRegister(Parameter.Sending.NwkAddr, Parameter.Sending.Reg, Parameter.Sending.Bank, Parameter.Sending.Span, Val);        /* Send Buffer Length */
                 Transmitter.Send_Network_Command();
-                PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout((int)25, (uint)300, false);
+                PDAT_M1Parameter.BaseExist = Utillities.Received_or_Timeout(25, 300, false);
                 #endregion
 
                 PDAT_M1Parameter.Go_Measure = OrigStat;
