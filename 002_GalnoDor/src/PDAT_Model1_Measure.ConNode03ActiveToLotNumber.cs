@@ -94,8 +94,8 @@ namespace GalnoDor
       buttonConNode03Active.Location = new System.Drawing.Point((int)(3 * MagnifXMainWindow), (int)(5 * MagnifYMainWindow));
       buttonConNode03Active.Size = new System.Drawing.Size((int)(68 * MagnifXMainWindow), (int)(25 * MagnifYMainWindow));
       buttonConNode03Active.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
-      buttonConNode03Active.Text = ((bool)PDAT_M1Parameter.Remote[3].Active != false) ? NamePosbuttonConNodeActive : "停止中";
-      buttonConNode03Active.BackColor = ((bool)PDAT_M1Parameter.Remote[3].Active != false) ? ColorOnColor : ColorOffColor;
+      buttonConNode03Active.Text = (PDAT_M1Parameter.Remote[3].Active != false) ? NamePosbuttonConNodeActive : "停止中";
+      buttonConNode03Active.BackColor = (PDAT_M1Parameter.Remote[3].Active != false) ? ColorOnColor : ColorOffColor;
       buttonConNode03Active.Click += new System.EventHandler(buttonConNode03Active_Click);
     }
 
@@ -108,8 +108,8 @@ namespace GalnoDor
       // The model flag is flipped first, and the caption and colour are then rebuilt from the new
       // value. Only the Active flag changes here.
       PDAT_M1Parameter.Remote[3].Active = !PDAT_M1Parameter.Remote[3].Active;
-      buttonConNode03Active.Text = ((bool)PDAT_M1Parameter.Remote[3].Active != false) ? NamePosbuttonConNodeActive : "停止中";
-      buttonConNode03Active.BackColor = ((bool)PDAT_M1Parameter.Remote[3].Active != false) ? ColorOnColor : ColorOffColor;
+      buttonConNode03Active.Text = (PDAT_M1Parameter.Remote[3].Active != false) ? NamePosbuttonConNodeActive : "停止中";
+      buttonConNode03Active.BackColor = (PDAT_M1Parameter.Remote[3].Active != false) ? ColorOnColor : ColorOffColor;
     }
 
     /// <summary>
@@ -125,8 +125,8 @@ namespace GalnoDor
       buttonConNode03MesureStatus.Location = new System.Drawing.Point((int)(73 * MagnifXMainWindow), (int)(5 * MagnifYMainWindow));
       buttonConNode03MesureStatus.Size = new System.Drawing.Size((int)(68 * MagnifXMainWindow), (int)(25 * MagnifYMainWindow));
       buttonConNode03MesureStatus.Font = new System.Drawing.Font(BasicFontName, 8 * MagnifFontSize);
-      buttonConNode03MesureStatus.Text = ((bool)PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? NamePosbuttonConNodeMesureStatus : "停止中";
-      buttonConNode03MesureStatus.BackColor = ((bool)PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? ColorOnColor : ColorOffColor;
+      buttonConNode03MesureStatus.Text = (PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? NamePosbuttonConNodeMesureStatus : "停止中";
+      buttonConNode03MesureStatus.BackColor = (PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? ColorOnColor : ColorOffColor;
       buttonConNode03MesureStatus.Click += new System.EventHandler(buttonConNode03MesureStatus_Click);
     }
 
@@ -138,8 +138,8 @@ namespace GalnoDor
     {
       // Only MeasureStatus changes here. The Active flag is left as it is.
       PDAT_M1Parameter.Remote[3].MeasureStatus = !PDAT_M1Parameter.Remote[3].MeasureStatus;
-      buttonConNode03MesureStatus.Text = ((bool)PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? NamePosbuttonConNodeMesureStatus : "停止中";
-      buttonConNode03MesureStatus.BackColor = ((bool)PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? ColorOnColor : ColorOffColor;
+      buttonConNode03MesureStatus.Text = (PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? NamePosbuttonConNodeMesureStatus : "停止中";
+      buttonConNode03MesureStatus.BackColor = (PDAT_M1Parameter.Remote[3].MeasureStatus != false) ? ColorOnColor : ColorOffColor;
     }
 
     /// <summary>
