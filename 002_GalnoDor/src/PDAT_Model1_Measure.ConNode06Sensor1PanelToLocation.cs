@@ -459,7 +459,7 @@ namespace GalnoDor
         {
             // SelectedIndex is valid here because this event fires only after the user commits an
             // item.
-            string wStr = (string)(conboBoxlabelConNode06Sensor1Kind.Items[conboBoxlabelConNode06Sensor1Kind.SelectedIndex].ToString());
+            string wStr = conboBoxlabelConNode06Sensor1Kind.Items[conboBoxlabelConNode06Sensor1Kind.SelectedIndex].ToString();
             conboBoxlabelConNode06Sensor1Kind.Text = wStr;
             PDAT_Common_Model1.PDAT_C1Constant.SensorKind_Type wSensorKind;
             wSensorKind=PDAT_Common_Model1.PDAT_C1Constant.EnumType_SensorType(wStr);
