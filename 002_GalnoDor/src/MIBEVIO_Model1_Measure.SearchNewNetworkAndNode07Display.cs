@@ -862,7 +862,7 @@ namespace GalnoDor
                                 x = i * PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SX;
                                 points[i - (int)Start].X = (int)x;
                                 x = (PDAT_M1Parameter.Rect[PDAT_M1Constant.PANEL_NODE7].SY * Value);
-                                points[i - (int)Start].Y = (int)(float)(270.0F * MagnifYMainWindow) - (int)x;
+                                points[i - (int)Start].Y = (int)(270.0F * MagnifYMainWindow) - (int)x;
                             }
                             g.DrawLines(pen, points);
                         }
