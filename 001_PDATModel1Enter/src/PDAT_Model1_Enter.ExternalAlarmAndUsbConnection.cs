@@ -87,9 +87,11 @@ namespace PDAT_Model1_Enter
 
       void comboBoxExternalAlarmSelect_SelectionChangeCommitted(Object sender, System.EventArgs e)
       {
-         // The stored address is one-based by position in the combo list, as for the voice
-         // remote. For real nodes this counts only the slots where Exist is true.
-         PDAT_E1Parameter.SelectedAlarmNode = comboBoxExternalAlarmSelect.SelectedIndex + 1;
+         // The stored address is the slot + 1, as for the voice remote. For real nodes the list
+         // holds only the slots where Exist is true, so the missing slots before the pick are skipped.
+         int Slot = comboBoxExternalAlarmSelect.SelectedIndex;
+         if (radioButtonExternalActualRemote.Checked) { for (int i = 0; i <= Slot; i++) if (!PDAT_E1Parameter.Node[i].Exist) Slot++; }
+         PDAT_E1Parameter.SelectedAlarmNode = Slot + 1;
          // This copies the picked item into the editable text so it matches the selection.
          comboBoxExternalAlarmSelect.Text = comboBoxExternalAlarmSelect.Items[comboBoxExternalAlarmSelect.SelectedIndex].ToString();
       }

@@ -184,10 +184,13 @@ namespace PDAT_Model1_Enter
         }
         private void comboBoxMessageRemoteSelect_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            // SelectedIndex counts only the entries actually added to the list, so the stored
-            // value is one-based by list position. For example, if only nodes 0 and 2 exist and
-            // the second entry is picked, the stored value is 2.
-            PDAT_E1Parameter.SelectedVoiceNode = comboBoxMessageRemoteSelect.SelectedIndex + 1;
+            // SelectedIndex counts only the entries actually added to the list, so for real nodes
+            // the missing slots before the pick are skipped, and the stored value is the slot's
+            // address (slot + 1). For example, if only nodes 0 and 2 exist and the second entry
+            // is picked, the stored value is 3.
+            int Slot = comboBoxMessageRemoteSelect.SelectedIndex;
+            if (radiobuttonActualRemote.Checked) { for (int i = 0; i <= Slot; i++) if (!PDAT_E1Parameter.Node[i].Exist) Slot++; }
+            PDAT_E1Parameter.SelectedVoiceNode = Slot + 1;
             // This re-applies the committed item's text so the edit portion shows exactly the
             // chosen entry.
             comboBoxMessageRemoteSelect.Text = comboBoxMessageRemoteSelect.Items[comboBoxMessageRemoteSelect.SelectedIndex].ToString();

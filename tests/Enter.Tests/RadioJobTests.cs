@@ -127,6 +127,26 @@ namespace Enter.Tests
         }
 
         [Fact]
+        public void E9_E10_AfterAMissingSlotTheChosenNodeIsTheOneReached()
+        {
+            // node 1 does not answer the search, so the lists hold nodes 0 and 2
+            Simulator.Nodes[1].Silent = true;
+            var f = NodeScreenFound();
+            Simulator.Nodes[1].Silent = false;
+            f.Click("toolStripMenuItemVoiceRegister_Click");
+            f.Pick("comboBoxMessageRemoteSelect", 1);
+            f.Click("buttonVoiceMessageSend_Click");
+            f.Pick("comboBoxExternalAlarmSelect", 1);
+            f.Click("buttonExternalAlarmOnOff_Click");
+
+            Assert.Single(Simulator.Nodes[2].Messages);
+            Assert.Equal(1, Simulator.Nodes[2].Registers[6, 5]);
+            Assert.Empty(Simulator.Nodes[1].Messages);
+            Assert.Equal(0, Simulator.Nodes[1].Registers[6, 5]);
+            f.Click("buttonExternalAlarmOnOff_Click");
+        }
+
+        [Fact]
         public void WithoutABaseOrWithASilentNodeNothingIsFound()
         {
             var f = NodeScreenFound();
