@@ -216,10 +216,10 @@ namespace VelvoVel
                     // one array.
                     PDAT_A1Parameter.Data = PDAT_A1Parameter.Init_Data();
                     PDAT_A1Parameter.SelectedDispRemote1 = 0;
-                    // The sizing reads Data after it was reset, and the next line replaces the
+                    // The sizing reads the moved record in Data1, and the next line replaces the
                     // result with the record itself, so only the assignment below decides what
                     // DispData1 holds.
-                    PDAT_A1Parameter.DispData1 = PDAT_A1Parameter.Init_SingleDispData(PDAT_A1Parameter.Data[PDAT_A1Parameter.SelectedDispRemote].MeasuredTime.Length);
+                    PDAT_A1Parameter.DispData1 = PDAT_A1Parameter.Init_SingleDispData(PDAT_A1Parameter.Data1[PDAT_A1Parameter.SelectedDispRemote1].MeasuredTime.Length);
                     PDAT_A1Parameter.DispData1 = PDAT_A1Parameter.Data1[PDAT_A1Parameter.SelectedDispRemote1];
                     PDAT_A1Parameter.AnalyticalRemote1 = PDAT_A1Parameter.AnalyticalRemote;
                     PDAT_A1Parameter.AnalyticalRemote = PDAT_A1Parameter.Init_AnalyticalRemote();
@@ -237,17 +237,21 @@ namespace VelvoVel
                 Assign_MagnifParams (PDAT_A1Parameter.SelectedDispRemote);
             }
             // Each start-time button is enabled only when its unit slot is active; inactive slots
-            // show "未設定" and never touch Data, so an empty slot does not index MeasuredTime[0].
-            buttonSearchDate00Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[0];
-            buttonSearchDate00Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[0] ? string.Format(FormatbuttonAssignedDate ,PDAT_A1Parameter.Data[0].MeasuredTime[0].Hour ,PDAT_A1Parameter.Data[0].MeasuredTime[0].Minute) : "未設定";
-            buttonSearchDate01Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[1];
-            buttonSearchDate01Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[1] ? string.Format(FormatbuttonAssignedDate, PDAT_A1Parameter.Data[1].MeasuredTime[0].Hour, PDAT_A1Parameter.Data[1].MeasuredTime[0].Minute) : "未設定";
-            buttonSearchDate02Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[2];
-            buttonSearchDate02Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[2] ? string.Format(FormatbuttonAssignedDate, PDAT_A1Parameter.Data[2].MeasuredTime[0].Hour, PDAT_A1Parameter.Data[2].MeasuredTime[0].Minute) : "未設定";
-            buttonSearchDate03Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[3];
-            buttonSearchDate03Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[3] ? string.Format(FormatbuttonAssignedDate, PDAT_A1Parameter.Data[3].MeasuredTime[0].Hour, PDAT_A1Parameter.Data[3].MeasuredTime[0].Minute) : "未設定";
-            buttonSearchDate04Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[4];
-            buttonSearchDate04Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[4] ? string.Format(FormatbuttonAssignedDate, PDAT_A1Parameter.Data[4].MeasuredTime[0].Hour, PDAT_A1Parameter.Data[4].MeasuredTime[0].Minute) : "未設定";
+            // show "未設定" and never touch the records, so an empty slot does not index
+            // MeasuredTime[0]. After the first of two picks the loaded records are in Data1, and
+            // the buttons, which switch both units' graphs, wait for the second pick.
+            bool FirstOfTwo = TwoRemote && Number == 1;
+            PDAT_A1Parameter.Data_Type[] Loaded = FirstOfTwo ? PDAT_A1Parameter.Data1 : PDAT_A1Parameter.Data;
+            buttonSearchDate00Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[0] && !FirstOfTwo;
+            buttonSearchDate00Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[0] ? string.Format(FormatbuttonAssignedDate ,Loaded[0].MeasuredTime[0].Hour ,Loaded[0].MeasuredTime[0].Minute) : "未設定";
+            buttonSearchDate01Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[1] && !FirstOfTwo;
+            buttonSearchDate01Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[1] ? string.Format(FormatbuttonAssignedDate, Loaded[1].MeasuredTime[0].Hour, Loaded[1].MeasuredTime[0].Minute) : "未設定";
+            buttonSearchDate02Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[2] && !FirstOfTwo;
+            buttonSearchDate02Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[2] ? string.Format(FormatbuttonAssignedDate, Loaded[2].MeasuredTime[0].Hour, Loaded[2].MeasuredTime[0].Minute) : "未設定";
+            buttonSearchDate03Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[3] && !FirstOfTwo;
+            buttonSearchDate03Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[3] ? string.Format(FormatbuttonAssignedDate, Loaded[3].MeasuredTime[0].Hour, Loaded[3].MeasuredTime[0].Minute) : "未設定";
+            buttonSearchDate04Go.Enabled = PDAT_A1Parameter.AnalyticalRemoteActive[4] && !FirstOfTwo;
+            buttonSearchDate04Go.Text = PDAT_A1Parameter.AnalyticalRemoteActive[4] ? string.Format(FormatbuttonAssignedDate, Loaded[4].MeasuredTime[0].Hour, Loaded[4].MeasuredTime[0].Minute) : "未設定";
         }
 
         private void Creat_panelSearchDate ()

@@ -107,6 +107,33 @@ namespace Analysis.Tests
         }
 
         [Fact]
+        public void A3_EachPickShowsItsOwnStartTime()
+        {
+            var a = Analysis.Remote("A3early", 0xA1, K.ThermoCouple, K.Humidity, K.Pressure);
+            var b = Analysis.Remote("A3late", 0xB1, K.Pressure, K.Flow, K.Humidity);
+            Analysis.Write(a, Start.AddMinutes(5), 30);
+            Analysis.Write(b, Start.AddMinutes(20), 30);
+            using (var ui = new Ui())
+            {
+                ui.OpenDay(DateTime.Today);
+                ui.Get<CheckBox>("checkBoxShowTwoRemote").Checked = true;
+                ui.Click("checkBoxShowTwoRemote_Click");
+                ui.Pick("Remote", Analysis.Folder(a));
+                // The start-time button shows the first pick's start, and switches both remotes'
+                // graphs once the second pick has drawn its own.
+                var go = ui.Get<Button>("buttonSearchDate00Go");
+                Assert.Equal(Start.AddMinutes(5).ToString("H時m分"), go.Text);
+                Assert.False(go.Enabled, "no graphs of a second pick to switch yet");
+                ui.Pick("Remote", Analysis.Folder(b));
+                Assert.Equal(Start.AddMinutes(20).ToString("H時m分"), go.Text);
+                Assert.True(go.Enabled);
+                ui.Click("buttonSearchDate00Go_Click");
+                Assert.Equal("A3early", Analysis.Field(Analysis.Static("DispRemote1"), "RemoteName"));
+                Assert.Equal("A3late", Analysis.Field(Analysis.Static("DispRemote"), "RemoteName"));
+            }
+        }
+
+        [Fact]
         public void A4_ZoomDragPastTheEdgeAndModeSwitch()
         {
             var a = Analysis.Remote("A4edge", 0x53, K.ThermoCouple, K.Humidity, K.Humidity);
