@@ -49,7 +49,8 @@ namespace GalnoDor
             bool RF_Result = true;
             bool Sending_Order_Flag = false;
             Byte Remote_Temp = 0;
-            Parameter.Sending.NwkAddr = PDAT_M1Parameter.Remote[Remote_Number].NetworkAddress;
+            Parameter.Sending.NwkAddr[0] = PDAT_M1Parameter.Remote[Remote_Number].NetworkAddress[0];
+            Parameter.Sending.NwkAddr[1] = PDAT_M1Parameter.Remote[Remote_Number].NetworkAddress[1];
 
             // Remotes are polled only when they are both Active and measuring.
             Sending_Order_Flag = (PDAT_M1Parameter.Remote[Remote_Number].Active && PDAT_M1Parameter.Remote[Remote_Number].MeasureStatus)? true:false;

@@ -438,6 +438,18 @@ namespace Measure.Tests
             }
         }
 
+        // A remote's working condition is polled (after registration and every 20 minutes while
+        // measuring); a range check of another remote afterwards leaves the stored addresses.
+        [Fact]
+        public void M7_ARangeCheckAfterAPollKeepsTheOtherRemotesAddresses()
+        {
+            StartRegistered();
+            Call(form, "Get_RemoteWorkingCondition", 1);
+            Click("buttonTest00_Click");
+            Assert.Equal(new byte[] { 2, 0 }, Remote[1].NetworkAddress);
+            Assert.Equal(new byte[2], Remote[15].NetworkAddress);
+        }
+
         [Fact]
         public void M8_AlarmsForAReadingOffItsLimitsAndForASilentNode()
         {
