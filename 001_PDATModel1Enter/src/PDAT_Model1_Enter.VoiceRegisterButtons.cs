@@ -66,7 +66,7 @@ namespace PDAT_Model1_Enter
             }
             textBoxUserDefineMessage1.Dispose();
             radioButtonUserDefineMessage1.Text = string.Format(FormatradioButtonUserDefineMessage1, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[1].MessageContent);
-            radioButtonUserDefineMessage1.Enabled = false;
+            radioButtonUserDefineMessage1.Enabled = true;
         }
         private void Creat_textBoxUserDefineMessage2()
         {
@@ -91,7 +91,7 @@ namespace PDAT_Model1_Enter
             }
             textBoxUserDefineMessage2.Dispose();
             radioButtonUserDefineMessage2.Text = string.Format(FormatradioButtonUserDefineMessage2, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[2].MessageContent);
-            radioButtonUserDefineMessage2.Enabled = false;
+            radioButtonUserDefineMessage2.Enabled = true;
         }
         private void Creat_textBoxUserDefineMessage3()
         {
@@ -116,7 +116,7 @@ namespace PDAT_Model1_Enter
             }
             textBoxUserDefineMessage3.Dispose();
             radioButtonUserDefineMessage3.Text = string.Format(FormatradioButtonUserDefineMessage3, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[3].MessageContent);
-            radioButtonUserDefineMessage3.Enabled = false;
+            radioButtonUserDefineMessage3.Enabled = true;
         }
         private void Creat_textBoxUserDefineMessage4()
         {
@@ -141,7 +141,7 @@ namespace PDAT_Model1_Enter
             }
             textBoxUserDefineMessage4.Dispose();
             radioButtonUserDefineMessage4.Text = string.Format(FormatradioButtonUserDefineMessage4, PDAT_E1Parameter.VoiceMessage.UserDefineMessage[4].MessageContent);
-            radioButtonUserDefineMessage4.Enabled = false;
+            radioButtonUserDefineMessage4.Enabled = true;
         }
         private void Creat_labelMessageRemoteSelect()
         {

@@ -284,6 +284,20 @@ namespace Enter.Tests
         }
 
         [Fact]
+        public void E9_EachEditedUserMessageCanBeChosenAgain()
+        {
+            var f = new Form();
+            f.Click("toolStripMenuItemVoiceRegister_Click");
+            for (int i = 0; i < 5; i++)
+            {
+                f.Click("radioButtonUserDefineMessage" + i + "_Click");
+                Assert.False(f.Field<RadioButton>("radioButtonUserDefineMessage" + i).Enabled);
+                f.Edit("textBoxUserDefineMessage" + i, "msg " + i, "textBoxUserDefineMessage" + i + "_DoubleClick");
+                Assert.True(f.Field<RadioButton>("radioButtonUserDefineMessage" + i).Enabled, "message " + i);
+            }
+        }
+
+        [Fact]
         public void E11_ClosingSavesEverySettingsFileButTheVoiceFileAndClosesThePort()
         {
             var f = new Form();
