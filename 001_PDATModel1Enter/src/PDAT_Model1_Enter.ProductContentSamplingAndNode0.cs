@@ -258,9 +258,9 @@ namespace PDAT_Model1_Enter
             // セットする項目をリセットする
             comboBoxProductContentSamplingSeconds.Items.Clear();
             // コンボボックスにセットする項目を追加する
-            for (int index = 0; index < PDAT_C1Parameter.MeasureMinute.Length; index++)
+            for (int index = 0; index < PDAT_C1Parameter.MeasureSecond.Length; index++)
             {
-                comboBoxProductContentSamplingSeconds.Items.Add(PDAT_C1Parameter.MeasureMinute[index].ToString());
+                comboBoxProductContentSamplingSeconds.Items.Add(PDAT_C1Parameter.MeasureSecond[index].ToString());
             }
             // 現在の設定値をコンボボックスに表示する
             int[] sampling = PDAT_C1Parameter.Convert_SamplingTime(PDAT_E1Parameter.Product[PDAT_E1Parameter.Selected_Product].Sampling);
