@@ -379,8 +379,8 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.SensorInfo = textBoxConNode03Sensor0Info.Text;
 				}
-				labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.SensorLocation);
-				labelConNode03Sensor0Location.Visible = true;
+				labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.SensorInfo);
+				labelConNode03Sensor0Info.Visible = true;
 
 				textBoxConNode03Sensor0Info.Dispose();
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GalnoDor;
 using Xunit;
@@ -167,6 +168,46 @@ namespace Measure.Tests
                 Assert.Equal(info, Gui.Remote[0].Sensor2.SensorInfo);
             }
             finally { Gui.Stop(form); }
+        }
+
+        // The form shown as the program shows it, without running its Load and Shown again, so
+        // that a label's Visible tells whether the user sees it.
+        static void Show(PDAT_Model1_Measure form)
+        {
+            foreach (string name in new[] { "PDAT_Model1_Measure_Load", "PDAT_Model1_Measure_Shown" })
+            {
+                var handler = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form,
+                    typeof(PDAT_Model1_Measure).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance));
+                if (name.EndsWith("Load")) form.Load -= handler; else form.Shown -= handler;
+            }
+            form.Show();
+        }
+
+        // A label hidden while its editor is open shows again when a panel click commits the
+        // editor: node 3's sensor-0 description, node 4's sensor-2 kind.
+        [Fact]
+        public void APanelClickShowsTheLabelOfTheCommittedEditorAgain()
+        {
+            Gui.WriteSystemFiles(5);
+            Gui.SimulatedNodes(5);
+            var form = Gui.Start();
+            try
+            {
+                Show(form);
+                Gui.Event(form, "panelNode03_DoubleClick");
+                Gui.Event(form, "labelConNode03Sensor0Info_Click");
+                Gui.Get<TextBox>(form, "textBoxConNode03Sensor0Info").Text = "新しい説明";
+                Gui.Event(form, "panelConNode03_Click");
+                Assert.Equal("新しい説明", Gui.Remote[3].Sensor0.SensorInfo);
+                Assert.True(Gui.Get<Label>(form, "labelConNode03Sensor0Info").Visible);
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode03_DoubleClick"));
+
+                Gui.Event(form, "panelNode04_DoubleClick");
+                Gui.Event(form, "labelConNode04Sensor2Kind_Click");
+                Gui.Event(form, "panelConNode04_Click");
+                Assert.True(Gui.Get<Label>(form, "labelConNode04Sensor2Kind").Visible);
+            }
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
     }
 }
