@@ -691,6 +691,19 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[4].Sensor2.VoltageMin);
             }
 
+            if (textBoxConNode04Sensor2AveragePoint != null)
+            {
+                int valInt;
+                if (int.TryParse(textBoxConNode04Sensor2AveragePoint.Text, out valInt))
+                {
+                    PDAT_M1Parameter.Remote[4].Sensor2.AveragePoint = valInt;
+                }
+                textBoxConNode04Sensor2AveragePoint.Dispose();
+                labelConNode04Sensor2AveragePoint.Text =
+                    String.Format(FormatlabelConNodeSensorAveragePoint,
+                        PDAT_M1Parameter.Remote[4].Sensor2.AveragePoint);
+            }
+
             // The checkbox state is copied unconditionally, so the stored flag always matches the
             // box whenever this runs.
             if (checkBoxConNode04Sensor2HighElelimation != null)

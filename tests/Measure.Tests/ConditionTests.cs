@@ -209,5 +209,30 @@ namespace Measure.Tests
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
+
+        // A click on a sensor's panel commits that sensor's open average-point editor.
+        [Fact]
+        public void ASensorPanelClickCommitsItsOwnAveragePointEditor()
+        {
+            Gui.WriteSystemFiles(5);
+            Gui.SimulatedNodes(5);
+            var form = Gui.Start();
+            try
+            {
+                for (int k = 3; k < 5; k++)
+                {
+                    string nn = k.ToString("00");
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                    Gui.Event(form, "labelConNode" + nn + "Sensor2AveragePoint_Click");
+                    Gui.Get<TextBox>(form, "textBoxConNode" + nn + "Sensor2AveragePoint").Text = "17";
+                    Gui.Event(form, "panelConNode" + nn + "Sensor2_Click");
+
+                    Assert.Equal(17, Gui.Remote[k].Sensor2.AveragePoint);
+                    Assert.True(Gui.Get<TextBox>(form, "textBoxConNode" + nn + "Sensor2AveragePoint").IsDisposed);
+                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                }
+            }
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+        }
     }
 }
