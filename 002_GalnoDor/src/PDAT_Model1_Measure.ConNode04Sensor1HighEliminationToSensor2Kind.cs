@@ -382,9 +382,9 @@ namespace GalnoDor
             {
                 labelConNode04Sensor1AveragePoint.Dispose();
             }
-            if (textBoxConNode04Sensor1AverageCount != null)
+            if (textBoxConNode04Sensor1AveragePoint != null)
             {
-                textBoxConNode04Sensor1AverageCount.Dispose();
+                textBoxConNode04Sensor1AveragePoint.Dispose();
             }
             // The checkbox and its dependent labels and edit boxes are all released. This leaves
             // nothing of the sensor-1 area on the panel when the sensor is switched off.

@@ -234,5 +234,29 @@ namespace Measure.Tests
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
+
+        // Switching a sensor off takes its open average-point editor off the panel too.
+        [Fact]
+        public void SwitchingASensorOffRemovesItsAveragePointEditor()
+        {
+            Gui.WriteSystemFiles(5);
+            Gui.SimulatedNodes(5);
+            var form = Gui.Start();
+            try
+            {
+                for (int k = 3; k < 5; k++)
+                {
+                    string nn = k.ToString("00");
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                    Gui.Event(form, "labelConNode" + nn + "Sensor1AveragePoint_Click");
+                    Gui.Get<CheckBox>(form, "checkBoxNode" + nn + "Sensor1Active").Checked = false;
+                    Gui.Event(form, "checkBoxNode" + nn + "Sensor1Active_Click");
+
+                    Assert.True(Gui.Get<TextBox>(form, "textBoxConNode" + nn + "Sensor1AveragePoint").IsDisposed);
+                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                }
+            }
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+        }
     }
 }
