@@ -493,6 +493,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[4].ProductName = textBoxConNode04ProductName.Text;
                     labelConNode04ProductName.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[4].ProductName);
                     labelProductName04.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[4].ProductName);
+                    PDAT_M1Parameter.ParamChanged = true;
                 }
                 textBoxConNode04ProductName.Dispose();
             }

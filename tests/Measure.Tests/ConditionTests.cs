@@ -258,5 +258,29 @@ namespace Measure.Tests
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
+
+        // An edit of the product name alone, committed by a panel click, brings the save prompt.
+        [Fact]
+        public void AnEditOfOnlyTheProductNameAsksToSaveIt()
+        {
+            Gui.WriteSystemFiles(5);
+            Gui.SimulatedNodes(5);
+            var form = Gui.Start();
+            try
+            {
+                for (int k = 3; k < 5; k++)
+                {
+                    string nn = k.ToString("00");
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                    Gui.Event(form, "labelConNode" + nn + "ProductName_Click");
+                    Gui.Get<TextBox>(form, "textBoxConNode" + nn + "ProductName").Text = "品番" + k;
+                    Gui.Event(form, "panelConNode" + nn + "_Click");
+
+                    Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick")));
+                    Assert.Equal("品番" + k, Gui.ReadRemotes()[k].ProductName);
+                }
+            }
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+        }
     }
 }
