@@ -329,6 +329,7 @@ namespace GalnoDor
 					labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation);
 					labelConNode03Sensor0Location.Visible = true;
 					textBoxConNode03Sensor0Location.Dispose();
+					textBoxConNode03Sensor0Location = null;
 					break;
 			}
 		}
@@ -347,6 +348,7 @@ namespace GalnoDor
 					break;
 				case MouseButtons.Right:
 					textBoxConNode03Sensor0Location.Dispose();
+					textBoxConNode03Sensor0Location = null;
 					break;
 			}
 			labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation);
@@ -457,6 +459,7 @@ namespace GalnoDor
 			// The text box is disposed only after the label is made visible again, so that field
 			// is never left without a visible control.
 			textBoxConNode03Sensor0DisplayMax.Dispose();
+			textBoxConNode03Sensor0DisplayMax = null;
 		}
 		
 		/// <summary>

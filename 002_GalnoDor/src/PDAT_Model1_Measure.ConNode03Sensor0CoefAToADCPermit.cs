@@ -97,6 +97,7 @@ namespace GalnoDor
             labelConNode03Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB,
                 PDAT_M1Parameter.Remote[3].Sensor0.CoefB);
             textBoxConNode03Sensor0CoefB.Dispose();
+            textBoxConNode03Sensor0CoefB = null;
         }
 
         /// <summary>
@@ -194,6 +195,7 @@ namespace GalnoDor
             }
             labelConNode03Sensor0VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor0.VoltageMax);
             textBoxConNode03Sensor0VoltageMax.Dispose();
+            textBoxConNode03Sensor0VoltageMax = null;
         }
 
         /// <summary>
@@ -258,6 +260,7 @@ namespace GalnoDor
             }
             labelConNode03Sensor0VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor0.VoltageMin);
             textBoxConNode03Sensor0VoltageMin.Dispose();
+            textBoxConNode03Sensor0VoltageMin = null;
         }
 
         private void textBoxConNode03Sensor0VoltageMin_MouseClick(object sender, MouseEventArgs e)

@@ -48,10 +48,11 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[3].Sensor0.Unit);
 
             // The label must be shown again before the box is disposed. Disposing the box also
-            // removes it from the panel's Controls, and this field then refers to a disposed
-            // control until the next Creat_ call replaces it.
+            // removes it from the panel's Controls, and the field is cleared so that a later
+            // panel click does not read the closed box.
             labelConNode03Sensor0DisplayMin.Visible = true;
             textBoxConNode03Sensor0DisplayMin.Dispose();
+            textBoxConNode03Sensor0DisplayMin = null;
         }
         /// <summary>
         /// A single left click in the edit box only raises the changed flag. The value itself is
@@ -171,6 +172,7 @@ namespace GalnoDor
 
             labelConNode03Sensor0PermittedMax.Visible = true;
             textBoxConNode03Sensor0PermittedMax.Dispose();
+            textBoxConNode03Sensor0PermittedMax = null;
         }
         private void textBoxConNode03Sensor0PermittedMax_MouseClick(object sender, MouseEventArgs e)
         {
@@ -270,6 +272,7 @@ namespace GalnoDor
 
             labelConNode03Sensor0PermittedMin.Visible = true;
             textBoxConNode03Sensor0PermittedMin.Dispose();
+            textBoxConNode03Sensor0PermittedMin = null;
         }
         private void textBoxConNode03Sensor0PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -482,6 +485,7 @@ namespace GalnoDor
 
             labelConNode03Sensor0Percent.Visible = true;
             textBoxConNode03Sensor0Percent.Dispose();
+            textBoxConNode03Sensor0Percent = null;
         }
         private void textBoxConNode03Sensor0Percent_MouseClick(object sender, MouseEventArgs e)
         {
@@ -573,6 +577,7 @@ namespace GalnoDor
             // needed here.
             labelConNode03Sensor0ADCA.Text = String.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[3].Sensor0.ADCA);
             textBoxConNode03Sensor0ADCA.Dispose();
+            textBoxConNode03Sensor0ADCA = null;
         }
         private void textBoxConNode03Sensor0ADCA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -659,6 +664,7 @@ namespace GalnoDor
 
             labelConNode03Sensor0ADCB.Text = String.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[3].Sensor0.ADCB);
             textBoxConNode03Sensor0ADCB.Dispose();
+            textBoxConNode03Sensor0ADCB = null;
         }
         private void textBoxConNode03Sensor0ADCB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -746,6 +752,7 @@ namespace GalnoDor
 
             labelConNode03Sensor0CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[3].Sensor0.CoefA);
             textBoxConNode03Sensor0CoefA.Dispose();
+            textBoxConNode03Sensor0CoefA = null;
         }
     }
 }

@@ -91,6 +91,7 @@ namespace GalnoDor
                     this.labelConNode03Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor1.SensorLocation);
                     labelConNode03Sensor1Location.Visible = true;
                     textBoxConNode03Sensor1Location.Dispose();
+                    textBoxConNode03Sensor1Location = null;
                     break;
             }
         }
@@ -116,6 +117,7 @@ namespace GalnoDor
 
                 case MouseButtons.Right:
                     this.textBoxConNode03Sensor1Location.Dispose();
+                    this.textBoxConNode03Sensor1Location = null;
                     break;
             }
             // The label is refreshed from the store rather than from the text box. This way it
@@ -239,6 +241,7 @@ namespace GalnoDor
             this.labelConNode03Sensor1DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[3].Sensor1.Unit);
             labelConNode03Sensor1DisplayMax.Visible = true;
             this.textBoxConNode03Sensor1DisplayMax.Dispose();
+            this.textBoxConNode03Sensor1DisplayMax = null;
         }
         /// <summary>
         /// A single right click does nothing here, unlike the location editor. For numeric fields
@@ -321,6 +324,7 @@ namespace GalnoDor
             this.labelConNode03Sensor1DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[3].Sensor1.Unit);
             labelConNode03Sensor1DisplayMin.Visible = true;
             this.textBoxConNode03Sensor1DisplayMin.Dispose();
+            this.textBoxConNode03Sensor1DisplayMin = null;
         }
         private void textBoxConNode03Sensor1DisplayMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -398,6 +402,7 @@ namespace GalnoDor
             this.labelConNode03Sensor1PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[3].Sensor1.Unit);
             labelConNode03Sensor1PermittedMax.Visible = true;
             this.textBoxConNode03Sensor1PermittedMax.Dispose();
+            this.textBoxConNode03Sensor1PermittedMax = null;
         }
         private void textBoxConNode03Sensor1PermittedMax_MouseClick(object sender, MouseEventArgs e)
         {
@@ -474,6 +479,7 @@ namespace GalnoDor
             this.labelConNode03Sensor1PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[3].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[3].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[3].Sensor1.Unit);
             labelConNode03Sensor1PermittedMin.Visible = true;
             this.textBoxConNode03Sensor1PermittedMin.Dispose();
+            this.textBoxConNode03Sensor1PermittedMin = null;
         }
         private void textBoxConNode03Sensor1PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {

@@ -66,9 +66,10 @@ namespace GalnoDor
 			// This label never needs to be made visible again; the other labels in this file set
 			// no Visible flag here.
 			labelConNode03Sensor1Percent.Visible = true;
-			// Disposing the sender inside its own event handler is the last statement, so nothing
-			// touches the box after this point.
+			// Disposing the sender inside its own event handler comes last, and the field is
+			// cleared, so nothing touches the box after this point.
 			textBoxConNode03Sensor1Percent.Dispose();
+			textBoxConNode03Sensor1Percent = null;
     	}
     	/// <summary>
     	/// A single left click inside the editor already marks the parameters as pending, before
@@ -149,6 +150,7 @@ namespace GalnoDor
 			
 			labelConNode03Sensor1ADCA.Text = String.Format("ADCA値     {0:0.00000000}",PDAT_M1Parameter.Remote[3].Sensor1.ADCA);
 			textBoxConNode03Sensor1ADCA.Dispose();
+			textBoxConNode03Sensor1ADCA = null;
     	}
     	private void textBoxConNode03Sensor1ADCA_MouseClick (object sender, MouseEventArgs e)
     	{
@@ -213,6 +215,7 @@ namespace GalnoDor
 			
 			labelConNode03Sensor1ADCB.Text = String.Format("ADCB値     {0:0.000000}",PDAT_M1Parameter.Remote[3].Sensor1.ADCB);
 			textBoxConNode03Sensor1ADCB.Dispose();
+			textBoxConNode03Sensor1ADCB = null;
     	}
     	private void textBoxConNode03Sensor1ADCB_MouseClick (object sender, MouseEventArgs e)
     	{
@@ -279,6 +282,7 @@ namespace GalnoDor
 			
 			labelConNode03Sensor1CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA,PDAT_M1Parameter.Remote[3].Sensor1.CoefA);
 			textBoxConNode03Sensor1CoefA.Dispose();
+			textBoxConNode03Sensor1CoefA = null;
     	}
     	private void textBoxConNode03Sensor1CoefA_MouseClick (object sender, MouseEventArgs e)
     	{
@@ -342,6 +346,7 @@ namespace GalnoDor
 			
 			labelConNode03Sensor1CoefB.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefB,PDAT_M1Parameter.Remote[3].Sensor1.CoefB);
 			textBoxConNode03Sensor1CoefB.Dispose();
+			textBoxConNode03Sensor1CoefB = null;
     	}
     	private void textBoxConNode03Sensor1CoefB_MouseClick (object sender, MouseEventArgs e)
     	{
@@ -418,6 +423,7 @@ namespace GalnoDor
 			
 			labelConNode03Sensor1VoltageMax.Text = String.Format("電圧高  {0:0.0} V",PDAT_M1Parameter.Remote[3].Sensor1.VoltageMax);
 			textBoxConNode03Sensor1VoltageMax.Dispose();
+			textBoxConNode03Sensor1VoltageMax = null;
     	}
     	/// <summary>
     	/// Unlike the other fields, this handler sets the pending flag for any mouse button, not
@@ -475,6 +481,7 @@ namespace GalnoDor
 			
 			labelConNode03Sensor1VoltageMin.Text = String.Format("電圧低  {0:0.0} V",PDAT_M1Parameter.Remote[3].Sensor1.VoltageMin);
 			textBoxConNode03Sensor1VoltageMin.Dispose();
+			textBoxConNode03Sensor1VoltageMin = null;
     	}
     	void textBoxConNode03Sensor1VoltageMin_MouseClick (object sender, MouseEventArgs e)
     	{

@@ -77,9 +77,10 @@ namespace GalnoDor
             // The label is rebuilt from the stored value, not from the text. After a failed parse
             // it shows the old coefficient again.
             labelConNode03Sensor2CoefB.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[3].Sensor2.CoefB);        
-            // Disposing the box ends the edit. The field keeps the disposed reference, and the
-            // next Creat_ call disposes it again before replacing it.
+            // Disposing the box ends the edit. The field is cleared, so a later panel click does
+            // not read the closed box.
             textBoxConNode03Sensor2CoefB.Dispose();
+            textBoxConNode03Sensor2CoefB = null;
         }
         private void textBoxConNode03Sensor2CoefB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -184,6 +185,7 @@ namespace GalnoDor
             }
             labelConNode03Sensor2VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor2.VoltageMax);
             textBoxConNode03Sensor2VoltageMax.Dispose();
+            textBoxConNode03Sensor2VoltageMax = null;
         }
         /// <summary>
         /// Unlike CoefB, any mouse button in this box marks the parameters as changed, not only the
@@ -260,6 +262,7 @@ namespace GalnoDor
             }
             labelConNode03Sensor2VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[3].Sensor2.VoltageMin);
             textBoxConNode03Sensor2VoltageMin.Dispose();
+            textBoxConNode03Sensor2VoltageMin = null;
         }
         /// <summary>
         /// Any button click marks the parameters as changed.

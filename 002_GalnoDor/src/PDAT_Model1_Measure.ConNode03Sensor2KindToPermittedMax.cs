@@ -378,6 +378,7 @@ namespace GalnoDor
                         = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor2.SensorLocation);
                     this.labelConNode03Sensor2Location.Visible = true;
                     this.textBoxConNode03Sensor2Location.Dispose();
+                    this.textBoxConNode03Sensor2Location = null;
                     break;
             }
         }
@@ -399,6 +400,7 @@ namespace GalnoDor
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
                     this.textBoxConNode03Sensor2Location.Dispose();
+                    this.textBoxConNode03Sensor2Location = null;
                     break;
             }
             this.labelConNode03Sensor2Location.Text
@@ -569,6 +571,7 @@ namespace GalnoDor
             this.labelConNode03Sensor2DisplayMax.Visible = true;
             // The box is disposed after the label is made visible, whichever button was used.
             this.textBoxConNode03Sensor2DisplayMax.Dispose();
+            this.textBoxConNode03Sensor2DisplayMax = null;
         }
         /// <summary>
         /// テキストボックスtextBoxConNode03Sensor2DisplayMaxボタンクリック時イベントです。
@@ -677,6 +680,7 @@ namespace GalnoDor
             // The box is closed for any button, so a middle double-click also ends the edit
             // without saving.
             this.textBoxConNode03Sensor2DisplayMin.Dispose();
+            this.textBoxConNode03Sensor2DisplayMin = null;
         }
         /// <summary>
         /// テキストボックスtextBoxConNode03Sensor2DisplayMinボタンクリック時イベントです。

@@ -73,6 +73,7 @@ namespace GalnoDor
                                 PDAT_M1Parameter.Remote[3].Sensor2.PermittedMax, PDAT_M1Parameter.Remote[3].Sensor2.Unit);
             labelConNode03Sensor2PermittedMax.Visible = true;
             textBoxConNode03Sensor2PermittedMax.Dispose();
+            textBoxConNode03Sensor2PermittedMax = null;
 
         }
         private void textBoxConNode03Sensor2PermittedMax_MouseClick(object sender, MouseEventArgs e)
@@ -159,6 +160,7 @@ namespace GalnoDor
                                         PDAT_M1Parameter.Remote[3].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[3].Sensor2.Unit);
             labelConNode03Sensor2PermittedMin.Visible = true;
             textBoxConNode03Sensor2PermittedMin.Dispose();
+            textBoxConNode03Sensor2PermittedMin = null;
         }
         private void textBoxConNode03Sensor2PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -320,6 +322,7 @@ namespace GalnoDor
                                         PDAT_M1Parameter.Remote[3].Sensor2.Percent);
             labelConNode03Sensor2Percent.Visible = true;
             textBoxConNode03Sensor2Percent.Dispose();
+            textBoxConNode03Sensor2Percent = null;
         }
         private void textBoxConNode03Sensor2Percent_MouseClick(object sender, MouseEventArgs e)
         {
@@ -404,6 +407,7 @@ namespace GalnoDor
             labelConNode03Sensor2ADCA.Text = string.Format("ADCA値     {0:0.00000000}",
                                         PDAT_M1Parameter.Remote[3].Sensor2.ADCA);
             textBoxConNode03Sensor2ADCA.Dispose();
+            textBoxConNode03Sensor2ADCA = null;
         }
         private void textBoxConNode03Sensor2ADCA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -488,6 +492,7 @@ namespace GalnoDor
             labelConNode03Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}",
                                         PDAT_M1Parameter.Remote[3].Sensor2.ADCB);
             textBoxConNode03Sensor2ADCB.Dispose();
+            textBoxConNode03Sensor2ADCB = null;
         }
         private void textBoxConNode03Sensor2ADCB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -571,6 +576,7 @@ namespace GalnoDor
             labelConNode03Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA,
                                         PDAT_M1Parameter.Remote[3].Sensor2.CoefA);
             textBoxConNode03Sensor2CoefA.Dispose();
+            textBoxConNode03Sensor2CoefA = null;
 
         }
         private void textBoxConNode03Sensor2CoefA_MouseClick(object sender, MouseEventArgs e)

@@ -326,6 +326,7 @@ namespace GalnoDor
 					labelConNode04Sensor0Location.Visible = true;
 					// 一旦入力欄を掃除する
 					textBoxConNode04Sensor0Location.Dispose();
+					textBoxConNode04Sensor0Location = null;
 					break;
 			}
 		}
@@ -355,6 +356,7 @@ namespace GalnoDor
 				case MouseButtons.Right:
 					// 一旦入力欄を掃除する
 					textBoxConNode04Sensor0Location.Dispose();
+					textBoxConNode04Sensor0Location = null;
 					break;
 			}
 			// センサー設置場所をパラメータの値にする
@@ -485,6 +487,7 @@ namespace GalnoDor
             labelConNode04Sensor0DisplayMax.Visible = true;
 			// 一旦入力欄を掃除する
 			textBoxConNode04Sensor0DisplayMax.Dispose();
+			textBoxConNode04Sensor0DisplayMax = null;
 		}
 		/// <summary>
 		/// A single click never stores the value. Only a left double-click does, through the
@@ -581,6 +584,7 @@ namespace GalnoDor
             labelConNode04Sensor0DisplayMin.Visible = true;
 			// 一旦入力欄を掃除する
 			textBoxConNode04Sensor0DisplayMin.Dispose();
+			textBoxConNode04Sensor0DisplayMin = null;
 		}
 		private void textBoxConNode04Sensor0DisplayMin_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -678,6 +682,7 @@ namespace GalnoDor
             labelConNode04Sensor0PermittedMax.Visible = true;
 			// 一旦入力欄を掃除する
             textBoxConNode04Sensor0PermittedMax.Dispose();
+            textBoxConNode04Sensor0PermittedMax = null;
 		}
 		/// <summary>
 		/// A single left click marks the parameters changed but does not store the typed limit.

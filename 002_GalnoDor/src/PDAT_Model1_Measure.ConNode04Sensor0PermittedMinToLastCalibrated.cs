@@ -149,6 +149,7 @@ namespace GalnoDor
             labelConNode04Sensor0PermittedMin.Visible = true;
             // The box is disposed here, and the next label click builds a new one.
             textBoxConNode04Sensor0PermittedMin.Dispose();
+            textBoxConNode04Sensor0PermittedMin = null;
         }
 
 
@@ -360,6 +361,7 @@ namespace GalnoDor
             labelConNode04Sensor0Percent.Visible = true;
             // Disposing removes the box. The label text has already been restored above.
             textBoxConNode04Sensor0Percent.Dispose();
+            textBoxConNode04Sensor0Percent = null;
         }
 
 
@@ -468,6 +470,7 @@ namespace GalnoDor
             // hidden.
             labelConNode04Sensor0ADCA.Text = string.Format("ADCA値     {0:0.00000000}" , PDAT_M1Parameter.Remote[4].Sensor0.ADCA);
             textBoxConNode04Sensor0ADCA.Dispose();
+            textBoxConNode04Sensor0ADCA = null;
         }
 
 
@@ -571,6 +574,7 @@ namespace GalnoDor
 
             labelConNode04Sensor0ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[4].Sensor0.ADCB);
             textBoxConNode04Sensor0ADCB.Dispose();
+            textBoxConNode04Sensor0ADCB = null;
 
         }
 
@@ -674,6 +678,7 @@ namespace GalnoDor
 
             labelConNode04Sensor0CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[4].Sensor0.CoefA);
             textBoxConNode04Sensor0CoefA.Dispose();
+            textBoxConNode04Sensor0CoefA = null;
 
         }
 
@@ -774,6 +779,7 @@ namespace GalnoDor
 
             labelConNode04Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB , PDAT_M1Parameter.Remote[4].Sensor0.CoefB);
             textBoxConNode04Sensor0CoefB.Dispose();
+            textBoxConNode04Sensor0CoefB = null;
 
         }
 

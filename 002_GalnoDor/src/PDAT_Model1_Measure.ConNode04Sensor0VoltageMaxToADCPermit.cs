@@ -144,9 +144,9 @@ namespace GalnoDor
       // but still closes the box and puts the stored value back on the label, so it acts as a
       // cancel.
       labelConNode04Sensor0VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor0.VoltageMax);
-      // The field is not reset to null, so later null checks still see this disposed box and call
-      // Dispose on it again.
+      // The field is reset to null, so a later panel click does not read this closed box.
       textBoxConNode04Sensor0VoltageMax.Dispose();
+      textBoxConNode04Sensor0VoltageMax = null;
     }
     private void textBoxConNode04Sensor0VoltageMax_MouseClick(Object sender, System.Windows.Forms.MouseEventArgs e)
     {
@@ -211,6 +211,7 @@ namespace GalnoDor
       }
       labelConNode04Sensor0VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor0.VoltageMin);
       textBoxConNode04Sensor0VoltageMin.Dispose();
+      textBoxConNode04Sensor0VoltageMin = null;
     }
     private void textBoxConNode04Sensor0VoltageMin_MouseClick(Object sender, System.Windows.Forms.MouseEventArgs e)
     {

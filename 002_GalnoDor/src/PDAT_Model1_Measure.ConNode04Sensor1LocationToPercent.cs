@@ -92,6 +92,7 @@ namespace GalnoDor
 					this.labelConNode04Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[4].Sensor1.SensorLocation);
 					this.labelConNode04Sensor1Location.Visible = true;
 					this.textBoxConNode04Sensor1Location.Dispose();
+					this.textBoxConNode04Sensor1Location = null;
 					break;
 			}
 		}
@@ -111,6 +112,7 @@ namespace GalnoDor
 
 				case MouseButtons.Right:         // 右ダブルクリック
 					this.textBoxConNode04Sensor1Location.Dispose();
+					this.textBoxConNode04Sensor1Location = null;
 					break;
 			}
 
@@ -245,6 +247,7 @@ namespace GalnoDor
 			this.labelConNode04Sensor1DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[4].Sensor1.Unit);
 			this.labelConNode04Sensor1DisplayMax.Visible = true;
 			this.textBoxConNode04Sensor1DisplayMax.Dispose();
+			this.textBoxConNode04Sensor1DisplayMax = null;
 		}
 
 		private void textBoxConNode04Sensor1DisplayMax_MouseClick(object sender, MouseEventArgs e)
@@ -325,6 +328,7 @@ namespace GalnoDor
 			this.labelConNode04Sensor1DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[4].Sensor1.Unit);
 			this.labelConNode04Sensor1DisplayMin.Visible = true;
 			this.textBoxConNode04Sensor1DisplayMin.Dispose();
+			this.textBoxConNode04Sensor1DisplayMin = null;
 		}
 
 		private void textBoxConNode04Sensor1DisplayMin_MouseClick(object sender, MouseEventArgs e)
@@ -408,6 +412,7 @@ namespace GalnoDor
 			this.labelConNode04Sensor1PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[4].Sensor1.Unit);
 			this.labelConNode04Sensor1PermittedMax.Visible = true;
 			this.textBoxConNode04Sensor1PermittedMax.Dispose();
+			this.textBoxConNode04Sensor1PermittedMax = null;
 		}
 
 		private void textBoxConNode04Sensor1PermittedMax_MouseClick(object sender, MouseEventArgs e)
@@ -492,6 +497,7 @@ namespace GalnoDor
 			this.labelConNode04Sensor1PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[4].Sensor1.Unit);
 			this.labelConNode04Sensor1PermittedMin.Visible = true;
 			this.textBoxConNode04Sensor1PermittedMin.Dispose();
+			this.textBoxConNode04Sensor1PermittedMin = null;
 		}
 
 		private void textBoxConNode04Sensor1PermittedMin_MouseClick(object sender, MouseEventArgs e)

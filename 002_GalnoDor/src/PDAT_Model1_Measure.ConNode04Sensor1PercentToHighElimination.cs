@@ -72,9 +72,10 @@ namespace GalnoDor
             // reaches this point and closes the box.
             labelConNode04Sensor1Percent.Visible = true;
 
-            // Disposing the box ends the edit. The field still refers to the disposed box until
-            // the next Creat_ call replaces it.
+            // Disposing the box ends the edit. The field is cleared, so a later panel click does
+            // not read the closed box.
             textBoxConNode04Sensor1Percent.Dispose();
+            textBoxConNode04Sensor1Percent = null;
         }
         /// <summary>
         /// A single left click in the box already marks the parameters as changed, before any value
@@ -178,6 +179,7 @@ namespace GalnoDor
             // The box is disposed after the label update, so the label is never left showing the
             // caption.
             textBoxConNode04Sensor1ADCA.Dispose();
+            textBoxConNode04Sensor1ADCA = null;
         }
         private void textBoxConNode04Sensor1ADCA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -274,6 +276,7 @@ namespace GalnoDor
             labelConNode04Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[4].Sensor1.ADCB);
 
             textBoxConNode04Sensor1ADCB.Dispose();
+            textBoxConNode04Sensor1ADCB = null;
         }
         private void textBoxConNode04Sensor1ADCB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -365,6 +368,7 @@ namespace GalnoDor
             labelConNode04Sensor1CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[4].Sensor1.CoefA);
 
             textBoxConNode04Sensor1CoefA.Dispose();
+            textBoxConNode04Sensor1CoefA = null;
         }
         private void textBoxConNode04Sensor1CoefA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -454,6 +458,7 @@ namespace GalnoDor
             labelConNode04Sensor1CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[4].Sensor1.CoefB);
 
             textBoxConNode04Sensor1CoefB.Dispose();
+            textBoxConNode04Sensor1CoefB = null;
         }
         private void textBoxConNode04Sensor1CoefB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -574,6 +579,7 @@ namespace GalnoDor
             labelConNode04Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor1.VoltageMax);
 
             textBoxConNode04Sensor1VoltageMax.Dispose();
+            textBoxConNode04Sensor1VoltageMax = null;
         }
         /// <summary>
         /// Unlike the calibration boxes, any mouse button clicked here sets the change flag, not
@@ -658,6 +664,7 @@ namespace GalnoDor
             labelConNode04Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor1.VoltageMin);
 
             textBoxConNode04Sensor1VoltageMin.Dispose();
+            textBoxConNode04Sensor1VoltageMin = null;
         }
         /// <summary>
         /// Any button click here marks the parameters as changed.

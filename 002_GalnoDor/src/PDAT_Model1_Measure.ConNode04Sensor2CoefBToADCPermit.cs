@@ -35,6 +35,7 @@ namespace GalnoDor
             // Closing the box ends the edit. A later click on the label creates a fresh box
             // through its Creat_ method.
             textBoxConNode04Sensor2CoefB.Dispose();
+            textBoxConNode04Sensor2CoefB = null;
         }
         /// <summary>
         /// Any left click inside the box marks the parameter set as changed, even if nothing is
@@ -150,6 +151,7 @@ namespace GalnoDor
             }
             labelConNode04Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor2.VoltageMax);
             textBoxConNode04Sensor2VoltageMax.Dispose();
+            textBoxConNode04Sensor2VoltageMax = null;
         }
         /// <summary>
         /// Unlike the CoefB click handler, this marks the set changed on any mouse button.
@@ -219,6 +221,7 @@ namespace GalnoDor
             }
             labelConNode04Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor2.VoltageMin);
             textBoxConNode04Sensor2VoltageMin.Dispose();
+            textBoxConNode04Sensor2VoltageMin = null;
         }
         private void textBoxConNode04Sensor2VoltageMin_MouseClick(object sender, MouseEventArgs e)
         {

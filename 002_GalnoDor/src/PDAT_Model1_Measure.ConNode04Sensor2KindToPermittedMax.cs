@@ -282,6 +282,7 @@ namespace GalnoDor
                     labelConNode04Sensor2Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[4].Sensor2.SensorLocation);
                     labelConNode04Sensor2Location.Visible = true;
                     textBoxConNode04Sensor2Location.Dispose();
+                    textBoxConNode04Sensor2Location = null;
                     break;
             }
         }
@@ -300,6 +301,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode04Sensor2Location.Dispose();
+                    textBoxConNode04Sensor2Location = null;
                     break;
             }
             labelConNode04Sensor2Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[4].Sensor2.SensorLocation);
@@ -417,6 +419,7 @@ namespace GalnoDor
             labelConNode04Sensor2DisplayMax.Visible = true;
             // The box is disposed after the label is restored, for any button, including middle.
             textBoxConNode04Sensor2DisplayMax.Dispose();
+            textBoxConNode04Sensor2DisplayMax = null;
         }
         /// <summary>
         /// A single click never saves or closes this box. Only a double-click does.
@@ -489,6 +492,7 @@ namespace GalnoDor
             labelConNode04Sensor2DisplayMin.Text = String.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[4].Sensor2.Unit);
             labelConNode04Sensor2DisplayMin.Visible = true;
             textBoxConNode04Sensor2DisplayMin.Dispose();
+            textBoxConNode04Sensor2DisplayMin = null;
         }
         private void textBoxConNode04Sensor2DisplayMin_MouseClick(object sender, MouseEventArgs e)
         {

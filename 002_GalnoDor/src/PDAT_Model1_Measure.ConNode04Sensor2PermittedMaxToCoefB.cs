@@ -77,6 +77,7 @@ namespace GalnoDor
             // The label is made visible before the text box is disposed, so the panel always shows
             // one of the two at this position.
             textBoxConNode04Sensor2PermittedMax.Dispose();
+            textBoxConNode04Sensor2PermittedMax = null;
         }
         /// <summary>
         /// CON_Node[4].Sensor2.PermittedMaxの入力エリア上でクリックされた時に呼び出されるイベント
@@ -187,6 +188,7 @@ namespace GalnoDor
             labelConNode04Sensor2PermittedMin.Text = String.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[4].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[4].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[4].Sensor2.Unit);
             labelConNode04Sensor2PermittedMin.Visible = true;
             textBoxConNode04Sensor2PermittedMin.Dispose();
+            textBoxConNode04Sensor2PermittedMin = null;
         }
         /// <summary>
         /// CON_Node[4].Sensor2.PermittedMinの入力エリア上でクリックされた時に呼び出されるイベント
@@ -398,6 +400,7 @@ namespace GalnoDor
             labelConNode04Sensor2Percent.Text = String.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[4].Sensor2.Percent);
             labelConNode04Sensor2Percent.Visible = true;
             textBoxConNode04Sensor2Percent.Dispose();
+            textBoxConNode04Sensor2Percent = null;
         }
 
         /// <summary>
@@ -502,6 +505,7 @@ namespace GalnoDor
             // visibility change is needed.
             labelConNode04Sensor2ADCA.Text = String.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[4].Sensor2.ADCA);
             textBoxConNode04Sensor2ADCA.Dispose();
+            textBoxConNode04Sensor2ADCA = null;
         }
 
         /// <summary>
@@ -605,6 +609,7 @@ namespace GalnoDor
             // throughout the edit.
             labelConNode04Sensor2ADCB.Text = String.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[4].Sensor2.ADCB);
             textBoxConNode04Sensor2ADCB.Dispose();
+            textBoxConNode04Sensor2ADCB = null;
         }
 
         /// <summary>
@@ -705,6 +710,7 @@ namespace GalnoDor
             // Only the text is restored here, since the label was not hidden.
             labelConNode04Sensor2CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[4].Sensor2.CoefA);
             textBoxConNode04Sensor2CoefA.Dispose();
+            textBoxConNode04Sensor2CoefA = null;
         }
 
         /// <summary>

@@ -282,5 +282,47 @@ namespace Measure.Tests
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
+
+        // Edits cancelled with the right button, of each value of each sensor of nodes 3 and 4,
+        // are not stored by the next panel click.
+        [Fact]
+        public void CancelledValueEditsAreNotStoredByTheNextPanelClick()
+        {
+            Gui.WriteSystemFiles(5);
+            Gui.SimulatedNodes(5);
+            var form = Gui.Start();
+            var right = new MouseEventArgs(MouseButtons.Right, 2, 0, 0, 0);
+            var values = new[] { "Location", "DisplayMax", "DisplayMin", "PermittedMax", "PermittedMin", "Percent",
+                                 "ADCA", "ADCB", "CoefA", "CoefB", "VoltageMax", "VoltageMin" };
+            try
+            {
+                for (int k = 3; k < 5; k++)
+                {
+                    string nn = k.ToString("00");
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                    var before = Gui.Remote[k];
+                    // A right double-click on any value's box, then a single right click on the
+                    // location's box.
+                    foreach (string handler in new[] { "_MouseDoubleClick", "_MouseClick" })
+                    {
+                        for (int s = 0; s < 3; s++)
+                            foreach (string value in handler == "_MouseClick" ? new[] { "Location" } : values)
+                            {
+                                string name = "ConNode" + nn + "Sensor" + s + value;
+                                Gui.Event(form, "label" + name + "_Click");
+                                Gui.Get<TextBox>(form, "textBox" + name).Text = "12";
+                                Gui.Call(form, "textBox" + name + handler, form, right);
+                            }
+                        Gui.Event(form, "panelConNode" + nn + "_Click");
+
+                        Assert.Equal(before.Sensor0, Gui.Remote[k].Sensor0);
+                        Assert.Equal(before.Sensor1, Gui.Remote[k].Sensor1);
+                        Assert.Equal(before.Sensor2, Gui.Remote[k].Sensor2);
+                    }
+                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                }
+            }
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+        }
     }
 }
