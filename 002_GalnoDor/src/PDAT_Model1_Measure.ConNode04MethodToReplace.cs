@@ -400,16 +400,16 @@ namespace GalnoDor
         }
 
         /// <summary>
-        /// Builds the node settings panel on the first main page. Any earlier panel is disposed
-        /// first, which also takes down the controls built on it. The panel is brought to the front
-        /// so it covers the page.
+        /// Builds the node settings panel on the second main page, over node 4's own panel. Any
+        /// earlier panel is disposed first, which also takes down the controls built on it. The
+        /// panel is brought to the front so it covers the page.
         /// </summary>
         private void Creat_panelConNode04()
         {
             if (panelConNode04 != null)
             { panelConNode04.Dispose(); }
             panelConNode04 = new Panel();
-            tabPageMainPage0.Controls.Add(panelConNode04);
+            tabPageMainPage1.Controls.Add(panelConNode04);
             panelConNode04.Location = new Point((int)(1 * MagnifXMainWindow), (int)(1 * MagnifYMainWindow));
             panelConNode04.Size = new Size((int)(633 * MagnifXMainWindow), (int)(318 * MagnifYMainWindow));
 

@@ -202,6 +202,7 @@ namespace Measure.Tests
                 Assert.True(Gui.Get<Label>(form, "labelConNode03Sensor0Info").Visible);
                 Gui.Answering("No", () => Gui.Event(form, "panelConNode03_DoubleClick"));
 
+                Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = 1;
                 Gui.Event(form, "panelNode04_DoubleClick");
                 Gui.Event(form, "labelConNode04Sensor2Kind_Click");
                 Gui.Event(form, "panelConNode04_Click");
@@ -321,6 +322,25 @@ namespace Measure.Tests
                     }
                     Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
                 }
+            }
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+        }
+
+        // A node's conditions open on the page that shows the node: node 4 (子機5) on 子機5～8.
+        [Fact]
+        public void NodeFoursConditionsOpenOnItsOwnPage()
+        {
+            Gui.WriteSystemFiles(5);
+            Gui.SimulatedNodes(5);
+            var form = Gui.Start();
+            try
+            {
+                Show(form);
+                Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = 1;
+                Gui.Event(form, "panelNode04_DoubleClick");
+
+                Assert.Same(Gui.Get<Panel>(form, "panelNode04").Parent, Gui.Get<Panel>(form, "panelConNode04").Parent);
+                Assert.True(Gui.Get<Panel>(form, "panelConNode04").Visible);
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
