@@ -143,6 +143,7 @@ namespace GalnoDor
                     labelConNode05Sensor0Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor0.SensorLocation);
                     labelConNode05Sensor0Location.Visible = true;
                     textBoxConNode05Sensor0Location.Dispose();
+                    textBoxConNode05Sensor0Location = null;
                     break;
             }
         }
@@ -164,6 +165,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode05Sensor0Location.Dispose();
+                    textBoxConNode05Sensor0Location = null;
                     break;
             }
             labelConNode05Sensor0Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor0.SensorLocation);
@@ -310,6 +312,7 @@ namespace GalnoDor
             // The box is disposed only after the label is restored, so the same spot never shows
             // neither control. A later click on the label builds a fresh box.
             textBoxConNode05Sensor0DisplayMax.Dispose();
+            textBoxConNode05Sensor0DisplayMax = null;
         }
         /// <summary>
         /// A single left click only sets ParamChanged and stores nothing. The right button does
@@ -402,6 +405,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[5].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[5].Sensor0.Unit);
             labelConNode05Sensor0DisplayMin.Visible = true;
             textBoxConNode05Sensor0DisplayMin.Dispose();
+            textBoxConNode05Sensor0DisplayMin = null;
         }
         private void textBoxConNode05Sensor0DisplayMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -488,6 +492,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[5].Sensor0.PermittedMax, PDAT_M1Parameter.Remote[5].Sensor0.Unit);
             labelConNode05Sensor0PermittedMax.Visible = true;
             textBoxConNode05Sensor0PermittedMax.Dispose();
+            textBoxConNode05Sensor0PermittedMax = null;
         }
         private void textBoxConNode05Sensor0PermittedMax_MouseClick(object sender, MouseEventArgs e)
         {
@@ -572,6 +577,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[5].Sensor0.PermittedMin, PDAT_M1Parameter.Remote[5].Sensor0.Unit);
             labelConNode05Sensor0PermittedMin.Visible = true;
             textBoxConNode05Sensor0PermittedMin.Dispose();
+            textBoxConNode05Sensor0PermittedMin = null;
         }
         private void textBoxConNode05Sensor0PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {

@@ -95,6 +95,7 @@ namespace GalnoDor
             labelConNode05Sensor0Percent.Visible = true;
             // The box is disposed last, after all of its reads are done.
             textBoxConNode05Sensor0Percent.Dispose();
+            textBoxConNode05Sensor0Percent = null;
         }
         /// <summary>
         /// A single left click inside the box flags the parameters as changed, before any value is
@@ -167,6 +168,7 @@ namespace GalnoDor
             // label changes its look after an edit.
             labelConNode05Sensor0ADCA.Text = String.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[5].Sensor0.ADCA);
             textBoxConNode05Sensor0ADCA.Dispose();
+            textBoxConNode05Sensor0ADCA = null;
         }
         private void textBoxConNode05Sensor0ADCA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -232,6 +234,7 @@ namespace GalnoDor
             // This must stay identical to the text set in Creat_labelConNode05Sensor0ADCB.
             labelConNode05Sensor0ADCB.Text = String.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[5].Sensor0.ADCB);
             textBoxConNode05Sensor0ADCB.Dispose();
+            textBoxConNode05Sensor0ADCB = null;
         }
         private void textBoxConNode05Sensor0ADCB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -299,6 +302,7 @@ namespace GalnoDor
             // The label is refreshed with the same shared format used when it was first built.
             labelConNode05Sensor0CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[5].Sensor0.CoefA);
             textBoxConNode05Sensor0CoefA.Dispose();
+            textBoxConNode05Sensor0CoefA = null;
         }
         private void textBoxConNode05Sensor0CoefA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -361,6 +365,7 @@ namespace GalnoDor
             }
             labelConNode05Sensor0CoefB.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[5].Sensor0.CoefB);
             textBoxConNode05Sensor0CoefB.Dispose();
+            textBoxConNode05Sensor0CoefB = null;
         }
         private void textBoxConNode05Sensor0CoefB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -446,6 +451,7 @@ namespace GalnoDor
             }
             labelConNode05Sensor0VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor0.VoltageMax);
             textBoxConNode05Sensor0VoltageMax.Dispose();
+            textBoxConNode05Sensor0VoltageMax = null;
         }
         /// <summary>
         /// Unlike the fields above, any mouse button here flags the parameters as changed, not only
@@ -507,6 +513,7 @@ namespace GalnoDor
             }
             labelConNode05Sensor0VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor0.VoltageMin);
             textBoxConNode05Sensor0VoltageMin.Dispose();
+            textBoxConNode05Sensor0VoltageMin = null;
         }
         /// <summary>
         /// As with VoltageMax, every button flags a change here.

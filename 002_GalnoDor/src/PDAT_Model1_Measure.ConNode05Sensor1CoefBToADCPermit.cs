@@ -21,9 +21,9 @@ namespace GalnoDor
         void Creat_textBoxConNode05Sensor1CoefB()
         {
             // The old box is disposed before a new one is made, and Dispose also takes it off the
-            // panel, so clicking the label again never leaves two boxes on the panel. The field
-            // still points at the disposed box afterwards. It is not set to null, so this check
-            // passes again on a later call, and disposing a control a second time does nothing.
+            // panel, so clicking the label again never leaves two boxes on the panel. After a panel
+            // click the field may still point at a disposed box, and disposing a control a second
+            // time does nothing.
             if(textBoxConNode05Sensor1CoefB != null)
             {
                 textBoxConNode05Sensor1CoefB.Dispose();
@@ -79,9 +79,10 @@ namespace GalnoDor
             // The label is rebuilt from the stored value, not from the typed text, so after a
             // failed parse it shows the earlier value again.
             labelConNode05Sensor1CoefB.Text = System.String.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[5].Sensor1.CoefB);                      
-            // Disposing the box removes it from the panel and ends this edit. The field keeps the
-            // disposed reference.
+            // Disposing the box removes it from the panel and ends this edit. The field is cleared,
+            // so a later panel click does not read the closed box.
             textBoxConNode05Sensor1CoefB.Dispose();
+            textBoxConNode05Sensor1CoefB = null;
         }
 
         /// <summary>
@@ -208,6 +209,7 @@ namespace GalnoDor
             }
             labelConNode05Sensor1VoltageMax.Text = String.Format("電圧高  {0:0.0} V",PDAT_M1Parameter.Remote[5].Sensor1.VoltageMax);                      
             textBoxConNode05Sensor1VoltageMax.Dispose();            
+            textBoxConNode05Sensor1VoltageMax = null;
         }
 
         /// <summary>
@@ -299,6 +301,7 @@ namespace GalnoDor
             }
             labelConNode05Sensor1VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor1.VoltageMin);                      
             textBoxConNode05Sensor1VoltageMin.Dispose();
+            textBoxConNode05Sensor1VoltageMin = null;
         }
 
         /// <summary>

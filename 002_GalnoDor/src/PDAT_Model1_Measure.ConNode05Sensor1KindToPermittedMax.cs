@@ -298,6 +298,7 @@ namespace GalnoDor
                     labelConNode05Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor1.SensorLocation);
                     labelConNode05Sensor1Location.Visible = true;
                     textBoxConNode05Sensor1Location.Dispose();
+                    textBoxConNode05Sensor1Location = null;
                     break;
             }
         }
@@ -318,6 +319,7 @@ namespace GalnoDor
 
                 case MouseButtons.Right:
                     textBoxConNode05Sensor1Location.Dispose();
+                    textBoxConNode05Sensor1Location = null;
                     break;
             }
             // The label is reshown from the stored location whichever button was double-clicked.
@@ -437,6 +439,7 @@ namespace GalnoDor
             // The box is disposed last, after the label is visible again, so the panel never shows
             // an empty spot.
             textBoxConNode05Sensor1DisplayMax.Dispose();
+            textBoxConNode05Sensor1DisplayMax = null;
         }
 
         private void textBoxConNode05Sensor1DisplayMax_MouseClick(object sender, MouseEventArgs e)
@@ -514,6 +517,7 @@ namespace GalnoDor
             labelConNode05Sensor1DisplayMin.Visible = true;
             // The box is disposed only after the label has been refreshed and shown.
             textBoxConNode05Sensor1DisplayMin.Dispose();
+            textBoxConNode05Sensor1DisplayMin = null;
         }
 
         private void textBoxConNode05Sensor1DisplayMin_MouseClick(object sender, MouseEventArgs e)

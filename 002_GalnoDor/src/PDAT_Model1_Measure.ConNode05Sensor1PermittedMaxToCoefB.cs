@@ -80,6 +80,7 @@ namespace GalnoDor
 			labelConNode05Sensor1PermittedMax.Text       = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[5].Sensor1.Unit);
 			labelConNode05Sensor1PermittedMax.Visible    = true;                                        //①labelPermittedMaxを表示
 			textBoxConNode05Sensor1PermittedMax.Dispose();                                    //      textBoxPermittedMaxを破棄
+			textBoxConNode05Sensor1PermittedMax = null;
 		}
 		/// <summary>
 		/// A single left click only marks the settings as changed. It stores no value; storing
@@ -183,6 +184,7 @@ namespace GalnoDor
 			// Dispose also removes the box from the panel's Controls, so nothing else has to
 			// remove it.
 			textBoxConNode05Sensor1PermittedMin.Dispose();        //      textBoxPermittedMinを破棄
+			textBoxConNode05Sensor1PermittedMin = null;
 
 		}
 		private void textBoxConNode05Sensor1PermittedMin_MouseClick(object sender, MouseEventArgs e)
@@ -357,6 +359,7 @@ namespace GalnoDor
 			// The label was never hidden, so setting Visible has no visible effect here.
 			labelConNode05Sensor1Percent.Visible = true;                       //①labelPercentを表示
 			textBoxConNode05Sensor1Percent.Dispose();                     //      textBoxPercentを破棄
+			textBoxConNode05Sensor1Percent = null;
 		}
 		private void textBoxConNode05Sensor1Percent_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -440,6 +443,7 @@ namespace GalnoDor
 			}
 			labelConNode05Sensor1ADCA.Text       = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[5].Sensor1.ADCA);
 			textBoxConNode05Sensor1ADCA.Dispose();
+			textBoxConNode05Sensor1ADCA = null;
 		}
 		private void textBoxConNode05Sensor1ADCA_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -520,6 +524,7 @@ namespace GalnoDor
 			}
 			labelConNode05Sensor1ADCB.Text       = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[5].Sensor1.ADCB);
 			textBoxConNode05Sensor1ADCB.Dispose();
+			textBoxConNode05Sensor1ADCB = null;
 		}
 		private void textBoxConNode05Sensor1ADCB_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -603,6 +608,7 @@ namespace GalnoDor
 			}
 			labelConNode05Sensor1CoefA.Text       = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[5].Sensor1.CoefA);
 			textBoxConNode05Sensor1CoefA.Dispose();
+			textBoxConNode05Sensor1CoefA = null;
 		}
 		private void textBoxConNode05Sensor1CoefA_MouseClick(object sender, MouseEventArgs e)
 		{

@@ -83,6 +83,7 @@ namespace GalnoDor
 						labelConNode05Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor2.SensorLocation);
 						labelConNode05Sensor2Location.Visible = true;
 						textBoxConNode05Sensor2Location.Dispose();
+						textBoxConNode05Sensor2Location = null;
 						break;
 					}
 			}
@@ -112,6 +113,7 @@ namespace GalnoDor
 				case MouseButtons.Right:
 					{
 						textBoxConNode05Sensor2Location.Dispose();
+						textBoxConNode05Sensor2Location = null;
 						break;
 					}
 			}
@@ -259,6 +261,7 @@ namespace GalnoDor
 			// Dispose comes last because the steps above no longer touch the box once the label is
 			// refreshed.
 			textBoxConNode05Sensor2DisplayMax.Dispose();
+			textBoxConNode05Sensor2DisplayMax = null;
 		}
 		/// <summary>
 		/// A single left click inside the box counts as a change even if no text is edited, so
@@ -355,6 +358,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[5].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[5].Sensor2.Unit);
 			labelConNode05Sensor2DisplayMin.Visible = true;
 			textBoxConNode05Sensor2DisplayMin.Dispose();
+			textBoxConNode05Sensor2DisplayMin = null;
 		}
 		private void textBoxConNode05Sensor2DisplayMin_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -446,6 +450,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[5].Sensor2.PermittedMax, PDAT_M1Parameter.Remote[5].Sensor2.Unit);
 			labelConNode05Sensor2PermittedMax.Visible = true;
 			textBoxConNode05Sensor2PermittedMax.Dispose();
+			textBoxConNode05Sensor2PermittedMax = null;
 		}
 		private void textBoxConNode05Sensor2PermittedMax_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -530,6 +535,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[5].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[5].Sensor2.Unit);
 			labelConNode05Sensor2PermittedMin.Visible = true;
 			textBoxConNode05Sensor2PermittedMin.Dispose();
+			textBoxConNode05Sensor2PermittedMin = null;
 		}
 		private void textBoxConNode05Sensor2PermittedMin_MouseClick(object sender, MouseEventArgs e)
 		{

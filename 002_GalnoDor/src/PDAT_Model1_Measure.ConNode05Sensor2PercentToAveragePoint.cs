@@ -55,9 +55,10 @@ namespace GalnoDor
             // the box is open. It may be hidden elsewhere.
             labelConNode05Sensor2Percent.Visible = true;
 
-            // Disposing the box also removes it from the panel. The field still holds the disposed
-            // object, and the next Creat_ call disposes it again before replacing it.
+            // Disposing the box also removes it from the panel. The field is cleared, so a later
+            // panel click does not read the closed box.
             textBoxConNode05Sensor2Percent.Dispose();
+            textBoxConNode05Sensor2Percent = null;
         }
 
         /// <summary>
@@ -146,6 +147,7 @@ namespace GalnoDor
             labelConNode05Sensor2ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[5].Sensor2.ADCA);
 
             textBoxConNode05Sensor2ADCA.Dispose();
+            textBoxConNode05Sensor2ADCA = null;
         }
 
         private void textBoxConNode05Sensor2ADCA_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -225,6 +227,7 @@ namespace GalnoDor
             labelConNode05Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[5].Sensor2.ADCB);
 
             textBoxConNode05Sensor2ADCB.Dispose();
+            textBoxConNode05Sensor2ADCB = null;
         }
 
         private void textBoxConNode05Sensor2ADCB_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -307,6 +310,7 @@ namespace GalnoDor
             labelConNode05Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[5].Sensor2.CoefA);
 
             textBoxConNode05Sensor2CoefA.Dispose();
+            textBoxConNode05Sensor2CoefA = null;
         }
 
         private void textBoxConNode05Sensor2CoefA_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -385,6 +389,7 @@ namespace GalnoDor
             labelConNode05Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[5].Sensor2.CoefB);
 
             textBoxConNode05Sensor2CoefB.Dispose();
+            textBoxConNode05Sensor2CoefB = null;
         }
 
         private void textBoxConNode05Sensor2CoefB_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -485,6 +490,7 @@ namespace GalnoDor
             labelConNode05Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor2.VoltageMax);
 
             textBoxConNode05Sensor2VoltageMax.Dispose();
+            textBoxConNode05Sensor2VoltageMax = null;
         }
 
         /// <summary>
@@ -557,6 +563,7 @@ namespace GalnoDor
             labelConNode05Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor2.VoltageMin);
 
             textBoxConNode05Sensor2VoltageMin.Dispose();
+            textBoxConNode05Sensor2VoltageMin = null;
         }
 
         /// <summary>

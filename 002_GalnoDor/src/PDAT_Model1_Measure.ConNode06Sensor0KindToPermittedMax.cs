@@ -282,6 +282,7 @@ namespace GalnoDor
                         // A right single-click cancels and shows the label again with the stored
                         // location.
                         textBoxConNode06Sensor0Location.Dispose();
+                        textBoxConNode06Sensor0Location = null;
                         break;
                     }
             }
@@ -305,6 +306,7 @@ namespace GalnoDor
                 case MouseButtons.Right:
                     {
                         textBoxConNode06Sensor0Location.Dispose();
+                        textBoxConNode06Sensor0Location = null;
                         break;
                     }
             }
@@ -433,6 +435,7 @@ namespace GalnoDor
             labelConNode06Sensor0DisplayMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor0.DisplayMax, PDAT_M1Parameter.Remote[6].Sensor0.Unit);
             labelConNode06Sensor0DisplayMax.Visible = true;
             textBoxConNode06Sensor0DisplayMax.Dispose();
+            textBoxConNode06Sensor0DisplayMax = null;
         }
         /// <summary>
         /// In the numeric editors a right single-click does nothing, so only a double-click closes
@@ -521,6 +524,7 @@ namespace GalnoDor
             labelConNode06Sensor0DisplayMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[6].Sensor0.Unit);
             labelConNode06Sensor0DisplayMin.Visible = true;
             textBoxConNode06Sensor0DisplayMin.Dispose();
+            textBoxConNode06Sensor0DisplayMin = null;
         }
         private void textBoxConNode06Sensor0DisplayMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -603,6 +607,7 @@ namespace GalnoDor
             labelConNode06Sensor0PermittedMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor0.PermittedMax, PDAT_M1Parameter.Remote[6].Sensor0.Unit);
             labelConNode06Sensor0PermittedMax.Visible = true;
             textBoxConNode06Sensor0PermittedMax.Dispose();
+            textBoxConNode06Sensor0PermittedMax = null;
         }
         private void textBoxConNode06Sensor0PermittedMax_MouseClick(object sender, MouseEventArgs e)
         {

@@ -129,9 +129,10 @@ namespace GalnoDor
 			// The label was hidden when editing began; without this it would stay hidden after the
 			// edit.
 			labelConNode06Sensor0PermittedMin.Visible = true;
-			// Disposing the text box also removes it from panelConNode06Sensor0, so the field
-			// keeps a reference to a disposed control until the next Creat_ call replaces it.
+			// Disposing the text box also removes it from panelConNode06Sensor0, and the field is
+			// cleared so that a later panel click does not read the closed box.
 			textBoxConNode06Sensor0PermittedMin.Dispose();
+			textBoxConNode06Sensor0PermittedMin = null;
 		}
 		private void textBoxConNode06Sensor0PermittedMin_MouseClick(Object sender, MouseEventArgs e)
 		{
@@ -392,6 +393,7 @@ namespace GalnoDor
 			labelConNode06Sensor0Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[6].Sensor0.Percent);
 			labelConNode06Sensor0Percent.Visible = true;
 			textBoxConNode06Sensor0Percent.Dispose();
+			textBoxConNode06Sensor0Percent = null;
 		}
 		private void textBoxConNode06Sensor0Percent_MouseClick(Object sender, MouseEventArgs e)
 		{
@@ -502,6 +504,7 @@ namespace GalnoDor
 			// is needed.
 			labelConNode06Sensor0ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[6].Sensor0.ADCA);
 			textBoxConNode06Sensor0ADCA.Dispose();
+			textBoxConNode06Sensor0ADCA = null;
 		}
 		private void textBoxConNode06Sensor0ADCA_MouseClick(Object sender, MouseEventArgs e)
 		{
@@ -604,6 +607,7 @@ namespace GalnoDor
 			}
 			labelConNode06Sensor0ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[6].Sensor0.ADCB);
 			textBoxConNode06Sensor0ADCB.Dispose();
+			textBoxConNode06Sensor0ADCB = null;
 		}
 		private void textBoxConNode06Sensor0ADCB_MouseClick(Object sender, MouseEventArgs e)
 		{
@@ -705,6 +709,7 @@ namespace GalnoDor
 			}
 			labelConNode06Sensor0CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[6].Sensor0.CoefA);
 			textBoxConNode06Sensor0CoefA.Dispose();
+			textBoxConNode06Sensor0CoefA = null;
 		}
 		private void textBoxConNode06Sensor0CoefA_MouseClick(Object sender, MouseEventArgs e)
 		{
@@ -804,6 +809,7 @@ namespace GalnoDor
 			}
 			labelConNode06Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[6].Sensor0.CoefB);
 			textBoxConNode06Sensor0CoefB.Dispose();
+			textBoxConNode06Sensor0CoefB = null;
 		}
 		private void textBoxConNode06Sensor0CoefB_MouseClick(Object sender, MouseEventArgs e)
 		{

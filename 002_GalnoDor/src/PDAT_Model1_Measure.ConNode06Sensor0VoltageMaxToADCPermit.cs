@@ -162,10 +162,10 @@ namespace GalnoDor {
       // The label shows one decimal, while the stored float keeps full precision: 4.96 is kept as
       // entered but displayed as "電圧高  5.0 V".
       labelConNode06Sensor0VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[6].Sensor0.VoltageMax );
-      // Disposing the box removes it from the panel's Controls. The field keeps pointing at the
-      // disposed object, so later null checks still pass, and a repeated Dispose on a control is a
-      // no-op.
+      // Disposing the box removes it from the panel's Controls. The field is cleared, so a later
+      // panel click does not read the closed box.
       textBoxConNode06Sensor0VoltageMax.Dispose();
+      textBoxConNode06Sensor0VoltageMax = null;
     }
     
     private void textBoxConNode06Sensor0VoltageMax_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -234,6 +234,7 @@ namespace GalnoDor {
       }
       labelConNode06Sensor0VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[6].Sensor0.VoltageMin );
       textBoxConNode06Sensor0VoltageMin.Dispose();
+      textBoxConNode06Sensor0VoltageMin = null;
     }
     
     private void textBoxConNode06Sensor0VoltageMin_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)

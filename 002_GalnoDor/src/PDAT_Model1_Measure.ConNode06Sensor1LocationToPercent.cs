@@ -85,6 +85,7 @@ namespace GalnoDor
                     // Disposing the box removes it from the panel, and a later Creat_ call builds
                     // a new one.
                     this.textBoxConNode06Sensor1Location.Dispose();
+                    this.textBoxConNode06Sensor1Location = null;
                     break;;
             }
         }    // textBoxConNode06Sensor1Location_MouseClick
@@ -108,6 +109,7 @@ namespace GalnoDor
                     break;;
                 case MouseButtons.Right :
                     this.textBoxConNode06Sensor1Location.Dispose();
+                    this.textBoxConNode06Sensor1Location = null;
                     break;;
             }
             // The label is rebuilt from the stored parameter, so after a cancel it still shows the
@@ -255,6 +257,7 @@ namespace GalnoDor
             this.labelConNode06Sensor1DisplayMax.Text = String.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[6].Sensor1.Unit);
             this.labelConNode06Sensor1DisplayMax.Visible = true;
             this.textBoxConNode06Sensor1DisplayMax.Dispose();
+            this.textBoxConNode06Sensor1DisplayMax = null;
         }    // textBoxConNode06Sensor1DisplayMax_MouseDoubleClick
 
         /// <summary>
@@ -348,6 +351,7 @@ namespace GalnoDor
             this.labelConNode06Sensor1DisplayMin.Text = String.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[6].Sensor1.Unit);
             this.labelConNode06Sensor1DisplayMin.Visible = true;
             this.textBoxConNode06Sensor1DisplayMin.Dispose();
+            this.textBoxConNode06Sensor1DisplayMin = null;
         }    // textBoxConNode06Sensor1DisplayMin_MouseDoubleClick
 
         /// <summary>
@@ -441,6 +445,7 @@ namespace GalnoDor
             this.labelConNode06Sensor1PermittedMax.Text = String.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[6].Sensor1.Unit);
             this.labelConNode06Sensor1PermittedMax.Visible = true;
             this.textBoxConNode06Sensor1PermittedMax.Dispose();
+            this.textBoxConNode06Sensor1PermittedMax = null;
         }    // textBoxConNode06Sensor1PermittedMax_MouseDoubleClick
 
         /// <summary>
@@ -532,6 +537,7 @@ namespace GalnoDor
             this.labelConNode06Sensor1PermittedMin.Text = String.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[6].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[6].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[6].Sensor1.Unit);
             this.labelConNode06Sensor1PermittedMin.Visible = true;
             this.textBoxConNode06Sensor1PermittedMin.Dispose();
+            this.textBoxConNode06Sensor1PermittedMin = null;
         }    // textBoxConNode06Sensor1PermittedMin_MouseDoubleClick
 
         /// <summary>

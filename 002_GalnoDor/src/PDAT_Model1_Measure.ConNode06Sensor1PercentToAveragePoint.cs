@@ -64,9 +64,10 @@ namespace GalnoDor
             // float Percent.
             this.labelConNode06Sensor1Percent.Text = String.Format(this.FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[06].Sensor1.Percent);
             this.labelConNode06Sensor1Percent.Visible = true;
-            // Disposing also removes the box from the panel. The field keeps pointing at the
-            // disposed box, and the next Creat_ call disposes it again, which WinForms tolerates.
+            // Disposing also removes the box from the panel. The field is cleared, so a later
+            // panel click does not read the closed box.
             this.textBoxConNode06Sensor1Percent.Dispose();
+            this.textBoxConNode06Sensor1Percent = null;
 
         }
 
@@ -149,6 +150,7 @@ namespace GalnoDor
             // changes look after each edit.
             this.labelConNode06Sensor1ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[6].Sensor1.ADCA);
             this.textBoxConNode06Sensor1ADCA.Dispose();
+            this.textBoxConNode06Sensor1ADCA = null;
 
         }
 
@@ -221,6 +223,7 @@ namespace GalnoDor
             // Must stay the same format as in Creat_labelConNode06Sensor1ADCB.
             this.labelConNode06Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[6].Sensor1.ADCB);
             this.textBoxConNode06Sensor1ADCB.Dispose();
+            this.textBoxConNode06Sensor1ADCB = null;
 
         }
 
@@ -290,6 +293,7 @@ namespace GalnoDor
             }
             this.labelConNode06Sensor1CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[6].Sensor1.CoefA);
             this.textBoxConNode06Sensor1CoefA.Dispose();
+            this.textBoxConNode06Sensor1CoefA = null;
 
         }
 
@@ -360,6 +364,7 @@ namespace GalnoDor
             // Rebuilt with the same format field as Creat_labelConNode06Sensor1CoefB.
             this.labelConNode06Sensor1CoefB.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[6].Sensor1.CoefB);
             this.textBoxConNode06Sensor1CoefB.Dispose();
+            this.textBoxConNode06Sensor1CoefB = null;
 
         }
 
@@ -449,6 +454,7 @@ namespace GalnoDor
             // Must match the format in Creat_labelConNode06Sensor1VoltageMax.
             this.labelConNode06Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[6].Sensor1.VoltageMax);
             this.textBoxConNode06Sensor1VoltageMax.Dispose();
+            this.textBoxConNode06Sensor1VoltageMax = null;
 
         }
 
@@ -517,6 +523,7 @@ namespace GalnoDor
             // Must match the format in Creat_labelConNode06Sensor1VoltageMin.
             this.labelConNode06Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[6].Sensor1.VoltageMin);
             this.textBoxConNode06Sensor1VoltageMin.Dispose();
+            this.textBoxConNode06Sensor1VoltageMin = null;
 
         }
 

@@ -73,6 +73,7 @@ namespace GalnoDor
             // Disposing the box ends the edit and removes it from the panel. This must come last,
             // because the Text read above needs the box alive.
             textBoxConNode06Sensor2CoefB.Dispose();
+            textBoxConNode06Sensor2CoefB = null;
         }
         /// <summary>
         /// A left single click inside the editor already marks the parameters as changed, even if
@@ -186,6 +187,7 @@ namespace GalnoDor
             // so both stay identical.
             labelConNode06Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[6].Sensor2.VoltageMax);
             textBoxConNode06Sensor2VoltageMax.Dispose();
+            textBoxConNode06Sensor2VoltageMax = null;
         }
         /// <summary>
         /// Unlike the CoefB editor, any mouse button clicked in this box sets the changed flag.
@@ -260,6 +262,7 @@ namespace GalnoDor
 
             labelConNode06Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[6].Sensor2.VoltageMin);
             textBoxConNode06Sensor2VoltageMin.Dispose();
+            textBoxConNode06Sensor2VoltageMin = null;
         }
         private void textBoxConNode06Sensor2VoltageMin_MouseClick(object sender, MouseEventArgs e)
         {

@@ -459,6 +459,7 @@ namespace GalnoDor {
 					);
 					labelConNode06Sensor2Location.Visible = true;
 					textBoxConNode06Sensor2Location.Dispose();
+					textBoxConNode06Sensor2Location = null;
 					break;
 				default :
 					break;
@@ -485,6 +486,7 @@ namespace GalnoDor {
 					break;
 				case MouseButtons.Right :
 					textBoxConNode06Sensor2Location.Dispose();
+					textBoxConNode06Sensor2Location = null;
 					break;
 				default :
 					break;
@@ -652,6 +654,7 @@ namespace GalnoDor {
 			// The text box is disposed on every double-click, whatever the button, so any
 			// double-click ends editing. A right double-click stores nothing.
 			textBoxConNode06Sensor2DisplayMax.Dispose();
+			textBoxConNode06Sensor2DisplayMax = null;
 		}
 
 		/// <summary>
@@ -767,6 +770,7 @@ namespace GalnoDor {
 			// As with DisplayMax, any double-click closes the editor after the label has been
 			// refreshed.
 			textBoxConNode06Sensor2DisplayMin.Dispose();
+			textBoxConNode06Sensor2DisplayMin = null;
 		}
 
 		/// <summary>

@@ -124,6 +124,7 @@ namespace GalnoDor
             // makes a new one on the next edit, and the label is shown again just before this line
             // so the panel never shows neither control.
             textBoxConNode06Sensor2PermittedMax.Dispose();
+            textBoxConNode06Sensor2PermittedMax = null;
         }
 
         /// <summary>
@@ -229,6 +230,7 @@ namespace GalnoDor
 
             labelConNode06Sensor2PermittedMin.Visible = true;
             textBoxConNode06Sensor2PermittedMin.Dispose();
+            textBoxConNode06Sensor2PermittedMin = null;
         }
 
         private void textBoxConNode06Sensor2PermittedMin_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -420,6 +422,7 @@ namespace GalnoDor
             labelConNode06Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[6].Sensor2.Percent);
             labelConNode06Sensor2Percent.Visible = true;
             textBoxConNode06Sensor2Percent.Dispose();
+            textBoxConNode06Sensor2Percent = null;
         }
 
         private void textBoxConNode06Sensor2Percent_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -512,6 +515,7 @@ namespace GalnoDor
             // The label already stayed visible during the edit, so only its text is restored here.
             labelConNode06Sensor2ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[6].Sensor2.ADCA);
             textBoxConNode06Sensor2ADCA.Dispose();
+            textBoxConNode06Sensor2ADCA = null;
         }
 
         private void textBoxConNode06Sensor2ADCA_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -599,6 +603,7 @@ namespace GalnoDor
 
             labelConNode06Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[6].Sensor2.ADCB);
             textBoxConNode06Sensor2ADCB.Dispose();
+            textBoxConNode06Sensor2ADCB = null;
         }
 
         private void textBoxConNode06Sensor2ADCB_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -689,6 +694,7 @@ namespace GalnoDor
 
             labelConNode06Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[6].Sensor2.CoefA);
             textBoxConNode06Sensor2CoefA.Dispose();
+            textBoxConNode06Sensor2CoefA = null;
         }
 
         private void textBoxConNode06Sensor2CoefA_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)

@@ -119,6 +119,7 @@ namespace GalnoDor
                     this.labelConNode07Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation);
                     this.labelConNode07Sensor0Location.Visible = true;
                     this.textBoxConNode07Sensor0Location.Dispose();
+                    this.textBoxConNode07Sensor0Location = null;
                     break;
             }
         }
@@ -142,6 +143,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     this.textBoxConNode07Sensor0Location.Dispose();
+                    this.textBoxConNode07Sensor0Location = null;
                     break;
             }
             this.labelConNode07Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation);
@@ -258,6 +260,7 @@ namespace GalnoDor
             // Disposing the sender inside its own event handler is the last step. Nothing after it
             // touches the text box.
             this.textBoxConNode07Sensor0DisplayMax.Dispose();
+            this.textBoxConNode07Sensor0DisplayMax = null;
         }
 
         /// <summary>
@@ -332,6 +335,7 @@ namespace GalnoDor
             this.labelConNode07Sensor0DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[7].Sensor0.Unit);
             this.labelConNode07Sensor0DisplayMin.Visible = true;
             this.textBoxConNode07Sensor0DisplayMin.Dispose();
+            this.textBoxConNode07Sensor0DisplayMin = null;
         }
 
         private void textBoxConNode07Sensor0DisplayMin_MouseClick(object sender, MouseEventArgs e)
@@ -404,6 +408,7 @@ namespace GalnoDor
             this.labelConNode07Sensor0PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor0.PermittedMax, PDAT_M1Parameter.Remote[7].Sensor0.Unit);
             this.labelConNode07Sensor0PermittedMax.Visible = true;
             this.textBoxConNode07Sensor0PermittedMax.Dispose();
+            this.textBoxConNode07Sensor0PermittedMax = null;
         }
 
         private void textBoxConNode07Sensor0PermittedMax_MouseClick(object sender, MouseEventArgs e)
@@ -475,6 +480,7 @@ namespace GalnoDor
             this.labelConNode07Sensor0PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor0.PermittedMin, PDAT_M1Parameter.Remote[7].Sensor0.Unit);
             this.labelConNode07Sensor0PermittedMin.Visible = true;
             this.textBoxConNode07Sensor0PermittedMin.Dispose();
+            this.textBoxConNode07Sensor0PermittedMin = null;
         }
 
         private void textBoxConNode07Sensor0PermittedMin_MouseClick(object sender, MouseEventArgs e)

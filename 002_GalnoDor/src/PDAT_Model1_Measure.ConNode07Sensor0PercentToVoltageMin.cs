@@ -77,6 +77,7 @@ namespace GalnoDor
             labelConNode07Sensor0Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[7].Sensor0.Percent);
             labelConNode07Sensor0Percent.Visible = true;
             textBoxConNode07Sensor0Percent.Dispose();
+            textBoxConNode07Sensor0Percent = null;
         }
 
         private void textBoxConNode07Sensor0Percent_MouseClick(object sender, MouseEventArgs e)
@@ -157,6 +158,7 @@ namespace GalnoDor
 
             labelConNode07Sensor0ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[7].Sensor0.ADCA);
             textBoxConNode07Sensor0ADCA.Dispose();
+            textBoxConNode07Sensor0ADCA = null;
         }
 
         private void textBoxConNode07Sensor0ADCA_MouseClick(object sender, MouseEventArgs e)
@@ -233,6 +235,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor0ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[7].Sensor0.ADCB);
             textBoxConNode07Sensor0ADCB.Dispose();
+            textBoxConNode07Sensor0ADCB = null;
         }
 
         private void textBoxConNode07Sensor0ADCB_MouseClick(object sender, MouseEventArgs e)
@@ -315,6 +318,7 @@ namespace GalnoDor
 
             labelConNode07Sensor0CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[7].Sensor0.CoefA);
             textBoxConNode07Sensor0CoefA.Dispose();
+            textBoxConNode07Sensor0CoefA = null;
         }
 
         private void textBoxConNode07Sensor0CoefA_MouseClick(object sender, MouseEventArgs e)
@@ -395,6 +399,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[7].Sensor0.CoefB);
             textBoxConNode07Sensor0CoefB.Dispose();
+            textBoxConNode07Sensor0CoefB = null;
         }
 
         private void textBoxConNode07Sensor0CoefB_MouseClick(object sender, MouseEventArgs e)
@@ -487,6 +492,7 @@ namespace GalnoDor
 
             labelConNode07Sensor0VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[7].Sensor0.VoltageMax);
             textBoxConNode07Sensor0VoltageMax.Dispose();
+            textBoxConNode07Sensor0VoltageMax = null;
         }
 
         private void textBoxConNode07Sensor0VoltageMax_MouseClick(object sender, MouseEventArgs e)
@@ -556,6 +562,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor0VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[7].Sensor0.VoltageMin);
             textBoxConNode07Sensor0VoltageMin.Dispose();
+            textBoxConNode07Sensor0VoltageMin = null;
         }
 
         private void textBoxConNode07Sensor0VoltageMin_MouseClick(object sender, MouseEventArgs e)

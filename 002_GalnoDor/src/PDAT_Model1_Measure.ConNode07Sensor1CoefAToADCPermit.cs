@@ -50,6 +50,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor1CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[7].Sensor1.CoefA);
             textBoxConNode07Sensor1CoefA.Dispose();
+            textBoxConNode07Sensor1CoefA = null;
         }
         /// <summary>
         /// テキストボックスにマウスでクリックイベントを定義する
@@ -131,6 +132,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor1CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[7].Sensor1.CoefB);
             textBoxConNode07Sensor1CoefB.Dispose();
+            textBoxConNode07Sensor1CoefB = null;
         }
         /// <summary>
         /// テキストボックスにマウスでクリックイベントを定義する
@@ -229,6 +231,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[7].Sensor1.VoltageMax);
             textBoxConNode07Sensor1VoltageMax.Dispose();
+            textBoxConNode07Sensor1VoltageMax = null;
         }
         /// <summary>
         /// テキストボックスにマウスでクリックイベントを定義する
@@ -304,6 +307,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[7].Sensor1.VoltageMin);
             textBoxConNode07Sensor1VoltageMin.Dispose();
+            textBoxConNode07Sensor1VoltageMin = null;
         }
         /// <summary>
         /// テキストボックスにマウスでクリックイベントを定義する

@@ -22,9 +22,8 @@ namespace GalnoDor
         /// </summary>
         private void Creat_textBoxConNode07Sensor1DisplayMin()
         {
-            // The field still holds the last editor after it is disposed, so this null test only
-            // skips the very first call. Disposing an already disposed control again is harmless
-            // in Windows Forms.
+            // After a panel click the field still holds the disposed editor. Disposing an already
+            // disposed control again is harmless in Windows Forms.
             if (textBoxConNode07Sensor1DisplayMin != null)
             {
                 textBoxConNode07Sensor1DisplayMin.Dispose();
@@ -84,9 +83,9 @@ namespace GalnoDor
             labelConNode07Sensor1DisplayMin.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[7].Sensor1.Unit);
             labelConNode07Sensor1DisplayMin.Visible = true;
             // The editor is disposed inside its own event handler, after the label is made visible
-            // again. The field keeps a reference to the disposed control until the next Creat_
-            // call replaces it.
+            // again. The field is cleared, so a later panel click does not read the closed box.
             this.textBoxConNode07Sensor1DisplayMin.Dispose();
+            this.textBoxConNode07Sensor1DisplayMin = null;
         }
         /// <summary>
         /// A single left click in the editor only sets ParamChanged. It does not store the value,
@@ -189,6 +188,7 @@ namespace GalnoDor
             labelConNode07Sensor1PermittedMax.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[7].Sensor1.Unit);
             labelConNode07Sensor1PermittedMax.Visible = true;
             this.textBoxConNode07Sensor1PermittedMax.Dispose();
+            this.textBoxConNode07Sensor1PermittedMax = null;
         }
         private void textBoxConNode07Sensor1PermittedMax_MouseClick(object sender, MouseEventArgs e)
         {
@@ -278,6 +278,7 @@ namespace GalnoDor
             labelConNode07Sensor1PermittedMin.Text = String.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[7].Sensor1.Unit);
             labelConNode07Sensor1PermittedMin.Visible = true;
             this.textBoxConNode07Sensor1PermittedMin.Dispose();
+            this.textBoxConNode07Sensor1PermittedMin = null;
         }
         void textBoxConNode07Sensor1PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -474,6 +475,7 @@ namespace GalnoDor
             // code hid it.
             labelConNode07Sensor1Percent.Visible = true;
             this.textBoxConNode07Sensor1Percent.Dispose();
+            this.textBoxConNode07Sensor1Percent = null;
         }
         private void textBoxConNode07Sensor1Percent_MouseClick(object sender, MouseEventArgs e)
         {
@@ -566,6 +568,7 @@ namespace GalnoDor
 
             labelConNode07Sensor1ADCA.Text = String.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[7].Sensor1.ADCA);
             this.textBoxConNode07Sensor1ADCA.Dispose();
+            this.textBoxConNode07Sensor1ADCA = null;
         }
         private void textBoxConNode07Sensor1ADCA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -653,6 +656,7 @@ namespace GalnoDor
             }
             labelConNode07Sensor1ADCB.Text = String.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[7].Sensor1.ADCB);
             this.textBoxConNode07Sensor1ADCB.Dispose();
+            this.textBoxConNode07Sensor1ADCB = null;
         }
         private void textBoxConNode07Sensor1ADCB_MouseClick(object sender, MouseEventArgs e)
         {

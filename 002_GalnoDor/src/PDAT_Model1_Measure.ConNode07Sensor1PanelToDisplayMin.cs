@@ -354,6 +354,7 @@ namespace GalnoDor
                     this.labelConNode07Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor1.SensorLocation);
                     labelConNode07Sensor1Location.Visible = true;
                     textBoxConNode07Sensor1Location.Dispose();
+                    textBoxConNode07Sensor1Location = null;
                     break;
             }
         }
@@ -370,6 +371,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode07Sensor1Location.Dispose();
+                    textBoxConNode07Sensor1Location = null;
                     break;
             }
             this.labelConNode07Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor1.SensorLocation);
@@ -470,6 +472,7 @@ namespace GalnoDor
             this.labelConNode07Sensor1DisplayMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[7].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[7].Sensor1.Unit);
             labelConNode07Sensor1DisplayMax.Visible = true;
             textBoxConNode07Sensor1DisplayMax.Dispose();
+            textBoxConNode07Sensor1DisplayMax = null;
         }
         /// <summary>
         /// Unlike description and location, a right click does not close this editor. Only a

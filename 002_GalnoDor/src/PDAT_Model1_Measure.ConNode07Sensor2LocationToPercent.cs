@@ -76,6 +76,7 @@ namespace GalnoDor
                     this.labelConNode07Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor2.SensorLocation);
                     this.labelConNode07Sensor2Location.Visible = true;
                     this.textBoxConNode07Sensor2Location.Dispose();
+                    this.textBoxConNode07Sensor2Location = null;
                     break;
             }
         }
@@ -92,6 +93,7 @@ namespace GalnoDor
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
                     this.textBoxConNode07Sensor2Location.Dispose();
+                    this.textBoxConNode07Sensor2Location = null;
                     break;
             }
             // This runs after either button, so the label always shows the stored location, which
@@ -197,6 +199,7 @@ namespace GalnoDor
             // The editor is disposed last because the label update above reads only the parameter
             // store, not the box.
             this.textBoxConNode07Sensor2DisplayMax.Dispose();
+            this.textBoxConNode07Sensor2DisplayMax = null;
         }
         private void textBoxConNode07Sensor2DisplayMax_MouseClick(object sender, MouseEventArgs e)
         {
@@ -261,6 +264,7 @@ namespace GalnoDor
             this.labelConNode07Sensor2DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind), PDAT_M1Parameter.Remote[7].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[7].Sensor2.Unit);
             this.labelConNode07Sensor2DisplayMin.Visible = true;
             this.textBoxConNode07Sensor2DisplayMin.Dispose();
+            this.textBoxConNode07Sensor2DisplayMin = null;
         }
         private void textBoxConNode07Sensor2DisplayMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -324,6 +328,7 @@ namespace GalnoDor
             this.labelConNode07Sensor2PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind), PDAT_M1Parameter.Remote[7].Sensor2.PermittedMax, PDAT_M1Parameter.Remote[7].Sensor2.Unit);
             this.labelConNode07Sensor2PermittedMax.Visible = true;
             this.textBoxConNode07Sensor2PermittedMax.Dispose();
+            this.textBoxConNode07Sensor2PermittedMax = null;
         }
         private void textBoxConNode07Sensor2PermittedMax_MouseClick(object sender, MouseEventArgs e)
         {
@@ -388,6 +393,7 @@ namespace GalnoDor
             this.labelConNode07Sensor2PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind), PDAT_M1Parameter.Remote[7].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[7].Sensor2.Unit);
             this.labelConNode07Sensor2PermittedMin.Visible = true;
             this.textBoxConNode07Sensor2PermittedMin.Dispose();
+            this.textBoxConNode07Sensor2PermittedMin = null;
         }
         private void textBoxConNode07Sensor2PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {

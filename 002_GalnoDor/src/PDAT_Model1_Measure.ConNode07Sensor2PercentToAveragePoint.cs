@@ -71,9 +71,10 @@ namespace GalnoDor
             this.labelConNode07Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[7].Sensor2.Percent);
             this.labelConNode07Sensor2Percent.Visible = true;
 
-            // The text box is disposed after the label is refreshed, and its field keeps the
-            // disposed reference; the next Creat_ call disposes it again before making a new one.
+            // The text box is disposed after the label is refreshed, and its field is cleared, so
+            // a later panel click does not read the closed box.
             this.textBoxConNode07Sensor2Percent.Dispose();
+            this.textBoxConNode07Sensor2Percent = null;
 
         }
 
@@ -171,6 +172,7 @@ namespace GalnoDor
             // row would change its look after an edit.
             this.labelConNode07Sensor2ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[7].Sensor2.ADCA);
             this.textBoxConNode07Sensor2ADCA.Dispose();
+            this.textBoxConNode07Sensor2ADCA = null;
         }
 
         void textBoxConNode07Sensor2ADCA_MouseClick(object sender, MouseEventArgs e)
@@ -259,6 +261,7 @@ namespace GalnoDor
             }
             this.labelConNode07Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[7].Sensor2.ADCB);
             this.textBoxConNode07Sensor2ADCB.Dispose();
+            this.textBoxConNode07Sensor2ADCB = null;
         }
 
         void textBoxConNode07Sensor2ADCB_MouseClick(object sender, MouseEventArgs e)
@@ -347,6 +350,7 @@ namespace GalnoDor
             }
             this.labelConNode07Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[7].Sensor2.CoefA);
             this.textBoxConNode07Sensor2CoefA.Dispose();
+            this.textBoxConNode07Sensor2CoefA = null;
         }
 
         void textBoxConNode07Sensor2CoefA_MouseClick(object sender, MouseEventArgs e)
@@ -435,6 +439,7 @@ namespace GalnoDor
             }
             this.labelConNode07Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[7].Sensor2.CoefB);
             this.textBoxConNode07Sensor2CoefB.Dispose();
+            this.textBoxConNode07Sensor2CoefB = null;
         }
 
         void textBoxConNode07Sensor2CoefB_MouseClick(object sender, MouseEventArgs e)
@@ -551,6 +556,7 @@ namespace GalnoDor
 
             this.labelConNode07Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[7].Sensor2.VoltageMax);
             this.textBoxConNode07Sensor2VoltageMax.Dispose();
+            this.textBoxConNode07Sensor2VoltageMax = null;
         }
 
         void textBoxConNode07Sensor2VoltageMax_MouseClick(object sender, MouseEventArgs e)
@@ -632,6 +638,7 @@ namespace GalnoDor
 
             this.labelConNode07Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[7].Sensor2.VoltageMin);
             this.textBoxConNode07Sensor2VoltageMin.Dispose();
+            this.textBoxConNode07Sensor2VoltageMin = null;
         }
 
         void textBoxConNode07Sensor2VoltageMin_MouseClick(object sender, MouseEventArgs e)
