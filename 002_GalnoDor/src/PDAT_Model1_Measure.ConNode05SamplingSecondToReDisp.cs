@@ -330,6 +330,7 @@ private void Replace_Remote05MainPortion()
             PDAT_M1Parameter.Remote[5].ProductName = textBoxConNode05ProductName.Text;
             labelConNode05ProductName.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[5].ProductName);
             labelProductName05.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[5].ProductName);
+            PDAT_M1Parameter.ParamChanged = true;
         }
         textBoxConNode05ProductName.Dispose();
     }

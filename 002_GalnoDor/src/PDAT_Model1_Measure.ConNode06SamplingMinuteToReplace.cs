@@ -464,13 +464,14 @@ namespace GalnoDor
             }
             if (textBoxConNode06ProductName != null)
             {
-                // Product name changes do not set ParamChanged, unlike site and lot.
+                // Product name changes set ParamChanged, like site and lot.
                 if (textBoxConNode06ProductName.Text != "")
                 {
                     //製品型式値の反映
                     PDAT_M1Parameter.Remote[6].ProductName = textBoxConNode06ProductName.Text;
                     this.labelConNode06ProductName.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[6].ProductName);
                     this.labelProductName06.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[6].ProductName);
+                    PDAT_M1Parameter.ParamChanged = true;
                 }
                 textBoxConNode06ProductName.Dispose();
             }

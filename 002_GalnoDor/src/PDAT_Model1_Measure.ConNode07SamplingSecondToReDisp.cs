@@ -350,9 +350,8 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].ProductName = textBoxConNode07ProductName.Text;
                     labelConNode07ProductName.Text = String.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[7].ProductName);
-                    // Unlike site and lot, a product name change does not set ParamChanged, so on
-                    // its own it does not trigger the graph range update below.
                     labelProductName07.Text = String.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[7].ProductName);
+                    PDAT_M1Parameter.ParamChanged = true;
                 }
                 textBoxConNode07ProductName.Dispose();
             }
