@@ -170,6 +170,15 @@ namespace GalnoDor
              }
             if (labelConNode05Sensor2VoltageMin != null) { labelConNode05Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor2.VoltageMin); }
 
+            if (textBoxConNode05Sensor2AveragePoint != null)
+            {
+                int C = 0;
+                if (int.TryParse(textBoxConNode05Sensor2AveragePoint.Text, out C))
+                    { PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint = C; }
+                textBoxConNode05Sensor2AveragePoint.Dispose();
+                labelConNode05Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint);
+            }
+
             // The checkbox state is copied whenever the checkbox exists, whether or not the user
             // touched it.
             if (checkBoxConNode05Sensor2HighElelimation != null)

@@ -212,6 +212,14 @@ namespace GalnoDor {
                 labelConNode06Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[06].Sensor2.SensorInfo);
             }
             #endregion
+            #region Sensor2 Location
+            if (textBoxConNode06Sensor2Location != null) {
+                if (textBoxConNode06Sensor2Location.Text != "") { PDAT_M1Parameter.Remote[06].Sensor2.SensorLocation = textBoxConNode06Sensor2Location.Text; }
+                labelConNode06Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[06].Sensor2.SensorLocation);
+                labelConNode06Sensor2Location.Visible = true;
+                textBoxConNode06Sensor2Location.Dispose();
+            }
+            #endregion
             #region Sensor2 Display
             if (textBoxConNode06Sensor2DisplayMax != null) {
                 // Each editor's text is parsed before the editor is disposed. Reading Text after

@@ -221,6 +221,16 @@ namespace GalnoDor
             {
                 labelConNode06Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[6].Sensor1.VoltageMin); ;
             }
+            if (textBoxConNode06Sensor1AveragePoint != null)
+            {
+                int DstInt = 0;
+                if (int.TryParse(textBoxConNode06Sensor1AveragePoint.Text, out DstInt))
+                {
+                    PDAT_M1Parameter.Remote[6].Sensor1.AveragePoint = DstInt;
+                }
+                textBoxConNode06Sensor1AveragePoint.Dispose();
+                labelConNode06Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[6].Sensor1.AveragePoint);
+            }
             if (textBoxConNode06Sensor1AverageCount != null)
             {
                 // AverageCount and ADCPermit take whole numbers only. "10.5" fails int.TryParse

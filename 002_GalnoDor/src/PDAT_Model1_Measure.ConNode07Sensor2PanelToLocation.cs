@@ -257,6 +257,18 @@ namespace GalnoDor
 			else ; // なにもしない
 
 
+			// *** 移動平均数 ***
+			if (this.textBoxConNode07Sensor2AveragePoint != null)
+			{
+				int iData = 0;
+				if (int.TryParse(this.textBoxConNode07Sensor2AveragePoint.Text, out iData)) PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint = iData; // 移動平均数をパラメータに書き込む
+				else ; // 書き込まない
+				this.textBoxConNode07Sensor2AveragePoint.Dispose();
+				this.labelConNode07Sensor2AveragePoint.Text = string.Format(this.FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint); // 移動平均数を表示してやる
+			}
+			else ; // なにもしない
+
+
 			// *** 高さ修正 ***
 			if (this.checkBoxConNode07Sensor2HighElelimation != null) PDAT_M1Parameter.Remote[7].Sensor2.HighElelimation = this.checkBoxConNode07Sensor2HighElelimation.Checked; // 高さ修正をパラメータに書き込む
 			else ; // なにもしない
@@ -271,7 +283,7 @@ namespace GalnoDor
 				if (int.TryParse(this.textBoxConNode07Sensor2AverageCount.Text, out iData)) PDAT_M1Parameter.Remote[7].Sensor2.AverageCount = iData; // 移動平均をパラメータに書き込む
 				else ; // 書き込まない
 				this.textBoxConNode07Sensor2AverageCount.Dispose();
-				// Unlike the other fields, this label is refreshed only inside the editor branch.
+				// Like the average point, this label is refreshed only inside the editor branch.
 				// It keeps its old text when no editor exists.
 				this.labelConNode07Sensor2AverageCount.Text = string.Format(this.FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[7].Sensor2.AverageCount); // 移動平均を表示してやる
 			}
