@@ -186,10 +186,8 @@ namespace GalnoDor
 					PDAT_M1Parameter.Remote[6].Sensor0.SensorInfo = textBoxConNode06Sensor0Info.Text;
 				}
 
-				// This writes SensorLocation into the location label, not the info label.
-				// labelConNode06Sensor0Info is refreshed separately further down.
-				labelConNode06Sensor0Location.Text = string.Format( FormatlabelConNodeSensorLocation,PDAT_M1Parameter.Remote[6].Sensor0.SensorLocation );
-				labelConNode06Sensor0Location.Visible = true;
+				labelConNode06Sensor0Info.Text = string.Format( FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[6].Sensor0.SensorInfo );
+				labelConNode06Sensor0Info.Visible = true;
 				
 				textBoxConNode06Sensor0Info.Dispose();
 			}

@@ -206,6 +206,7 @@ namespace GalnoDor {
                 // An empty box leaves the stored description unchanged, so a description cannot be
                 // cleared to empty from here.
                 if (textBoxConNode06Sensor2Info.Text != "") { PDAT_M1Parameter.Remote[06].Sensor2.SensorInfo = textBoxConNode06Sensor2Info.Text; }
+                labelConNode06Sensor2Info.Visible = true;
                 textBoxConNode06Sensor2Info.Dispose();
             }
             if (labelConNode06Sensor2Info != null) {
