@@ -561,6 +561,12 @@ namespace GalnoDor {
       if ( textBoxConNode06Sensor0VoltageMin != null ) {
         textBoxConNode06Sensor0VoltageMin.Dispose( );
       }
+      if ( labelConNode06Sensor0AveragePoint != null ) {
+        labelConNode06Sensor0AveragePoint.Dispose( );
+      }
+      if ( textBoxConNode06Sensor0AveragePoint != null ) {
+        textBoxConNode06Sensor0AveragePoint.Dispose( );
+      }
       // Disposing the checkbox raises no CheckedChanged, so the stored HighElelimation value stays
       // as last set.
       if ( checkBoxConNode06Sensor0HighElelimation != null ) {
