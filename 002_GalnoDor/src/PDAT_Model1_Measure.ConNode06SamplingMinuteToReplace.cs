@@ -560,7 +560,7 @@ namespace GalnoDor
                 string sensorname1 = PDAT_M1Parameter.Remote[6].Sensor1.Active ? PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[6].Sensor1.Kind) : NamelabelGraphBoxNodeSensorNotActive;
                 string sensorname2 = PDAT_M1Parameter.Remote[6].Sensor2.Active ? PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[6].Sensor2.Kind) : NamelabelGraphBoxNodeSensorNotActive;
 
-                // Writes the sensor summary into labelGraphBoxNode00Sensor, not a node-06 label.
+                // Writes the sensor summary into node 6's own graph caption.
                 this.labelGraphBoxNode06Sensor.Text = string.Format(FormatlabelGraphBoxNodeSensor, sensorname0, sensorname1, sensorname2);
 
                 panelGraphBoxNode06Sensor0.Enabled = PDAT_M1Parameter.Remote[6].Sensor0.Active;

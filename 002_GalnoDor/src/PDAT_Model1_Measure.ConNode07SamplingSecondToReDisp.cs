@@ -415,8 +415,8 @@ namespace GalnoDor
                 string SensorName0 = (PDAT_M1Parameter.Remote[7].Sensor0.Active == true) ? PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor0.Kind) : NamelabelGraphBoxNodeSensorNotActive;
                 string SensorName1 = (PDAT_M1Parameter.Remote[7].Sensor1.Active == true) ? PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor1.Kind) : NamelabelGraphBoxNodeSensorNotActive;
                 string SensorName2 = (PDAT_M1Parameter.Remote[7].Sensor2.Active == true) ? PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].Sensor2.Kind) : NamelabelGraphBoxNodeSensorNotActive;
-                // This writes to the node 00 label, not the node 07 one, while every other control
-                // in this block belongs to node 07.
+                // Writes the sensor summary into node 07's own graph caption, as every other
+                // control in this block belongs to node 07.
                 labelGraphBoxNode07Sensor.Text = String.Format(FormatlabelGraphBoxNodeSensor, SensorName0, SensorName1, SensorName2);
 
                 //ノードタブのセンサー1～3の色
