@@ -326,13 +326,12 @@ namespace GalnoDor
         }
         textBoxConNode00LotNumber.Dispose();
       }
-      // A product name change updates the labels but does not set ParamChanged, unlike the site
-      // and lot changes.
       if(textBoxConNode00ProductName != null) {
         if(textBoxConNode00ProductName.Text != "") {
           PDAT_M1Parameter.Remote[0].ProductName = textBoxConNode00ProductName.Text;
           labelConNode00ProductName.Text = String.Format(FormatlabelConNodeProductName,PDAT_M1Parameter.Remote[0].ProductName);
           labelProductName00.Text = String.Format(FormatlabelConNodeProductName,PDAT_M1Parameter.Remote[0].ProductName);
+          PDAT_M1Parameter.ParamChanged = true;
         }
         textBoxConNode00ProductName.Dispose();
       }

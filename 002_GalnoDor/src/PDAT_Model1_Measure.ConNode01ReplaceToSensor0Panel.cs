@@ -59,13 +59,13 @@ namespace GalnoDor
             // [子機端末情報]-[線番号]
             if (textBoxConNode01ProductName != null)
             {
-                // An empty product name keeps the previous value. Unlike site and lot, this branch
-                // leaves ParamChanged as it is.
+                // An empty product name keeps the previous value.
                 if (textBoxConNode01ProductName.Text != "")
                 {
                     PDAT_M1Parameter.Remote[1].ProductName = textBoxConNode01ProductName.Text;
                     labelConNode01ProductName.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[1].ProductName);
                     labelProductName01.Text = string.Format(FormatlabelConNodeProductName, PDAT_M1Parameter.Remote[1].ProductName);
+                    PDAT_M1Parameter.ParamChanged = true;
                 }
                 textBoxConNode01ProductName.Dispose();
             }

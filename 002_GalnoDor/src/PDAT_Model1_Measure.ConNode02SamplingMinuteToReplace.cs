@@ -496,6 +496,7 @@ namespace GalnoDor
 					this.labelProductName02.Text = string.Format
 						(FormatlabelConNodeProductName,
 						PDAT_M1Parameter.Remote[2].ProductName);
+					PDAT_M1Parameter.ParamChanged = true;
 				}
 				this.textBoxConNode02ProductName.Dispose();
 			}
