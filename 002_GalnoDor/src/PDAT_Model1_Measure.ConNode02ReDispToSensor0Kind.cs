@@ -172,8 +172,8 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.SensorInfo = textBoxConNode02Sensor0Info.Text;
                 }
-                labelConNode02Sensor0Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor0.SensorLocation);
-                labelConNode02Sensor0Location.Visible = true;
+                labelConNode02Sensor0Info.Text = String.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[2].Sensor0.SensorInfo);
+                labelConNode02Sensor0Info.Visible = true;
                 textBoxConNode02Sensor0Info.Dispose();
             }
 

@@ -32,6 +32,7 @@ namespace GalnoDor
                 // Empty text is ignored, so an empty box cannot clear SensorInfo; whitespace text
                 // is still stored.
                 if (textBoxConNode02Sensor2Info.Text != "") PDAT_M1Parameter.Remote[2].Sensor2.SensorInfo = textBoxConNode02Sensor2Info.Text;
+                labelConNode02Sensor2Info.Visible = true;
                 textBoxConNode02Sensor2Info.Dispose();
             }
             if (labelConNode02Sensor2Info  != null) labelConNode02Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo,  PDAT_M1Parameter.Remote[2].Sensor2.SensorInfo);
