@@ -37,6 +37,15 @@ namespace GalnoDor
             }
             if (labelConNode02Sensor2Info  != null) labelConNode02Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo,  PDAT_M1Parameter.Remote[2].Sensor2.SensorInfo);
             #endregion
+            #region 設置場所
+            if (textBoxConNode02Sensor2Location != null)
+            {
+                if (textBoxConNode02Sensor2Location.Text != "") PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation = textBoxConNode02Sensor2Location.Text;
+                labelConNode02Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation);
+                labelConNode02Sensor2Location.Visible = true;
+                textBoxConNode02Sensor2Location.Dispose();
+            }
+            #endregion
             #region 表示値 最大&最小
             if (textBoxConNode02Sensor2DisplayMax != null)
             {
