@@ -230,6 +230,7 @@ namespace GalnoDor
                     labelConNode00Sensor0Location.Visible = true;
                     // テキストフィールドを削除
                     textBoxConNode00Sensor0Location.Dispose();
+                    textBoxConNode00Sensor0Location = null;
                     break;
             }
         }
@@ -260,6 +261,7 @@ namespace GalnoDor
                     // Cancel on a right double-click. The label is redrawn from the unchanged
                     // stored value.
                     textBoxConNode00Sensor0Location.Dispose();
+                    textBoxConNode00Sensor0Location = null;
                     break;
             }
             // ダブルクリックイベントのラベルの文字列更新
@@ -433,6 +435,7 @@ namespace GalnoDor
             // The label is restored before the editor is disposed, so the label is never left
             // hidden once the edit ends.
             textBoxConNode00Sensor0DisplayMax.Dispose();
+            textBoxConNode00Sensor0DisplayMax = null;
         }
         /// <summary>
         /// ローカル(子機)・センサ０表示上限値テキストフィールド矩形のマウスクリックイベント
@@ -544,6 +547,7 @@ namespace GalnoDor
             labelConNode00Sensor0DisplayMin.Visible = true;
             // Disposed last, after the label has been updated and shown.
             textBoxConNode00Sensor0DisplayMin.Dispose();
+            textBoxConNode00Sensor0DisplayMin = null;
         }
         /// <summary>
         /// ローカル(子機)・センサ０表示下限値テキストフィールド矩形のマウスクリックイベント
@@ -653,6 +657,7 @@ namespace GalnoDor
             labelConNode00Sensor0PermittedMax.Visible = true;
             // Disposed after the label has been brought back.
             textBoxConNode00Sensor0PermittedMax.Dispose();
+            textBoxConNode00Sensor0PermittedMax = null;
         }
         /// <summary>
         /// ローカル(子機)・センサ０許容上限値テキストフィールド矩形のマウスクリックイベント
@@ -761,6 +766,7 @@ namespace GalnoDor
             labelConNode00Sensor0PermittedMin.Visible = true;
             // Disposed after the label has been restored.
             textBoxConNode00Sensor0PermittedMin.Dispose();
+            textBoxConNode00Sensor0PermittedMin = null;
         }
         /// <summary>
         /// ローカル(子機)・センサ０許容下限値テキストフィールド矩形のマウスクリックイベント

@@ -95,9 +95,9 @@ namespace GalnoDor
             // label, so this only matters if other code hides it.
             labelConNode00Sensor0Percent.Visible = true;
             // Disposing the box takes it off the panel and ends its event subscriptions. The field
-            // still points at the disposed object, and the create method's null check then calls
-            // Dispose again, which is harmless.
+            // is cleared, so a later panel click does not commit the disposed box's text.
             textBoxConNode00Sensor0Percent.Dispose();
+            textBoxConNode00Sensor0Percent = null;
 
         }
         /// <summary>
@@ -179,6 +179,7 @@ namespace GalnoDor
             labelConNode00Sensor0ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[0].Sensor0.ADCA);
             // Unlike the Percent handler, this one does not force the label visible again.
             textBoxConNode00Sensor0ADCA.Dispose();
+            textBoxConNode00Sensor0ADCA = null;
 
         }
         void textBoxConNode00Sensor0ADCA_MouseClick(object sender, MouseEventArgs e)
@@ -256,6 +257,7 @@ namespace GalnoDor
             //reflect items...
             labelConNode00Sensor0ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[0].Sensor0.ADCB);
             textBoxConNode00Sensor0ADCB.Dispose();
+            textBoxConNode00Sensor0ADCB = null;
 
         }
         void textBoxConNode00Sensor0ADCB_MouseClick(object sender, MouseEventArgs e)
@@ -334,6 +336,7 @@ namespace GalnoDor
             //reflect items...
             labelConNode00Sensor0CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[0].Sensor0.CoefA);
             textBoxConNode00Sensor0CoefA.Dispose();
+            textBoxConNode00Sensor0CoefA = null;
 
         }
         void textBoxConNode00Sensor0CoefA_MouseClick(object sender, MouseEventArgs e)
@@ -407,6 +410,7 @@ namespace GalnoDor
             //reflect items...
             labelConNode00Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[0].Sensor0.CoefB);
             textBoxConNode00Sensor0CoefB.Dispose();
+            textBoxConNode00Sensor0CoefB = null;
 
         }
         void textBoxConNode00Sensor0CoefB_MouseClick(object sender, MouseEventArgs e)
@@ -499,6 +503,7 @@ namespace GalnoDor
             //reflect items...
             labelConNode00Sensor0VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[0].Sensor0.VoltageMax);
             textBoxConNode00Sensor0VoltageMax.Dispose();
+            textBoxConNode00Sensor0VoltageMax = null;
 
         }
         /// <summary>
@@ -568,6 +573,7 @@ namespace GalnoDor
             //reflect items...
             labelConNode00Sensor0VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[0].Sensor0.VoltageMin);
             textBoxConNode00Sensor0VoltageMin.Dispose();
+            textBoxConNode00Sensor0VoltageMin = null;
 
         }
         /// <summary>

@@ -10,9 +10,9 @@ namespace GalnoDor
 		private void Creat_textBoxConNode00Sensor1CoefB()
 		{
 			// Disposing the previous box also removes it from panelConNode00Sensor1.Controls, so
-			// clicking again replaces the editor instead of stacking a second one. The field still
-			// refers to the disposed box after a commit, so this check only skips the very first
-			// creation.
+			// clicking again replaces the editor instead of stacking a second one. After a panel
+			// click the field still refers to the disposed box; the box's own double-click clears
+			// it.
 			if (textBoxConNode00Sensor1CoefB != null) textBoxConNode00Sensor1CoefB.Dispose();
 			textBoxConNode00Sensor1CoefB = new TextBox();
 			panelConNode00Sensor1.Controls.Add(textBoxConNode00Sensor1CoefB);
@@ -68,6 +68,7 @@ namespace GalnoDor
 			// The editor closes itself after each double-click, whichever button was used. A new
 			// one is created only through the creator method.
 			textBoxConNode00Sensor1CoefB.Dispose();
+			textBoxConNode00Sensor1CoefB = null;
 		}
 		private void textBoxConNode00Sensor1CoefB_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -172,6 +173,7 @@ namespace GalnoDor
 
 			labelConNode00Sensor1VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[0].Sensor1.VoltageMax);
 			textBoxConNode00Sensor1VoltageMax.Dispose();
+			textBoxConNode00Sensor1VoltageMax = null;
 		}
 		private void textBoxConNode00Sensor1VoltageMax_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -244,6 +246,7 @@ namespace GalnoDor
 
 			labelConNode00Sensor1VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[0].Sensor1.VoltageMin);
 			textBoxConNode00Sensor1VoltageMin.Dispose();
+			textBoxConNode00Sensor1VoltageMin = null;
 		}
 		private void textBoxConNode00Sensor1VoltageMin_MouseClick(object sender, MouseEventArgs e)
 		{

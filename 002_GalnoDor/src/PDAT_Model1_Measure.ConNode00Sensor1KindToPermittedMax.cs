@@ -288,6 +288,7 @@ namespace GalnoDor
                     labelConNode00Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[0].Sensor1.SensorLocation);
                     labelConNode00Sensor1Location.Visible = true;
                     textBoxConNode00Sensor1Location.Dispose();
+                    textBoxConNode00Sensor1Location = null;
                     break;
             }
         }
@@ -303,6 +304,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode00Sensor1Location.Dispose();
+                    textBoxConNode00Sensor1Location = null;
                     break;
             }
             labelConNode00Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[0].Sensor1.SensorLocation);
@@ -397,6 +399,7 @@ namespace GalnoDor
             // The text box is disposed last, after the label is shown again, so the value area is
             // never left empty. A right double click is the cancel path: nothing is stored.
             textBoxConNode00Sensor1DisplayMax.Dispose();
+            textBoxConNode00Sensor1DisplayMax = null;
         }
         /// <summary>
         /// A single click inside the edit box only marks the settings modified; it neither stores
@@ -462,6 +465,7 @@ namespace GalnoDor
             labelConNode00Sensor1DisplayMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[0].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[0].Sensor1.Unit);
             labelConNode00Sensor1DisplayMin.Visible = true;
             textBoxConNode00Sensor1DisplayMin.Dispose();
+            textBoxConNode00Sensor1DisplayMin = null;
         }
         private void textBoxConNode00Sensor1DisplayMin_MouseClick(object sender, MouseEventArgs e)
         {

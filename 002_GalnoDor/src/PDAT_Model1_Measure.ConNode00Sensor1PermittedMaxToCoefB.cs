@@ -74,6 +74,7 @@ namespace GalnoDor
             labelConNode00Sensor1PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[0].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[0].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[0].Sensor1.Unit);
             labelConNode00Sensor1PermittedMax.Visible = true;
             textBoxConNode00Sensor1PermittedMax.Dispose();
+            textBoxConNode00Sensor1PermittedMax = null;
         }
 
         private void textBoxConNode00Sensor1PermittedMax_MouseClick(object sender, MouseEventArgs e)
@@ -150,6 +151,7 @@ namespace GalnoDor
 
             labelConNode00Sensor1PermittedMin.Visible = true;
             textBoxConNode00Sensor1PermittedMin.Dispose();
+            textBoxConNode00Sensor1PermittedMin = null;
         }
         private void textBoxConNode00Sensor1PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {
@@ -292,6 +294,7 @@ namespace GalnoDor
             labelConNode00Sensor1Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[0].Sensor1.Percent);
             labelConNode00Sensor1Percent.Visible = true;
             textBoxConNode00Sensor1Percent.Dispose();
+            textBoxConNode00Sensor1Percent = null;
         }
         private void textBoxConNode00Sensor1Percent_MouseClick(object sender, MouseEventArgs e)
         {
@@ -366,6 +369,7 @@ namespace GalnoDor
             labelConNode00Sensor1ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[0].Sensor1.ADCA);
 
             textBoxConNode00Sensor1ADCA.Dispose();
+            textBoxConNode00Sensor1ADCA = null;
         }
 
         private void textBoxConNode00Sensor1ADCA_MouseClick(object sender, MouseEventArgs e)
@@ -443,6 +447,7 @@ namespace GalnoDor
             labelConNode00Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[0].Sensor1.ADCB);
 
             textBoxConNode00Sensor1ADCB.Dispose();
+            textBoxConNode00Sensor1ADCB = null;
         }
 
         private void textBoxConNode00Sensor1ADCB_MouseClick(object sender, MouseEventArgs e)
@@ -515,6 +520,7 @@ namespace GalnoDor
             labelConNode00Sensor1CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[0].Sensor1.CoefA);
 
             textBoxConNode00Sensor1CoefA.Dispose();
+            textBoxConNode00Sensor1CoefA = null;
         }
 
         private void textBoxConNode00Sensor1CoefA_MouseClick(object sender, MouseEventArgs e)

@@ -54,8 +54,8 @@ namespace GalnoDor
 		{
 			if (textBoxConNode00Sensor2Location != null)
 			{
-				// Dispose on a control that was already disposed by a handler has no effect, so
-				// this check only guards the first call.
+				// Dispose on a control that was already disposed by a handler has no effect. The
+				// field is null only before the first call and after a right-click cancel.
 				textBoxConNode00Sensor2Location.Dispose();
 			}
 
@@ -98,6 +98,7 @@ namespace GalnoDor
 					labelConNode00Sensor2Location.Visible = true;
 
 					textBoxConNode00Sensor2Location.Dispose();
+					textBoxConNode00Sensor2Location = null;
 					break;
 			}
 		}
@@ -124,6 +125,7 @@ namespace GalnoDor
 				case MouseButtons.Right:
 
 					textBoxConNode00Sensor2Location.Dispose();
+					textBoxConNode00Sensor2Location = null;
 					break;
 			}
 
@@ -268,6 +270,7 @@ namespace GalnoDor
 			labelConNode00Sensor2DisplayMax.Visible = true;
 
 			textBoxConNode00Sensor2DisplayMax.Dispose();
+			textBoxConNode00Sensor2DisplayMax = null;
 		}
 		/// <summary>
 		/// A single left click marks the parameters as changed even though no value is written yet.
@@ -359,6 +362,7 @@ namespace GalnoDor
 
 
 			textBoxConNode00Sensor2DisplayMin.Dispose();
+			textBoxConNode00Sensor2DisplayMin = null;
 		}
 		void textBoxConNode00Sensor2DisplayMin_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -444,6 +448,7 @@ namespace GalnoDor
 			labelConNode00Sensor2PermittedMax.Visible = true;
 
 			textBoxConNode00Sensor2PermittedMax.Dispose();
+			textBoxConNode00Sensor2PermittedMax = null;
 		}
 		void textBoxConNode00Sensor2PermittedMax_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -530,6 +535,7 @@ namespace GalnoDor
 			labelConNode00Sensor2PermittedMin.Visible = true;
 
 			textBoxConNode00Sensor2PermittedMin.Dispose();
+			textBoxConNode00Sensor2PermittedMin = null;
 		}
 		void textBoxConNode00Sensor2PermittedMin_MouseClick(object sender, MouseEventArgs e)
 		{

@@ -14,9 +14,8 @@ namespace GalnoDor
         /// </summary>
         private void Creat_textBoxConNode00Sensor2Percent()
         {
-            // The field keeps pointing at a box that was already disposed after an earlier edit.
-            // Calling Dispose again on a disposed control does nothing, so this check only guards
-            // the very first call.
+            // After a panel click the field still points at the disposed box; the box's own
+            // double-click clears it. Calling Dispose again on a disposed control does nothing.
             if (textBoxConNode00Sensor2Percent != null)
                 textBoxConNode00Sensor2Percent.Dispose();
 
@@ -73,6 +72,7 @@ namespace GalnoDor
             // The box is disposed last because the lines above still read from the shared state
             // while it exists. Disposing also removes it from the panel's Controls.
             textBoxConNode00Sensor2Percent.Dispose();
+            textBoxConNode00Sensor2Percent = null;
 
         }
 
@@ -171,6 +171,7 @@ namespace GalnoDor
 
             labelConNode00Sensor2ADCA.Text = String.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[0].Sensor2.ADCA);
             textBoxConNode00Sensor2ADCA.Dispose();
+            textBoxConNode00Sensor2ADCA = null;
 
         }
 
@@ -259,6 +260,7 @@ namespace GalnoDor
 
             labelConNode00Sensor2ADCB.Text = String.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[0].Sensor2.ADCB);
             textBoxConNode00Sensor2ADCB.Dispose();
+            textBoxConNode00Sensor2ADCB = null;
         }
 
         private void textBoxConNode00Sensor2ADCB_MouseClick(object sender, MouseEventArgs e)
@@ -346,6 +348,7 @@ namespace GalnoDor
 
             labelConNode00Sensor2CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[0].Sensor2.CoefA);
             textBoxConNode00Sensor2CoefA.Dispose();
+            textBoxConNode00Sensor2CoefA = null;
         }
 
         private void textBoxConNode00Sensor2CoefA_MouseClick(object sender, MouseEventArgs e)
@@ -430,6 +433,7 @@ namespace GalnoDor
 
             labelConNode00Sensor2CoefB.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[0].Sensor2.CoefB);
             textBoxConNode00Sensor2CoefB.Dispose();
+            textBoxConNode00Sensor2CoefB = null;
         }
 
         private void textBoxConNode00Sensor2CoefB_MouseClick(object sender, MouseEventArgs e)
@@ -537,6 +541,7 @@ namespace GalnoDor
 
             labelConNode00Sensor2VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[0].Sensor2.VoltageMax);
             textBoxConNode00Sensor2VoltageMax.Dispose();
+            textBoxConNode00Sensor2VoltageMax = null;
         }
 
         /// <summary>
@@ -616,6 +621,7 @@ namespace GalnoDor
 
             labelConNode00Sensor2VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[0].Sensor2.VoltageMin);
             textBoxConNode00Sensor2VoltageMin.Dispose();
+            textBoxConNode00Sensor2VoltageMin = null;
         }
 
         /// <summary>

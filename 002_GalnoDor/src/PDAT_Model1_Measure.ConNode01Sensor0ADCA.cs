@@ -79,6 +79,7 @@ namespace GalnoDor
             labelConNode01Sensor0ADCA.Text = String.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[1].Sensor0.ADCA);
             //「textBoxConNode01Sensor0ADCA」を削除する
             textBoxConNode01Sensor0ADCA.Dispose();
+            textBoxConNode01Sensor0ADCA = null;
         }
 
         /// <summary>

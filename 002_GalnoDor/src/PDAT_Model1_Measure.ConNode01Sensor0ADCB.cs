@@ -81,6 +81,7 @@ namespace GalnoDor
             labelConNode01Sensor0ADCB.Text = String.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[1].Sensor0.ADCB);
             //「textBoxConNode01Sensor0ADCB」を削除する
             textBoxConNode01Sensor0ADCB.Dispose();
+            textBoxConNode01Sensor0ADCB = null;
         }
         /// <summary>
         /// Any left click in the box flags the settings as changed.

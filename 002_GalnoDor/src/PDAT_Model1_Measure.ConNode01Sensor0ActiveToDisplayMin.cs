@@ -452,6 +452,7 @@ namespace GalnoDor
                     labelConNode01Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[(int)ConNodeName.ConNode01].Sensor0.SensorLocation);
                     labelConNode01Sensor0Location.Visible = true;
                     textBoxConNode01Sensor0Location.Dispose();
+                    textBoxConNode01Sensor0Location = null;
                     break;
             }
         }
@@ -475,6 +476,7 @@ namespace GalnoDor
                 case MouseButtons.Right:
 
                     textBoxConNode01Sensor0Location.Dispose();
+                    textBoxConNode01Sensor0Location = null;
 
                     break;
             }
@@ -643,6 +645,7 @@ namespace GalnoDor
             // The text box is disposed inside its own event handler and must not be used after
             // this line.
             textBoxConNode01Sensor0DisplayMax.Dispose();
+            textBoxConNode01Sensor0DisplayMax = null;
         }
 
         /// <summary>

@@ -79,6 +79,7 @@ namespace GalnoDor
             labelConNode01Sensor0CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[1].Sensor0.CoefA);
             //「textBoxConNode01Sensor0CoefA」を削除する
             textBoxConNode01Sensor0CoefA.Dispose();
+            textBoxConNode01Sensor0CoefA = null;
         }
         /*************************************************************************************/
         //[public function]リモート接続しているリモートNodeに関する情報領域のend

@@ -127,9 +127,10 @@ namespace GalnoDor
 			labelConNode01Sensor0CoefB.Text = 
 				String.Format( FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[1].Sensor0.CoefB);
 
-			// The box is disposed last because the lines above still read its Text. The field
-			// keeps pointing at the disposed box.
+			// The box is disposed last because the lines above still read its Text. The field is
+			// then cleared, so a later panel click does not commit the text again.
 			textBoxConNode01Sensor0CoefB.Dispose();
+			textBoxConNode01Sensor0CoefB = null;
 		}
 		/// <summary>
 		/// Any left click inside the editor marks the parameters as changed, even if no value is
@@ -261,6 +262,7 @@ namespace GalnoDor
 				string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor0.VoltageMax);
 
 			textBoxConNode01Sensor0VoltageMax.Dispose();
+			textBoxConNode01Sensor0VoltageMax = null;
 		}
 		/// <summary>
 		/// Unlike CoefB, any mouse button clicked in this box sets the changed flag.
@@ -350,6 +352,7 @@ namespace GalnoDor
 				string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor0.VoltageMin);
 
 			textBoxConNode01Sensor0VoltageMin.Dispose();
+			textBoxConNode01Sensor0VoltageMin = null;
 		}
 		private void textBoxConNode01Sensor0VoltageMin_MouseClick(object sender, MouseEventArgs e)
 		{

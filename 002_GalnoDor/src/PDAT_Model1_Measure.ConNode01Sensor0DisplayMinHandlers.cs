@@ -32,9 +32,10 @@ namespace GalnoDor
             // input never reaches the display.
             labelConNode01Sensor0DisplayMin.Text = String.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[1].Sensor0.DisplayMin, PDAT_M1Parameter.Remote[1].Sensor0.Unit);
             labelConNode01Sensor0DisplayMin.Visible = true;
-            // Dispose removes the box from the panel. The field keeps the disposed reference, so
-            // the next editor build disposes it again before replacing it.
+            // Dispose removes the box from the panel. The field is cleared, so a later panel click
+            // does not commit the disposed box's text.
             textBoxConNode01Sensor0DisplayMin.Dispose();
+            textBoxConNode01Sensor0DisplayMin = null;
         }
         /// <summary>
         /// A single left click inside the editor already marks the settings as changed, even before

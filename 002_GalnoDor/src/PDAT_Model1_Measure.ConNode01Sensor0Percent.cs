@@ -86,6 +86,7 @@ namespace GalnoDor
             labelConNode01Sensor0Percent.Visible = true;
             //「textBoxConNode01Sensor0Percent」を削除する
             textBoxConNode01Sensor0Percent.Dispose();
+            textBoxConNode01Sensor0Percent = null;
         }
 
         /// <summary>

@@ -94,6 +94,7 @@ namespace GalnoDor
             labelConNode01Sensor0PermittedMax.Visible = true;
            //「textBoxConNode01Sensor0PermittedMax」を削除する
             textBoxConNode01Sensor0PermittedMax.Dispose();
+            textBoxConNode01Sensor0PermittedMax = null;
         }
         /// <summary>
         /// Any left click in the box flags the settings as changed, whether or not a value is later

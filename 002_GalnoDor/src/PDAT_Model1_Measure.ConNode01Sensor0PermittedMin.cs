@@ -92,6 +92,7 @@ namespace GalnoDor
             labelConNode01Sensor0PermittedMin.Visible = true;
              //「textBoxConNode01Sensor0PermittedMin」を削除する
             textBoxConNode01Sensor0PermittedMin.Dispose();
+            textBoxConNode01Sensor0PermittedMin = null;
         }
 
         /// <summary>

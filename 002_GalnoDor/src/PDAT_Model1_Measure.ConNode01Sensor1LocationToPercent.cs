@@ -432,6 +432,7 @@ namespace GalnoDor
             // The text box is disposed last, after the label is visible again, so the position is
             // never left empty.
             this.textBoxConNode01Sensor1DisplayMax.Dispose();
+            this.textBoxConNode01Sensor1DisplayMax = null;
         }
 
         private void textBoxConNode01Sensor1DisplayMin_MouseClick(object sender, MouseEventArgs e)
@@ -472,6 +473,7 @@ namespace GalnoDor
             this.labelConNode01Sensor1DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[1].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[1].Sensor1.Unit);
             this.labelConNode01Sensor1DisplayMin.Visible = true;
             this.textBoxConNode01Sensor1DisplayMin.Dispose();
+            this.textBoxConNode01Sensor1DisplayMin = null;
         }
 
         private void textBoxConNode01Sensor1Location_MouseClick(object sender, MouseEventArgs e)
@@ -488,6 +490,7 @@ namespace GalnoDor
                     this.labelConNode01Sensor1Location.Text = string.Format(this.FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[1].Sensor1.SensorLocation);
                     this.labelConNode01Sensor1Location.Visible = true;
                     this.textBoxConNode01Sensor1Location.Dispose();
+                    this.textBoxConNode01Sensor1Location = null;
                     return;
 
                 default:
@@ -515,6 +518,7 @@ namespace GalnoDor
 
                 case MouseButtons.Right:
                     this.textBoxConNode01Sensor1Location.Dispose();
+                    this.textBoxConNode01Sensor1Location = null;
                     break;
 
                 default:
@@ -564,6 +568,7 @@ namespace GalnoDor
             this.labelConNode01Sensor1PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[1].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[1].Sensor1.Unit);
             this.labelConNode01Sensor1PermittedMax.Visible = true;
             this.textBoxConNode01Sensor1PermittedMax.Dispose();
+            this.textBoxConNode01Sensor1PermittedMax = null;
         }
 
         private void textBoxConNode01Sensor1PermittedMin_MouseClick(object sender, MouseEventArgs e)
@@ -604,6 +609,7 @@ namespace GalnoDor
             this.labelConNode01Sensor1PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[1].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[1].Sensor1.Unit);
             this.labelConNode01Sensor1PermittedMin.Visible = true;
             this.textBoxConNode01Sensor1PermittedMin.Dispose();
+            this.textBoxConNode01Sensor1PermittedMin = null;
         }
     }
 }

@@ -66,9 +66,9 @@ namespace GalnoDor
             labelConNode01Sensor1Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[1].Sensor1.Percent);
             labelConNode01Sensor1Percent.Visible = true;
             // Disposing the box also removes it from the panel's Controls, so the label underneath
-            // shows again. The field still refers to the disposed box; the null check in the
-            // create method handles that reference.
+            // shows again. The field is cleared, so a later panel click does not commit its text.
             textBoxConNode01Sensor1Percent.Dispose();
+            textBoxConNode01Sensor1Percent = null;
         }
         void textBoxConNode01Sensor1Percent_MouseClick(object sender, MouseEventArgs e)
         {
@@ -146,6 +146,7 @@ namespace GalnoDor
             // change appearance after the first edit.
             labelConNode01Sensor1ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[1].Sensor1.ADCA);
             textBoxConNode01Sensor1ADCA.Dispose();
+            textBoxConNode01Sensor1ADCA = null;
         }
         void textBoxConNode01Sensor1ADCA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -215,6 +216,7 @@ namespace GalnoDor
             // the same before and after editing.
             labelConNode01Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[1].Sensor1.ADCB);
             textBoxConNode01Sensor1ADCB.Dispose();
+            textBoxConNode01Sensor1ADCB = null;
         }
         void textBoxConNode01Sensor1ADCB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -281,6 +283,7 @@ namespace GalnoDor
             // render alike.
             labelConNode01Sensor1CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[1].Sensor1.CoefA);
             textBoxConNode01Sensor1CoefA.Dispose();
+            textBoxConNode01Sensor1CoefA = null;
         }
         void textBoxConNode01Sensor1CoefA_MouseClick(object sender, MouseEventArgs e)
         {
@@ -346,6 +349,7 @@ namespace GalnoDor
             // Refreshed from the stored CoefB, so a failed parse shows the previous coefficient.
             labelConNode01Sensor1CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[1].Sensor1.CoefB);
             textBoxConNode01Sensor1CoefB.Dispose();
+            textBoxConNode01Sensor1CoefB = null;
         }
         void textBoxConNode01Sensor1CoefB_MouseClick(object sender, MouseEventArgs e)
         {
@@ -432,6 +436,7 @@ namespace GalnoDor
             }
             labelConNode01Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor1.VoltageMax);
             textBoxConNode01Sensor1VoltageMax.Dispose();
+            textBoxConNode01Sensor1VoltageMax = null;
         }
         void textBoxConNode01Sensor1VoltageMax_MouseClick(object sender, MouseEventArgs e)
         {
@@ -491,6 +496,7 @@ namespace GalnoDor
             }
             labelConNode01Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor1.VoltageMin);
             textBoxConNode01Sensor1VoltageMin.Dispose();
+            textBoxConNode01Sensor1VoltageMin = null;
         }
         void textBoxConNode01Sensor1VoltageMin_MouseClick(object sender, MouseEventArgs e)
         {

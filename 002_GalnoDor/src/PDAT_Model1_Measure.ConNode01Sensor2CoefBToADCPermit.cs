@@ -63,6 +63,7 @@ namespace GalnoDor
             }
             this.labelConNode01Sensor2CoefB.Text = string.Format(this.FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[1].Sensor2.CoefB);
             this.textBoxConNode01Sensor2CoefB.Dispose();
+            this.textBoxConNode01Sensor2CoefB = null;
         }
         #endregion private void textBoxConNode01Sensor2CoefB_MouseDoubleClick() // 子機２係数ＢのMouseダブルクリック
 
@@ -196,6 +197,7 @@ namespace GalnoDor
             }
             this.labelConNode01Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor2.VoltageMax);
             this.textBoxConNode01Sensor2VoltageMax.Dispose();
+            this.textBoxConNode01Sensor2VoltageMax = null;
         }
         #endregion private void textBoxConNode01Sensor2VoltageMax_MouseDoubleClick() // 子機２センサー２電圧最高のMouseダブルクリック
 
@@ -296,6 +298,7 @@ namespace GalnoDor
             }
             this.labelConNode01Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor2.VoltageMin);
             this.textBoxConNode01Sensor2VoltageMin.Dispose();
+            this.textBoxConNode01Sensor2VoltageMin = null;
         }
         #endregion private void textBoxConNode01Sensor2VoltageMin_MouseDoubleClick() // 子機２センサー２電圧最低のMouseダブルクリック
 

@@ -274,6 +274,7 @@ namespace GalnoDor
           labelConNode01Sensor2Location.Text = string.Format( FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[ 1 ].Sensor2.SensorLocation );
           labelConNode01Sensor2Location.Visible = true;
           textBoxConNode01Sensor2Location.Dispose();
+          textBoxConNode01Sensor2Location = null;
           break;
       }
     }
@@ -290,6 +291,7 @@ namespace GalnoDor
           break;
         case MouseButtons.Right:
           textBoxConNode01Sensor2Location.Dispose();
+          textBoxConNode01Sensor2Location = null;
           break;
       }
       
@@ -395,6 +397,7 @@ namespace GalnoDor
       labelConNode01Sensor2DisplayMax.Text = string.Format( PDAT_C1Constant.EnumFormat_SensorKind( PDAT_M1Parameter.Remote[ 1 ].Sensor2.Kind, 0 ), PDAT_M1Parameter.Remote[ 1 ].Sensor2.DisplayMax, PDAT_M1Parameter.Remote[ 1 ].Sensor2.Unit );
       labelConNode01Sensor2DisplayMax.Visible = true;
       textBoxConNode01Sensor2DisplayMax.Dispose();
+      textBoxConNode01Sensor2DisplayMax = null;
     }
 
     /// <summary>
@@ -463,6 +466,7 @@ namespace GalnoDor
       labelConNode01Sensor2DisplayMin.Text = string.Format( PDAT_C1Constant.EnumFormat_SensorKind( PDAT_M1Parameter.Remote[ 1 ].Sensor2.Kind, 0 ), PDAT_M1Parameter.Remote[ 1 ].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[ 1 ].Sensor2.Unit );
       labelConNode01Sensor2DisplayMin.Visible = true;
       textBoxConNode01Sensor2DisplayMin.Dispose();
+      textBoxConNode01Sensor2DisplayMin = null;
     }
 
     private void textBoxConNode01Sensor2DisplayMin_MouseClick( object sender, MouseEventArgs e )

@@ -104,6 +104,7 @@ namespace GalnoDor
 			// Disposing the editor also removes it from the panel's Controls. The next click on
 			// the label builds a fresh one.
 			textBoxConNode01Sensor2PermittedMax.Dispose();
+			textBoxConNode01Sensor2PermittedMax = null;
 		}
 		/// <summary>
 		/// A single left click inside the editor marks the settings as changed even if nothing is
@@ -172,6 +173,7 @@ namespace GalnoDor
 			labelConNode01Sensor2PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind,0),PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin,PDAT_M1Parameter.Remote[1].Sensor2.Unit);
 			labelConNode01Sensor2PermittedMin.Visible = true;
 			textBoxConNode01Sensor2PermittedMin.Dispose();
+			textBoxConNode01Sensor2PermittedMin = null;
 		}
 		private void textBoxConNode01Sensor2PermittedMin_MouseClick(object sender,MouseEventArgs e)
 		{
@@ -316,6 +318,7 @@ namespace GalnoDor
 			// The label was never hidden for Percent, so this only confirms that it is visible.
 			labelConNode01Sensor2Percent.Visible = true;
 			textBoxConNode01Sensor2Percent.Dispose();
+			textBoxConNode01Sensor2Percent = null;
 		}
 		private void textBoxConNode01Sensor2Percent_MouseClick(object sender,MouseEventArgs e)
 		{
@@ -384,6 +387,7 @@ namespace GalnoDor
 			// here.
 			labelConNode01Sensor2ADCA.Text = string.Format("ADCA値     {0:0.00000000}",PDAT_M1Parameter.Remote[1].Sensor2.ADCA);
 			textBoxConNode01Sensor2ADCA.Dispose();
+			textBoxConNode01Sensor2ADCA = null;
 		}
 		private void textBoxConNode01Sensor2ADCA_MouseClick(object sender,MouseEventArgs e)
 		{
@@ -445,6 +449,7 @@ namespace GalnoDor
 			}
 			labelConNode01Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}",PDAT_M1Parameter.Remote[1].Sensor2.ADCB);
 			textBoxConNode01Sensor2ADCB.Dispose();
+			textBoxConNode01Sensor2ADCB = null;
 		}
 		private void textBoxConNode01Sensor2ADCB_MouseClick(object sender,MouseEventArgs e)
 		{
@@ -509,6 +514,7 @@ namespace GalnoDor
 			// rounded.
 			labelConNode01Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA,PDAT_M1Parameter.Remote[1].Sensor2.CoefA);
 			textBoxConNode01Sensor2CoefA.Dispose();
+			textBoxConNode01Sensor2CoefA = null;
 		}
 		private void textBoxConNode01Sensor2CoefA_MouseClick(object sender,MouseEventArgs e)
 		{

@@ -353,6 +353,7 @@ namespace GalnoDor
                         );
                     labelConNode02Sensor0Location.Visible = true;
                     textBoxConNode02Sensor0Location.Dispose();
+                    textBoxConNode02Sensor0Location = null;
                     break;
             }
         }
@@ -376,6 +377,7 @@ namespace GalnoDor
 
                 case System.Windows.Forms.MouseButtons.Right:
                     textBoxConNode02Sensor0Location.Dispose();
+                    textBoxConNode02Sensor0Location = null;
                     break;
             }
 
@@ -503,6 +505,7 @@ namespace GalnoDor
             labelConNode02Sensor0DisplayMax.Visible = true;
 
             textBoxConNode02Sensor0DisplayMax.Dispose();
+            textBoxConNode02Sensor0DisplayMax = null;
         }
 
         /// <summary>
@@ -595,6 +598,7 @@ namespace GalnoDor
             labelConNode02Sensor0DisplayMin.Visible = true;
 
             textBoxConNode02Sensor0DisplayMin.Dispose();
+            textBoxConNode02Sensor0DisplayMin = null;
         }
 
         /// <summary>
@@ -688,6 +692,7 @@ namespace GalnoDor
             labelConNode02Sensor0PermittedMax.Visible = true;
 
             textBoxConNode02Sensor0PermittedMax.Dispose();
+            textBoxConNode02Sensor0PermittedMax = null;
         }
 
         /// <summary>

@@ -63,6 +63,7 @@ namespace GalnoDor
 			labelConNode02Sensor0PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor0.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor0.PermittedMin, PDAT_M1Parameter.Remote[2].Sensor0.Unit);
 			labelConNode02Sensor0PermittedMin.Visible = true;
 			textBoxConNode02Sensor0PermittedMin.Dispose();
+			textBoxConNode02Sensor0PermittedMin = null;
 		}
 		private void textBoxConNode02Sensor0PermittedMin_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -191,6 +192,7 @@ namespace GalnoDor
 			labelConNode02Sensor0Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[2].Sensor0.Percent);
 			labelConNode02Sensor0Percent.Visible = true;
 			textBoxConNode02Sensor0Percent.Dispose();
+			textBoxConNode02Sensor0Percent = null;
 		}
 		private void textBoxConNode02Sensor0Percent_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -256,6 +258,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor0ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[2].Sensor0.ADCA);
 			textBoxConNode02Sensor0ADCA.Dispose();
+			textBoxConNode02Sensor0ADCA = null;
 		}
 		private void textBoxConNode02Sensor0ADCA_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -321,6 +324,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor0ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[2].Sensor0.ADCB);
 			textBoxConNode02Sensor0ADCB.Dispose();
+			textBoxConNode02Sensor0ADCB = null;
 		}
 		private void textBoxConNode02Sensor0ADCB_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -386,6 +390,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor0CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[2].Sensor0.CoefA);
 			textBoxConNode02Sensor0CoefA.Dispose();
+			textBoxConNode02Sensor0CoefA = null;
 		}
 		private void textBoxConNode02Sensor0CoefA_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -451,6 +456,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor0CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[2].Sensor0.CoefB);
 			textBoxConNode02Sensor0CoefB.Dispose();
+			textBoxConNode02Sensor0CoefB = null;
 		}
 		private void textBoxConNode02Sensor0CoefB_MouseClick(object sender, MouseEventArgs e)
 		{

@@ -156,9 +156,10 @@ namespace GalnoDor
             // The label is rebuilt from the stored value, not from the text box, so it shows what
             // was actually kept. With "{0:0.0}", a value of 4.96 is shown as "5.0 V".
             labelConNode02Sensor0VoltageMax.Text = String.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor0.VoltageMax);
-            // The field still points to the disposed box after this call. The next Creat call
-            // disposes it again, which Windows Forms allows.
+            // The field is cleared after this call, so a later panel click does not commit the
+            // disposed box's text.
             textBoxConNode02Sensor0VoltageMax.Dispose();
+            textBoxConNode02Sensor0VoltageMax = null;
         }
 
         /// <summary>
@@ -225,6 +226,7 @@ namespace GalnoDor
             // The label always shows the stored VoltageMin, with one decimal place.
             labelConNode02Sensor0VoltageMin.Text = String.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor0.VoltageMin);
             textBoxConNode02Sensor0VoltageMin.Dispose();
+            textBoxConNode02Sensor0VoltageMin = null;
         }
 
         private void textBoxConNode02Sensor0VoltageMin_MouseClick(object sender, MouseEventArgs e)

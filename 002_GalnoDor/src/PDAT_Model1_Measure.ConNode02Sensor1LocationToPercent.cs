@@ -90,6 +90,7 @@ namespace GalnoDor
                     // Disposing removes the box from the panel, so the hidden label underneath
                     // must already be visible again.
                     textBoxConNode02Sensor1Location.Dispose();
+                    textBoxConNode02Sensor1Location = null;
                     break;
             }
         }
@@ -114,6 +115,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:                        // 右ボタン
                     textBoxConNode02Sensor1Location.Dispose();
+                    textBoxConNode02Sensor1Location = null;
                     break;
             }
             // Runs for both buttons, so after a cancel the label shows the stored location again.
@@ -252,6 +254,7 @@ namespace GalnoDor
             labelConNode02Sensor1DisplayMax.Visible = true;
             // The text box is disposed last because the lines above still read its text.
             textBoxConNode02Sensor1DisplayMax.Dispose();
+            textBoxConNode02Sensor1DisplayMax = null;
         }
 
         /// <summary>
@@ -334,6 +337,7 @@ namespace GalnoDor
                                                                  PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1DisplayMin.Visible = true;
             textBoxConNode02Sensor1DisplayMin.Dispose();
+            textBoxConNode02Sensor1DisplayMin = null;
         }
 
         private void textBoxConNode02Sensor1DisplayMin_MouseClick(object sender, MouseEventArgs e)
@@ -412,6 +416,7 @@ namespace GalnoDor
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1PermittedMax.Visible = true;
             textBoxConNode02Sensor1PermittedMax.Dispose();
+            textBoxConNode02Sensor1PermittedMax = null;
         }
 
         private void textBoxConNode02Sensor1PermittedMax_MouseClick(object sender, MouseEventArgs e)
@@ -492,6 +497,7 @@ namespace GalnoDor
                                                                    PDAT_M1Parameter.Remote[2].Sensor1.Unit);
             labelConNode02Sensor1PermittedMin.Visible = true;
             textBoxConNode02Sensor1PermittedMin.Dispose();
+            textBoxConNode02Sensor1PermittedMin = null;
         }
 
         private void textBoxConNode02Sensor1PermittedMin_MouseClick(object sender, MouseEventArgs e)

@@ -60,6 +60,7 @@ namespace GalnoDor
 			// The box is disposed from inside its own event handler. It must be recreated through
 			// Creat_textBoxConNode02Sensor1Percent before it can be used again.
 			textBoxConNode02Sensor1Percent.Dispose();
+			textBoxConNode02Sensor1Percent = null;
 		}
 		private void textBoxConNode02Sensor1Percent_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -141,6 +142,7 @@ namespace GalnoDor
 			// label looks different after every edit.
 			labelConNode02Sensor1ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[2].Sensor1.ADCA);
 			textBoxConNode02Sensor1ADCA.Dispose();
+			textBoxConNode02Sensor1ADCA = null;
 		}
 		private void textBoxConNode02Sensor1ADCA_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -208,6 +210,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[2].Sensor1.ADCB);
 			textBoxConNode02Sensor1ADCB.Dispose();
+			textBoxConNode02Sensor1ADCB = null;
 		}
 		private void textBoxConNode02Sensor1ADCB_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -280,6 +283,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor1CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[2].Sensor1.CoefA);
 			textBoxConNode02Sensor1CoefA.Dispose();
+			textBoxConNode02Sensor1CoefA = null;
 		}
 		private void textBoxConNode02Sensor1CoefA_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -347,6 +351,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor1CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[2].Sensor1.CoefB);
 			textBoxConNode02Sensor1CoefB.Dispose();
+			textBoxConNode02Sensor1CoefB = null;
 		}
 		private void textBoxConNode02Sensor1CoefB_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -434,6 +439,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor1.VoltageMax);
 			textBoxConNode02Sensor1VoltageMax.Dispose();
+			textBoxConNode02Sensor1VoltageMax = null;
 		}
 		private void textBoxConNode02Sensor1VoltageMax_MouseClick(object sender, MouseEventArgs e)
 		{
@@ -496,6 +502,7 @@ namespace GalnoDor
 			}
 			labelConNode02Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor1.VoltageMin);
 			textBoxConNode02Sensor1VoltageMin.Dispose();
+			textBoxConNode02Sensor1VoltageMin = null;
 		}
 		private void textBoxConNode02Sensor1VoltageMin_MouseClick(object sender, MouseEventArgs e)
 		{

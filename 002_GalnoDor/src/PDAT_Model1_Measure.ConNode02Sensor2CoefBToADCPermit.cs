@@ -88,6 +88,7 @@ namespace GalnoDor
             // The box is disposed inside its own event handler, so nothing may touch it after this
             // point in the handler.
             textBoxConNode02Sensor2CoefB.Dispose();
+            textBoxConNode02Sensor2CoefB = null;
 
         }
 
@@ -254,6 +255,7 @@ namespace GalnoDor
             // wording after an edit.
             labelConNode02Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMax);
             textBoxConNode02Sensor2VoltageMax.Dispose();
+            textBoxConNode02Sensor2VoltageMax = null;
         }
 
         /// <summary>
@@ -371,6 +373,7 @@ namespace GalnoDor
 
             labelConNode02Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMin);
             textBoxConNode02Sensor2VoltageMin.Dispose();
+            textBoxConNode02Sensor2VoltageMin = null;
         }
 
         /// <summary>

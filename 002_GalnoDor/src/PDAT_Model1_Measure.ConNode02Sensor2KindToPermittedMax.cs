@@ -315,6 +315,7 @@ namespace GalnoDor
                     labelConNode02Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation);
                     labelConNode02Sensor2Location.Visible = true;
                     textBoxConNode02Sensor2Location.Dispose();
+                    textBoxConNode02Sensor2Location = null;
                     break;
             }
         }
@@ -336,6 +337,7 @@ namespace GalnoDor
                     break;
                 case MouseButtons.Right:
                     textBoxConNode02Sensor2Location.Dispose();
+                    textBoxConNode02Sensor2Location = null;
                     break;
             }
             labelConNode02Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation);
@@ -457,6 +459,7 @@ namespace GalnoDor
             // The box is disposed on every button path, so the next click on the label creates a
             // new one.
             textBoxConNode02Sensor2DisplayMax.Dispose();
+            textBoxConNode02Sensor2DisplayMax = null;
         }
         private void textBoxConNode02Sensor2DisplayMax_MouseClick(Object sender, MouseEventArgs e)
         {
@@ -532,6 +535,7 @@ namespace GalnoDor
                                                                  PDAT_M1Parameter.Remote[2].Sensor2.Unit);
             labelConNode02Sensor2DisplayMin.Visible = true;
             textBoxConNode02Sensor2DisplayMin.Dispose();
+            textBoxConNode02Sensor2DisplayMin = null;
         }
         private void textBoxConNode02Sensor2DisplayMin_MouseClick(Object sender, MouseEventArgs e)
         {

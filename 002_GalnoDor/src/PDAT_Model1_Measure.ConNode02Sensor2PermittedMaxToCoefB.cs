@@ -82,10 +82,10 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[2].Sensor2.PermittedMax,
                 PDAT_M1Parameter.Remote[2].Sensor2.Unit);
             labelConNode02Sensor2PermittedMax.Visible = true;
-            // The box is disposed while its own MouseDoubleClick event is being handled. Nothing
-            // may touch the textbox field after this point, because the field still refers to the
-            // disposed control until the next Creat call replaces it.
+            // The box is disposed while its own MouseDoubleClick event is being handled, and the
+            // field is cleared, so a later panel click does not commit its text.
             textBoxConNode02Sensor2PermittedMax.Dispose();
+            textBoxConNode02Sensor2PermittedMax = null;
         }
         private void textBoxConNode02Sensor2PermittedMax_MouseClick(object sender, MouseEventArgs e)
         {            //     センサー情報２の表示値（最大）クリック 
@@ -174,6 +174,7 @@ namespace GalnoDor
             // The same rule applies as for the maximum box: the control is disposed inside its own
             // event handler and must not be used afterwards.
             textBoxConNode02Sensor2PermittedMin.Dispose();
+            textBoxConNode02Sensor2PermittedMin = null;
         }
         private void textBoxConNode02Sensor2PermittedMin_MouseClick(object sender, MouseEventArgs e)
         {            //     センサー情報２の表示値（最小）クリック 
@@ -357,6 +358,7 @@ namespace GalnoDor
             labelConNode02Sensor2Percent.Text = String.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[2].Sensor2.Percent);
             labelConNode02Sensor2Percent.Visible = true;
             textBoxConNode02Sensor2Percent.Dispose();
+            textBoxConNode02Sensor2Percent = null;
         }
         private void textBoxConNode02Sensor2Percent_MouseClick(object sender, MouseEventArgs e)
         {            //     センサー情報２のパーセント％クリック
@@ -435,6 +437,7 @@ namespace GalnoDor
             // was shortened.
             labelConNode02Sensor2ADCA.Text = String.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[2].Sensor2.ADCA);
             textBoxConNode02Sensor2ADCA.Dispose();
+            textBoxConNode02Sensor2ADCA = null;
         }
         private void textBoxConNode02Sensor2ADCA_MouseClick(object sender, MouseEventArgs e)
         {            //     センサー情報２のADCA値クリック
@@ -509,6 +512,7 @@ namespace GalnoDor
             // reappears.
             labelConNode02Sensor2ADCB.Text = String.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[2].Sensor2.ADCB);
             textBoxConNode02Sensor2ADCB.Dispose();
+            textBoxConNode02Sensor2ADCB = null;
         }
         private void textBoxConNode02Sensor2ADCB_MouseClick(object sender, MouseEventArgs e)
         {            //     センサー情報２のADCB値クリック
@@ -584,6 +588,7 @@ namespace GalnoDor
             }
             labelConNode02Sensor2CoefA.Text = String.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[2].Sensor2.CoefA);
             textBoxConNode02Sensor2CoefA.Dispose();
+            textBoxConNode02Sensor2CoefA = null;
         }
         private void textBoxConNode02Sensor2CoefA_MouseClick(object sender, MouseEventArgs e)
         {            //     センサー情報２ ＣｏｅｆＡクリック
