@@ -251,7 +251,7 @@ private void Creat_panelConNode05()
         panelConNode05.Dispose();
     }
     panelConNode05 = new Panel();
-    tabPageMainPage0.Controls.Add(panelConNode05);
+    tabPageMainPage1.Controls.Add(panelConNode05);
     panelConNode05.Location = new Point((int)(1 * MagnifXMainWindow), (int)(320 * MagnifYMainWindow));
     panelConNode05.Size = new Size((int)(633 * MagnifXMainWindow), (int)(318 * MagnifYMainWindow));
     panelConNode05.BorderStyle = BorderStyle.FixedSingle;

@@ -383,9 +383,9 @@ namespace GalnoDor
             if (panelConNode06 != null) { panelConNode06.Dispose(); }
 
             panelConNode06 = new Panel();
-            // The panel lives on tabPageMainPage0, and disposing it also disposes every editor and
+            // The panel lives on tabPageMainPage1, and disposing it also disposes every editor and
             // label added to it.
-            this.tabPageMainPage0.Controls.Add(panelConNode06);
+            this.tabPageMainPage1.Controls.Add(panelConNode06);
 
             panelConNode06.Location = new Point((int)(635 * MagnifXMainWindow), (int)(1 * MagnifYMainWindow));
             panelConNode06.Size = new Size((int)(633 * MagnifXMainWindow), (int)(318 * MagnifYMainWindow));

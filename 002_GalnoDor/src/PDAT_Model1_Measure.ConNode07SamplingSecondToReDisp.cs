@@ -266,15 +266,15 @@ namespace GalnoDor
             labelConNode07AssignedSensor2.Text = String.Format(FormatlabelConNodeAssignedSensor2, PDAT_Common_Model1.PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[7].AssignedSensor.Sensor2));
         }
         /// <summary>
-        /// Recreates node 7's settings panel on the main tab. Any earlier panel is disposed first
-        /// so the handlers are attached to only one instance.
+        /// Recreates node 7's settings panel on the second main page, over node 7's own panel. Any
+        /// earlier panel is disposed first so the handlers are attached to only one instance.
         /// </summary>
         void Creat_panelConNode07()
         {
             if (panelConNode07 != null) panelConNode07.Dispose();
 
             panelConNode07 = new Panel();
-            tabPageMainPage0.Controls.Add(panelConNode07);
+            tabPageMainPage1.Controls.Add(panelConNode07);
             panelConNode07.Location = new Point((int)(635 * MagnifXMainWindow), (int)(320 * MagnifYMainWindow));
             panelConNode07.Size = new Size((int)(633 * MagnifXMainWindow), (int)(318 * MagnifYMainWindow));
             panelConNode07.BorderStyle = BorderStyle.FixedSingle;
