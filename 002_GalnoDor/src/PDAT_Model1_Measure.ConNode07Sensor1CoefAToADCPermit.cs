@@ -507,7 +507,7 @@ namespace GalnoDor
             if (labelConNode07Sensor1VoltageMin != null) labelConNode07Sensor1VoltageMin.Dispose();
             if (textBoxConNode07Sensor1VoltageMin != null) textBoxConNode07Sensor1VoltageMin.Dispose();
             if (labelConNode07Sensor1AveragePoint != null) labelConNode07Sensor1AveragePoint.Dispose();
-            if (textBoxConNode07Sensor1AverageCount != null) textBoxConNode07Sensor1AverageCount.Dispose();
+            if (textBoxConNode07Sensor1AveragePoint != null) textBoxConNode07Sensor1AveragePoint.Dispose();
             if (checkBoxConNode07Sensor1HighElelimation != null) checkBoxConNode07Sensor1HighElelimation.Dispose();
             if (labelConNode07Sensor1AverageCount != null) labelConNode07Sensor1AverageCount.Dispose();
             if (textBoxConNode07Sensor1AverageCount != null) textBoxConNode07Sensor1AverageCount.Dispose();
