@@ -183,77 +183,107 @@ namespace Measure.Tests
             form.Show();
         }
 
-        // A label hidden while its editor is open shows again when a panel click commits the
-        // editor: node 3's sensor-0 description, node 4's sensor-2 kind.
+        // A label hidden while its editor is open shows again, with the committed value, when the
+        // panel click commits the editor: the description, location and kind of every sensor of
+        // every node panel.
         [Fact]
         public void APanelClickShowsTheLabelOfTheCommittedEditorAgain()
         {
-            Gui.WriteSystemFiles(5);
-            Gui.SimulatedNodes(5);
+            Gui.WriteSystemFiles(8);
+            Gui.SimulatedNodes(8);
             var form = Gui.Start();
             try
             {
                 Show(form);
-                Gui.Event(form, "panelNode03_DoubleClick");
-                Gui.Event(form, "labelConNode03Sensor0Info_Click");
-                Gui.Get<TextBox>(form, "textBoxConNode03Sensor0Info").Text = "新しい説明";
-                Gui.Event(form, "panelConNode03_Click");
-                Assert.Equal("新しい説明", Gui.Remote[3].Sensor0.SensorInfo);
-                Assert.True(Gui.Get<Label>(form, "labelConNode03Sensor0Info").Visible);
-                Gui.Answering("No", () => Gui.Event(form, "panelConNode03_DoubleClick"));
-
-                Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = 1;
-                Gui.Event(form, "panelNode04_DoubleClick");
-                Gui.Event(form, "labelConNode04Sensor2Kind_Click");
-                Gui.Event(form, "panelConNode04_Click");
-                Assert.True(Gui.Get<Label>(form, "labelConNode04Sensor2Kind").Visible);
-            }
-            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
-        }
-
-        // A click on a sensor's panel commits that sensor's open average-point editor.
-        [Fact]
-        public void ASensorPanelClickCommitsItsOwnAveragePointEditor()
-        {
-            Gui.WriteSystemFiles(5);
-            Gui.SimulatedNodes(5);
-            var form = Gui.Start();
-            try
-            {
-                for (int k = 3; k < 5; k++)
+                for (int k = 0; k < 8; k++)
                 {
                     string nn = k.ToString("00");
+                    Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = k / 4;
                     Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-                    Gui.Event(form, "labelConNode" + nn + "Sensor2AveragePoint_Click");
-                    Gui.Get<TextBox>(form, "textBoxConNode" + nn + "Sensor2AveragePoint").Text = "17";
-                    Gui.Event(form, "panelConNode" + nn + "Sensor2_Click");
+                    for (int s = 0; s < 3; s++)
+                    {
+                        string name = "ConNode" + nn + "Sensor" + s;
+                        Gui.Event(form, "label" + name + "Info_Click");
+                        Gui.Get<TextBox>(form, "textBox" + name + "Info").Text = "説明" + k + s;
+                        Gui.Event(form, "label" + name + "Location_Click");
+                        Gui.Get<TextBox>(form, "textBox" + name + "Location").Text = "下型" + k + s;
+                        Gui.Event(form, "label" + name + "Kind_Click");
+                    }
+                    Gui.Event(form, "panelConNode" + nn + "_Click");
 
-                    Assert.Equal(17, Gui.Remote[k].Sensor2.AveragePoint);
-                    Assert.True(Gui.Get<TextBox>(form, "textBoxConNode" + nn + "Sensor2AveragePoint").IsDisposed);
+                    var stored = new[] { Gui.Remote[k].Sensor0, Gui.Remote[k].Sensor1, Gui.Remote[k].Sensor2 };
+                    for (int s = 0; s < 3; s++)
+                    {
+                        string name = "labelConNode" + nn + "Sensor" + s;
+                        Assert.Equal("説明" + k + s, stored[s].SensorInfo);
+                        Assert.Equal("下型" + k + s, stored[s].SensorLocation);
+                        foreach (string label in new[] { "Info", "Location", "Kind" })
+                            Assert.True(Gui.Get<Label>(form, name + label).Visible, name + label);
+                        Assert.Contains("説明" + k + s, Gui.Get<Label>(form, name + "Info").Text);
+                    }
                     Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
                 }
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
 
-        // Switching a sensor off takes its open average-point editor off the panel too.
+        // A click on a sensor's panel commits that sensor's open average-point and location editors.
         [Fact]
-        public void SwitchingASensorOffRemovesItsAveragePointEditor()
+        public void ASensorPanelClickCommitsItsOwnEditors()
         {
-            Gui.WriteSystemFiles(5);
-            Gui.SimulatedNodes(5);
+            Gui.WriteSystemFiles(8);
+            Gui.SimulatedNodes(8);
             var form = Gui.Start();
             try
             {
-                for (int k = 3; k < 5; k++)
+                for (int k = 0; k < 8; k++)
                 {
                     string nn = k.ToString("00");
                     Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-                    Gui.Event(form, "labelConNode" + nn + "Sensor1AveragePoint_Click");
-                    Gui.Get<CheckBox>(form, "checkBoxNode" + nn + "Sensor1Active").Checked = false;
-                    Gui.Event(form, "checkBoxNode" + nn + "Sensor1Active_Click");
+                    for (int s = 0; s < 3; s++)
+                    {
+                        string name = "ConNode" + nn + "Sensor" + s;
+                        Gui.Event(form, "label" + name + "AveragePoint_Click");
+                        Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").Text = "17";
+                        Gui.Event(form, "label" + name + "Location_Click");
+                        Gui.Get<TextBox>(form, "textBox" + name + "Location").Text = "下型" + k + s;
+                        Gui.Event(form, "panel" + name + "_Click");
 
-                    Assert.True(Gui.Get<TextBox>(form, "textBoxConNode" + nn + "Sensor1AveragePoint").IsDisposed);
+                        var stored = new[] { Gui.Remote[k].Sensor0, Gui.Remote[k].Sensor1, Gui.Remote[k].Sensor2 }[s];
+                        Assert.Equal(17, stored.AveragePoint);
+                        Assert.Equal("下型" + k + s, stored.SensorLocation);
+                        Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").IsDisposed, name);
+                        Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "Location").IsDisposed, name);
+                    }
+                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                }
+            }
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+        }
+
+        // Switching a sensor off takes its average-point label and open editor off the panel too.
+        [Fact]
+        public void SwitchingASensorOffRemovesItsAveragePointEditor()
+        {
+            Gui.WriteSystemFiles(8);
+            Gui.SimulatedNodes(8);
+            var form = Gui.Start();
+            try
+            {
+                for (int k = 0; k < 8; k++)
+                {
+                    string nn = k.ToString("00");
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                    for (int s = 0; s < 3; s++)
+                    {
+                        string name = "Node" + nn + "Sensor" + s;
+                        Gui.Event(form, "labelCon" + name + "AveragePoint_Click");
+                        Gui.Get<CheckBox>(form, "checkBox" + name + "Active").Checked = false;
+                        Gui.Event(form, "checkBox" + name + "Active_Click");
+
+                        Assert.True(Gui.Get<TextBox>(form, "textBoxCon" + name + "AveragePoint").IsDisposed, name);
+                        Assert.True(Gui.Get<Label>(form, "labelCon" + name + "AveragePoint").IsDisposed, name);
+                    }
                     Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
                 }
             }
@@ -264,12 +294,12 @@ namespace Measure.Tests
         [Fact]
         public void AnEditOfOnlyTheProductNameAsksToSaveIt()
         {
-            Gui.WriteSystemFiles(5);
-            Gui.SimulatedNodes(5);
+            Gui.WriteSystemFiles(8);
+            Gui.SimulatedNodes(8);
             var form = Gui.Start();
             try
             {
-                for (int k = 3; k < 5; k++)
+                for (int k = 0; k < 8; k++)
                 {
                     string nn = k.ToString("00");
                     Gui.Event(form, "panelNode" + nn + "_DoubleClick");
@@ -284,20 +314,20 @@ namespace Measure.Tests
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
 
-        // Edits cancelled with the right button, of each value of each sensor of nodes 3 and 4,
-        // are not stored by the next panel click.
+        // Edits cancelled with the right button, of each value of each sensor of every node, are
+        // not stored by the next panel click.
         [Fact]
         public void CancelledValueEditsAreNotStoredByTheNextPanelClick()
         {
-            Gui.WriteSystemFiles(5);
-            Gui.SimulatedNodes(5);
+            Gui.WriteSystemFiles(8);
+            Gui.SimulatedNodes(8);
             var form = Gui.Start();
             var right = new MouseEventArgs(MouseButtons.Right, 2, 0, 0, 0);
             var values = new[] { "Location", "DisplayMax", "DisplayMin", "PermittedMax", "PermittedMin", "Percent",
                                  "ADCA", "ADCB", "CoefA", "CoefB", "VoltageMax", "VoltageMin" };
             try
             {
-                for (int k = 3; k < 5; k++)
+                for (int k = 0; k < 8; k++)
                 {
                     string nn = k.ToString("00");
                     Gui.Event(form, "panelNode" + nn + "_DoubleClick");
@@ -326,21 +356,26 @@ namespace Measure.Tests
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
 
-        // A node's conditions open on the page that shows the node: node 4 (子機5) on 子機5～8.
+        // A node's conditions open on the page that shows the node: nodes 4-7 (子機5～8) on 子機5～8.
         [Fact]
-        public void NodeFoursConditionsOpenOnItsOwnPage()
+        public void ANodesConditionsOpenOnItsOwnPage()
         {
-            Gui.WriteSystemFiles(5);
-            Gui.SimulatedNodes(5);
+            Gui.WriteSystemFiles(8);
+            Gui.SimulatedNodes(8);
             var form = Gui.Start();
             try
             {
                 Show(form);
                 Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = 1;
-                Gui.Event(form, "panelNode04_DoubleClick");
+                for (int k = 4; k < 8; k++)
+                {
+                    string nn = k.ToString("00");
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
 
-                Assert.Same(Gui.Get<Panel>(form, "panelNode04").Parent, Gui.Get<Panel>(form, "panelConNode04").Parent);
-                Assert.True(Gui.Get<Panel>(form, "panelConNode04").Visible);
+                    Assert.Same(Gui.Get<Panel>(form, "panelNode" + nn).Parent, Gui.Get<Panel>(form, "panelConNode" + nn).Parent);
+                    Assert.True(Gui.Get<Panel>(form, "panelConNode" + nn).Visible);
+                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                }
             }
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
