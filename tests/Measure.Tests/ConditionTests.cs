@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GalnoDor;
+using PDAT_Common_Model1;
 using Xunit;
 
 namespace Measure.Tests
@@ -170,17 +171,38 @@ namespace Measure.Tests
             finally { Gui.Stop(form); }
         }
 
-        // The form shown as the program shows it, without running its Load and Shown again, so
-        // that a label's Visible tells whether the user sees it.
-        static void Show(PDAT_Model1_Measure form)
+        // Each node panel in turn, from node `first`, on a start with eight remotes: its page is
+        // chosen, the panel opened and the case run. The form is shown as the program shows it,
+        // without running its Load and Shown again, so that a label's Visible tells whether the
+        // user sees it.
+        static void OnEachNode(int first, Action<PDAT_Model1_Measure, int, string> check)
         {
-            foreach (string name in new[] { "PDAT_Model1_Measure_Load", "PDAT_Model1_Measure_Shown" })
+            Gui.WriteSystemFiles(8);
+            Gui.SimulatedNodes(8);
+            var form = Gui.Start();
+            try
             {
-                var handler = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form,
-                    typeof(PDAT_Model1_Measure).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance));
-                if (name.EndsWith("Load")) form.Load -= handler; else form.Shown -= handler;
+                foreach (string name in new[] { "PDAT_Model1_Measure_Load", "PDAT_Model1_Measure_Shown" })
+                {
+                    var handler = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form,
+                        typeof(PDAT_Model1_Measure).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance));
+                    if (name.EndsWith("Load")) form.Load -= handler; else form.Shown -= handler;
+                }
+                form.Show();
+                for (int k = first; k < 8; k++)
+                {
+                    string nn = k.ToString("00");
+                    Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = k / 4;
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                    check(form, k, nn);
+                }
             }
-            form.Show();
+            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+        }
+
+        static PDAT_C1Parameter.Sensor_Type[] Sensors(int k)
+        {
+            return new[] { Gui.Remote[k].Sensor0, Gui.Remote[k].Sensor1, Gui.Remote[k].Sensor2 };
         }
 
         // A label hidden while its editor is open shows again, with the committed value, when the
@@ -189,129 +211,89 @@ namespace Measure.Tests
         [Fact]
         public void APanelClickShowsTheLabelOfTheCommittedEditorAgain()
         {
-            Gui.WriteSystemFiles(8);
-            Gui.SimulatedNodes(8);
-            var form = Gui.Start();
-            try
+            OnEachNode(0, (form, k, nn) =>
             {
-                Show(form);
-                for (int k = 0; k < 8; k++)
+                for (int s = 0; s < 3; s++)
                 {
-                    string nn = k.ToString("00");
-                    Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = k / 4;
-                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-                    for (int s = 0; s < 3; s++)
-                    {
-                        string name = "ConNode" + nn + "Sensor" + s;
-                        Gui.Event(form, "label" + name + "Info_Click");
-                        Gui.Get<TextBox>(form, "textBox" + name + "Info").Text = "説明" + k + s;
-                        Gui.Event(form, "label" + name + "Location_Click");
-                        Gui.Get<TextBox>(form, "textBox" + name + "Location").Text = "下型" + k + s;
-                        Gui.Event(form, "label" + name + "Kind_Click");
-                    }
-                    Gui.Event(form, "panelConNode" + nn + "_Click");
-
-                    var stored = new[] { Gui.Remote[k].Sensor0, Gui.Remote[k].Sensor1, Gui.Remote[k].Sensor2 };
-                    for (int s = 0; s < 3; s++)
-                    {
-                        string name = "labelConNode" + nn + "Sensor" + s;
-                        Assert.Equal("説明" + k + s, stored[s].SensorInfo);
-                        Assert.Equal("下型" + k + s, stored[s].SensorLocation);
-                        foreach (string label in new[] { "Info", "Location", "Kind" })
-                            Assert.True(Gui.Get<Label>(form, name + label).Visible, name + label);
-                        Assert.Contains("説明" + k + s, Gui.Get<Label>(form, name + "Info").Text);
-                    }
-                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                    string name = "ConNode" + nn + "Sensor" + s;
+                    Gui.Event(form, "label" + name + "Info_Click");
+                    Gui.Get<TextBox>(form, "textBox" + name + "Info").Text = "説明" + k + s;
+                    Gui.Event(form, "label" + name + "Location_Click");
+                    Gui.Get<TextBox>(form, "textBox" + name + "Location").Text = "下型" + k + s;
+                    Gui.Event(form, "label" + name + "Kind_Click");
                 }
-            }
-            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+                Gui.Event(form, "panelConNode" + nn + "_Click");
+
+                for (int s = 0; s < 3; s++)
+                {
+                    string name = "labelConNode" + nn + "Sensor" + s;
+                    Assert.Equal("説明" + k + s, Sensors(k)[s].SensorInfo);
+                    Assert.Equal("下型" + k + s, Sensors(k)[s].SensorLocation);
+                    foreach (string label in new[] { "Info", "Location", "Kind" })
+                        Assert.True(Gui.Get<Label>(form, name + label).Visible, name + label);
+                    Assert.Contains("説明" + k + s, Gui.Get<Label>(form, name + "Info").Text);
+                }
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+            });
         }
 
         // A click on a sensor's panel commits that sensor's open average-point and location editors.
         [Fact]
         public void ASensorPanelClickCommitsItsOwnEditors()
         {
-            Gui.WriteSystemFiles(8);
-            Gui.SimulatedNodes(8);
-            var form = Gui.Start();
-            try
+            OnEachNode(0, (form, k, nn) =>
             {
-                for (int k = 0; k < 8; k++)
+                for (int s = 0; s < 3; s++)
                 {
-                    string nn = k.ToString("00");
-                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-                    for (int s = 0; s < 3; s++)
-                    {
-                        string name = "ConNode" + nn + "Sensor" + s;
-                        Gui.Event(form, "label" + name + "AveragePoint_Click");
-                        Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").Text = "17";
-                        Gui.Event(form, "label" + name + "Location_Click");
-                        Gui.Get<TextBox>(form, "textBox" + name + "Location").Text = "下型" + k + s;
-                        Gui.Event(form, "panel" + name + "_Click");
+                    string name = "ConNode" + nn + "Sensor" + s;
+                    Gui.Event(form, "label" + name + "AveragePoint_Click");
+                    Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").Text = "17";
+                    Gui.Event(form, "label" + name + "Location_Click");
+                    Gui.Get<TextBox>(form, "textBox" + name + "Location").Text = "下型" + k + s;
+                    Gui.Event(form, "panel" + name + "_Click");
 
-                        var stored = new[] { Gui.Remote[k].Sensor0, Gui.Remote[k].Sensor1, Gui.Remote[k].Sensor2 }[s];
-                        Assert.Equal(17, stored.AveragePoint);
-                        Assert.Equal("下型" + k + s, stored.SensorLocation);
-                        Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").IsDisposed, name);
-                        Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "Location").IsDisposed, name);
-                    }
-                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                    Assert.Equal(17, Sensors(k)[s].AveragePoint);
+                    Assert.Equal("下型" + k + s, Sensors(k)[s].SensorLocation);
+                    Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").IsDisposed, name);
+                    Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "Location").IsDisposed, name);
                 }
-            }
-            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+            });
         }
 
         // Switching a sensor off takes its average-point label and open editor off the panel too.
         [Fact]
         public void SwitchingASensorOffRemovesItsAveragePointEditor()
         {
-            Gui.WriteSystemFiles(8);
-            Gui.SimulatedNodes(8);
-            var form = Gui.Start();
-            try
+            OnEachNode(0, (form, k, nn) =>
             {
-                for (int k = 0; k < 8; k++)
+                for (int s = 0; s < 3; s++)
                 {
-                    string nn = k.ToString("00");
-                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-                    for (int s = 0; s < 3; s++)
-                    {
-                        string name = "Node" + nn + "Sensor" + s;
-                        Gui.Event(form, "labelCon" + name + "AveragePoint_Click");
-                        Gui.Get<CheckBox>(form, "checkBox" + name + "Active").Checked = false;
-                        Gui.Event(form, "checkBox" + name + "Active_Click");
+                    string name = "Node" + nn + "Sensor" + s;
+                    Gui.Event(form, "labelCon" + name + "AveragePoint_Click");
+                    Gui.Get<CheckBox>(form, "checkBox" + name + "Active").Checked = false;
+                    Gui.Event(form, "checkBox" + name + "Active_Click");
 
-                        Assert.True(Gui.Get<TextBox>(form, "textBoxCon" + name + "AveragePoint").IsDisposed, name);
-                        Assert.True(Gui.Get<Label>(form, "labelCon" + name + "AveragePoint").IsDisposed, name);
-                    }
-                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                    Assert.True(Gui.Get<TextBox>(form, "textBoxCon" + name + "AveragePoint").IsDisposed, name);
+                    Assert.True(Gui.Get<Label>(form, "labelCon" + name + "AveragePoint").IsDisposed, name);
                 }
-            }
-            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+            });
         }
 
         // An edit of the product name alone, committed by a panel click, brings the save prompt.
         [Fact]
         public void AnEditOfOnlyTheProductNameAsksToSaveIt()
         {
-            Gui.WriteSystemFiles(8);
-            Gui.SimulatedNodes(8);
-            var form = Gui.Start();
-            try
+            OnEachNode(0, (form, k, nn) =>
             {
-                for (int k = 0; k < 8; k++)
-                {
-                    string nn = k.ToString("00");
-                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-                    Gui.Event(form, "labelConNode" + nn + "ProductName_Click");
-                    Gui.Get<TextBox>(form, "textBoxConNode" + nn + "ProductName").Text = "品番" + k;
-                    Gui.Event(form, "panelConNode" + nn + "_Click");
+                Gui.Event(form, "labelConNode" + nn + "ProductName_Click");
+                Gui.Get<TextBox>(form, "textBoxConNode" + nn + "ProductName").Text = "品番" + k;
+                Gui.Event(form, "panelConNode" + nn + "_Click");
 
-                    Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick")));
-                    Assert.Equal("品番" + k, Gui.ReadRemotes()[k].ProductName);
-                }
-            }
-            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+                Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick")));
+                Assert.Equal("品番" + k, Gui.ReadRemotes()[k].ProductName);
+            });
         }
 
         // Edits cancelled with the right button, of each value of each sensor of every node, are
@@ -319,65 +301,42 @@ namespace Measure.Tests
         [Fact]
         public void CancelledValueEditsAreNotStoredByTheNextPanelClick()
         {
-            Gui.WriteSystemFiles(8);
-            Gui.SimulatedNodes(8);
-            var form = Gui.Start();
             var right = new MouseEventArgs(MouseButtons.Right, 2, 0, 0, 0);
             var values = new[] { "Location", "DisplayMax", "DisplayMin", "PermittedMax", "PermittedMin", "Percent",
                                  "ADCA", "ADCB", "CoefA", "CoefB", "VoltageMax", "VoltageMin" };
-            try
+            OnEachNode(0, (form, k, nn) =>
             {
-                for (int k = 0; k < 8; k++)
+                var before = Sensors(k);
+                // A right double-click on any value's box, then a single right click on the
+                // location's box.
+                foreach (string handler in new[] { "_MouseDoubleClick", "_MouseClick" })
                 {
-                    string nn = k.ToString("00");
-                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-                    var before = Gui.Remote[k];
-                    // A right double-click on any value's box, then a single right click on the
-                    // location's box.
-                    foreach (string handler in new[] { "_MouseDoubleClick", "_MouseClick" })
-                    {
-                        for (int s = 0; s < 3; s++)
-                            foreach (string value in handler == "_MouseClick" ? new[] { "Location" } : values)
-                            {
-                                string name = "ConNode" + nn + "Sensor" + s + value;
-                                Gui.Event(form, "label" + name + "_Click");
-                                Gui.Get<TextBox>(form, "textBox" + name).Text = "12";
-                                Gui.Call(form, "textBox" + name + handler, form, right);
-                            }
-                        Gui.Event(form, "panelConNode" + nn + "_Click");
+                    for (int s = 0; s < 3; s++)
+                        foreach (string value in handler == "_MouseClick" ? new[] { "Location" } : values)
+                        {
+                            string name = "ConNode" + nn + "Sensor" + s + value;
+                            Gui.Event(form, "label" + name + "_Click");
+                            Gui.Get<TextBox>(form, "textBox" + name).Text = "12";
+                            Gui.Call(form, "textBox" + name + handler, form, right);
+                        }
+                    Gui.Event(form, "panelConNode" + nn + "_Click");
 
-                        Assert.Equal(before.Sensor0, Gui.Remote[k].Sensor0);
-                        Assert.Equal(before.Sensor1, Gui.Remote[k].Sensor1);
-                        Assert.Equal(before.Sensor2, Gui.Remote[k].Sensor2);
-                    }
-                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                    Assert.Equal(before, Sensors(k));
                 }
-            }
-            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+            });
         }
 
         // A node's conditions open on the page that shows the node: nodes 4-7 (子機5～8) on 子機5～8.
         [Fact]
         public void ANodesConditionsOpenOnItsOwnPage()
         {
-            Gui.WriteSystemFiles(8);
-            Gui.SimulatedNodes(8);
-            var form = Gui.Start();
-            try
+            OnEachNode(4, (form, k, nn) =>
             {
-                Show(form);
-                Gui.Get<TabControl>(form, "tabControlPDAT_M1Main").SelectedIndex = 1;
-                for (int k = 4; k < 8; k++)
-                {
-                    string nn = k.ToString("00");
-                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
-
-                    Assert.Same(Gui.Get<Panel>(form, "panelNode" + nn).Parent, Gui.Get<Panel>(form, "panelConNode" + nn).Parent);
-                    Assert.True(Gui.Get<Panel>(form, "panelConNode" + nn).Visible);
-                    Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
-                }
-            }
-            finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
+                Assert.Same(Gui.Get<Panel>(form, "panelNode" + nn).Parent, Gui.Get<Panel>(form, "panelConNode" + nn).Parent);
+                Assert.True(Gui.Get<Panel>(form, "panelConNode" + nn).Visible);
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+            });
         }
     }
 }
