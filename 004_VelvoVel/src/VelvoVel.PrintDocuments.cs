@@ -532,24 +532,24 @@ namespace VelvoVel
             for (ulong I = Start; I < End; I++)
             {
                 // A zero status is skipped. A non-zero status can raise several counters at once.
-                // For example, status 5 (bits 1 and 4) adds 2 to OverUpperLimit[0], and status 192
-                // adds 1 each to ZeroValue and NoReplay.
+                // For example, status 5 (bits 1 and 4) adds 1 each to OverUpperLimit[0] and
+                // OverUpperLimit[1], and status 192 adds 1 each to ZeroValue and NoReplay.
                 if (PDAT_A1Parameter.DispData.MeasuredStatus[I] != 0)
                 {
                     // Bits 1, 4 and 16 are counted as over the upper limit, and bits 2, 8 and 32
-                    // as below the lower limit. All six go into element 0.
+                    // as below the lower limit, of channels 0, 1 and 2 in that order.
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 1) != 0)
                         PDAT_A1Parameter.OutOfRange.OverUpperLimit[0]++;
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 2) != 0)
                         PDAT_A1Parameter.OutOfRange.BelowLowerLimit[0]++;
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 4) != 0)
-                        PDAT_A1Parameter.OutOfRange.OverUpperLimit[0]++;
+                        PDAT_A1Parameter.OutOfRange.OverUpperLimit[1]++;
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 8) != 0)
-                        PDAT_A1Parameter.OutOfRange.BelowLowerLimit[0]++;
+                        PDAT_A1Parameter.OutOfRange.BelowLowerLimit[1]++;
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 16) != 0)
-                        PDAT_A1Parameter.OutOfRange.OverUpperLimit[0]++;
+                        PDAT_A1Parameter.OutOfRange.OverUpperLimit[2]++;
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 32) != 0)
-                        PDAT_A1Parameter.OutOfRange.BelowLowerLimit[0]++;
+                        PDAT_A1Parameter.OutOfRange.BelowLowerLimit[2]++;
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 64) != 0)
                         PDAT_A1Parameter.OutOfRange.ZeroValue++;
                     if ((PDAT_A1Parameter.DispData.MeasuredStatus[I] & 128) != 0)
