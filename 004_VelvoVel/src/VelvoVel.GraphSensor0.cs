@@ -318,6 +318,7 @@ namespace VelvoVel
             // data. For example, with e.X = 100, S0X = 2.0 and StartDrawPoint = 10, the index is
             // 60. The cast truncates toward zero.
             int DayCount = (int)((double)e.X / PDAT_A1Parameter.DispRect.S0X + PDAT_A1Parameter.StartDrawPoint[0]);
+            DayCount = Math.Min(DayCount, PDAT_A1Parameter.DispData.CalculatedData0.Length - 1);
             string DispDataString0 = string.Format("開始より {0}回目\n測定値：{1:0.0}", DayCount, PDAT_A1Parameter.DispData.CalculatedData0[DayCount]);
 
             switch (e.Button)

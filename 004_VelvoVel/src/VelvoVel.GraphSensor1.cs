@@ -199,6 +199,7 @@ namespace VelvoVel
 		// S1X, offset by the first drawn sample. With S1X = 2.0, StartDrawPoint[1] = 100 and e.X =
 		// 51, p = 25 + 100 = 125.
 		int p = (int)((double)e.X / (double)DispRect.S1X) + PDAT_A1Parameter.StartDrawPoint [1];
+		p = Math.Min(p, PDAT_A1Parameter.DispData.CalculatedData1.Length - 1);
 		// The index p is used before any mode check, so this lookup runs on every click, including
 		// a right click.
 		string MsgString = string.Format("開始より {0}回目\n測定値：{1:0.0}", p, PDAT_A1Parameter.DispData.CalculatedData1[p]);

@@ -328,8 +328,9 @@ namespace VelvoVel
 			// Converts the click's pixel X into a sample index: pixels divided by the per-sample X
 			// scale S0X, plus the first sample currently drawn. With S0X = 2.0, a click at X = 50
 			// while StartDrawPoint1[0] is 100 gives index 125. The index is used right away to
-			// read CalculatedData0, so it must stay inside that array.
+			// read CalculatedData0, so a click past the last sample is taken as the last sample.
 			MouseClickedX = (int)((double)e.X/PDAT_A1Parameter.DispRect1.S0X)+PDAT_A1Parameter.StartDrawPoint1[0];
+			MouseClickedX = Math.Min(MouseClickedX, PDAT_A1Parameter.DispData1.CalculatedData0.Length-1);
 			DataRelatedToMouseClickedX = string.Format("開始より {0}回目\n測定値：{1:0.0}", MouseClickedX, PDAT_A1Parameter.DispData1.CalculatedData0[MouseClickedX]);
 			switch(e.Button){
 				case MouseButtons.Left:

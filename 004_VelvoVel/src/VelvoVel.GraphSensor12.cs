@@ -88,8 +88,10 @@ namespace VelvoVel
 			// the first drawn sample is added. Example: X=120, S2X=4.0, StartDrawPoint1[2]=50
 			// gives 30+50 = sample 80.
 			int time= (int)( (double)e.X / (double)PDAT_A1Parameter.DispRect1.S2X ) + PDAT_A1Parameter.StartDrawPoint1[2];
+			time= Math.Min( time, PDAT_A1Parameter.DispData1.CalculatedData2.Length - 1 );
 			// The tooltip text is built before the button switch, so CalculatedData2 is indexed
-			// for every click, right button included, and time must fall inside that array.
+			// for every click, right button included. A click past the last sample is taken as
+			// the last sample.
 			string str= String.Format( "開始より {0}回目\n測定値：{1:0.0}", time, PDAT_A1Parameter.DispData1.CalculatedData2[time] );
 			switch( e.Button )
 			{

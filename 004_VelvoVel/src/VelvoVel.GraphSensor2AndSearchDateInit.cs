@@ -18,6 +18,7 @@ namespace VelvoVel
             // adding the first drawn point. For example, with e.X = 150, S2X = 0.5 and
             // StartDrawPoint[2] = 200, the index is 300 + 200 = 500.
             pointnumber = (int)((double)e.X / PDAT_A1Parameter.DispRect.S2X) + PDAT_A1Parameter.StartDrawPoint[2];
+            pointnumber = Math.Min(pointnumber, PDAT_A1Parameter.DispData.CalculatedData2.Length - 1);
             string displaystring;
             // Built before the button switch, so CalculatedData2 is read for every click,
             // including right clicks.
