@@ -225,8 +225,10 @@ namespace PDAT_Model1_Enter
       {
          // The dialogue runs on the UI thread. The button is disabled, and the form stays
          // unresponsive for the total of all the Sleeps, 28.5 s here, before it is enabled again.
+         // Clicks queued meanwhile are handled while it is still disabled, so they do not run it again.
          buttonSendMelody0.Enabled = false;
          Conversation0();
+         Application.DoEvents();
          buttonSendMelody0.Enabled = true;
       }
 
@@ -258,6 +260,7 @@ namespace PDAT_Model1_Enter
          buttonSendMelody1.Enabled = false;
          // The Sleeps here total 48 s, during which the form does not repaint.
          Conversation1();
+         Application.DoEvents();
          buttonSendMelody1.Enabled = true;
       }
 
@@ -287,6 +290,7 @@ namespace PDAT_Model1_Enter
          buttonSendMelody2.Enabled = false;
          // The Sleeps here total 41 s of blocking on the UI thread.
          Conversation2();
+         Application.DoEvents();
          buttonSendMelody2.Enabled = true;
       }
       // end of functions to control 外来信号
