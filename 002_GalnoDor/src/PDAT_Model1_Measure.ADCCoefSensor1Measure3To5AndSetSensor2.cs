@@ -503,9 +503,9 @@ namespace GalnoDor
             switch (e.Button)
             {
                 case MouseButtons.Left:
-                    // Here only the confirmation box guards the replacement, and the Validated
-                    // flag is not checked.
-                    if (MessageBox.Show(string.Format(MessageDoublePanelADCCoefSetSensor, 3), CaptionDoublePanelADCCoefSetSensor, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    // As on the panel double-click, the confirmation box is shown only for a
+                    // validated set.
+                    if ((PDAT_M1Parameter.ADCCoefSetSensor2.Validated == true) && MessageBox.Show(string.Format(MessageDoublePanelADCCoefSetSensor, 3), CaptionDoublePanelADCCoefSetSensor, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
                         Replace_ADCCoefsSensor2();
                     }

@@ -135,9 +135,9 @@ namespace GalnoDor
             switch (e.Button)
             {
                 case System.Windows.Forms.MouseButtons.Left:
-                    // Unlike the panel double-click, this path does not check Validated before
-                    // offering the replace.
-                    if (System.Windows.Forms.MessageBox.Show(string.Format(MessageDoublePanelADCCoefSetSensor, 1), CaptionDoublePanelADCCoefSetSensor,
+                    // As on the panel double-click, the replace is offered only after a
+                    // calculation has set Validated.
+                    if ((PDAT_M1Parameter.ADCCoefSetSensor0.Validated) && System.Windows.Forms.MessageBox.Show(string.Format(MessageDoublePanelADCCoefSetSensor, 1), CaptionDoublePanelADCCoefSetSensor,
                         System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
                     { Replace_ADCCoefsSensor0(); }
                     break;
