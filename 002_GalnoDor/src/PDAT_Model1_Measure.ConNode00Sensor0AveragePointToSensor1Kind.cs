@@ -389,6 +389,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.SensorInfo = textBoxConNode00Sensor1Info.Text;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				labelConNode00Sensor1Info.Text = String.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[0].Sensor1.SensorInfo);
 				labelConNode00Sensor1Info.Visible = true;
 				// The label is refreshed and shown before the edit box is disposed, so the field
@@ -402,6 +403,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.SensorLocation = textBoxConNode00Sensor1Location.Text;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				labelConNode00Sensor1Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[0].Sensor1.SensorLocation);
 				labelConNode00Sensor1Location.Visible = true;
 				textBoxConNode00Sensor1Location.Dispose();
@@ -418,6 +420,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.DisplayMax = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1DisplayMax.Dispose();
 				labelConNode00Sensor1DisplayMax.Visible = true;
 			}
@@ -433,6 +436,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.DisplayMin = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1DisplayMin.Dispose();
 				labelConNode00Sensor1DisplayMin.Visible = true;
 			}
@@ -446,6 +450,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.PermittedMax = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1PermittedMax.Dispose();
 				labelConNode00Sensor1PermittedMax.Visible = true;
 			}
@@ -459,6 +464,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.PermittedMin = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1PermittedMin.Dispose();
 				labelConNode00Sensor1PermittedMin.Visible = true;
 			}
@@ -485,6 +491,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.Percent = iValue2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1Percent.Dispose();
 			}
 			if(labelConNode00Sensor1Percent != null)
@@ -497,6 +504,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.ADCA = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1ADCA.Dispose();
 			}
 			if(labelConNode00Sensor1ADCA != null)
@@ -510,6 +518,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.ADCB = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1ADCB.Dispose();
 			}
 			if(labelConNode00Sensor1ADCB != null)
@@ -523,6 +532,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.CoefA = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1CoefA.Dispose();
 			}
 			if(labelConNode00Sensor1CoefA != null)
@@ -535,6 +545,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.CoefB = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1CoefB.Dispose();
 			}
 			if(labelConNode00Sensor1CoefB != null)
@@ -556,6 +567,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.VoltageMax = iValue2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1VoltageMax.Dispose();
 			}
 			if(labelConNode00Sensor1VoltageMax != null)
@@ -569,6 +581,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.VoltageMin = iValue2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1VoltageMin.Dispose();
 			}
 			if(labelConNode00Sensor1VoltageMin != null)
@@ -582,6 +595,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.AveragePoint = iValue2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1AveragePoint.Dispose();
 				labelConNode00Sensor1AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[0].Sensor1.AveragePoint);
 			}
@@ -598,6 +612,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.AverageCount = iValue2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1AverageCount.Dispose();
 				labelConNode00Sensor1AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[0].Sensor1.AverageCount);
 			}
@@ -608,6 +623,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[0].Sensor1.ADCPermit = iValue2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1ADCPermit.Dispose();
 				labelConNode00Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor1.ADCPermit);
 			}	

@@ -69,6 +69,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.SensorInfo = textBoxConNode00Sensor0Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode00Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[0].Sensor0.SensorInfo);
                 labelConNode00Sensor0Info.Visible = true;
                 textBoxConNode00Sensor0Info.Dispose();
@@ -83,6 +84,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.SensorLocation = textBoxConNode00Sensor0Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode00Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[0].Sensor0.SensorLocation);
                 labelConNode00Sensor0Location.Visible = true;
                 textBoxConNode00Sensor0Location.Dispose();
@@ -103,6 +105,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.DisplayMax = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0DisplayMax.Dispose();
                 labelConNode00Sensor0DisplayMax.Visible = true;
             }
@@ -122,6 +125,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.DisplayMin = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0DisplayMin.Dispose();
                 labelConNode00Sensor0DisplayMin.Visible = true;
             }
@@ -138,6 +142,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.PermittedMax = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0PermittedMax.Dispose();
                 labelConNode00Sensor0PermittedMax.Visible = true;
             }
@@ -155,6 +160,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.PermittedMin = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0PermittedMin.Dispose();
                 labelConNode00Sensor0PermittedMin.Visible = true;
             }
@@ -185,6 +191,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.Percent = percent;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0Percent.Dispose();
             }
             if (labelConNode00Sensor0Percent != null)
@@ -200,6 +207,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.ADCA = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0ADCA.Dispose();
             }
             if (labelConNode00Sensor0ADCA != null)
@@ -216,6 +224,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.ADCB = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0ADCB.Dispose();
             }
             if (labelConNode00Sensor0ADCB != null)
@@ -231,6 +240,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.CoefA = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0CoefA.Dispose();
             }
             if (labelConNode00Sensor0CoefA != null)
@@ -245,6 +255,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.CoefB = value;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0CoefB.Dispose();
             }
             if (labelConNode00Sensor0CoefB != null)
@@ -269,6 +280,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.VoltageMax = voltageMax;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0VoltageMax.Dispose();
             }
             if (labelConNode00Sensor0VoltageMax != null)
@@ -286,6 +298,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.VoltageMin = voltageMin;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0VoltageMin.Dispose();
             }
             if (labelConNode00Sensor0VoltageMin != null)
@@ -303,6 +316,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.AveragePoint = averagePoint;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0AveragePoint.Dispose();
                 // The label is only updated when a text box was open.
                 labelConNode00Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[0].Sensor0.AveragePoint);
@@ -325,6 +339,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.AverageCount = averageCount;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0AverageCount.Dispose();
                 labelConNode00Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[0].Sensor0.AverageCount);
             }
@@ -338,6 +353,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[0].Sensor0.ADCPermit = adcPermit;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0ADCPermit.Dispose();
                 labelConNode00Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor0.ADCPermit);
             }

@@ -30,6 +30,7 @@ namespace GalnoDor
                 // empty string from here.
                 if ( textBoxConNode00Sensor2Info.Text != "" )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorInfo = textBoxConNode00Sensor2Info.Text;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 labelConNode00Sensor2Info.Text      = string.Format( FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorInfo ); // ノードのセンサの2の情報ラベル
                 labelConNode00Sensor2Info.Visible   = true;
@@ -40,6 +41,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2Location != null ) {
                 if ( textBoxConNode00Sensor2Location.Text != "" )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorLocation = textBoxConNode00Sensor2Location.Text;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 labelConNode00Sensor2Location.Text      = string.Format( FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorLocation ); // ノードのセンサの2の設置場所ラベル
                 labelConNode00Sensor2Location.Visible   = true;
@@ -56,6 +58,7 @@ namespace GalnoDor
                 // still closed, so bad input is dropped silently.
                 if ( double.TryParse( textBoxConNode00Sensor2DisplayMax.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.DisplayMax = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2DisplayMax.Dispose(); // ノードのセンサの2の表示上限テキストボックス
                 labelConNode00Sensor2DisplayMax.Visible = true;
@@ -70,6 +73,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2DisplayMin != null ) {
                 if ( double.TryParse( textBoxConNode00Sensor2DisplayMin.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.DisplayMin = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2DisplayMin.Dispose(); // ノードのセンサの2の表示下限テキストボックス
                 labelConNode00Sensor2DisplayMin.Visible = true;
@@ -81,6 +85,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2PermittedMax != null ) {
                 if ( double.TryParse( textBoxConNode00Sensor2PermittedMax.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.PermittedMax = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2PermittedMax.Dispose(); // ノードのセンサの2の許可上限テキストボックス
                 labelConNode00Sensor2PermittedMax.Visible = true;
@@ -92,6 +97,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2PermittedMin != null ) {
                 if ( double.TryParse( textBoxConNode00Sensor2PermittedMin.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.PermittedMin = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2PermittedMin.Dispose(); // ノードのセンサの2の許可下限テキストボックス
                 labelConNode00Sensor2PermittedMin.Visible = true;
@@ -117,6 +123,7 @@ namespace GalnoDor
                 float f = 0;
                 if ( float.TryParse( textBoxConNode00Sensor2Percent.Text, out f ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.Percent = f;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2Percent.Dispose(); // ノードのセンサの2の比率テキストボックス
             }
@@ -127,6 +134,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2ADCA != null ) {
                 if ( double.TryParse( textBoxConNode00Sensor2ADCA.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.ADCA = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2ADCA.Dispose(); // ノードのセンサの2のADCAテキストボックス
             }
@@ -138,6 +146,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2ADCB != null ) {
                 if ( double.TryParse( textBoxConNode00Sensor2ADCB.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.ADCB = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2ADCB.Dispose(); // ノードのセンサの2のADCBテキストボックス
             }
@@ -149,6 +158,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2CoefA != null ) {
                 if ( double.TryParse( textBoxConNode00Sensor2CoefA.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.CoefA = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2CoefA.Dispose(); // ノードのセンサの2のCoefAテキストボックス
             }
@@ -159,6 +169,7 @@ namespace GalnoDor
             if ( textBoxConNode00Sensor2CoefB != null ) {
                 if ( double.TryParse( textBoxConNode00Sensor2CoefB.Text, out d ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.CoefB = d;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2CoefB.Dispose(); // ノードのセンサの2のCoefBテキストボックス
             }
@@ -175,6 +186,7 @@ namespace GalnoDor
                 float f = 0;
                 if ( float.TryParse( textBoxConNode00Sensor2VoltageMax.Text, out f ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.VoltageMax = f;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2VoltageMax.Dispose(); // ノードのセンサの2の上限電圧テキストボックス
             }
@@ -187,6 +199,7 @@ namespace GalnoDor
                 float f = 0;
                 if ( float.TryParse( textBoxConNode00Sensor2VoltageMin.Text, out f ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.VoltageMin = f;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2VoltageMin.Dispose(); // ノードのセンサの2の下限電圧テキストボックス
             }
@@ -198,6 +211,7 @@ namespace GalnoDor
                 int i;
                 if ( int.TryParse( textBoxConNode00Sensor2AveragePoint.Text, out i ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.AveragePoint = i;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2AveragePoint.Dispose(); // ノードのセンサの2の平均化数テキストボックス
 
@@ -214,6 +228,7 @@ namespace GalnoDor
                 int i;
                 if ( int.TryParse( textBoxConNode00Sensor2AverageCount.Text, out i ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.AverageCount = i;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2AverageCount.Dispose(); // ノードのセンサの2の平均回数テキストボックス
 
@@ -224,6 +239,7 @@ namespace GalnoDor
                 int i;
                 if ( int.TryParse( textBoxConNode00Sensor2ADCPermit.Text, out i ) )
                     PDAT_M1Parameter.Remote[ 0 ].Sensor2.ADCPermit = i;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2ADCPermit.Dispose(); // ノードのセンサの2のADC許容値テキストボックス
 

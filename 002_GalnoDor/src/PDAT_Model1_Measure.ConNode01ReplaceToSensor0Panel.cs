@@ -391,6 +391,7 @@ namespace GalnoDor
                 // An empty box keeps the previous sensor information text.
                 if (textBoxConNode01Sensor0Info.Text != "")
                     PDAT_M1Parameter.Remote[1].Sensor0.SensorInfo = textBoxConNode01Sensor0Info.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode01Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[1].Sensor0.SensorInfo);
                 labelConNode01Sensor0Info.Visible = true;
                 textBoxConNode01Sensor0Info.Dispose();
@@ -400,6 +401,7 @@ namespace GalnoDor
             {
                 if (textBoxConNode01Sensor0Location.Text != "")
                     PDAT_M1Parameter.Remote[1].Sensor0.SensorLocation = textBoxConNode01Sensor0Location.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode01Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[1].Sensor0.SensorLocation);
                 labelConNode01Sensor0Location.Visible = true;
                 textBoxConNode01Sensor0Location.Dispose();
@@ -415,6 +417,7 @@ namespace GalnoDor
                 // The value is parsed with the current culture's number format.
                 if (double.TryParse(textBoxConNode01Sensor0DisplayMax.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.DisplayMax = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0DisplayMax.Dispose();
                 labelConNode01Sensor0DisplayMax.Visible = true;
             }
@@ -428,6 +431,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode01Sensor0DisplayMin.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.DisplayMin = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0DisplayMin.Dispose();
                 labelConNode01Sensor0DisplayMin.Visible = true;
             }
@@ -441,6 +445,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode01Sensor0PermittedMax.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.PermittedMax = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0PermittedMax.Dispose();
                 labelConNode01Sensor0PermittedMax.Visible = true;
             }
@@ -454,6 +459,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode01Sensor0PermittedMin.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.PermittedMin = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0PermittedMin.Dispose();
                 labelConNode01Sensor0PermittedMin.Visible = true;
             }
@@ -482,6 +488,7 @@ namespace GalnoDor
 
                 if (float.TryParse(textBoxConNode01Sensor0Percent.Text, out replaceFl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.Percent = replaceFl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0Percent.Dispose();
             }
 
@@ -493,6 +500,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode01Sensor0ADCA.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.ADCA = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0ADCA.Dispose();
             }
 
@@ -506,6 +514,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode01Sensor0ADCB.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.ADCB = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0ADCB.Dispose();
             }
 
@@ -517,6 +526,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode01Sensor0CoefA.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.CoefA = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0CoefA.Dispose();
             }
 
@@ -528,6 +538,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode01Sensor0CoefB.Text, out replaceDbl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.CoefB = replaceDbl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0CoefB.Dispose();
             }
 
@@ -548,6 +559,7 @@ namespace GalnoDor
 
                 if (float.TryParse(textBoxConNode01Sensor0VoltageMax.Text, out replaceFl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.VoltageMax = replaceFl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0VoltageMax.Dispose();
             }
 
@@ -561,6 +573,7 @@ namespace GalnoDor
 
                 if (float.TryParse(textBoxConNode01Sensor0VoltageMin.Text, out replaceFl) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.VoltageMin = replaceFl;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0VoltageMin.Dispose();
             }
 
@@ -575,6 +588,7 @@ namespace GalnoDor
                 int replaceInt = 0;
                 if (int.TryParse(textBoxConNode01Sensor0AveragePoint.Text, out replaceInt) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.AveragePoint = replaceInt;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0AveragePoint.Dispose();
 
                 labelConNode01Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint,
@@ -592,6 +606,7 @@ namespace GalnoDor
                 int replaceInt = 0;
                 if (int.TryParse(textBoxConNode01Sensor0AverageCount.Text, out replaceInt) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.AverageCount = replaceInt;
+                PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode01Sensor0AverageCount.Dispose();
                 labelConNode01Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount,
@@ -603,6 +618,7 @@ namespace GalnoDor
                 int replaceInt = 0;
                 if (int.TryParse(textBoxConNode01Sensor0ADCPermit.Text, out replaceInt) == true)
                     PDAT_M1Parameter.Remote[1].Sensor0.ADCPermit = replaceInt;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0ADCPermit.Dispose();
 
                 labelConNode01Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,

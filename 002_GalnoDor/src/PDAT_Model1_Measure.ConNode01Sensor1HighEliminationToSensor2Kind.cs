@@ -219,6 +219,7 @@ namespace GalnoDor {
 				// An empty box keeps the existing sensor info, so the info cannot be cleared to
 				// blank through this editor.
 				if (textBoxConNode01Sensor2Info.Text != "") {PDAT_M1Parameter.Remote[1].Sensor2.SensorInfo = textBoxConNode01Sensor2Info.Text;}
+				PDAT_M1Parameter.ParamChanged = true;
 				labelConNode01Sensor2Info.Text = string.Format (FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[1].Sensor2.SensorInfo);
 				labelConNode01Sensor2Info.Visible = true;
 				textBoxConNode01Sensor2Info.Dispose();
@@ -230,6 +231,7 @@ namespace GalnoDor {
 			if (textBoxConNode01Sensor2Location != null) {
 				// Same empty-text rule as the info field: a blank location keeps the previous one.
 				if (textBoxConNode01Sensor2Location.Text != "") {PDAT_M1Parameter.Remote[1].Sensor2.SensorLocation = textBoxConNode01Sensor2Location.Text;}
+				PDAT_M1Parameter.ParamChanged = true;
 				labelConNode01Sensor2Location.Text = string.Format (FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[1].Sensor2.SensorLocation);
 				labelConNode01Sensor2Location.Visible = true;
 				textBoxConNode01Sensor2Location.Dispose();
@@ -239,6 +241,7 @@ namespace GalnoDor {
 			// disposed and the label is shown again.
 			if (textBoxConNode01Sensor2DisplayMax != null) {
 				if (double.TryParse(textBoxConNode01Sensor2DisplayMax.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.DisplayMax = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2DisplayMax.Dispose();
 				labelConNode01Sensor2DisplayMax.Visible = true;
 			}
@@ -248,6 +251,7 @@ namespace GalnoDor {
 
 			if (textBoxConNode01Sensor2DisplayMin != null) {
 				if (double.TryParse(textBoxConNode01Sensor2DisplayMin.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.DisplayMin = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2DisplayMin.Dispose();
 				labelConNode01Sensor2DisplayMin.Visible = true;
 			}
@@ -255,6 +259,7 @@ namespace GalnoDor {
 
 			if (textBoxConNode01Sensor2PermittedMax != null) {
 				if (double.TryParse(textBoxConNode01Sensor2PermittedMax.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.PermittedMax = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2PermittedMax.Dispose();
 				labelConNode01Sensor2PermittedMax.Visible = true;
 			}
@@ -262,6 +267,7 @@ namespace GalnoDor {
 
 			if (textBoxConNode01Sensor2PermittedMin != null) {
 				if (double.TryParse(textBoxConNode01Sensor2PermittedMin.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2PermittedMin.Dispose();
 				labelConNode01Sensor2PermittedMin.Visible = true;
 			}
@@ -280,12 +286,14 @@ namespace GalnoDor {
 				// through the shared double.
 				float flo = 0.0f;
 				if (float.TryParse(textBoxConNode01Sensor2Percent.Text, out flo)) {PDAT_M1Parameter.Remote[1].Sensor2.Percent = flo;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2Percent.Dispose();
 			}
 			if (labelConNode01Sensor2Percent != null) {labelConNode01Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent,PDAT_M1Parameter.Remote[1].Sensor2.Percent);}
 
 			if (textBoxConNode01Sensor2ADCA != null) {
 				if (double.TryParse(textBoxConNode01Sensor2ADCA.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.ADCA = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2ADCA.Dispose();
 			}
 			// ADCA is shown with eight decimals and ADCB with six, so small calibration values
@@ -294,18 +302,21 @@ namespace GalnoDor {
 
 			if (textBoxConNode01Sensor2ADCB != null) {
 				if (double.TryParse(textBoxConNode01Sensor2ADCB.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.ADCB = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2ADCB.Dispose();
 			}
 			if (labelConNode01Sensor2ADCB != null) {labelConNode01Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[1].Sensor2.ADCB);}
 
 			if (textBoxConNode01Sensor2CoefA != null) {
 				if (double.TryParse(textBoxConNode01Sensor2CoefA.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.CoefA = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2CoefA.Dispose();
 			}
 			if (labelConNode01Sensor2CoefA != null) {labelConNode01Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[1].Sensor2.CoefA);}
 
 			if (textBoxConNode01Sensor2CoefB != null) {
 				if (double.TryParse(textBoxConNode01Sensor2CoefB.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.CoefB = dic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2CoefB.Dispose();
 			}
 			if (labelConNode01Sensor2CoefB != null) {labelConNode01Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[1].Sensor2.CoefB);}
@@ -317,6 +328,7 @@ namespace GalnoDor {
 			if (textBoxConNode01Sensor2VoltageMax != null) {
 				float flo = 0.0f;
 				if (float.TryParse(textBoxConNode01Sensor2VoltageMax.Text, out flo)) {PDAT_M1Parameter.Remote[1].Sensor2.VoltageMax = flo;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2VoltageMax.Dispose();
 			}
 			if (labelConNode01Sensor2VoltageMax != null) {labelConNode01Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor2.VoltageMax);}
@@ -324,6 +336,7 @@ namespace GalnoDor {
 			if (textBoxConNode01Sensor2VoltageMin != null) {
 				float flo = 0.0f;
 				if (float.TryParse(textBoxConNode01Sensor2VoltageMin.Text, out flo)) {PDAT_M1Parameter.Remote[1].Sensor2.VoltageMin = flo;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2VoltageMin.Dispose();
 			}
 			if (labelConNode01Sensor2VoltageMin != null) {labelConNode01Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor2.VoltageMin);}
@@ -333,6 +346,7 @@ namespace GalnoDor {
 			if (textBoxConNode01Sensor2AveragePoint != null) {
 				int	iic = 0;
 				if (int.TryParse(textBoxConNode01Sensor2AveragePoint.Text, out iic)) {PDAT_M1Parameter.Remote[1].Sensor2.AveragePoint = iic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2AveragePoint.Dispose();
 				labelConNode01Sensor2AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor2.AveragePoint);
 			}
@@ -345,6 +359,7 @@ namespace GalnoDor {
 			if (textBoxConNode01Sensor2AverageCount != null) {
 				int	iic = 0;
 				if (int.TryParse(textBoxConNode01Sensor2AverageCount.Text, out iic)) {PDAT_M1Parameter.Remote[1].Sensor2.AverageCount = iic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2AverageCount.Dispose();
 				labelConNode01Sensor2AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[1].Sensor2.AverageCount);
 			}
@@ -352,6 +367,7 @@ namespace GalnoDor {
 			if (textBoxConNode01Sensor2ADCPermit != null) {
 				int	iic = 0;
 				if (int.TryParse(textBoxConNode01Sensor2ADCPermit.Text, out iic)) {PDAT_M1Parameter.Remote[1].Sensor2.ADCPermit = iic;}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2ADCPermit.Dispose();
 				labelConNode01Sensor2ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor2.ADCPermit);
 			}

@@ -38,6 +38,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.SensorInfo = textBoxConNode01Sensor1Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 // The label is rebuilt from the stored value rather than from the box, so an empty
                 // entry shows the old description again.
                 labelConNode01Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[1].Sensor1.SensorInfo);
@@ -53,6 +54,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.SensorLocation = textBoxConNode01Sensor1Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode01Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[1].Sensor1.SensorLocation);
                 labelConNode01Sensor1Location.Visible = true;
                 textBoxConNode01Sensor1Location.Dispose();
@@ -76,6 +78,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.DisplayMax = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1DisplayMax.Dispose();
                 labelConNode01Sensor1DisplayMax.Visible = true;
             }
@@ -95,6 +98,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.DisplayMin = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1DisplayMin.Dispose();
                 labelConNode01Sensor1DisplayMin.Visible = true;
             }
@@ -112,6 +116,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.PermittedMax = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1PermittedMax.Dispose();
                 labelConNode01Sensor1PermittedMax.Visible = true;
             }
@@ -129,6 +134,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.PermittedMin = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1PermittedMin.Dispose();
                 labelConNode01Sensor1PermittedMin.Visible = true;
             }
@@ -161,6 +167,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.Percent = Fnumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1Percent.Dispose();
             }
             if (labelConNode01Sensor1Percent != null)
@@ -176,6 +183,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.ADCA = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1ADCA.Dispose();
             }
             if (labelConNode01Sensor1ADCA != null)
@@ -193,6 +201,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.ADCB = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1ADCB.Dispose();
             }
             if (labelConNode01Sensor1ADCB != null)
@@ -209,6 +218,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.CoefA = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1CoefA.Dispose();
             }
             if (labelConNode01Sensor1CoefA != null)
@@ -224,6 +234,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.CoefB = DNumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1CoefB.Dispose();
             }
             if (labelConNode01Sensor1CoefB != null)
@@ -250,6 +261,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.VoltageMax = Fnumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1VoltageMax.Dispose();
             }
             if (labelConNode01Sensor1VoltageMax != null)
@@ -266,6 +278,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.VoltageMin = Fnumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1VoltageMin.Dispose();
             }
             if (labelConNode01Sensor1VoltageMin != null)
@@ -283,6 +296,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.AveragePoint = Inumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1AveragePoint.Dispose();
                 labelConNode01Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor1.AveragePoint);
             }
@@ -303,6 +317,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.AverageCount = Inumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1AverageCount.Dispose();
                 labelConNode01Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[1].Sensor1.AverageCount);
             }
@@ -315,6 +330,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[1].Sensor1.ADCPermit = Inumber;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1ADCPermit.Dispose();
                 labelConNode01Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor1.ADCPermit);
             }

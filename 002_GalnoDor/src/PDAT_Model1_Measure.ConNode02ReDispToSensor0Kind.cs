@@ -172,6 +172,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.SensorInfo = textBoxConNode02Sensor0Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode02Sensor0Info.Text = String.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[2].Sensor0.SensorInfo);
                 labelConNode02Sensor0Info.Visible = true;
                 textBoxConNode02Sensor0Info.Dispose();
@@ -183,6 +184,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.SensorLocation = textBoxConNode02Sensor0Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode02Sensor0Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor0.SensorLocation);
                 labelConNode02Sensor0Location.Visible = true;
                 textBoxConNode02Sensor0Location.Dispose();
@@ -202,6 +204,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.DisplayMax = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0DisplayMax.Dispose();
                 labelConNode02Sensor0DisplayMax.Visible = true;
             }
@@ -217,6 +220,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.DisplayMin = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0DisplayMin.Dispose();
                 labelConNode02Sensor0DisplayMin.Visible = true;
             }
@@ -232,6 +236,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.PermittedMax = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0PermittedMax.Dispose();
                 labelConNode02Sensor0PermittedMax.Visible = true;
             }
@@ -247,6 +252,7 @@ namespace GalnoDor
                  {
                     PDAT_M1Parameter.Remote[2].Sensor0.PermittedMin = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0PermittedMin.Dispose();
                 labelConNode02Sensor0PermittedMin.Visible = true;
             }
@@ -275,6 +281,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.Percent = f_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0Percent.Dispose();
             }
             if (labelConNode02Sensor0Percent != null)
@@ -288,6 +295,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.ADCA = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0ADCA.Dispose();
             }
             if (labelConNode02Sensor0ADCA != null)
@@ -303,6 +311,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.ADCB = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0ADCB.Dispose();
             }
             if (labelConNode02Sensor0ADCB != null)
@@ -316,6 +325,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.CoefA = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0CoefA.Dispose();
             }
             if (labelConNode02Sensor0CoefA != null)
@@ -329,6 +339,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.CoefB = d_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0CoefB.Dispose();
             }
             if (labelConNode02Sensor0CoefB != null)
@@ -352,6 +363,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.VoltageMax = f_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0VoltageMax.Dispose();
             }
             if (labelConNode02Sensor0VoltageMax != null)
@@ -367,6 +379,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.VoltageMin = f_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0VoltageMin.Dispose();
             }
             if (labelConNode02Sensor0VoltageMin != null)
@@ -384,6 +397,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.AveragePoint = i_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0AveragePoint.Dispose();
                 labelConNode02Sensor0AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor0.AveragePoint);
             }
@@ -402,6 +416,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.AverageCount = i_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0AverageCount.Dispose();
                 labelConNode02Sensor0AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor0.AverageCount);
             }
@@ -414,6 +429,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor0.ADCPermit = i_tmp;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0ADCPermit.Dispose();
                 labelConNode02Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor0.ADCPermit);
             }

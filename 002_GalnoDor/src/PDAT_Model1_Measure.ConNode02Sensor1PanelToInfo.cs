@@ -35,6 +35,7 @@ namespace GalnoDor
                 // Empty text leaves the stored heading unchanged, so it cannot be blanked from
                 // this editor.
                 if (textBoxConNode02Sensor1Info.Text != "") PDAT_M1Parameter.Remote[2].Sensor1.SensorInfo = textBoxConNode02Sensor1Info.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode02Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[2].Sensor1.SensorInfo);
                 labelConNode02Sensor1Info.Visible = true;
                 textBoxConNode02Sensor1Info.Dispose();
@@ -45,6 +46,7 @@ namespace GalnoDor
                 // Empty text leaves the stored location unchanged, matching the heading rule
                 // above.
                 if (textBoxConNode02Sensor1Location.Text != "") PDAT_M1Parameter.Remote[2].Sensor1.SensorLocation = textBoxConNode02Sensor1Location.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode02Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor1.SensorLocation);
                 labelConNode02Sensor1Location.Visible = true;
                 textBoxConNode02Sensor1Location.Dispose();
@@ -64,6 +66,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.DisplayMax = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1DisplayMax.Dispose();
                 labelConNode02Sensor1DisplayMax.Visible = true;
             }
@@ -80,6 +83,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.DisplayMin = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1DisplayMin.Dispose();
                 labelConNode02Sensor1DisplayMin.Visible = true;
             }
@@ -94,6 +98,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.PermittedMax = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1PermittedMax.Dispose();
                 labelConNode02Sensor1PermittedMax.Visible = true;
             }
@@ -108,6 +113,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.PermittedMin = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1PermittedMin.Dispose();
                 labelConNode02Sensor1PermittedMin.Visible = true;
             }
@@ -134,6 +140,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.Percent = flt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1Percent.Dispose();
             }
             if (labelConNode02Sensor1Percent != null)
@@ -147,6 +154,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.ADCA = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1ADCA.Dispose();
             }
             if (labelConNode02Sensor1ADCA != null)
@@ -162,6 +170,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.ADCB = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1ADCB.Dispose();
             }
             if (labelConNode02Sensor1ADCB != null)
@@ -175,6 +184,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.CoefA = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1CoefA.Dispose();
             }
             if (labelConNode02Sensor1CoefA != null)
@@ -188,6 +198,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.CoefB = dbl;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1CoefB.Dispose();
             }
             if (labelConNode02Sensor1CoefB != null)
@@ -212,6 +223,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.VoltageMax = flt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1VoltageMax.Dispose();
             }
             if (labelConNode02Sensor1VoltageMax != null)
@@ -227,6 +239,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.VoltageMin = flt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1VoltageMin.Dispose();
             }
             if (labelConNode02Sensor1VoltageMin != null)
@@ -242,6 +255,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.AveragePoint = i;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1AveragePoint.Dispose();
                 // This label is rewritten only when its editor was open, unlike the fields above
                 // that refresh on every call.
@@ -256,6 +270,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.AverageCount = i;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1AverageCount.Dispose();
                 labelConNode02Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor1.AverageCount);
             }
@@ -268,6 +283,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[2].Sensor1.ADCPermit = i;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1ADCPermit.Dispose();
                 // The ADC permit is an integer. Text such as "12.5" fails int.TryParse and leaves
                 // the old value.

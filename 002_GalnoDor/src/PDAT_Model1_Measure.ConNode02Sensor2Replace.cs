@@ -32,6 +32,7 @@ namespace GalnoDor
                 // Empty text is ignored, so an empty box cannot clear SensorInfo; whitespace text
                 // is still stored.
                 if (textBoxConNode02Sensor2Info.Text != "") PDAT_M1Parameter.Remote[2].Sensor2.SensorInfo = textBoxConNode02Sensor2Info.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode02Sensor2Info.Visible = true;
                 textBoxConNode02Sensor2Info.Dispose();
             }
@@ -41,6 +42,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2Location != null)
             {
                 if (textBoxConNode02Sensor2Location.Text != "") PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation = textBoxConNode02Sensor2Location.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode02Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation);
                 labelConNode02Sensor2Location.Visible = true;
                 textBoxConNode02Sensor2Location.Dispose();
@@ -50,6 +52,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2DisplayMax != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2DisplayMax.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.DisplayMax = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2DisplayMax.Dispose();
                 // The label hidden while editing is shown again; it must exist whenever its text
                 // box exists, since it is used without a null check.
@@ -61,6 +64,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2DisplayMin != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2DisplayMin.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.DisplayMin = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2DisplayMin.Dispose();
                 labelConNode02Sensor2DisplayMin.Visible = true;
             }
@@ -70,6 +74,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2PermittedMax != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2PermittedMax.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.PermittedMax = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2PermittedMax.Dispose();
                 labelConNode02Sensor2PermittedMax.Visible = true;
             }
@@ -77,6 +82,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2PermittedMin != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2PermittedMin.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.PermittedMin = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2PermittedMin.Dispose();
                 labelConNode02Sensor2PermittedMin.Visible = true;
             }
@@ -98,6 +104,7 @@ namespace GalnoDor
                 float wFData = 0;
                 // Values that do not parse leave Percent unchanged; no range check is applied.
                 if (float.TryParse(textBoxConNode02Sensor2Percent.Text, out wFData)) PDAT_M1Parameter.Remote[2].Sensor2.Percent = wFData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2Percent.Dispose();
             }
             if (labelConNode02Sensor2Percent != null) labelConNode02Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[2].Sensor2.Percent);
@@ -106,6 +113,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2ADCA != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2ADCA.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.ADCA = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2ADCA.Dispose();
             }
             // ADCA is shown with 8 decimals and ADCB with 6, so for example 0.000012345 is shown
@@ -116,6 +124,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2ADCB != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2ADCB.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.ADCB = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2ADCB.Dispose();
             }
             if (labelConNode02Sensor2ADCB != null) labelConNode02Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[2].Sensor2.ADCB);
@@ -124,6 +133,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2CoefA != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2CoefA.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.CoefA = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2CoefA.Dispose();
             }
             if (labelConNode02Sensor2CoefA != null) labelConNode02Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[2].Sensor2.CoefA);
@@ -132,6 +142,7 @@ namespace GalnoDor
             if (textBoxConNode02Sensor2CoefB != null)
             {
                 if (double.TryParse(textBoxConNode02Sensor2CoefB.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.CoefB = wData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2CoefB.Dispose();
             }
             if (labelConNode02Sensor2CoefB != null) labelConNode02Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[2].Sensor2.CoefB);
@@ -145,6 +156,7 @@ namespace GalnoDor
             {
                 float wFData = 0;
                 if (float.TryParse (textBoxConNode02Sensor2VoltageMax.Text, out wFData)) PDAT_M1Parameter.Remote[2].Sensor2.VoltageMax = wFData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2VoltageMax.Dispose();
             }
             if (labelConNode02Sensor2VoltageMax != null) labelConNode02Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMax);
@@ -152,6 +164,7 @@ namespace GalnoDor
             {
                 float wFData = 0;
                 if (float.TryParse(textBoxConNode02Sensor2VoltageMin.Text, out wFData)) PDAT_M1Parameter.Remote[2].Sensor2.VoltageMin = wFData;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2VoltageMin.Dispose();
             }
             if (labelConNode02Sensor2VoltageMin != null) labelConNode02Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMin);
@@ -162,6 +175,7 @@ namespace GalnoDor
             {
                 int wData2 = 0;
                 if (int.TryParse(textBoxConNode02Sensor2AveragePoint.Text, out wData2)) PDAT_M1Parameter.Remote[2].Sensor2.AveragePoint = wData2;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2AveragePoint.Dispose();
                 // Unlike the other fields, this label is rewritten only when a box was open.
                 labelConNode02Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor2.AveragePoint);
@@ -174,6 +188,7 @@ namespace GalnoDor
             {
                 int wData2 = 0;
                 if (int.TryParse(textBoxConNode02Sensor2AverageCount.Text, out wData2)) PDAT_M1Parameter.Remote[2].Sensor2.AverageCount = wData2;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2AverageCount.Dispose();
                 labelConNode02Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor2.AverageCount);
             }
@@ -183,6 +198,7 @@ namespace GalnoDor
             {
                 int wData3 = 0;
                 if (int.TryParse(textBoxConNode02Sensor2ADCPermit.Text, out wData3)) PDAT_M1Parameter.Remote[2].Sensor2.ADCPermit = wData3;
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2ADCPermit.Dispose();
                 labelConNode02Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor2.ADCPermit);
             }

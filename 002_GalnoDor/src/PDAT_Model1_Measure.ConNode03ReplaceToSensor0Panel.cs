@@ -379,6 +379,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.SensorInfo = textBoxConNode03Sensor0Info.Text;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				labelConNode03Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.SensorInfo);
 				labelConNode03Sensor0Info.Visible = true;
 
@@ -390,6 +391,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.SensorLocation = textBoxConNode03Sensor0Location.Text;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				labelConNode03Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.SensorLocation);
 				labelConNode03Sensor0Location.Visible = true;
 
@@ -407,6 +409,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.DisplayMax = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0DisplayMax.Dispose();
 				labelConNode03Sensor0DisplayMax.Visible = true;
 			}
@@ -420,6 +423,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.DisplayMin = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0DisplayMin.Dispose();
 				labelConNode03Sensor0DisplayMin.Visible = true;
 			}
@@ -433,6 +437,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.PermittedMax = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0PermittedMax.Dispose();
 				labelConNode03Sensor0PermittedMax.Visible = true;
 			}
@@ -447,6 +452,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.PermittedMin = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0PermittedMin.Dispose();
 				labelConNode03Sensor0PermittedMin.Visible = true;
 			}
@@ -471,6 +477,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.Percent = temp_PercentFloat;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0Percent.Dispose();
 			}
 			if (labelConNode03Sensor0Percent != null)
@@ -483,6 +490,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.ADCA = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0ADCA.Dispose();
 			}
 			if (labelConNode03Sensor0ADCA != null)
@@ -496,6 +504,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.ADCB = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0ADCB.Dispose();
 			}
 			if (labelConNode03Sensor0ADCB != null)
@@ -508,6 +517,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.CoefA = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0CoefA.Dispose();
 			}
 			if (labelConNode03Sensor0CoefA != null)
@@ -520,6 +530,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.CoefB = temp_Sensor;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode03Sensor0CoefB.Dispose();
 			}
@@ -540,6 +551,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.VoltageMax = temp_Sensor2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0VoltageMax.Dispose();
 			}
 			if (labelConNode03Sensor0VoltageMax != null)
@@ -553,6 +565,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.VoltageMin = temp_Sensor2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0VoltageMin.Dispose();
 			}
 			if (labelConNode03Sensor0VoltageMin != null)
@@ -568,6 +581,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.AveragePoint = temp_Sensor2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0AveragePoint.Dispose();
 				labelConNode03Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.AveragePoint);
 			}
@@ -583,6 +597,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.AverageCount = temp_Sensor2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0AverageCount.Dispose();
 				labelConNode03Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.AverageCount);
 			}
@@ -593,6 +608,7 @@ namespace GalnoDor
 				{
 					PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.ADCPermit = temp_Sensor2;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0ADCPermit.Dispose();
 				labelConNode03Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.ADCPermit);
 			}

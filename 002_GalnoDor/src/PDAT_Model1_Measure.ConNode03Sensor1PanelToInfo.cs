@@ -37,6 +37,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.SensorInfo = this.textBoxConNode03Sensor1Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.labelConNode03Sensor1Info.Text = string.Format(this.FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor1.SensorInfo);
                 this.labelConNode03Sensor1Info.Visible = true;
                 this.textBoxConNode03Sensor1Info.Dispose();
@@ -47,6 +48,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.SensorLocation = this.textBoxConNode03Sensor1Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.labelConNode03Sensor1Location.Text = string.Format(this.FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor1.SensorLocation);
                 this.labelConNode03Sensor1Location.Visible = true;
                 this.textBoxConNode03Sensor1Location.Dispose();
@@ -61,6 +63,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.DisplayMax = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1DisplayMax.Dispose();
                 this.labelConNode03Sensor1DisplayMax.Visible = true;
             }
@@ -77,6 +80,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.DisplayMin = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1DisplayMin.Dispose();
                 this.labelConNode03Sensor1DisplayMin.Visible = true;
             }
@@ -90,6 +94,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.PermittedMax = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1PermittedMax.Dispose();
                 this.labelConNode03Sensor1PermittedMax.Visible = true;
             }
@@ -103,6 +108,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.PermittedMin = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1PermittedMin.Dispose();
                 this.labelConNode03Sensor1PermittedMin.Visible = true;
             }
@@ -130,6 +136,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.Percent = num2;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1Percent.Dispose();
             }
             if (this.labelConNode03Sensor1Percent != null)
@@ -142,6 +149,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.ADCA = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1ADCA.Dispose();
             }
             if (this.labelConNode03Sensor1ADCA != null)
@@ -156,6 +164,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.ADCB = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1ADCB.Dispose();
             }
             if (this.labelConNode03Sensor1ADCB != null)
@@ -168,6 +177,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.CoefA = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1CoefA.Dispose();
             }
             if (this.labelConNode03Sensor1CoefA != null)
@@ -180,6 +190,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.CoefB = num;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1CoefB.Dispose();
             }
             if (this.labelConNode03Sensor1CoefB != null)
@@ -199,6 +210,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.VoltageMax = num3;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1VoltageMax.Dispose();
             }
             if (this.labelConNode03Sensor1VoltageMax != null)
@@ -212,6 +224,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.VoltageMin = num4;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1VoltageMin.Dispose();
             }
             if (this.labelConNode03Sensor1VoltageMin != null)
@@ -225,6 +238,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.AveragePoint = num5;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1AveragePoint.Dispose();
                 this.labelConNode03Sensor1AveragePoint.Text = string.Format(this.FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[3].Sensor1.AveragePoint);
             }
@@ -241,6 +255,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.AverageCount = num6;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1AverageCount.Dispose();
                 this.labelConNode03Sensor1AverageCount.Text = string.Format(this.FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[3].Sensor1.AverageCount);
             }
@@ -251,6 +266,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[3].Sensor1.ADCPermit = num7;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1ADCPermit.Dispose();
                 this.labelConNode03Sensor1ADCPermit.Text = string.Format(this.FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[3].Sensor1.ADCPermit);
             }

@@ -38,6 +38,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.SensorInfo = textBoxConNode03Sensor2Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode03Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[ 3].Sensor2.SensorInfo);
                 labelConNode03Sensor2Info.Visible = true;
                 textBoxConNode03Sensor2Info.Dispose();
@@ -49,6 +50,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.SensorLocation = textBoxConNode03Sensor2Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode03Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[ 3].Sensor2.SensorLocation);
                 labelConNode03Sensor2Location.Visible = true;
                 textBoxConNode03Sensor2Location.Dispose();
@@ -67,6 +69,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.DisplayMax = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2DisplayMax.Dispose();
                 labelConNode03Sensor2DisplayMax.Visible = true;
             }
@@ -85,6 +88,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.DisplayMin = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2DisplayMin.Dispose();
                 labelConNode03Sensor2DisplayMin.Visible = true;
             }
@@ -100,6 +104,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.PermittedMax = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2PermittedMax.Dispose();
                 labelConNode03Sensor2PermittedMax.Visible = true;
             }
@@ -115,6 +120,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.PermittedMin = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2PermittedMin.Dispose();
                 labelConNode03Sensor2PermittedMin.Visible = true;
             }
@@ -146,6 +152,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.Percent = wValue1;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2Percent.Dispose();
             }
 
@@ -160,6 +167,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.ADCA = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2ADCA.Dispose();
             }
 
@@ -176,6 +184,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.ADCB = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2ADCB.Dispose();
             }
 
@@ -190,6 +199,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.CoefA = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2CoefA.Dispose();
             }
 
@@ -204,6 +214,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.CoefB = wValue;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2CoefB.Dispose();
             }
 
@@ -225,6 +236,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.VoltageMax = wValue1;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2VoltageMax.Dispose();
             }
 
@@ -240,6 +252,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.VoltageMin = wValue1;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2VoltageMin.Dispose();
             }
 
@@ -255,6 +268,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.AveragePoint = wValue2;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2AveragePoint.Dispose();
                 // This label is refreshed only when the edit box was open, unlike the fields
                 // above.
@@ -275,6 +289,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.AverageCount = wValue2;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2AverageCount.Dispose();
                 labelConNode03Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[ 3].Sensor2.AverageCount);
             }
@@ -286,6 +301,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[ 3].Sensor2.ADCPermit = wValue2;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2ADCPermit.Dispose();
                 labelConNode03Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[ 3].Sensor2.ADCPermit);
             }

@@ -178,6 +178,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.SensorInfo = textBoxConNode04Sensor0Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode04Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[4].Sensor0.SensorInfo);
                 labelConNode04Sensor0Info.Visible = true;
                 textBoxConNode04Sensor0Info.Dispose();
@@ -189,6 +190,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.SensorLocation = textBoxConNode04Sensor0Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode04Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[4].Sensor0.SensorLocation);
                 labelConNode04Sensor0Location.Visible = true;
                 textBoxConNode04Sensor0Location.Dispose();
@@ -208,6 +210,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.DisplayMax = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 // The text box is disposed whether or not parsing succeeded, so a bad entry is
                 // discarded without any message.
                 textBoxConNode04Sensor0DisplayMax.Dispose();
@@ -226,6 +229,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.DisplayMin = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0DisplayMin.Dispose();
                 labelConNode04Sensor0DisplayMin.Visible = true;
             }
@@ -240,6 +244,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.PermittedMax = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0PermittedMax.Dispose();
                 labelConNode04Sensor0PermittedMax.Visible = true;
             }
@@ -254,6 +259,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.PermittedMin = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0PermittedMin.Dispose();
                 labelConNode04Sensor0PermittedMin.Visible = true;
             }
@@ -283,6 +289,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.Percent = WF;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0Percent.Dispose();
             }
             if (labelConNode04Sensor0Percent != null)
@@ -296,6 +303,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.ADCA = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0ADCA.Dispose();
             }
             if (labelConNode04Sensor0ADCA != null)
@@ -311,6 +319,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.ADCB = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0ADCB.Dispose();
             }
             if (labelConNode04Sensor0ADCB != null)
@@ -324,6 +333,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.CoefA = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0CoefA.Dispose();
             }
             if (labelConNode04Sensor0CoefA != null)
@@ -337,6 +347,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.CoefB = WD;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0CoefB.Dispose();
             }
             if (labelConNode04Sensor0CoefB != null)
@@ -360,6 +371,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.VoltageMax = WF;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0VoltageMax.Dispose();
             }
             if (labelConNode04Sensor0VoltageMax != null)
@@ -374,6 +386,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.VoltageMin = WF;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0VoltageMin.Dispose();
             }
             if (labelConNode04Sensor0VoltageMin != null)
@@ -388,6 +401,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.AveragePoint = WI;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0AveragePoint.Dispose();
                 // The average-point label is updated only inside the text-box branch, unlike the
                 // fields above. With no text box the label keeps its old text.
@@ -408,6 +422,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.AverageCount = WI;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0AverageCount.Dispose();
                 labelConNode04Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[4].Sensor0.AverageCount);
             }
@@ -419,6 +434,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit = WI;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0ADCPermit.Dispose();
                 labelConNode04Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit);
             }

@@ -443,6 +443,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[4].Sensor2.SensorInfo =
                         textBoxConNode04Sensor2Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode04Sensor2Info.Text =
                     String.Format(FormatlabelConNodeSensorInfo,
                         PDAT_M1Parameter.Remote[4].Sensor2.SensorInfo);
@@ -458,6 +459,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[4].Sensor2.SensorLocation =
                         textBoxConNode04Sensor2Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode04Sensor2Location.Text =
                     String.Format(FormatlabelConNodeSensorLocation,
                         PDAT_M1Parameter.Remote[4].Sensor2.SensorLocation);
@@ -483,6 +485,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.DisplayMax = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2DisplayMax.Dispose();
                 labelConNode04Sensor2DisplayMax.Visible = true;
             }
@@ -504,6 +507,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.DisplayMin = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2DisplayMin.Dispose();
                 labelConNode04Sensor2DisplayMin.Visible = true;
             }
@@ -523,6 +527,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.PermittedMax = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2PermittedMax.Dispose();
                 labelConNode04Sensor2PermittedMax.Visible = true;
             }
@@ -540,6 +545,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.PermittedMin = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2PermittedMin.Dispose();
                 labelConNode04Sensor2PermittedMin.Visible = true;
             }
@@ -573,6 +579,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.Percent = valFloat;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2Percent.Dispose();
             }
             if (labelConNode04Sensor2Percent != null)
@@ -590,6 +597,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.ADCA = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2ADCA.Dispose();
             }
             if (labelConNode04Sensor2ADCA != null)
@@ -605,6 +613,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.ADCB = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2ADCB.Dispose();
             }
             if (labelConNode04Sensor2ADCB != null)
@@ -622,6 +631,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.CoefA = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2CoefA.Dispose();
             }
             if (labelConNode04Sensor2CoefA != null)
@@ -637,6 +647,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.CoefB = valDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2CoefB.Dispose();
             }
             if (labelConNode04Sensor2CoefB != null)
@@ -666,6 +677,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.VoltageMax = valFloat;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2VoltageMax.Dispose();
             }
             if (labelConNode04Sensor2VoltageMax != null)
@@ -682,6 +694,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.VoltageMin = valFloat;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2VoltageMin.Dispose();
             }
             if (labelConNode04Sensor2VoltageMin != null)
@@ -698,6 +711,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.AveragePoint = valInt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2AveragePoint.Dispose();
                 labelConNode04Sensor2AveragePoint.Text =
                     String.Format(FormatlabelConNodeSensorAveragePoint,
@@ -721,6 +735,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.AverageCount = valInt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2AverageCount.Dispose();
                 labelConNode04Sensor2AverageCount.Text =
                     String.Format(FormatlabelConNodeSensorAverageCount,
@@ -734,6 +749,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[4].Sensor2.ADCPermit = valInt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2ADCPermit.Dispose();
                 labelConNode04Sensor2ADCPermit.Text =
                     String.Format(FormatlabelConNodeSensorADCPermit,

@@ -35,6 +35,7 @@ namespace GalnoDor
                 // Empty text keeps the old description, so this path can never clear the
                 // description to an empty string.
                 if (this.textBoxConNode04Sensor1Info.Text != "") PDAT_M1Parameter.Remote[4].Sensor1.SensorInfo = this.textBoxConNode04Sensor1Info.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.labelConNode04Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[4].Sensor1.SensorInfo);
                 this.labelConNode04Sensor1Info.Visible = true;
                 this.textBoxConNode04Sensor1Info.Dispose();
@@ -43,6 +44,7 @@ namespace GalnoDor
             {
                 // Same rule as the description: empty text keeps the stored location.
                 if (this.textBoxConNode04Sensor1Location.Text != "") PDAT_M1Parameter.Remote[4].Sensor1.SensorLocation = this.textBoxConNode04Sensor1Location.Text;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.labelConNode04Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[4].Sensor1.SensorLocation);
                 this.labelConNode04Sensor1Location.Visible = true;
                 this.textBoxConNode04Sensor1Location.Dispose();
@@ -55,6 +57,7 @@ namespace GalnoDor
                 // For example, "120.5" stores 120.5, but "12O" fails to parse and the old
                 // DisplayMax is kept.
                 if (double.TryParse(this.textBoxConNode04Sensor1DisplayMax.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.DisplayMax = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1DisplayMax.Dispose();
                 this.labelConNode04Sensor1DisplayMax.Visible = true;
             }
@@ -65,6 +68,7 @@ namespace GalnoDor
             if (this.textBoxConNode04Sensor1DisplayMin != null)
             {
                 if (double.TryParse(this.textBoxConNode04Sensor1DisplayMin.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.DisplayMin = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1DisplayMin.Dispose();
                 this.labelConNode04Sensor1DisplayMin.Visible = true;
             }
@@ -73,6 +77,7 @@ namespace GalnoDor
             if (this.textBoxConNode04Sensor1PermittedMax != null)
             {
                 if (double.TryParse(this.textBoxConNode04Sensor1PermittedMax.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.PermittedMax = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1PermittedMax.Dispose();
                 this.labelConNode04Sensor1PermittedMax.Visible = true;
             }
@@ -81,6 +86,7 @@ namespace GalnoDor
             if (this.textBoxConNode04Sensor1PermittedMin != null)
             {
                 if (double.TryParse(this.textBoxConNode04Sensor1PermittedMin.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.PermittedMin = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1PermittedMin.Dispose();
                 this.labelConNode04Sensor1PermittedMin.Visible = true;
             }
@@ -101,6 +107,7 @@ namespace GalnoDor
                 // is held to float precision.
                 float f = 0;
                 if (float.TryParse(this.textBoxConNode04Sensor1Percent.Text, out f)) PDAT_M1Parameter.Remote[4].Sensor1.Percent = f;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1Percent.Dispose();
             }
             if (this.labelConNode04Sensor1Percent != null) this.labelConNode04Sensor1Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[4].Sensor1.Percent);
@@ -108,6 +115,7 @@ namespace GalnoDor
             if (this.textBoxConNode04Sensor1ADCA != null)
             {
                 if (double.TryParse(this.textBoxConNode04Sensor1ADCA.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.ADCA = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1ADCA.Dispose();
             }
             // ADCA is shown to eight decimals and ADCB to six. This only limits what is displayed;
@@ -116,6 +124,7 @@ namespace GalnoDor
             if (this.textBoxConNode04Sensor1ADCB != null)
             {
                 if (double.TryParse(this.textBoxConNode04Sensor1ADCB.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.ADCB = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1ADCB.Dispose();
             }
             if (this.labelConNode04Sensor1ADCB != null) this.labelConNode04Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[4].Sensor1.ADCB);
@@ -123,6 +132,7 @@ namespace GalnoDor
             if (this.textBoxConNode04Sensor1CoefA != null)
             {
                 if (double.TryParse(this.textBoxConNode04Sensor1CoefA.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.CoefA = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1CoefA.Dispose();
             }
             if (this.labelConNode04Sensor1CoefA != null) this.labelConNode04Sensor1CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[4].Sensor1.CoefA);
@@ -130,6 +140,7 @@ namespace GalnoDor
             if (this.textBoxConNode04Sensor1CoefB != null)
             {
                 if (double.TryParse(this.textBoxConNode04Sensor1CoefB.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.CoefB = WorkD;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1CoefB.Dispose();
             }
             if (this.labelConNode04Sensor1CoefB != null) this.labelConNode04Sensor1CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[4].Sensor1.CoefB);
@@ -142,6 +153,7 @@ namespace GalnoDor
             {
                 float f = 0;
                 if (float.TryParse(this.textBoxConNode04Sensor1VoltageMax.Text, out f)) PDAT_M1Parameter.Remote[4].Sensor1.VoltageMax = f;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1VoltageMax.Dispose();
             }
             if (this.labelConNode04Sensor1VoltageMax != null) this.labelConNode04Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor1.VoltageMax);
@@ -149,6 +161,7 @@ namespace GalnoDor
             {
                 float f = 0;
                 if (float.TryParse(this.textBoxConNode04Sensor1VoltageMin.Text, out f)) PDAT_M1Parameter.Remote[4].Sensor1.VoltageMin = f;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1VoltageMin.Dispose();
             }
             if (this.labelConNode04Sensor1VoltageMin != null) this.labelConNode04Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor1.VoltageMin);
@@ -159,6 +172,7 @@ namespace GalnoDor
                 // With no editor open, these labels keep their old text.
                 int i = 0;
                 if (int.TryParse(this.textBoxConNode04Sensor1AveragePoint.Text, out i)) PDAT_M1Parameter.Remote[4].Sensor1.AveragePoint = i;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1AveragePoint.Dispose();
                 this.labelConNode04Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor1.AveragePoint);
             }
@@ -169,6 +183,7 @@ namespace GalnoDor
             {
                 int i = 0;
                 if (int.TryParse(this.textBoxConNode04Sensor1AverageCount.Text, out i)) PDAT_M1Parameter.Remote[4].Sensor1.AverageCount = i;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1AverageCount.Dispose();
                 this.labelConNode04Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[4].Sensor1.AverageCount);
             }
@@ -176,6 +191,7 @@ namespace GalnoDor
             {
                 int i = 0;
                 if (int.TryParse(this.textBoxConNode04Sensor1ADCPermit.Text, out i)) PDAT_M1Parameter.Remote[4].Sensor1.ADCPermit = i;
+                PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1ADCPermit.Dispose();
                 this.labelConNode04Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor1.ADCPermit);
             }

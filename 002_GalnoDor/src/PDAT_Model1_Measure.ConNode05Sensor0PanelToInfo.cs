@@ -77,6 +77,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.SensorInfo = textBoxConNode05Sensor0Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode05Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor0.SensorInfo);
                 labelConNode05Sensor0Info.Visible = true;
                 textBoxConNode05Sensor0Info.Dispose();
@@ -87,6 +88,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.SensorLocation = textBoxConNode05Sensor0Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode05Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor0.SensorLocation);
                 labelConNode05Sensor0Location.Visible = true;
                 textBoxConNode05Sensor0Location.Dispose();
@@ -107,6 +109,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.DisplayMax = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0DisplayMax.Dispose();
                 labelConNode05Sensor0DisplayMax.Visible = true;
             }
@@ -129,6 +132,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.DisplayMin = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0DisplayMin.Dispose();
                 labelConNode05Sensor0DisplayMin.Visible = true;
             }
@@ -148,6 +152,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.PermittedMax = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0PermittedMax.Dispose();
                 labelConNode05Sensor0PermittedMax.Visible = true;
             }
@@ -167,6 +172,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.PermittedMin = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0PermittedMin.Dispose();
                 labelConNode05Sensor0PermittedMin.Visible = true;
             }
@@ -201,6 +207,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.Percent = input;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0Percent.Dispose();
             }
             if (labelConNode05Sensor0Percent != null)
@@ -213,6 +220,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.ADCA = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0ADCA.Dispose();
             }
             if (labelConNode05Sensor0ADCA != null)
@@ -227,6 +235,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.ADCB = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0ADCB.Dispose();
             }
             if (labelConNode05Sensor0ADCB != null)
@@ -239,6 +248,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.CoefA = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0CoefA.Dispose();
             }
             if (labelConNode05Sensor0CoefA != null)
@@ -252,6 +262,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.CoefB = InputDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0CoefB.Dispose();
             }
             if (labelConNode05Sensor0CoefB != null)
@@ -272,6 +283,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.VoltageMax = input;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0VoltageMax.Dispose();
             }
             if (labelConNode05Sensor0VoltageMax != null)
@@ -285,6 +297,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.VoltageMin = input;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0VoltageMin.Dispose();
             }
             if (labelConNode05Sensor0VoltageMin != null)
@@ -300,6 +313,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.AveragePoint = input;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0AveragePoint.Dispose();
                 labelConNode05Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor0.AveragePoint);
             }
@@ -316,6 +330,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.AverageCount = input;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0AverageCount.Dispose();
                 labelConNode05Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor0.AverageCount);
             }
@@ -326,6 +341,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[5].Sensor0.ADCPermit = input;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0ADCPermit.Dispose();
                 labelConNode05Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor0.ADCPermit);
             }

@@ -30,6 +30,7 @@ namespace GalnoDor
             if (textBoxConNode05Sensor2Info != null) 
             {
                 if (textBoxConNode05Sensor2Info.Text != "") { PDAT_M1Parameter.Remote[5].Sensor2.SensorInfo = textBoxConNode05Sensor2Info.Text; }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode05Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor2.SensorInfo);
                 labelConNode05Sensor2Info.Visible = true;
                 textBoxConNode05Sensor2Info.Dispose();
@@ -38,6 +39,7 @@ namespace GalnoDor
             if (textBoxConNode05Sensor2Location != null) 
             {
                 if (textBoxConNode05Sensor2Location.Text != "") { PDAT_M1Parameter.Remote[5].Sensor2.SensorLocation = textBoxConNode05Sensor2Location.Text; }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode05Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor2.SensorLocation);
                 labelConNode05Sensor2Location.Visible = true;
                 textBoxConNode05Sensor2Location.Dispose();
@@ -51,6 +53,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2DisplayMax.Text, out B))
                 { PDAT_M1Parameter.Remote[5].Sensor2.DisplayMax = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2DisplayMax.Dispose();
                 labelConNode05Sensor2DisplayMax.Visible = true;
             }
@@ -65,6 +68,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2DisplayMin.Text, out B))
                 { PDAT_M1Parameter.Remote[5].Sensor2.DisplayMin = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2DisplayMin.Dispose();
                 labelConNode05Sensor2DisplayMin.Visible = true;
             }
@@ -77,6 +81,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2PermittedMax.Text, out B))
                 { PDAT_M1Parameter.Remote[5].Sensor2.PermittedMax = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2PermittedMax.Dispose();
                 labelConNode05Sensor2PermittedMax.Visible = true;
             }
@@ -89,6 +94,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2PermittedMin.Text, out B))
                 { PDAT_M1Parameter.Remote[5].Sensor2.PermittedMin = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2PermittedMin.Dispose();
                 labelConNode05Sensor2PermittedMin.Visible = true;
             }
@@ -107,6 +113,7 @@ namespace GalnoDor
                 // doubles. Each parse must match the type of its field.
                 if (float.TryParse(textBoxConNode05Sensor2Percent.Text,out C))
                 { PDAT_M1Parameter.Remote[5].Sensor2.Percent = C; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2Percent.Dispose();
             }
 
@@ -117,6 +124,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2ADCA.Text, out B))
                     { PDAT_M1Parameter.Remote[5].Sensor2.ADCA = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2ADCA.Dispose();
             }
             // ADCA is shown with eight decimals and ADCB with six. For example, an ADCA of
@@ -127,6 +135,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2ADCB.Text, out B))
                     { PDAT_M1Parameter.Remote[5].Sensor2.ADCB = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2ADCB.Dispose();
             }
             if (labelConNode05Sensor2ADCB != null) { labelConNode05Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[5].Sensor2.ADCB); }
@@ -135,6 +144,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2CoefA.Text, out B))
                 { PDAT_M1Parameter.Remote[5].Sensor2.CoefA = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2CoefA.Dispose();
             }
             if (labelConNode05Sensor2CoefA != null) { labelConNode05Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[5].Sensor2.CoefA); }
@@ -143,6 +153,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode05Sensor2CoefB.Text, out B))
                     { PDAT_M1Parameter.Remote[5].Sensor2.CoefB = B; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2CoefB.Dispose();
             }
             if (labelConNode05Sensor2CoefB != null) { labelConNode05Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[5].Sensor2.CoefB); }
@@ -156,6 +167,7 @@ namespace GalnoDor
                 float C = 0.0f;
                 if (float.TryParse(textBoxConNode05Sensor2VoltageMax.Text,out C))
                 { PDAT_M1Parameter.Remote[5].Sensor2.VoltageMax = C; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2VoltageMax.Dispose();
             }
             // Voltages are shown with one decimal. For example, 4.96 is displayed as 5.0 V.
@@ -166,6 +178,7 @@ namespace GalnoDor
                 float C = 0.0f;
                 if (float.TryParse(textBoxConNode05Sensor2VoltageMin.Text, out C))
                 { PDAT_M1Parameter.Remote[5].Sensor2.VoltageMin = C; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2VoltageMin.Dispose();
              }
             if (labelConNode05Sensor2VoltageMin != null) { labelConNode05Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor2.VoltageMin); }
@@ -175,6 +188,7 @@ namespace GalnoDor
                 int C = 0;
                 if (int.TryParse(textBoxConNode05Sensor2AveragePoint.Text, out C))
                     { PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint = C; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2AveragePoint.Dispose();
                 labelConNode05Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint);
             }
@@ -191,6 +205,7 @@ namespace GalnoDor
                 // to parse and leaves the stored count unchanged.
                 if (int.TryParse(textBoxConNode05Sensor2AverageCount.Text, out C))
                     { PDAT_M1Parameter.Remote[5].Sensor2.AverageCount = C; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2AverageCount.Dispose();
                 labelConNode05Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor2.AverageCount);
             }
@@ -200,6 +215,7 @@ namespace GalnoDor
                 int C = 0;
                 if (int.TryParse(textBoxConNode05Sensor2ADCPermit.Text, out C))
                     { PDAT_M1Parameter.Remote[5].Sensor2.ADCPermit = C; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2ADCPermit.Dispose();
                 labelConNode05Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor2.ADCPermit);
             }

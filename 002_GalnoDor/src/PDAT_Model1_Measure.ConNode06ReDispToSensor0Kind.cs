@@ -185,6 +185,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.SensorInfo = textBoxConNode06Sensor0Info.Text;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				labelConNode06Sensor0Info.Text = string.Format( FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[6].Sensor0.SensorInfo );
 				labelConNode06Sensor0Info.Visible = true;
@@ -199,6 +200,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.SensorLocation = textBoxConNode06Sensor0Location.Text;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				labelConNode06Sensor0Location.Text = string.Format( FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[6].Sensor0.SensorLocation );
 				labelConNode06Sensor0Location.Visible = true;
@@ -219,6 +221,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.DisplayMax = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0DisplayMax.Dispose();
 				// The label is shown again here because the text box took its place while editing.
@@ -236,6 +239,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.DisplayMin = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0DisplayMin.Dispose();
 				labelConNode06Sensor0DisplayMin.Visible = true;
@@ -254,6 +258,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.PermittedMax = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0PermittedMax.Dispose();
 				labelConNode06Sensor0PermittedMax.Visible = true;
@@ -270,6 +275,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.PermittedMin = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0PermittedMin.Dispose();
 				labelConNode06Sensor0PermittedMin.Visible = true;
@@ -302,6 +308,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.Percent = fValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0Percent.Dispose();
 			}
@@ -317,6 +324,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.ADCA = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0ADCA.Dispose();
 			}
@@ -334,6 +342,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.ADCB = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0ADCB.Dispose();
 			}
@@ -349,6 +358,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.CoefA = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0CoefA.Dispose();
 			}
@@ -364,6 +374,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.CoefB = Value;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0CoefB.Dispose();
 			}
@@ -387,6 +398,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.VoltageMax = fValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0VoltageMax.Dispose();
 			}
@@ -403,6 +415,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.VoltageMin = fValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0VoltageMin.Dispose();
 			}
@@ -422,6 +435,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.AveragePoint = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0AveragePoint.Dispose();
 
@@ -442,6 +456,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.AverageCount = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0AverageCount.Dispose();
 				labelConNode06Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[6].Sensor0.AverageCount );
@@ -454,6 +469,7 @@ namespace GalnoDor
 				{ 
 					PDAT_M1Parameter.Remote[6].Sensor0.ADCPermit = iValue;
 				}
+				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0ADCPermit.Dispose();
 				labelConNode06Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[6].Sensor0.ADCPermit );

@@ -206,6 +206,7 @@ namespace GalnoDor {
                 // An empty box leaves the stored description unchanged, so a description cannot be
                 // cleared to empty from here.
                 if (textBoxConNode06Sensor2Info.Text != "") { PDAT_M1Parameter.Remote[06].Sensor2.SensorInfo = textBoxConNode06Sensor2Info.Text; }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode06Sensor2Info.Visible = true;
                 textBoxConNode06Sensor2Info.Dispose();
             }
@@ -216,6 +217,7 @@ namespace GalnoDor {
             #region Sensor2 Location
             if (textBoxConNode06Sensor2Location != null) {
                 if (textBoxConNode06Sensor2Location.Text != "") { PDAT_M1Parameter.Remote[06].Sensor2.SensorLocation = textBoxConNode06Sensor2Location.Text; }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode06Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[06].Sensor2.SensorLocation);
                 labelConNode06Sensor2Location.Visible = true;
                 textBoxConNode06Sensor2Location.Dispose();
@@ -228,6 +230,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2DisplayMax.Text, out a)) {
                     PDAT_M1Parameter.Remote[06].Sensor2.DisplayMax = a;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2DisplayMax.Dispose();
                 // The label was hidden while its editor was open and is shown again here. The
                 // label is assumed to exist whenever its editor does.
@@ -242,6 +245,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2DisplayMin.Text, out a)) {
                     PDAT_M1Parameter.Remote[06].Sensor2.DisplayMin = a;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2DisplayMin.Dispose();
                 labelConNode06Sensor2DisplayMin.Visible = true;
             }
@@ -254,6 +258,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2PermittedMax.Text, out a)) {
                     PDAT_M1Parameter.Remote[06].Sensor2.PermittedMax = a;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2PermittedMax.Dispose();
                 labelConNode06Sensor2PermittedMax.Visible = true;
             }
@@ -264,6 +269,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2PermittedMin.Text, out a)) {
                     PDAT_M1Parameter.Remote[06].Sensor2.PermittedMin = a;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2PermittedMin.Dispose();
                 labelConNode06Sensor2PermittedMin.Visible = true;
             }
@@ -288,6 +294,7 @@ namespace GalnoDor {
                 // float.TryParse. The other limits are doubles.
                 float value = 0.0F;
                 if (float.TryParse(textBoxConNode06Sensor2Percent.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.Percent = value; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2Percent.Dispose();
             }
             if (labelConNode06Sensor2Percent != null) {
@@ -297,6 +304,7 @@ namespace GalnoDor {
             #region ADCA ADCB
             if (textBoxConNode06Sensor2ADCA != null) {
                 if (double.TryParse(textBoxConNode06Sensor2ADCA.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCA = a; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2ADCA.Dispose();
             }
             if (labelConNode06Sensor2ADCA != null) {
@@ -306,6 +314,7 @@ namespace GalnoDor {
             }
             if (textBoxConNode06Sensor2ADCB != null) {
                 if (double.TryParse(textBoxConNode06Sensor2ADCB.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCB = a; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2ADCB.Dispose();
             }
             if (labelConNode06Sensor2ADCB != null) {
@@ -315,6 +324,7 @@ namespace GalnoDor {
             #region CoefA CoefB
             if (textBoxConNode06Sensor2CoefA != null) {
                 if (double.TryParse(textBoxConNode06Sensor2CoefA.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.CoefA = a; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2CoefA.Dispose();
             }
             if (labelConNode06Sensor2CoefA != null) {
@@ -322,6 +332,7 @@ namespace GalnoDor {
             }
             if (textBoxConNode06Sensor2CoefB != null) {
                 if (double.TryParse(textBoxConNode06Sensor2CoefB.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.CoefB = a; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2CoefB.Dispose();
             }
             if (labelConNode06Sensor2CoefB != null) {
@@ -342,6 +353,7 @@ namespace GalnoDor {
             if (textBoxConNode06Sensor2VoltageMax != null) {
                 float value = 0.0F;
                 if (float.TryParse(textBoxConNode06Sensor2VoltageMax.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMax = value; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2VoltageMax.Dispose();
             }
             if (labelConNode06Sensor2VoltageMax != null) {
@@ -350,6 +362,7 @@ namespace GalnoDor {
             if (textBoxConNode06Sensor2VoltageMin != null) {
                 float value = 0.0F;
                 if (float.TryParse(textBoxConNode06Sensor2VoltageMin.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMin = value; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2VoltageMin.Dispose();
             }
             if (labelConNode06Sensor2VoltageMin != null) {
@@ -360,6 +373,7 @@ namespace GalnoDor {
             if (textBoxConNode06Sensor2AveragePoint != null) {
                 int value = 0;
                 if (int.TryParse(textBoxConNode06Sensor2AveragePoint.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint = value; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2AveragePoint.Dispose();
                 labelConNode06Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint);
             }
@@ -372,12 +386,14 @@ namespace GalnoDor {
             if (textBoxConNode06Sensor2AverageCount != null) {
                 int value = 0;
                 if (int.TryParse(textBoxConNode06Sensor2AverageCount.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.AverageCount = value; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2AverageCount.Dispose();
                 labelConNode06Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[06].Sensor2.AverageCount);
             }
             if (textBoxConNode06Sensor2ADCPermit != null) {
                 int value = 0;
                 if (int.TryParse(textBoxConNode06Sensor2ADCPermit.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCPermit = value; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2ADCPermit.Dispose();
                 labelConNode06Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[06].Sensor2.ADCPermit);
             }

@@ -36,6 +36,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.SensorInfo = textBoxConNode06Sensor1Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode06Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[6].Sensor1.SensorInfo);
                 labelConNode06Sensor1Info.Visible = true;
                 textBoxConNode06Sensor1Info.Dispose();
@@ -46,6 +47,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.SensorLocation = textBoxConNode06Sensor1Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode06Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[6].Sensor1.SensorLocation);
                 labelConNode06Sensor1Location.Visible = true;
                 textBoxConNode06Sensor1Location.Dispose();
@@ -63,6 +65,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.DisplayMax = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1DisplayMax.Dispose();
                 labelConNode06Sensor1DisplayMax.Visible=true;
             }
@@ -78,6 +81,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.DisplayMin = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1DisplayMin.Dispose();
                 labelConNode06Sensor1DisplayMin.Visible = true;
             }
@@ -91,6 +95,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.PermittedMax = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1PermittedMax.Dispose();
                 labelConNode06Sensor1PermittedMax.Visible=true;
             }
@@ -104,6 +109,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.PermittedMin = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1PermittedMin.Dispose();
                 labelConNode06Sensor1PermittedMin.Visible = true;
             }
@@ -131,6 +137,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.Percent = DstFloat;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1Percent.Dispose();
             }
             if (labelConNode06Sensor1Percent != null)
@@ -143,6 +150,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.ADCA = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1ADCA.Dispose();
             }
             if (labelConNode06Sensor1ADCA != null)
@@ -157,6 +165,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.ADCB = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1ADCB.Dispose();
             }
             if (labelConNode06Sensor1ADCB != null)
@@ -169,6 +178,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.CoefA = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1CoefA.Dispose();
             }
             if (labelConNode06Sensor1CoefA != null)
@@ -181,6 +191,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.CoefB = DstDouble;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1CoefB.Dispose();
             }
             if (labelConNode06Sensor1CoefB != null)
@@ -200,6 +211,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.VoltageMax = DstFloat;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1VoltageMax.Dispose();
             }
             if (labelConNode06Sensor1VoltageMax != null)
@@ -215,6 +227,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.VoltageMin = DstFloat;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1VoltageMin.Dispose();
             }
             if (labelConNode06Sensor1VoltageMin != null)
@@ -228,6 +241,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.AveragePoint = DstInt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1AveragePoint.Dispose();
                 labelConNode06Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[6].Sensor1.AveragePoint);
             }
@@ -240,6 +254,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.AverageCount = DstInt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1AverageCount.Dispose();
                 // These labels are updated only inside the editor branch, because they have no
                 // separate refresh step.
@@ -252,6 +267,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[6].Sensor1.ADCPermit = DstInt;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1ADCPermit.Dispose();
                 labelConNode06Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[6].Sensor1.ADCPermit);
             }

@@ -446,6 +446,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.SensorInfo = textBoxConNode07Sensor1Info.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode07Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo,
                                                                     PDAT_M1Parameter.Remote[7].Sensor1.SensorInfo);
                 labelConNode07Sensor1Info.Visible = true; // ラベル再表示
@@ -459,6 +460,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.SensorLocation = textBoxConNode07Sensor1Location.Text;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode07Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation,
                                                                PDAT_M1Parameter.Remote[7].Sensor1.SensorLocation);
                 labelConNode07Sensor1Location.Visible = true; // ラベル再表示
@@ -483,6 +485,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.DisplayMax = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1DisplayMax.Dispose(); // テキストボックス削除
                 labelConNode07Sensor1DisplayMax.Visible = true;
             }
@@ -500,6 +503,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.DisplayMin = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1DisplayMin.Dispose(); // テキストボックス削除
                 labelConNode07Sensor1DisplayMin.Visible = true;
             }
@@ -515,6 +519,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.PermittedMax = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1PermittedMax.Dispose(); // テキストボックス削除
                 labelConNode07Sensor1PermittedMax.Visible = true;
             }
@@ -530,6 +535,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.PermittedMin = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1PermittedMin.Dispose(); // テキストボックス削除
                 labelConNode07Sensor1PermittedMin.Visible = true;
             }
@@ -562,6 +568,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.Percent = fParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1Percent.Dispose(); // テキストボックス削除
             }
             if (labelConNode07Sensor1Percent != null)
@@ -576,6 +583,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.ADCA = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1ADCA.Dispose(); // テキストボックス削除
             }
             if (labelConNode07Sensor1ADCA != null)
@@ -592,6 +600,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.ADCB = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1ADCB.Dispose(); // テキストボックス削除
             }
             if (labelConNode07Sensor1ADCB != null)
@@ -606,6 +615,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.CoefA = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1CoefA.Dispose(); // テキストボックス削除
             }
             if (labelConNode07Sensor1CoefA != null)
@@ -620,6 +630,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.CoefB = dParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1CoefB.Dispose(); // テキストボックス削除
             }
             if (labelConNode07Sensor1CoefB != null)
@@ -645,6 +656,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.VoltageMax = fParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1VoltageMax.Dispose(); // テキストボックス削除
             }
             if (labelConNode07Sensor1VoltageMax != null)
@@ -660,6 +672,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.VoltageMin = fParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1VoltageMin.Dispose(); // テキストボックス削除
             }
             if (labelConNode07Sensor1VoltageMin != null)
@@ -679,6 +692,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.AveragePoint = iParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
 
                 // ユーザー入力コンポを削除
                 textBoxConNode07Sensor1AveragePoint.Dispose();
@@ -703,6 +717,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.AverageCount = iParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
 
                 // ユーザー入力コンポを削除
                 textBoxConNode07Sensor1AverageCount.Dispose();
@@ -721,6 +736,7 @@ namespace GalnoDor
                 {
                     PDAT_M1Parameter.Remote[7].Sensor1.ADCPermit = iParam;
                 }
+                PDAT_M1Parameter.ParamChanged = true;
 
                 // ユーザー入力コンポを削除
                 textBoxConNode07Sensor1ADCPermit.Dispose();

@@ -62,6 +62,7 @@ namespace GalnoDor
                 // description.
                 if (textBoxConNode07Sensor0Info.Text != "")
                 { PDAT_M1Parameter.Remote[7].Sensor0.SensorInfo = textBoxConNode07Sensor0Info.Text; }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode07Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo,
                     PDAT_M1Parameter.Remote[7].Sensor0.SensorInfo);
                 labelConNode07Sensor0Info.Visible = true;
@@ -72,6 +73,7 @@ namespace GalnoDor
                 // The same rule applies to location: an empty box keeps the previous value.
                 if (textBoxConNode07Sensor0Location.Text != "")
                 { PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation = textBoxConNode07Sensor0Location.Text; }
+                PDAT_M1Parameter.ParamChanged = true;
                 labelConNode07Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation,
                     PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation);
                 labelConNode07Sensor0Location.Visible = true;
@@ -90,6 +92,7 @@ namespace GalnoDor
                 // The box is still disposed and the old value is shown again.
                 if (double.TryParse(textBoxConNode07Sensor0DisplayMax.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.DisplayMax = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0DisplayMax.Dispose();
                 labelConNode07Sensor0DisplayMax.Visible = true;
             }
@@ -105,6 +108,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode07Sensor0DisplayMin.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0DisplayMin.Dispose();
                 labelConNode07Sensor0DisplayMin.Visible = true;
             }
@@ -118,6 +122,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode07Sensor0PermittedMax.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.PermittedMax = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0PermittedMax.Dispose();
                 labelConNode07Sensor0PermittedMax.Visible = true;
             }
@@ -131,6 +136,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode07Sensor0PermittedMin.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.PermittedMin = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0PermittedMin.Dispose();
                 labelConNode07Sensor0PermittedMin.Visible = true;
             }
@@ -159,6 +165,7 @@ namespace GalnoDor
                 var WorkFloat = 0.0f;
                 if (float.TryParse(textBoxConNode07Sensor0Percent.Text, out WorkFloat))
                 { PDAT_M1Parameter.Remote[7].Sensor0.Percent = WorkFloat; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0Percent.Dispose();
             }
             if (labelConNode07Sensor0Percent != null)
@@ -170,6 +177,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode07Sensor0ADCA.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.ADCA = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0ADCA.Dispose();
             }
             if (labelConNode07Sensor0ADCA != null)
@@ -183,6 +191,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode07Sensor0ADCB.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.ADCB = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0ADCB.Dispose();
             }
             if (labelConNode07Sensor0ADCB != null)
@@ -194,6 +203,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode07Sensor0CoefA.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.CoefA = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0CoefA.Dispose();
             }
             if (labelConNode07Sensor0CoefA != null)
@@ -205,6 +215,7 @@ namespace GalnoDor
             {
                 if (double.TryParse(textBoxConNode07Sensor0CoefB.Text, out WorkDouble))
                 { PDAT_M1Parameter.Remote[7].Sensor0.CoefB = WorkDouble; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0CoefB.Dispose();
             }
             if (labelConNode07Sensor0CoefB != null)
@@ -228,6 +239,7 @@ namespace GalnoDor
                 float VoltageMax = 0.0f;
                 if (float.TryParse(textBoxConNode07Sensor0VoltageMax.Text, out VoltageMax))
                 { PDAT_M1Parameter.Remote[7].Sensor0.VoltageMax = VoltageMax; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0VoltageMax.Dispose();
             }
             if (labelConNode07Sensor0VoltageMax != null)
@@ -239,6 +251,7 @@ namespace GalnoDor
                 float VoltageMin = 0.0f;
                 if (float.TryParse(textBoxConNode07Sensor0VoltageMin.Text, out VoltageMin))
                 { PDAT_M1Parameter.Remote[7].Sensor0.VoltageMin = VoltageMin; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0VoltageMin.Dispose();
             }
             if (labelConNode07Sensor0VoltageMin != null)
@@ -252,6 +265,7 @@ namespace GalnoDor
                 var WorkInt = 0;
                 if (int.TryParse(textBoxConNode07Sensor0AveragePoint.Text, out WorkInt))
                 { PDAT_M1Parameter.Remote[7].Sensor0.AveragePoint = WorkInt; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0AveragePoint.Dispose();
                 labelConNode07Sensor0AveragePoint.Text =
                     string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor0.AveragePoint);
@@ -267,6 +281,7 @@ namespace GalnoDor
                 var WorkInt = 0;
                 if (int.TryParse(textBoxConNode07Sensor0AverageCount.Text, out WorkInt))
                 { PDAT_M1Parameter.Remote[7].Sensor0.AverageCount = WorkInt; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0AverageCount.Dispose();
                 labelConNode07Sensor0AverageCount.Text =
                     string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[7].Sensor0.AverageCount);
@@ -276,6 +291,7 @@ namespace GalnoDor
                 var WorkInt = 0;
                 if (int.TryParse(textBoxConNode07Sensor0ADCPermit.Text, out WorkInt))
                 { PDAT_M1Parameter.Remote[7].Sensor0.ADCPermit = WorkInt; }
+                PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0ADCPermit.Dispose();
                 labelConNode07Sensor0ADCPermit.Text =
                     string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor0.ADCPermit);

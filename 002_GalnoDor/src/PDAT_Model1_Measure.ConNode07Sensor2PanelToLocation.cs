@@ -27,6 +27,7 @@ namespace GalnoDor
 				// from this screen.
 				if (this.textBoxConNode07Sensor2Info.Text != "") PDAT_M1Parameter.Remote[7].Sensor2.SensorInfo = this.textBoxConNode07Sensor2Info.Text; // センサ情報をパラメータに書き込む
 				else ; // なにもしない
+				PDAT_M1Parameter.ParamChanged = true;
 				// The label is rebuilt from the parameter rather than from the text box, so it
 				// shows the stored value whether or not the edit was taken.
 				this.labelConNode07Sensor2Info.Text = string.Format(this.FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[7].Sensor2.SensorInfo); // センサ情報を表示してやる
@@ -44,6 +45,7 @@ namespace GalnoDor
 				// As with the description, blank text leaves the stored location unchanged.
 				if (this.textBoxConNode07Sensor2Location.Text != "") PDAT_M1Parameter.Remote[7].Sensor2.SensorLocation = this.textBoxConNode07Sensor2Location.Text; // 計測個所をパラメータに書き込む
 				else ; // なにもしない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.labelConNode07Sensor2Location.Text = string.Format(this.FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor2.SensorLocation); // 計測個所を表示してやる
 				this.labelConNode07Sensor2Location.Visible = true; // 置き換え前を表示してやる
 				this.textBoxConNode07Sensor2Location.Dispose();
@@ -65,6 +67,7 @@ namespace GalnoDor
 				// discarded.
 				if (double.TryParse(this.textBoxConNode07Sensor2DisplayMax.Text, out DisplayMax)) PDAT_M1Parameter.Remote[7].Sensor2.DisplayMax = DisplayMax;//表示最大値をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2DisplayMax.Dispose();
 				this.labelConNode07Sensor2DisplayMax.Visible = true; // 置き換え前を表示してやる
 			}
@@ -84,6 +87,7 @@ namespace GalnoDor
 				// stays below the maximum.
 				if (double.TryParse(this.textBoxConNode07Sensor2DisplayMin.Text, out DisplayMin)) PDAT_M1Parameter.Remote[7].Sensor2.DisplayMin = DisplayMin;//表示最小値をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2DisplayMin.Dispose();
 				this.labelConNode07Sensor2DisplayMin.Visible = true; // 置き換え前を表示してやる
 			}
@@ -101,6 +105,7 @@ namespace GalnoDor
 				// range or the lower limit.
 				if (double.TryParse(this.textBoxConNode07Sensor2PermittedMax.Text, out PermittedMax)) PDAT_M1Parameter.Remote[7].Sensor2.PermittedMax = PermittedMax; // 管理上限値をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2PermittedMax.Dispose();
 				this.labelConNode07Sensor2PermittedMax.Visible = true; // 置き換え前を表示してやる
 			}
@@ -118,6 +123,7 @@ namespace GalnoDor
 				// place.
 				if (double.TryParse(this.textBoxConNode07Sensor2PermittedMin.Text, out PermittedMin)) PDAT_M1Parameter.Remote[7].Sensor2.PermittedMin = PermittedMin; // 管理下限値をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2PermittedMin.Dispose();
 				this.labelConNode07Sensor2PermittedMin.Visible = true; // 置き換え前を表示してやる
 			}
@@ -149,6 +155,7 @@ namespace GalnoDor
 				// is lost.
 				if (float.TryParse(this.textBoxConNode07Sensor2Percent.Text, out Percent)) PDAT_M1Parameter.Remote[7].Sensor2.Percent = Percent; // 百分率をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2Percent.Dispose();
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
@@ -167,6 +174,7 @@ namespace GalnoDor
 				// digits typed beyond that are stored but not displayed.
 				if (double.TryParse(this.textBoxConNode07Sensor2ADCA.Text, out ADCA)) PDAT_M1Parameter.Remote[7].Sensor2.ADCA = ADCA; // ADCA
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2ADCA.Dispose();
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
@@ -182,6 +190,7 @@ namespace GalnoDor
 				// ADCB is shown with 6 decimals, e.g. 12.3 becomes "ADCB値     12.300000".
 				if (double.TryParse(this.textBoxConNode07Sensor2ADCB.Text, out ADCB)) PDAT_M1Parameter.Remote[7].Sensor2.ADCB = ADCB; // ADCB
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2ADCB.Dispose();
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
@@ -198,6 +207,7 @@ namespace GalnoDor
 				// old slope.
 				if (double.TryParse(this.textBoxConNode07Sensor2CoefA.Text, out CoefA)) PDAT_M1Parameter.Remote[7].Sensor2.CoefA = CoefA;//=A センサ校正の効果（傾きのみ変化）をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2CoefA.Dispose();
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
@@ -214,6 +224,7 @@ namespace GalnoDor
 				// keep-on-failure rule as CoefA.
 				if (double.TryParse(this.textBoxConNode07Sensor2CoefB.Text, out CoefB)) PDAT_M1Parameter.Remote[7].Sensor2.CoefB = CoefB;//=B センサ校正の効果（切片のみ変化）をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2CoefB.Dispose();
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
@@ -234,6 +245,7 @@ namespace GalnoDor
 				// Voltages are float and shown with one decimal, e.g. 4.96 becomes "電圧高  5.0 V".
 				if (float.TryParse(this.textBoxConNode07Sensor2VoltageMax.Text, out VoltageMax)) PDAT_M1Parameter.Remote[7].Sensor2.VoltageMax = VoltageMax; // 電圧上限をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2VoltageMax.Dispose();
 			}
 			else ; // センサ情報の移動ボタンが下げられていなかったら、何もしない
@@ -249,6 +261,7 @@ namespace GalnoDor
 				// Failed parsing leaves the stored lower voltage unchanged.
 				if (float.TryParse(this.textBoxConNode07Sensor2VoltageMin.Text, out VoltageMin)) PDAT_M1Parameter.Remote[7].Sensor2.VoltageMin = VoltageMin; // 電圧下限をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2VoltageMin.Dispose();
 			}
 			else ; // センサ情報の移動ボタンが下げられていなかったら、何もしない
@@ -263,6 +276,7 @@ namespace GalnoDor
 				int iData = 0;
 				if (int.TryParse(this.textBoxConNode07Sensor2AveragePoint.Text, out iData)) PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint = iData; // 移動平均数をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2AveragePoint.Dispose();
 				this.labelConNode07Sensor2AveragePoint.Text = string.Format(this.FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint); // 移動平均数を表示してやる
 			}
@@ -282,6 +296,7 @@ namespace GalnoDor
 				// typed.
 				if (int.TryParse(this.textBoxConNode07Sensor2AverageCount.Text, out iData)) PDAT_M1Parameter.Remote[7].Sensor2.AverageCount = iData; // 移動平均をパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2AverageCount.Dispose();
 				// Like the average point, this label is refreshed only inside the editor branch.
 				// It keeps its old text when no editor exists.
@@ -298,6 +313,7 @@ namespace GalnoDor
 				// integer.
 				if (int.TryParse(this.textBoxConNode07Sensor2ADCPermit.Text, out iData)) PDAT_M1Parameter.Remote[7].Sensor2.ADCPermit = iData; // ADC締めしろをパラメータに書き込む
 				else ; // 書き込まない
+				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2ADCPermit.Dispose();
 				this.labelConNode07Sensor2ADCPermit.Text = string.Format(this.FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor2.ADCPermit); // ADC締めしろを表示してやる
 			}
