@@ -105,6 +105,7 @@ namespace GalnoDor
         // The 2000 ms floor is not applied on this path, so 0 min with 0 s stays 0 until the main
         // portion is replaced.
         PDAT_M1Parameter.Remote[0].Sampling = bufUInt64M + bufUInt64;
+        PDAT_M1Parameter.ParamChanged = true;
       }
       Int32[] buf =  PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[0].Sampling);
       labelConNode00Sampling.Text = String.Format(FormatlabelConNodeSampling,buf[1],buf[0]);
@@ -148,6 +149,7 @@ namespace GalnoDor
         textBoxConNode00SamplingSecond.Text = bufUInt64.ToString();
         bufUInt64Min = PDAT_M1Parameter.Remote[0].Sampling / (60*1000) * (60*1000);
         PDAT_M1Parameter.Remote[0].Sampling = bufUInt64Min + bufUInt64 * 1000;
+        PDAT_M1Parameter.ParamChanged = true;
       }
       comboBoxBoxConNode00SamplingSecond.Dispose();
       // The label is refreshed here only when no minute picker field exists. Otherwise the minute

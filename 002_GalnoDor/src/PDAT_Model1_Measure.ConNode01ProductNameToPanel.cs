@@ -325,8 +325,8 @@ namespace GalnoDor
 				textBoxConNode01SamplingMinute.Text = tempSampling.ToString();
 				momentSampling = tempSampling * 60000;
 				tempSampling = PDAT_M1Parameter.Remote[1].Sampling % 60000;
-				// Unlike the text-box path, ParamChanged is not set here.
 				PDAT_M1Parameter.Remote[1].Sampling = momentSampling + tempSampling;
+				PDAT_M1Parameter.ParamChanged = true;
 			}
 			int[] nn = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[1].Sampling);
 			// The minutes picker refreshes the label at once, whatever the state of the seconds
@@ -364,6 +364,7 @@ namespace GalnoDor
 				tempSampling = tempSampling * 1000;
 				momentSampling = (PDAT_M1Parameter.Remote[1].Sampling / 60000) * 60000;
 				PDAT_M1Parameter.Remote[1].Sampling = momentSampling + tempSampling;
+				PDAT_M1Parameter.ParamChanged = true;
 			}
 			comboBoxBoxConNode01SamplingSecond.Dispose();
 			// The minute combo may never have been created on this screen, so null counts as

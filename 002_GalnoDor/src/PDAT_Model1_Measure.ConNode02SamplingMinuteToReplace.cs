@@ -224,6 +224,7 @@ namespace GalnoDor
 				wSecond = wMinute * 60000;
 				wMinute = PDAT_M1Parameter.Remote[2].Sampling % 60000;
 				PDAT_M1Parameter.Remote[2].Sampling = wSecond + wMinute;
+				PDAT_M1Parameter.ParamChanged = true;
 			}
 			int[] T = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[2].Sampling);
 			labelConNode02Sampling.Text = string.Format(FormatlabelConNodeSampling,
@@ -268,6 +269,7 @@ namespace GalnoDor
 				wMinute = PDAT_M1Parameter.Remote[2].Sampling / 60000 * 60000;
 				// For example, 185000 with "10" picked gives 180000 + 10000 = 190000.
 				PDAT_M1Parameter.Remote[2].Sampling = wMinute + wSecond * 1000;
+				PDAT_M1Parameter.ParamChanged = true;
 			}
 			// The list is disposed before the check below, so the label is rewritten only when the
 			// minutes list is also gone or was never built.

@@ -483,6 +483,7 @@ namespace GalnoDor
                 ir = PDAT_M1Parameter.Remote[3].Sampling%60000;
                 PDAT_M1Parameter.Remote[3].Sampling
                      = iqs + ir;
+                PDAT_M1Parameter.ParamChanged = true;
             }
             int[] mc02 =
                 PDAT_C1Parameter.Convert_SamplingTime(
@@ -537,6 +538,7 @@ namespace GalnoDor
                 
                 PDAT_M1Parameter.Remote[3].Sampling
                      = ir + iqs * 1000;
+                PDAT_M1Parameter.ParamChanged = true;
             }
             comboBoxBoxConNode03SamplingSecond.Dispose();
             if (comboBoxBoxConNode03SamplingMinute == null)

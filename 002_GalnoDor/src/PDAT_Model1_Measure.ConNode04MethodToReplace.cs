@@ -249,6 +249,7 @@ namespace GalnoDor
                 tUI64Time = tUInt64 * 60000;
                 tUInt64 = PDAT_M1Parameter.Remote[4].Sampling % 60000;
                 PDAT_M1Parameter.Remote[4].Sampling = tUI64Time + tUInt64;
+                PDAT_M1Parameter.ParamChanged = true;
             }
 
             Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
@@ -295,6 +296,7 @@ namespace GalnoDor
                 textBoxConNode04SamplingSecond.Text = tUInt64.ToString();
                 tUI64Time = PDAT_M1Parameter.Remote[4].Sampling / 60000 * 60000;
                 PDAT_M1Parameter.Remote[4].Sampling = tUI64Time + tUInt64 * 1000;
+                PDAT_M1Parameter.ParamChanged = true;
             }
             comboBoxBoxConNode04SamplingSecond.Dispose();
 

@@ -91,6 +91,7 @@ private void comboBoxBoxConNode05SamplingMinute_SelectionChangeCommitted(object 
         // gives 180000 + 5000 = 185000.
         inputValue1 = PDAT_M1Parameter.Remote[5].Sampling % 60000;
         PDAT_M1Parameter.Remote[5].Sampling = inputValue2 + inputValue1;
+        PDAT_M1Parameter.ParamChanged = true;
     }
     int[] tempSampling = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime( PDAT_M1Parameter.Remote[5].Sampling);
     labelConNode05Sampling.Text = string.Format(FormatlabelConNodeSampling,
@@ -131,6 +132,7 @@ private void comboBoxBoxConNode05SamplingSecond_SelectionChangeCommitted(object 
         textBoxConNode05SamplingSecond.Text = inputValue1.ToString();
         inputValue2 = PDAT_M1Parameter.Remote[5].Sampling / 60000 * 60000;
         PDAT_M1Parameter.Remote[5].Sampling = inputValue2 + inputValue1 * 1000;
+        PDAT_M1Parameter.ParamChanged = true;
     }
     comboBoxBoxConNode05SamplingSecond.Dispose();
     // The label is refreshed here only when no minute combo box field is set. Otherwise the minute

@@ -220,9 +220,9 @@ namespace GalnoDor
                 textBoxConNode06SamplingMinute.Text = minute.ToString();
                 temp1 = minute * 60000;
                 minute = PDAT_M1Parameter.Remote[6].Sampling % 60000;
-                // Same minute replacement as the text box handler, but ParamChanged is not set
-                // here, and there is no 2000 ms clamp.
+                // Same minute replacement as the text box handler, but there is no 2000 ms clamp.
                 PDAT_M1Parameter.Remote[6].Sampling = temp1 + minute;
+                PDAT_M1Parameter.ParamChanged = true;
             }
             int[] temp = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[6].Sampling);
             labelConNode06Sampling.Text = string.Format(FormatlabelConNodeSampling, temp[1], temp[0]);
@@ -264,8 +264,9 @@ namespace GalnoDor
                 textBoxConNode06SamplingSecond.Text = second.ToString();
                 temp1 = (PDAT_M1Parameter.Remote[6].Sampling / 60000) * 60000;
                 // Only whole minutes are kept, and the picked seconds are added in milliseconds.
-                // No clamp to 2000 ms and no ParamChanged here.
+                // No clamp to 2000 ms here.
                 PDAT_M1Parameter.Remote[6].Sampling = temp1 + second * 1000;
+                PDAT_M1Parameter.ParamChanged = true;
             }
             comboBoxBoxConNode06SamplingSecond.Dispose();
             // The field is never set back to null by Dispose, so once the minute combo has been

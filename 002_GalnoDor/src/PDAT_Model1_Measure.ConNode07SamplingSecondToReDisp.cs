@@ -115,6 +115,7 @@ namespace GalnoDor
                 // The result is minutes plus the kept seconds, e.g. 180000 + 30000 = 210000 ms.
                 // Unlike the seconds handlers, this path applies no 2000 ms floor.
                 PDAT_M1Parameter.Remote[7].Sampling = SamplingSecond + SamplingMinute;
+                PDAT_M1Parameter.ParamChanged = true;
             }
 
             int[] MinuteAndSecond = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[7].Sampling);
@@ -167,6 +168,7 @@ namespace GalnoDor
                 SamplingMinute = (PDAT_M1Parameter.Remote[7].Sampling / 60000) * 60000;
 
                 PDAT_M1Parameter.Remote[7].Sampling = SamplingMinute + SamplingSecond * 1000;
+                PDAT_M1Parameter.ParamChanged = true;
             }
 
             comboBoxBoxConNode07SamplingSecond.Dispose();
