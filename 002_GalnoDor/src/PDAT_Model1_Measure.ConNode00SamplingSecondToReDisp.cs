@@ -152,9 +152,9 @@ namespace GalnoDor
         PDAT_M1Parameter.ParamChanged = true;
       }
       comboBoxBoxConNode00SamplingSecond.Dispose();
-      // The label is refreshed here only when no minute picker field exists. Otherwise the minute
-      // handler is relied on to redraw it.
-      if(comboBoxBoxConNode00SamplingMinute == null) {
+      // The label is refreshed here only when the minute picker is closed or was never built.
+      // Otherwise the minute handler is relied on to redraw it.
+      if(comboBoxBoxConNode00SamplingMinute == null || comboBoxBoxConNode00SamplingMinute.IsDisposed) {
         Int32[] buf =  PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[0].Sampling);
         labelConNode00Sampling.Text = String.Format(FormatlabelConNodeSampling,buf[1],buf[0]);
       }

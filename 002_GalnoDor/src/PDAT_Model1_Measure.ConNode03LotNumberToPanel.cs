@@ -541,7 +541,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
             }
             comboBoxBoxConNode03SamplingSecond.Dispose();
-            if (comboBoxBoxConNode03SamplingMinute == null)
+            if (comboBoxBoxConNode03SamplingMinute == null || comboBoxBoxConNode03SamplingMinute.IsDisposed)
             {
                 int[] mc02 =
                     PDAT_C1Parameter.Convert_SamplingTime(

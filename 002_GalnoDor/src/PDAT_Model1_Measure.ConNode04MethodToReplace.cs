@@ -300,8 +300,8 @@ namespace GalnoDor
             }
             comboBoxBoxConNode04SamplingSecond.Dispose();
 
-            // The label is rebuilt here only while the minute list field is still null.
-            if (comboBoxBoxConNode04SamplingMinute == null)
+            // The label is rebuilt here only once the minute list is closed or was never built.
+            if (comboBoxBoxConNode04SamplingMinute == null || comboBoxBoxConNode04SamplingMinute.IsDisposed)
             {
                 Int32[] tIntArray = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[4].Sampling);
                 labelConNode04Sampling.Text = string.Format(FormatlabelConNodeSampling, tIntArray[1], tIntArray[0]);

@@ -135,9 +135,9 @@ private void comboBoxBoxConNode05SamplingSecond_SelectionChangeCommitted(object 
         PDAT_M1Parameter.ParamChanged = true;
     }
     comboBoxBoxConNode05SamplingSecond.Dispose();
-    // The label is refreshed here only when no minute combo box field is set. Otherwise the minute
-    // handler or Replace_Remote05MainPortion rewrites it.
-    if (comboBoxBoxConNode05SamplingMinute == null)
+    // The label is refreshed here only when the minute combo box is closed or was never built.
+    // Otherwise the minute handler or Replace_Remote05MainPortion rewrites it.
+    if (comboBoxBoxConNode05SamplingMinute == null || comboBoxBoxConNode05SamplingMinute.IsDisposed)
     {
         int[] tempSampling = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime( PDAT_M1Parameter.Remote[5].Sampling);
         labelConNode05Sampling.Text = string.Format(FormatlabelConNodeSampling,

@@ -269,9 +269,9 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
             }
             comboBoxBoxConNode06SamplingSecond.Dispose();
-            // The field is never set back to null by Dispose, so once the minute combo has been
-            // created this branch is skipped and the label keeps the "測定時間" placeholder.
-            if (comboBoxBoxConNode06SamplingMinute == null)
+            // While the minute combo is still open the label keeps the "測定時間" placeholder,
+            // and the minute handler rewrites it.
+            if (comboBoxBoxConNode06SamplingMinute == null || comboBoxBoxConNode06SamplingMinute.IsDisposed)
             {
                 int[] temp = PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[6].Sampling);
                 labelConNode06Sampling.Text = string.Format(FormatlabelConNodeSampling, temp[1], temp[0]);

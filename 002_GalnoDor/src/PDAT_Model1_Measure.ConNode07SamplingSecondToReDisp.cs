@@ -173,10 +173,9 @@ namespace GalnoDor
 
             comboBoxBoxConNode07SamplingSecond.Dispose();
 
-            // The label is refreshed only when no minute picker reference exists. Disposing a
-            // control does not set the field to null, so once a minute picker has been created
-            // this branch is skipped.
-            if (comboBoxBoxConNode07SamplingMinute == null)
+            // The label is refreshed only when the minute picker is closed or was never built.
+            // While it is open, the minute handler redraws the label.
+            if (comboBoxBoxConNode07SamplingMinute == null || comboBoxBoxConNode07SamplingMinute.IsDisposed)
             {
                 int[] MinuteAndSecond = PDAT_Common_Model1.PDAT_C1Parameter.Convert_SamplingTime(PDAT_M1Parameter.Remote[7].Sampling);
                 labelConNode07Sampling.Text = String.Format(FormatlabelConNodeSampling, MinuteAndSecond[1], MinuteAndSecond[0]);
