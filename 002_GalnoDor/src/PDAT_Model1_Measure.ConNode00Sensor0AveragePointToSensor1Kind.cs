@@ -395,6 +395,7 @@ namespace GalnoDor
 				// The label is refreshed and shown before the edit box is disposed, so the field
 				// never appears with neither control.
 				textBoxConNode00Sensor1Info.Dispose();
+				textBoxConNode00Sensor1Info = null;
 			}
 			if(textBoxConNode00Sensor1Location != null)
 			{
@@ -407,6 +408,7 @@ namespace GalnoDor
 				labelConNode00Sensor1Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[0].Sensor1.SensorLocation);
 				labelConNode00Sensor1Location.Visible = true;
 				textBoxConNode00Sensor1Location.Dispose();
+				textBoxConNode00Sensor1Location = null;
 			}
 			if(labelConNode00Sensor1Info != null)
 			{
@@ -422,6 +424,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1DisplayMax.Dispose();
+				textBoxConNode00Sensor1DisplayMax = null;
 				labelConNode00Sensor1DisplayMax.Visible = true;
 			}
 			if(labelConNode00Sensor1DisplayMax != null)
@@ -438,6 +441,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1DisplayMin.Dispose();
+				textBoxConNode00Sensor1DisplayMin = null;
 				labelConNode00Sensor1DisplayMin.Visible = true;
 			}
 			if(labelConNode00Sensor1DisplayMin != null)
@@ -452,6 +456,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1PermittedMax.Dispose();
+				textBoxConNode00Sensor1PermittedMax = null;
 				labelConNode00Sensor1PermittedMax.Visible = true;
 			}
 			if(labelConNode00Sensor1PermittedMax != null)
@@ -466,6 +471,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1PermittedMin.Dispose();
+				textBoxConNode00Sensor1PermittedMin = null;
 				labelConNode00Sensor1PermittedMin.Visible = true;
 			}
 			if(labelConNode00Sensor1PermittedMin != null)
@@ -493,6 +499,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1Percent.Dispose();
+				textBoxConNode00Sensor1Percent = null;
 			}
 			if(labelConNode00Sensor1Percent != null)
 			{
@@ -506,6 +513,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1ADCA.Dispose();
+				textBoxConNode00Sensor1ADCA = null;
 			}
 			if(labelConNode00Sensor1ADCA != null)
 			{
@@ -520,6 +528,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1ADCB.Dispose();
+				textBoxConNode00Sensor1ADCB = null;
 			}
 			if(labelConNode00Sensor1ADCB != null)
 			{
@@ -534,6 +543,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1CoefA.Dispose();
+				textBoxConNode00Sensor1CoefA = null;
 			}
 			if(labelConNode00Sensor1CoefA != null)
 			{
@@ -547,6 +557,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1CoefB.Dispose();
+				textBoxConNode00Sensor1CoefB = null;
 			}
 			if(labelConNode00Sensor1CoefB != null)
 			{
@@ -569,6 +580,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1VoltageMax.Dispose();
+				textBoxConNode00Sensor1VoltageMax = null;
 			}
 			if(labelConNode00Sensor1VoltageMax != null)
 			{
@@ -583,6 +595,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1VoltageMin.Dispose();
+				textBoxConNode00Sensor1VoltageMin = null;
 			}
 			if(labelConNode00Sensor1VoltageMin != null)
 			{
@@ -597,6 +610,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1AveragePoint.Dispose();
+				textBoxConNode00Sensor1AveragePoint = null;
 				labelConNode00Sensor1AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[0].Sensor1.AveragePoint);
 			}
 			// The check box has no edit box, so its current state is copied straight into the
@@ -614,6 +628,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1AverageCount.Dispose();
+				textBoxConNode00Sensor1AverageCount = null;
 				labelConNode00Sensor1AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[0].Sensor1.AverageCount);
 			}
 			if(textBoxConNode00Sensor1ADCPermit != null)
@@ -625,6 +640,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode00Sensor1ADCPermit.Dispose();
+				textBoxConNode00Sensor1ADCPermit = null;
 				labelConNode00Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor1.ADCPermit);
 			}	
 		}

@@ -73,6 +73,7 @@ namespace GalnoDor
                 labelConNode00Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[0].Sensor0.SensorInfo);
                 labelConNode00Sensor0Info.Visible = true;
                 textBoxConNode00Sensor0Info.Dispose();
+                textBoxConNode00Sensor0Info = null;
             }
 
             // --------------------設置場所
@@ -88,6 +89,7 @@ namespace GalnoDor
                 labelConNode00Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[0].Sensor0.SensorLocation);
                 labelConNode00Sensor0Location.Visible = true;
                 textBoxConNode00Sensor0Location.Dispose();
+                textBoxConNode00Sensor0Location = null;
             }
             // The info label is reformatted even when no text box was open, so it always reflects
             // the stored value.
@@ -107,6 +109,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0DisplayMax.Dispose();
+                textBoxConNode00Sensor0DisplayMax = null;
                 labelConNode00Sensor0DisplayMax.Visible = true;
             }
             if (labelConNode00Sensor0DisplayMax != null)
@@ -127,6 +130,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0DisplayMin.Dispose();
+                textBoxConNode00Sensor0DisplayMin = null;
                 labelConNode00Sensor0DisplayMin.Visible = true;
             }
             if (labelConNode00Sensor0DisplayMin != null)
@@ -144,6 +148,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0PermittedMax.Dispose();
+                textBoxConNode00Sensor0PermittedMax = null;
                 labelConNode00Sensor0PermittedMax.Visible = true;
             }
             if (labelConNode00Sensor0PermittedMax != null)
@@ -162,6 +167,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0PermittedMin.Dispose();
+                textBoxConNode00Sensor0PermittedMin = null;
                 labelConNode00Sensor0PermittedMin.Visible = true;
             }
             if (labelConNode00Sensor0PermittedMin != null)
@@ -193,6 +199,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0Percent.Dispose();
+                textBoxConNode00Sensor0Percent = null;
             }
             if (labelConNode00Sensor0Percent != null)
             {
@@ -209,6 +216,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0ADCA.Dispose();
+                textBoxConNode00Sensor0ADCA = null;
             }
             if (labelConNode00Sensor0ADCA != null)
             {
@@ -226,6 +234,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0ADCB.Dispose();
+                textBoxConNode00Sensor0ADCB = null;
             }
             if (labelConNode00Sensor0ADCB != null)
             {
@@ -242,6 +251,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0CoefA.Dispose();
+                textBoxConNode00Sensor0CoefA = null;
             }
             if (labelConNode00Sensor0CoefA != null)
             {
@@ -257,6 +267,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0CoefB.Dispose();
+                textBoxConNode00Sensor0CoefB = null;
             }
             if (labelConNode00Sensor0CoefB != null)
             {
@@ -282,6 +293,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0VoltageMax.Dispose();
+                textBoxConNode00Sensor0VoltageMax = null;
             }
             if (labelConNode00Sensor0VoltageMax != null)
             {
@@ -300,6 +312,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0VoltageMin.Dispose();
+                textBoxConNode00Sensor0VoltageMin = null;
             }
             if (labelConNode00Sensor0VoltageMin != null)
             {
@@ -318,6 +331,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0AveragePoint.Dispose();
+                textBoxConNode00Sensor0AveragePoint = null;
                 // The label is only updated when a text box was open.
                 labelConNode00Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[0].Sensor0.AveragePoint);
             }
@@ -341,6 +355,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0AverageCount.Dispose();
+                textBoxConNode00Sensor0AverageCount = null;
                 labelConNode00Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[0].Sensor0.AverageCount);
             }
 
@@ -355,6 +370,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode00Sensor0ADCPermit.Dispose();
+                textBoxConNode00Sensor0ADCPermit = null;
                 labelConNode00Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor0.ADCPermit);
             }
         }

@@ -46,6 +46,7 @@ namespace GalnoDor
                 labelConNode00Sensor2Location.Text      = string.Format( FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[ 0 ].Sensor2.SensorLocation ); // ノードのセンサの2の設置場所ラベル
                 labelConNode00Sensor2Location.Visible   = true;
                 textBoxConNode00Sensor2Location.Dispose(); // ノードのセンサの2の設置場所テキストボックス
+                textBoxConNode00Sensor2Location = null;
             }
 
             // This refreshes the description label even when no text box was open, so it always
@@ -61,6 +62,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2DisplayMax.Dispose(); // ノードのセンサの2の表示上限テキストボックス
+                textBoxConNode00Sensor2DisplayMax = null;
                 labelConNode00Sensor2DisplayMax.Visible = true;
             }
 
@@ -76,6 +78,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2DisplayMin.Dispose(); // ノードのセンサの2の表示下限テキストボックス
+                textBoxConNode00Sensor2DisplayMin = null;
                 labelConNode00Sensor2DisplayMin.Visible = true;
             }
 
@@ -88,6 +91,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2PermittedMax.Dispose(); // ノードのセンサの2の許可上限テキストボックス
+                textBoxConNode00Sensor2PermittedMax = null;
                 labelConNode00Sensor2PermittedMax.Visible = true;
             }
 
@@ -100,6 +104,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2PermittedMin.Dispose(); // ノードのセンサの2の許可下限テキストボックス
+                textBoxConNode00Sensor2PermittedMin = null;
                 labelConNode00Sensor2PermittedMin.Visible = true;
             }
 
@@ -126,6 +131,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2Percent.Dispose(); // ノードのセンサの2の比率テキストボックス
+                textBoxConNode00Sensor2Percent = null;
             }
 
             if ( labelConNode00Sensor2Percent != null )
@@ -137,6 +143,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2ADCA.Dispose(); // ノードのセンサの2のADCAテキストボックス
+                textBoxConNode00Sensor2ADCA = null;
             }
 
             // Eight decimals are shown, e.g. 0.5 is displayed as "ADCA値     0.50000000".
@@ -149,6 +156,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2ADCB.Dispose(); // ノードのセンサの2のADCBテキストボックス
+                textBoxConNode00Sensor2ADCB = null;
             }
 
             // Six decimals are shown, e.g. 1.25 is displayed as "ADCB値     1.250000".
@@ -161,6 +169,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2CoefA.Dispose(); // ノードのセンサの2のCoefAテキストボックス
+                textBoxConNode00Sensor2CoefA = null;
             }
 
             if ( labelConNode00Sensor2CoefA != null )
@@ -172,6 +181,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2CoefB.Dispose(); // ノードのセンサの2のCoefBテキストボックス
+                textBoxConNode00Sensor2CoefB = null;
             }
 
             if ( labelConNode00Sensor2CoefB != null )
@@ -189,6 +199,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2VoltageMax.Dispose(); // ノードのセンサの2の上限電圧テキストボックス
+                textBoxConNode00Sensor2VoltageMax = null;
             }
 
             // One decimal is shown, e.g. 12.34 is displayed as "電圧高  12.3 V".
@@ -202,6 +213,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2VoltageMin.Dispose(); // ノードのセンサの2の下限電圧テキストボックス
+                textBoxConNode00Sensor2VoltageMin = null;
             }
 
             if ( labelConNode00Sensor2VoltageMin != null )
@@ -214,6 +226,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2AveragePoint.Dispose(); // ノードのセンサの2の平均化数テキストボックス
+                textBoxConNode00Sensor2AveragePoint = null;
 
                 // Unlike the fields above, the averaging labels are set only inside this block,
                 // when their text box existed.
@@ -231,6 +244,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2AverageCount.Dispose(); // ノードのセンサの2の平均回数テキストボックス
+                textBoxConNode00Sensor2AverageCount = null;
 
                 labelConNode00Sensor2AverageCount.Text = string.Format( FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[ 0 ].Sensor2.AverageCount ); // ノードのセンサの2の平均回数ラベル
             }
@@ -242,6 +256,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode00Sensor2ADCPermit.Dispose(); // ノードのセンサの2のADC許容値テキストボックス
+                textBoxConNode00Sensor2ADCPermit = null;
 
                 labelConNode00Sensor2ADCPermit.Text = string.Format( FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[ 0 ].Sensor2.ADCPermit ); // ノードのセンサの2のADC許容値ラベル
             }

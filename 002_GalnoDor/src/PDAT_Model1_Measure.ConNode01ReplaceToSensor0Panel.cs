@@ -395,6 +395,7 @@ namespace GalnoDor
                 labelConNode01Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[1].Sensor0.SensorInfo);
                 labelConNode01Sensor0Info.Visible = true;
                 textBoxConNode01Sensor0Info.Dispose();
+                textBoxConNode01Sensor0Info = null;
             }
 
             if (textBoxConNode01Sensor0Location != null)
@@ -405,6 +406,7 @@ namespace GalnoDor
                 labelConNode01Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[1].Sensor0.SensorLocation);
                 labelConNode01Sensor0Location.Visible = true;
                 textBoxConNode01Sensor0Location.Dispose();
+                textBoxConNode01Sensor0Location = null;
             }
 
             // The label is refreshed even when no edit box is open, so it always reflects the
@@ -419,6 +421,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.DisplayMax = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0DisplayMax.Dispose();
+                textBoxConNode01Sensor0DisplayMax = null;
                 labelConNode01Sensor0DisplayMax.Visible = true;
             }
 
@@ -433,6 +436,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.DisplayMin = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0DisplayMin.Dispose();
+                textBoxConNode01Sensor0DisplayMin = null;
                 labelConNode01Sensor0DisplayMin.Visible = true;
             }
 
@@ -447,6 +451,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.PermittedMax = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0PermittedMax.Dispose();
+                textBoxConNode01Sensor0PermittedMax = null;
                 labelConNode01Sensor0PermittedMax.Visible = true;
             }
 
@@ -461,6 +466,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.PermittedMin = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0PermittedMin.Dispose();
+                textBoxConNode01Sensor0PermittedMin = null;
                 labelConNode01Sensor0PermittedMin.Visible = true;
             }
 
@@ -490,6 +496,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.Percent = replaceFl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0Percent.Dispose();
+                textBoxConNode01Sensor0Percent = null;
             }
 
             if (labelConNode01Sensor0Percent != null)
@@ -502,6 +509,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.ADCA = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0ADCA.Dispose();
+                textBoxConNode01Sensor0ADCA = null;
             }
 
             // The number of digits is fixed by the format string: eight decimals for ADCA and six
@@ -516,6 +524,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.ADCB = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0ADCB.Dispose();
+                textBoxConNode01Sensor0ADCB = null;
             }
 
             if (labelConNode01Sensor0ADCB != null)
@@ -528,6 +537,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.CoefA = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0CoefA.Dispose();
+                textBoxConNode01Sensor0CoefA = null;
             }
 
             if (labelConNode01Sensor0CoefA != null)
@@ -540,6 +550,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.CoefB = replaceDbl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0CoefB.Dispose();
+                textBoxConNode01Sensor0CoefB = null;
             }
 
             if (labelConNode01Sensor0CoefB != null)
@@ -561,6 +572,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.VoltageMax = replaceFl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0VoltageMax.Dispose();
+                textBoxConNode01Sensor0VoltageMax = null;
             }
 
             if (labelConNode01Sensor0VoltageMax != null)
@@ -575,6 +587,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.VoltageMin = replaceFl;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0VoltageMin.Dispose();
+                textBoxConNode01Sensor0VoltageMin = null;
             }
 
             if (labelConNode01Sensor0VoltageMin != null)
@@ -590,6 +603,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.AveragePoint = replaceInt;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0AveragePoint.Dispose();
+                textBoxConNode01Sensor0AveragePoint = null;
 
                 labelConNode01Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint,
                                                         PDAT_M1Parameter.Remote[1].Sensor0.AveragePoint);
@@ -609,6 +623,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
 
                 textBoxConNode01Sensor0AverageCount.Dispose();
+                textBoxConNode01Sensor0AverageCount = null;
                 labelConNode01Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount,
                                                         PDAT_M1Parameter.Remote[1].Sensor0.AverageCount);
             }
@@ -620,6 +635,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[1].Sensor0.ADCPermit = replaceInt;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor0ADCPermit.Dispose();
+                textBoxConNode01Sensor0ADCPermit = null;
 
                 labelConNode01Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,
                                                         PDAT_M1Parameter.Remote[1].Sensor0.ADCPermit);

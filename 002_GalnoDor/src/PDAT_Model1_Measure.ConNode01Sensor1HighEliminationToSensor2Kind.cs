@@ -223,6 +223,7 @@ namespace GalnoDor {
 				labelConNode01Sensor2Info.Text = string.Format (FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[1].Sensor2.SensorInfo);
 				labelConNode01Sensor2Info.Visible = true;
 				textBoxConNode01Sensor2Info.Dispose();
+				textBoxConNode01Sensor2Info = null;
 			}
 			// This refresh runs even when no editor was open, so the label always shows the stored
 			// info after a replace.
@@ -235,6 +236,7 @@ namespace GalnoDor {
 				labelConNode01Sensor2Location.Text = string.Format (FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[1].Sensor2.SensorLocation);
 				labelConNode01Sensor2Location.Visible = true;
 				textBoxConNode01Sensor2Location.Dispose();
+				textBoxConNode01Sensor2Location = null;
 			}
 
 			// For each numeric editor, unparsable text keeps the old value. The box is then
@@ -243,6 +245,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2DisplayMax.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.DisplayMax = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2DisplayMax.Dispose();
+				textBoxConNode01Sensor2DisplayMax = null;
 				labelConNode01Sensor2DisplayMax.Visible = true;
 			}
 			// The format string depends on the sensor kind (index 0) and receives the value and
@@ -253,6 +256,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2DisplayMin.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.DisplayMin = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2DisplayMin.Dispose();
+				textBoxConNode01Sensor2DisplayMin = null;
 				labelConNode01Sensor2DisplayMin.Visible = true;
 			}
 			if (labelConNode01Sensor2DisplayMin != null) {labelConNode01Sensor2DisplayMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[1].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[1].Sensor2.Unit);}
@@ -261,6 +265,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2PermittedMax.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.PermittedMax = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2PermittedMax.Dispose();
+				textBoxConNode01Sensor2PermittedMax = null;
 				labelConNode01Sensor2PermittedMax.Visible = true;
 			}
 			if (labelConNode01Sensor2PermittedMax != null) {labelConNode01Sensor2PermittedMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[1].Sensor2.PermittedMax, PDAT_M1Parameter.Remote[1].Sensor2.Unit);}
@@ -269,6 +274,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2PermittedMin.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2PermittedMin.Dispose();
+				textBoxConNode01Sensor2PermittedMin = null;
 				labelConNode01Sensor2PermittedMin.Visible = true;
 			}
 			if (labelConNode01Sensor2PermittedMin != null) {labelConNode01Sensor2PermittedMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[1].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[1].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[1].Sensor2.Unit);}
@@ -288,6 +294,7 @@ namespace GalnoDor {
 				if (float.TryParse(textBoxConNode01Sensor2Percent.Text, out flo)) {PDAT_M1Parameter.Remote[1].Sensor2.Percent = flo;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2Percent.Dispose();
+				textBoxConNode01Sensor2Percent = null;
 			}
 			if (labelConNode01Sensor2Percent != null) {labelConNode01Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent,PDAT_M1Parameter.Remote[1].Sensor2.Percent);}
 
@@ -295,6 +302,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2ADCA.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.ADCA = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2ADCA.Dispose();
+				textBoxConNode01Sensor2ADCA = null;
 			}
 			// ADCA is shown with eight decimals and ADCB with six, so small calibration values
 			// stay readable. For example, 0.00012345 shows as 0.00012345 for ADCA.
@@ -304,6 +312,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2ADCB.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.ADCB = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2ADCB.Dispose();
+				textBoxConNode01Sensor2ADCB = null;
 			}
 			if (labelConNode01Sensor2ADCB != null) {labelConNode01Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[1].Sensor2.ADCB);}
 
@@ -311,6 +320,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2CoefA.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.CoefA = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2CoefA.Dispose();
+				textBoxConNode01Sensor2CoefA = null;
 			}
 			if (labelConNode01Sensor2CoefA != null) {labelConNode01Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[1].Sensor2.CoefA);}
 
@@ -318,6 +328,7 @@ namespace GalnoDor {
 				if (double.TryParse(textBoxConNode01Sensor2CoefB.Text, out dic)) {PDAT_M1Parameter.Remote[1].Sensor2.CoefB = dic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2CoefB.Dispose();
+				textBoxConNode01Sensor2CoefB = null;
 			}
 			if (labelConNode01Sensor2CoefB != null) {labelConNode01Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[1].Sensor2.CoefB);}
 
@@ -330,6 +341,7 @@ namespace GalnoDor {
 				if (float.TryParse(textBoxConNode01Sensor2VoltageMax.Text, out flo)) {PDAT_M1Parameter.Remote[1].Sensor2.VoltageMax = flo;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2VoltageMax.Dispose();
+				textBoxConNode01Sensor2VoltageMax = null;
 			}
 			if (labelConNode01Sensor2VoltageMax != null) {labelConNode01Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor2.VoltageMax);}
 
@@ -338,6 +350,7 @@ namespace GalnoDor {
 				if (float.TryParse(textBoxConNode01Sensor2VoltageMin.Text, out flo)) {PDAT_M1Parameter.Remote[1].Sensor2.VoltageMin = flo;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2VoltageMin.Dispose();
+				textBoxConNode01Sensor2VoltageMin = null;
 			}
 			if (labelConNode01Sensor2VoltageMin != null) {labelConNode01Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[1].Sensor2.VoltageMin);}
 
@@ -348,6 +361,7 @@ namespace GalnoDor {
 				if (int.TryParse(textBoxConNode01Sensor2AveragePoint.Text, out iic)) {PDAT_M1Parameter.Remote[1].Sensor2.AveragePoint = iic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2AveragePoint.Dispose();
+				textBoxConNode01Sensor2AveragePoint = null;
 				labelConNode01Sensor2AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor2.AveragePoint);
 			}
 
@@ -361,6 +375,7 @@ namespace GalnoDor {
 				if (int.TryParse(textBoxConNode01Sensor2AverageCount.Text, out iic)) {PDAT_M1Parameter.Remote[1].Sensor2.AverageCount = iic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2AverageCount.Dispose();
+				textBoxConNode01Sensor2AverageCount = null;
 				labelConNode01Sensor2AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[1].Sensor2.AverageCount);
 			}
 
@@ -369,6 +384,7 @@ namespace GalnoDor {
 				if (int.TryParse(textBoxConNode01Sensor2ADCPermit.Text, out iic)) {PDAT_M1Parameter.Remote[1].Sensor2.ADCPermit = iic;}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode01Sensor2ADCPermit.Dispose();
+				textBoxConNode01Sensor2ADCPermit = null;
 				labelConNode01Sensor2ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor2.ADCPermit);
 			}
 		}

@@ -44,6 +44,7 @@ namespace GalnoDor
                 labelConNode01Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[1].Sensor1.SensorInfo);
                 labelConNode01Sensor1Info.Visible = true;
                 textBoxConNode01Sensor1Info.Dispose();
+                textBoxConNode01Sensor1Info = null;
             }
 
             //  Sensor1 Location
@@ -58,6 +59,7 @@ namespace GalnoDor
                 labelConNode01Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[1].Sensor1.SensorLocation);
                 labelConNode01Sensor1Location.Visible = true;
                 textBoxConNode01Sensor1Location.Dispose();
+                textBoxConNode01Sensor1Location = null;
             }
 
             //  Sensor1 Info
@@ -80,6 +82,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1DisplayMax.Dispose();
+                textBoxConNode01Sensor1DisplayMax = null;
                 labelConNode01Sensor1DisplayMax.Visible = true;
             }
             if (labelConNode01Sensor1DisplayMax != null)
@@ -100,6 +103,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1DisplayMin.Dispose();
+                textBoxConNode01Sensor1DisplayMin = null;
                 labelConNode01Sensor1DisplayMin.Visible = true;
             }
             if (labelConNode01Sensor1DisplayMin != null)
@@ -118,6 +122,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1PermittedMax.Dispose();
+                textBoxConNode01Sensor1PermittedMax = null;
                 labelConNode01Sensor1PermittedMax.Visible = true;
             }
             if (labelConNode01Sensor1PermittedMax != null)
@@ -136,6 +141,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1PermittedMin.Dispose();
+                textBoxConNode01Sensor1PermittedMin = null;
                 labelConNode01Sensor1PermittedMin.Visible = true;
             }
             if (labelConNode01Sensor1PermittedMin != null)
@@ -169,6 +175,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1Percent.Dispose();
+                textBoxConNode01Sensor1Percent = null;
             }
             if (labelConNode01Sensor1Percent != null)
             {
@@ -185,6 +192,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1ADCA.Dispose();
+                textBoxConNode01Sensor1ADCA = null;
             }
             if (labelConNode01Sensor1ADCA != null)
             {
@@ -203,6 +211,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1ADCB.Dispose();
+                textBoxConNode01Sensor1ADCB = null;
             }
             if (labelConNode01Sensor1ADCB != null)
             {
@@ -220,6 +229,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1CoefA.Dispose();
+                textBoxConNode01Sensor1CoefA = null;
             }
             if (labelConNode01Sensor1CoefA != null)
             {
@@ -236,6 +246,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1CoefB.Dispose();
+                textBoxConNode01Sensor1CoefB = null;
             }
             if (labelConNode01Sensor1CoefB != null)
             {
@@ -263,6 +274,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1VoltageMax.Dispose();
+                textBoxConNode01Sensor1VoltageMax = null;
             }
             if (labelConNode01Sensor1VoltageMax != null)
             {
@@ -280,6 +292,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1VoltageMin.Dispose();
+                textBoxConNode01Sensor1VoltageMin = null;
             }
             if (labelConNode01Sensor1VoltageMin != null)
             {
@@ -298,6 +311,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1AveragePoint.Dispose();
+                textBoxConNode01Sensor1AveragePoint = null;
                 labelConNode01Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor1.AveragePoint);
             }
 
@@ -319,6 +333,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1AverageCount.Dispose();
+                textBoxConNode01Sensor1AverageCount = null;
                 labelConNode01Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[1].Sensor1.AverageCount);
             }
 
@@ -332,6 +347,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode01Sensor1ADCPermit.Dispose();
+                textBoxConNode01Sensor1ADCPermit = null;
                 labelConNode01Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor1.ADCPermit);
             }
         }

@@ -176,6 +176,7 @@ namespace GalnoDor
                 labelConNode02Sensor0Info.Text = String.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[2].Sensor0.SensorInfo);
                 labelConNode02Sensor0Info.Visible = true;
                 textBoxConNode02Sensor0Info.Dispose();
+                textBoxConNode02Sensor0Info = null;
             }
 
             if (textBoxConNode02Sensor0Location != null)
@@ -188,6 +189,7 @@ namespace GalnoDor
                 labelConNode02Sensor0Location.Text = String.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor0.SensorLocation);
                 labelConNode02Sensor0Location.Visible = true;
                 textBoxConNode02Sensor0Location.Dispose();
+                textBoxConNode02Sensor0Location = null;
             }
 
             if (labelConNode02Sensor0Info != null)
@@ -206,6 +208,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0DisplayMax.Dispose();
+                textBoxConNode02Sensor0DisplayMax = null;
                 labelConNode02Sensor0DisplayMax.Visible = true;
             }
             if (labelConNode02Sensor0DisplayMax != null)
@@ -222,6 +225,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0DisplayMin.Dispose();
+                textBoxConNode02Sensor0DisplayMin = null;
                 labelConNode02Sensor0DisplayMin.Visible = true;
             }
             if (labelConNode02Sensor0DisplayMin != null)
@@ -238,6 +242,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0PermittedMax.Dispose();
+                textBoxConNode02Sensor0PermittedMax = null;
                 labelConNode02Sensor0PermittedMax.Visible = true;
             }
             if (labelConNode02Sensor0PermittedMax != null)
@@ -254,6 +259,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0PermittedMin.Dispose();
+                textBoxConNode02Sensor0PermittedMin = null;
                 labelConNode02Sensor0PermittedMin.Visible = true;
             }
             if (labelConNode02Sensor0PermittedMin != null)
@@ -283,6 +289,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0Percent.Dispose();
+                textBoxConNode02Sensor0Percent = null;
             }
             if (labelConNode02Sensor0Percent != null)
             {
@@ -297,6 +304,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0ADCA.Dispose();
+                textBoxConNode02Sensor0ADCA = null;
             }
             if (labelConNode02Sensor0ADCA != null)
             {
@@ -313,6 +321,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0ADCB.Dispose();
+                textBoxConNode02Sensor0ADCB = null;
             }
             if (labelConNode02Sensor0ADCB != null)
             {
@@ -327,6 +336,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0CoefA.Dispose();
+                textBoxConNode02Sensor0CoefA = null;
             }
             if (labelConNode02Sensor0CoefA != null)
             {
@@ -341,6 +351,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0CoefB.Dispose();
+                textBoxConNode02Sensor0CoefB = null;
             }
             if (labelConNode02Sensor0CoefB != null)
             {
@@ -365,6 +376,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0VoltageMax.Dispose();
+                textBoxConNode02Sensor0VoltageMax = null;
             }
             if (labelConNode02Sensor0VoltageMax != null)
             {
@@ -381,6 +393,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0VoltageMin.Dispose();
+                textBoxConNode02Sensor0VoltageMin = null;
             }
             if (labelConNode02Sensor0VoltageMin != null)
             {
@@ -399,6 +412,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0AveragePoint.Dispose();
+                textBoxConNode02Sensor0AveragePoint = null;
                 labelConNode02Sensor0AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor0.AveragePoint);
             }
 
@@ -418,6 +432,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0AverageCount.Dispose();
+                textBoxConNode02Sensor0AverageCount = null;
                 labelConNode02Sensor0AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor0.AverageCount);
             }
 
@@ -431,6 +446,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor0ADCPermit.Dispose();
+                textBoxConNode02Sensor0ADCPermit = null;
                 labelConNode02Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor0.ADCPermit);
             }
         }

@@ -39,6 +39,7 @@ namespace GalnoDor
                 labelConNode02Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[2].Sensor1.SensorInfo);
                 labelConNode02Sensor1Info.Visible = true;
                 textBoxConNode02Sensor1Info.Dispose();
+                textBoxConNode02Sensor1Info = null;
             }
             // センサの位置
             if (textBoxConNode02Sensor1Location != null)
@@ -50,6 +51,7 @@ namespace GalnoDor
                 labelConNode02Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor1.SensorLocation);
                 labelConNode02Sensor1Location.Visible = true;
                 textBoxConNode02Sensor1Location.Dispose();
+                textBoxConNode02Sensor1Location = null;
             }
             // Runs whether or not an editor was open, so the heading label always reflects the
             // stored value after this call.
@@ -68,6 +70,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1DisplayMax.Dispose();
+                textBoxConNode02Sensor1DisplayMax = null;
                 labelConNode02Sensor1DisplayMax.Visible = true;
             }
             if (labelConNode02Sensor1DisplayMax != null)
@@ -85,6 +88,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1DisplayMin.Dispose();
+                textBoxConNode02Sensor1DisplayMin = null;
                 labelConNode02Sensor1DisplayMin.Visible = true;
             }
             if (labelConNode02Sensor1DisplayMin != null)
@@ -100,6 +104,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1PermittedMax.Dispose();
+                textBoxConNode02Sensor1PermittedMax = null;
                 labelConNode02Sensor1PermittedMax.Visible = true;
             }
             if (labelConNode02Sensor1PermittedMax != null)
@@ -115,6 +120,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1PermittedMin.Dispose();
+                textBoxConNode02Sensor1PermittedMin = null;
                 labelConNode02Sensor1PermittedMin.Visible = true;
             }
             if (labelConNode02Sensor1PermittedMin != null)
@@ -142,6 +148,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1Percent.Dispose();
+                textBoxConNode02Sensor1Percent = null;
             }
             if (labelConNode02Sensor1Percent != null)
             {
@@ -156,6 +163,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1ADCA.Dispose();
+                textBoxConNode02Sensor1ADCA = null;
             }
             if (labelConNode02Sensor1ADCA != null)
             {
@@ -172,6 +180,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1ADCB.Dispose();
+                textBoxConNode02Sensor1ADCB = null;
             }
             if (labelConNode02Sensor1ADCB != null)
             {
@@ -186,6 +195,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1CoefA.Dispose();
+                textBoxConNode02Sensor1CoefA = null;
             }
             if (labelConNode02Sensor1CoefA != null)
             {
@@ -200,6 +210,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1CoefB.Dispose();
+                textBoxConNode02Sensor1CoefB = null;
             }
             if (labelConNode02Sensor1CoefB != null)
             {
@@ -225,6 +236,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1VoltageMax.Dispose();
+                textBoxConNode02Sensor1VoltageMax = null;
             }
             if (labelConNode02Sensor1VoltageMax != null)
             {
@@ -241,6 +253,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1VoltageMin.Dispose();
+                textBoxConNode02Sensor1VoltageMin = null;
             }
             if (labelConNode02Sensor1VoltageMin != null)
             {
@@ -257,6 +270,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1AveragePoint.Dispose();
+                textBoxConNode02Sensor1AveragePoint = null;
                 // This label is rewritten only when its editor was open, unlike the fields above
                 // that refresh on every call.
                 labelConNode02Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor1.AveragePoint);
@@ -272,6 +286,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1AverageCount.Dispose();
+                textBoxConNode02Sensor1AverageCount = null;
                 labelConNode02Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor1.AverageCount);
             }
             // ADC値許容値
@@ -285,6 +300,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor1ADCPermit.Dispose();
+                textBoxConNode02Sensor1ADCPermit = null;
                 // The ADC permit is an integer. Text such as "12.5" fails int.TryParse and leaves
                 // the old value.
                 labelConNode02Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor1.ADCPermit);

@@ -35,6 +35,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
                 labelConNode02Sensor2Info.Visible = true;
                 textBoxConNode02Sensor2Info.Dispose();
+                textBoxConNode02Sensor2Info = null;
             }
             if (labelConNode02Sensor2Info  != null) labelConNode02Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo,  PDAT_M1Parameter.Remote[2].Sensor2.SensorInfo);
             #endregion
@@ -46,6 +47,7 @@ namespace GalnoDor
                 labelConNode02Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation);
                 labelConNode02Sensor2Location.Visible = true;
                 textBoxConNode02Sensor2Location.Dispose();
+                textBoxConNode02Sensor2Location = null;
             }
             #endregion
             #region 表示値 最大&最小
@@ -54,6 +56,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2DisplayMax.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.DisplayMax = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2DisplayMax.Dispose();
+                textBoxConNode02Sensor2DisplayMax = null;
                 // The label hidden while editing is shown again; it must exist whenever its text
                 // box exists, since it is used without a null check.
                 labelConNode02Sensor2DisplayMax.Visible = true;
@@ -66,6 +69,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2DisplayMin.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.DisplayMin = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2DisplayMin.Dispose();
+                textBoxConNode02Sensor2DisplayMin = null;
                 labelConNode02Sensor2DisplayMin.Visible = true;
             }
             if (labelConNode02Sensor2DisplayMin != null) labelConNode02Sensor2DisplayMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.DisplayMin, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
@@ -76,6 +80,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2PermittedMax.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.PermittedMax = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2PermittedMax.Dispose();
+                textBoxConNode02Sensor2PermittedMax = null;
                 labelConNode02Sensor2PermittedMax.Visible = true;
             }
             if (labelConNode02Sensor2PermittedMax != null) labelConNode02Sensor2PermittedMax.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.PermittedMax, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
@@ -84,6 +89,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2PermittedMin.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.PermittedMin = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2PermittedMin.Dispose();
+                textBoxConNode02Sensor2PermittedMin = null;
                 labelConNode02Sensor2PermittedMin.Visible = true;
             }
             if (labelConNode02Sensor2PermittedMin != null) labelConNode02Sensor2PermittedMin.Text = string.Format(PDAT_Common_Model1.PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[2].Sensor2.Kind, 0), PDAT_M1Parameter.Remote[2].Sensor2.PermittedMin, PDAT_M1Parameter.Remote[2].Sensor2.Unit);
@@ -106,6 +112,7 @@ namespace GalnoDor
                 if (float.TryParse(textBoxConNode02Sensor2Percent.Text, out wFData)) PDAT_M1Parameter.Remote[2].Sensor2.Percent = wFData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2Percent.Dispose();
+                textBoxConNode02Sensor2Percent = null;
             }
             if (labelConNode02Sensor2Percent != null) labelConNode02Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[2].Sensor2.Percent);
             #endregion
@@ -115,6 +122,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2ADCA.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.ADCA = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2ADCA.Dispose();
+                textBoxConNode02Sensor2ADCA = null;
             }
             // ADCA is shown with 8 decimals and ADCB with 6, so for example 0.000012345 is shown
             // as 0.00001235.
@@ -126,6 +134,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2ADCB.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.ADCB = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2ADCB.Dispose();
+                textBoxConNode02Sensor2ADCB = null;
             }
             if (labelConNode02Sensor2ADCB != null) labelConNode02Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[2].Sensor2.ADCB);
             #endregion
@@ -135,6 +144,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2CoefA.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.CoefA = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2CoefA.Dispose();
+                textBoxConNode02Sensor2CoefA = null;
             }
             if (labelConNode02Sensor2CoefA != null) labelConNode02Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[2].Sensor2.CoefA);
             #endregion
@@ -144,6 +154,7 @@ namespace GalnoDor
                 if (double.TryParse(textBoxConNode02Sensor2CoefB.Text, out wData)) PDAT_M1Parameter.Remote[2].Sensor2.CoefB = wData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2CoefB.Dispose();
+                textBoxConNode02Sensor2CoefB = null;
             }
             if (labelConNode02Sensor2CoefB != null) labelConNode02Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[2].Sensor2.CoefB);
             #endregion
@@ -158,6 +169,7 @@ namespace GalnoDor
                 if (float.TryParse (textBoxConNode02Sensor2VoltageMax.Text, out wFData)) PDAT_M1Parameter.Remote[2].Sensor2.VoltageMax = wFData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2VoltageMax.Dispose();
+                textBoxConNode02Sensor2VoltageMax = null;
             }
             if (labelConNode02Sensor2VoltageMax != null) labelConNode02Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMax);
             if (textBoxConNode02Sensor2VoltageMin != null)
@@ -166,6 +178,7 @@ namespace GalnoDor
                 if (float.TryParse(textBoxConNode02Sensor2VoltageMin.Text, out wFData)) PDAT_M1Parameter.Remote[2].Sensor2.VoltageMin = wFData;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2VoltageMin.Dispose();
+                textBoxConNode02Sensor2VoltageMin = null;
             }
             if (labelConNode02Sensor2VoltageMin != null) labelConNode02Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[2].Sensor2.VoltageMin);
             #endregion
@@ -177,6 +190,7 @@ namespace GalnoDor
                 if (int.TryParse(textBoxConNode02Sensor2AveragePoint.Text, out wData2)) PDAT_M1Parameter.Remote[2].Sensor2.AveragePoint = wData2;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2AveragePoint.Dispose();
+                textBoxConNode02Sensor2AveragePoint = null;
                 // Unlike the other fields, this label is rewritten only when a box was open.
                 labelConNode02Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor2.AveragePoint);
             }
@@ -190,6 +204,7 @@ namespace GalnoDor
                 if (int.TryParse(textBoxConNode02Sensor2AverageCount.Text, out wData2)) PDAT_M1Parameter.Remote[2].Sensor2.AverageCount = wData2;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2AverageCount.Dispose();
+                textBoxConNode02Sensor2AverageCount = null;
                 labelConNode02Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor2.AverageCount);
             }
                  // A label is written without a null check, so it must exist whenever its box
@@ -200,6 +215,7 @@ namespace GalnoDor
                 if (int.TryParse(textBoxConNode02Sensor2ADCPermit.Text, out wData3)) PDAT_M1Parameter.Remote[2].Sensor2.ADCPermit = wData3;
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode02Sensor2ADCPermit.Dispose();
+                textBoxConNode02Sensor2ADCPermit = null;
                 labelConNode02Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor2.ADCPermit);
             }
             #endregion

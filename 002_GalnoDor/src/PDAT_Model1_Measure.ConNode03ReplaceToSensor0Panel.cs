@@ -384,6 +384,7 @@ namespace GalnoDor
 				labelConNode03Sensor0Info.Visible = true;
 
 				textBoxConNode03Sensor0Info.Dispose();
+				textBoxConNode03Sensor0Info = null;
 			}
 			if (textBoxConNode03Sensor0Location != null)
 			{
@@ -396,6 +397,7 @@ namespace GalnoDor
 				labelConNode03Sensor0Location.Visible = true;
 
 				textBoxConNode03Sensor0Location.Dispose();
+				textBoxConNode03Sensor0Location = null;
 			}
 			if (labelConNode03Sensor0Info != null)
 			{
@@ -411,6 +413,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0DisplayMax.Dispose();
+				textBoxConNode03Sensor0DisplayMax = null;
 				labelConNode03Sensor0DisplayMax.Visible = true;
 			}
 			if (labelConNode03Sensor0DisplayMax != null)
@@ -425,6 +428,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0DisplayMin.Dispose();
+				textBoxConNode03Sensor0DisplayMin = null;
 				labelConNode03Sensor0DisplayMin.Visible = true;
 			}
 			if (labelConNode03Sensor0DisplayMin != null)
@@ -439,6 +443,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0PermittedMax.Dispose();
+				textBoxConNode03Sensor0PermittedMax = null;
 				labelConNode03Sensor0PermittedMax.Visible = true;
 			}
 			if (labelConNode03Sensor0PermittedMax != null)
@@ -454,6 +459,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0PermittedMin.Dispose();
+				textBoxConNode03Sensor0PermittedMin = null;
 				labelConNode03Sensor0PermittedMin.Visible = true;
 			}
 			if (labelConNode03Sensor0PermittedMin != null)
@@ -479,6 +485,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0Percent.Dispose();
+				textBoxConNode03Sensor0Percent = null;
 			}
 			if (labelConNode03Sensor0Percent != null)
 			{
@@ -492,6 +499,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0ADCA.Dispose();
+				textBoxConNode03Sensor0ADCA = null;
 			}
 			if (labelConNode03Sensor0ADCA != null)
 			{
@@ -506,6 +514,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0ADCB.Dispose();
+				textBoxConNode03Sensor0ADCB = null;
 			}
 			if (labelConNode03Sensor0ADCB != null)
 			{
@@ -519,6 +528,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0CoefA.Dispose();
+				textBoxConNode03Sensor0CoefA = null;
 			}
 			if (labelConNode03Sensor0CoefA != null)
 			{
@@ -533,6 +543,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode03Sensor0CoefB.Dispose();
+				textBoxConNode03Sensor0CoefB = null;
 			}
 			if (labelConNode03Sensor0CoefB != null)
 			{
@@ -553,6 +564,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0VoltageMax.Dispose();
+				textBoxConNode03Sensor0VoltageMax = null;
 			}
 			if (labelConNode03Sensor0VoltageMax != null)
 			{
@@ -567,6 +579,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0VoltageMin.Dispose();
+				textBoxConNode03Sensor0VoltageMin = null;
 			}
 			if (labelConNode03Sensor0VoltageMin != null)
 			{
@@ -583,6 +596,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0AveragePoint.Dispose();
+				textBoxConNode03Sensor0AveragePoint = null;
 				labelConNode03Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.AveragePoint);
 			}
 			// The check box state is always copied, whether or not it was changed.
@@ -599,6 +613,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0AverageCount.Dispose();
+				textBoxConNode03Sensor0AverageCount = null;
 				labelConNode03Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.AverageCount);
 			}
 			if (textBoxConNode03Sensor0ADCPermit != null)
@@ -610,6 +625,7 @@ namespace GalnoDor
 				}
 				PDAT_M1Parameter.ParamChanged = true;
 				textBoxConNode03Sensor0ADCPermit.Dispose();
+				textBoxConNode03Sensor0ADCPermit = null;
 				labelConNode03Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[PDAT_C1Constant.NodeNumber3].Sensor0.ADCPermit);
 			}
 		}

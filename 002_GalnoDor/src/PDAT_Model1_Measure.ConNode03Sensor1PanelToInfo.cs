@@ -41,6 +41,7 @@ namespace GalnoDor
                 this.labelConNode03Sensor1Info.Text = string.Format(this.FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[3].Sensor1.SensorInfo);
                 this.labelConNode03Sensor1Info.Visible = true;
                 this.textBoxConNode03Sensor1Info.Dispose();
+                this.textBoxConNode03Sensor1Info = null;
             }
             if (this.textBoxConNode03Sensor1Location != null)
             {
@@ -52,6 +53,7 @@ namespace GalnoDor
                 this.labelConNode03Sensor1Location.Text = string.Format(this.FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[3].Sensor1.SensorLocation);
                 this.labelConNode03Sensor1Location.Visible = true;
                 this.textBoxConNode03Sensor1Location.Dispose();
+                this.textBoxConNode03Sensor1Location = null;
             }
             if (this.labelConNode03Sensor1Info != null)
             {
@@ -65,6 +67,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1DisplayMax.Dispose();
+                this.textBoxConNode03Sensor1DisplayMax = null;
                 this.labelConNode03Sensor1DisplayMax.Visible = true;
             }
             if (this.labelConNode03Sensor1DisplayMax != null)
@@ -82,6 +85,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1DisplayMin.Dispose();
+                this.textBoxConNode03Sensor1DisplayMin = null;
                 this.labelConNode03Sensor1DisplayMin.Visible = true;
             }
             if (this.labelConNode03Sensor1DisplayMin != null)
@@ -96,6 +100,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1PermittedMax.Dispose();
+                this.textBoxConNode03Sensor1PermittedMax = null;
                 this.labelConNode03Sensor1PermittedMax.Visible = true;
             }
             if (this.labelConNode03Sensor1PermittedMax != null)
@@ -110,6 +115,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1PermittedMin.Dispose();
+                this.textBoxConNode03Sensor1PermittedMin = null;
                 this.labelConNode03Sensor1PermittedMin.Visible = true;
             }
             if (this.labelConNode03Sensor1PermittedMin != null)
@@ -138,6 +144,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1Percent.Dispose();
+                this.textBoxConNode03Sensor1Percent = null;
             }
             if (this.labelConNode03Sensor1Percent != null)
             {
@@ -151,6 +158,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1ADCA.Dispose();
+                this.textBoxConNode03Sensor1ADCA = null;
             }
             if (this.labelConNode03Sensor1ADCA != null)
             {
@@ -166,6 +174,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1ADCB.Dispose();
+                this.textBoxConNode03Sensor1ADCB = null;
             }
             if (this.labelConNode03Sensor1ADCB != null)
             {
@@ -179,6 +188,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1CoefA.Dispose();
+                this.textBoxConNode03Sensor1CoefA = null;
             }
             if (this.labelConNode03Sensor1CoefA != null)
             {
@@ -192,6 +202,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1CoefB.Dispose();
+                this.textBoxConNode03Sensor1CoefB = null;
             }
             if (this.labelConNode03Sensor1CoefB != null)
             {
@@ -212,6 +223,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1VoltageMax.Dispose();
+                this.textBoxConNode03Sensor1VoltageMax = null;
             }
             if (this.labelConNode03Sensor1VoltageMax != null)
             {
@@ -226,6 +238,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1VoltageMin.Dispose();
+                this.textBoxConNode03Sensor1VoltageMin = null;
             }
             if (this.labelConNode03Sensor1VoltageMin != null)
             {
@@ -240,6 +253,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1AveragePoint.Dispose();
+                this.textBoxConNode03Sensor1AveragePoint = null;
                 this.labelConNode03Sensor1AveragePoint.Text = string.Format(this.FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[3].Sensor1.AveragePoint);
             }
             if (this.checkBoxConNode03Sensor1HighElelimation != null)
@@ -257,6 +271,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1AverageCount.Dispose();
+                this.textBoxConNode03Sensor1AverageCount = null;
                 this.labelConNode03Sensor1AverageCount.Text = string.Format(this.FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[3].Sensor1.AverageCount);
             }
             if (this.textBoxConNode03Sensor1ADCPermit != null)
@@ -268,6 +283,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode03Sensor1ADCPermit.Dispose();
+                this.textBoxConNode03Sensor1ADCPermit = null;
                 this.labelConNode03Sensor1ADCPermit.Text = string.Format(this.FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[3].Sensor1.ADCPermit);
             }
         }

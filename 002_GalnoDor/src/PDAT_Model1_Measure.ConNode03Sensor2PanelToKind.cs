@@ -42,6 +42,7 @@ namespace GalnoDor
                 labelConNode03Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[ 3].Sensor2.SensorInfo);
                 labelConNode03Sensor2Info.Visible = true;
                 textBoxConNode03Sensor2Info.Dispose();
+                textBoxConNode03Sensor2Info = null;
             }
 
             if (textBoxConNode03Sensor2Location != null)
@@ -54,6 +55,7 @@ namespace GalnoDor
                 labelConNode03Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[ 3].Sensor2.SensorLocation);
                 labelConNode03Sensor2Location.Visible = true;
                 textBoxConNode03Sensor2Location.Dispose();
+                textBoxConNode03Sensor2Location = null;
             }
 
             // This repeats the info label refresh, which also covers the case where no info box
@@ -71,6 +73,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2DisplayMax.Dispose();
+                textBoxConNode03Sensor2DisplayMax = null;
                 labelConNode03Sensor2DisplayMax.Visible = true;
             }
 
@@ -90,6 +93,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2DisplayMin.Dispose();
+                textBoxConNode03Sensor2DisplayMin = null;
                 labelConNode03Sensor2DisplayMin.Visible = true;
             }
 
@@ -106,6 +110,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2PermittedMax.Dispose();
+                textBoxConNode03Sensor2PermittedMax = null;
                 labelConNode03Sensor2PermittedMax.Visible = true;
             }
 
@@ -122,6 +127,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2PermittedMin.Dispose();
+                textBoxConNode03Sensor2PermittedMin = null;
                 labelConNode03Sensor2PermittedMin.Visible = true;
             }
 
@@ -154,6 +160,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2Percent.Dispose();
+                textBoxConNode03Sensor2Percent = null;
             }
 
             if (labelConNode03Sensor2Percent != null)
@@ -169,6 +176,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2ADCA.Dispose();
+                textBoxConNode03Sensor2ADCA = null;
             }
 
             if (labelConNode03Sensor2ADCA != null)
@@ -186,6 +194,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2ADCB.Dispose();
+                textBoxConNode03Sensor2ADCB = null;
             }
 
             if (labelConNode03Sensor2ADCB != null)
@@ -201,6 +210,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2CoefA.Dispose();
+                textBoxConNode03Sensor2CoefA = null;
             }
 
             if (labelConNode03Sensor2CoefA != null)
@@ -216,6 +226,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2CoefB.Dispose();
+                textBoxConNode03Sensor2CoefB = null;
             }
 
             if (labelConNode03Sensor2CoefB != null)
@@ -238,6 +249,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2VoltageMax.Dispose();
+                textBoxConNode03Sensor2VoltageMax = null;
             }
 
             if (labelConNode03Sensor2VoltageMax != null)
@@ -254,6 +266,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2VoltageMin.Dispose();
+                textBoxConNode03Sensor2VoltageMin = null;
             }
 
             if (labelConNode03Sensor2VoltageMin != null)
@@ -270,6 +283,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2AveragePoint.Dispose();
+                textBoxConNode03Sensor2AveragePoint = null;
                 // This label is refreshed only when the edit box was open, unlike the fields
                 // above.
                 labelConNode03Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[ 3].Sensor2.AveragePoint);
@@ -291,6 +305,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2AverageCount.Dispose();
+                textBoxConNode03Sensor2AverageCount = null;
                 labelConNode03Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[ 3].Sensor2.AverageCount);
             }
 
@@ -303,6 +318,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode03Sensor2ADCPermit.Dispose();
+                textBoxConNode03Sensor2ADCPermit = null;
                 labelConNode03Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[ 3].Sensor2.ADCPermit);
             }
         }

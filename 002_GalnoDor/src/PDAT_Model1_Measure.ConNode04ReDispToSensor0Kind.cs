@@ -182,6 +182,7 @@ namespace GalnoDor
                 labelConNode04Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[4].Sensor0.SensorInfo);
                 labelConNode04Sensor0Info.Visible = true;
                 textBoxConNode04Sensor0Info.Dispose();
+                textBoxConNode04Sensor0Info = null;
             }
             //測定場所
             if (textBoxConNode04Sensor0Location != null)
@@ -194,6 +195,7 @@ namespace GalnoDor
                 labelConNode04Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[4].Sensor0.SensorLocation);
                 labelConNode04Sensor0Location.Visible = true;
                 textBoxConNode04Sensor0Location.Dispose();
+                textBoxConNode04Sensor0Location = null;
             }
             //備考
             if (labelConNode04Sensor0Info != null)
@@ -214,6 +216,7 @@ namespace GalnoDor
                 // The text box is disposed whether or not parsing succeeded, so a bad entry is
                 // discarded without any message.
                 textBoxConNode04Sensor0DisplayMax.Dispose();
+                textBoxConNode04Sensor0DisplayMax = null;
                 labelConNode04Sensor0DisplayMax.Visible = true;
             }
             // The label is refreshed even when no text box existed, so a new Kind format or Unit
@@ -231,6 +234,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0DisplayMin.Dispose();
+                textBoxConNode04Sensor0DisplayMin = null;
                 labelConNode04Sensor0DisplayMin.Visible = true;
             }
             if (labelConNode04Sensor0DisplayMin != null)
@@ -246,6 +250,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0PermittedMax.Dispose();
+                textBoxConNode04Sensor0PermittedMax = null;
                 labelConNode04Sensor0PermittedMax.Visible = true;
             }
             if (labelConNode04Sensor0PermittedMax != null)
@@ -261,6 +266,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0PermittedMin.Dispose();
+                textBoxConNode04Sensor0PermittedMin = null;
                 labelConNode04Sensor0PermittedMin.Visible = true;
             }
             if (labelConNode04Sensor0PermittedMin != null)
@@ -291,6 +297,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0Percent.Dispose();
+                textBoxConNode04Sensor0Percent = null;
             }
             if (labelConNode04Sensor0Percent != null)
             {
@@ -305,6 +312,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0ADCA.Dispose();
+                textBoxConNode04Sensor0ADCA = null;
             }
             if (labelConNode04Sensor0ADCA != null)
             {
@@ -321,6 +329,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0ADCB.Dispose();
+                textBoxConNode04Sensor0ADCB = null;
             }
             if (labelConNode04Sensor0ADCB != null)
             {
@@ -335,6 +344,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0CoefA.Dispose();
+                textBoxConNode04Sensor0CoefA = null;
             }
             if (labelConNode04Sensor0CoefA != null)
             {
@@ -349,6 +359,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0CoefB.Dispose();
+                textBoxConNode04Sensor0CoefB = null;
             }
             if (labelConNode04Sensor0CoefB != null)
             {
@@ -373,6 +384,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0VoltageMax.Dispose();
+                textBoxConNode04Sensor0VoltageMax = null;
             }
             if (labelConNode04Sensor0VoltageMax != null)
             {
@@ -388,6 +400,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0VoltageMin.Dispose();
+                textBoxConNode04Sensor0VoltageMin = null;
             }
             if (labelConNode04Sensor0VoltageMin != null)
             {
@@ -403,6 +416,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0AveragePoint.Dispose();
+                textBoxConNode04Sensor0AveragePoint = null;
                 // The average-point label is updated only inside the text-box branch, unlike the
                 // fields above. With no text box the label keeps its old text.
                 labelConNode04Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor0.AveragePoint);
@@ -424,6 +438,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0AverageCount.Dispose();
+                textBoxConNode04Sensor0AverageCount = null;
                 labelConNode04Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[4].Sensor0.AverageCount);
             }
             //ADC許容値
@@ -436,6 +451,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor0ADCPermit.Dispose();
+                textBoxConNode04Sensor0ADCPermit = null;
                 labelConNode04Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit);
             }
         }

@@ -449,6 +449,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[4].Sensor2.SensorInfo);
                 labelConNode04Sensor2Info.Visible = true;
                 textBoxConNode04Sensor2Info.Dispose();
+                textBoxConNode04Sensor2Info = null;
             }
 
             // Location follows the same rule as info: empty input keeps the stored location.
@@ -465,6 +466,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[4].Sensor2.SensorLocation);
                 labelConNode04Sensor2Location.Visible = true;
                 textBoxConNode04Sensor2Location.Dispose();
+                textBoxConNode04Sensor2Location = null;
             }
 
             // The info label is refreshed again even when no edit box was open. This keeps it in
@@ -487,6 +489,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2DisplayMax.Dispose();
+                textBoxConNode04Sensor2DisplayMax = null;
                 labelConNode04Sensor2DisplayMax.Visible = true;
             }
             if (labelConNode04Sensor2DisplayMax != null)
@@ -509,6 +512,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2DisplayMin.Dispose();
+                textBoxConNode04Sensor2DisplayMin = null;
                 labelConNode04Sensor2DisplayMin.Visible = true;
             }
             if (labelConNode04Sensor2DisplayMin != null)
@@ -529,6 +533,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2PermittedMax.Dispose();
+                textBoxConNode04Sensor2PermittedMax = null;
                 labelConNode04Sensor2PermittedMax.Visible = true;
             }
             if (labelConNode04Sensor2PermittedMax != null)
@@ -547,6 +552,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2PermittedMin.Dispose();
+                textBoxConNode04Sensor2PermittedMin = null;
                 labelConNode04Sensor2PermittedMin.Visible = true;
             }
             if (labelConNode04Sensor2PermittedMin != null)
@@ -581,6 +587,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2Percent.Dispose();
+                textBoxConNode04Sensor2Percent = null;
             }
             if (labelConNode04Sensor2Percent != null)
             {
@@ -599,6 +606,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2ADCA.Dispose();
+                textBoxConNode04Sensor2ADCA = null;
             }
             if (labelConNode04Sensor2ADCA != null)
             {
@@ -615,6 +623,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2ADCB.Dispose();
+                textBoxConNode04Sensor2ADCB = null;
             }
             if (labelConNode04Sensor2ADCB != null)
             {
@@ -633,6 +642,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2CoefA.Dispose();
+                textBoxConNode04Sensor2CoefA = null;
             }
             if (labelConNode04Sensor2CoefA != null)
             {
@@ -649,6 +659,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2CoefB.Dispose();
+                textBoxConNode04Sensor2CoefB = null;
             }
             if (labelConNode04Sensor2CoefB != null)
             {
@@ -679,6 +690,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2VoltageMax.Dispose();
+                textBoxConNode04Sensor2VoltageMax = null;
             }
             if (labelConNode04Sensor2VoltageMax != null)
             {
@@ -696,6 +708,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2VoltageMin.Dispose();
+                textBoxConNode04Sensor2VoltageMin = null;
             }
             if (labelConNode04Sensor2VoltageMin != null)
             {
@@ -713,6 +726,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2AveragePoint.Dispose();
+                textBoxConNode04Sensor2AveragePoint = null;
                 labelConNode04Sensor2AveragePoint.Text =
                     String.Format(FormatlabelConNodeSensorAveragePoint,
                         PDAT_M1Parameter.Remote[4].Sensor2.AveragePoint);
@@ -737,6 +751,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2AverageCount.Dispose();
+                textBoxConNode04Sensor2AverageCount = null;
                 labelConNode04Sensor2AverageCount.Text =
                     String.Format(FormatlabelConNodeSensorAverageCount,
                         PDAT_M1Parameter.Remote[4].Sensor2.AverageCount);
@@ -751,6 +766,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode04Sensor2ADCPermit.Dispose();
+                textBoxConNode04Sensor2ADCPermit = null;
                 labelConNode04Sensor2ADCPermit.Text =
                     String.Format(FormatlabelConNodeSensorADCPermit,
                         PDAT_M1Parameter.Remote[4].Sensor2.ADCPermit);

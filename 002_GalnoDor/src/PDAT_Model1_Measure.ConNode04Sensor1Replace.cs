@@ -27,9 +27,9 @@ namespace GalnoDor
             // refreshed from the stored kind.
             if (this.labelConNode04Sensor1Kind != null) { this.labelConNode04Sensor1Kind.Text = PDAT_C1Constant.EnumName_SensorKind(PDAT_M1Parameter.Remote[4].Sensor1.Kind); this.labelConNode04Sensor1Kind.Visible = true; }
             // Each editor is checked for null before it is used, because it only exists after its
-            // label was clicked. Disposing a control does not null the field, so a disposed editor
-            // can still pass this check. Its last Text is then read again, and Dispose runs a
-            // second time.
+            // label was clicked. Disposing a control does not null the field, so each field is set
+            // to null after its Dispose; otherwise a disposed editor would pass this check and its
+            // last Text would be committed again.
             if (this.textBoxConNode04Sensor1Info != null)
             {
                 // Empty text keeps the old description, so this path can never clear the
@@ -39,6 +39,7 @@ namespace GalnoDor
                 this.labelConNode04Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[4].Sensor1.SensorInfo);
                 this.labelConNode04Sensor1Info.Visible = true;
                 this.textBoxConNode04Sensor1Info.Dispose();
+                this.textBoxConNode04Sensor1Info = null;
             }
             if (this.textBoxConNode04Sensor1Location != null)
             {
@@ -48,6 +49,7 @@ namespace GalnoDor
                 this.labelConNode04Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[4].Sensor1.SensorLocation);
                 this.labelConNode04Sensor1Location.Visible = true;
                 this.textBoxConNode04Sensor1Location.Dispose();
+                this.textBoxConNode04Sensor1Location = null;
             }
             // Run again outside the block so the description label is also refreshed when no
             // editor was open.
@@ -59,6 +61,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1DisplayMax.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.DisplayMax = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1DisplayMax.Dispose();
+                this.textBoxConNode04Sensor1DisplayMax = null;
                 this.labelConNode04Sensor1DisplayMax.Visible = true;
             }
             //表示最大値
@@ -70,6 +73,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1DisplayMin.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.DisplayMin = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1DisplayMin.Dispose();
+                this.textBoxConNode04Sensor1DisplayMin = null;
                 this.labelConNode04Sensor1DisplayMin.Visible = true;
             }
             //表示最小値
@@ -79,6 +83,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1PermittedMax.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.PermittedMax = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1PermittedMax.Dispose();
+                this.textBoxConNode04Sensor1PermittedMax = null;
                 this.labelConNode04Sensor1PermittedMax.Visible = true;
             }
             //許可最大値
@@ -88,6 +93,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1PermittedMin.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.PermittedMin = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1PermittedMin.Dispose();
+                this.textBoxConNode04Sensor1PermittedMin = null;
                 this.labelConNode04Sensor1PermittedMin.Visible = true;
             }
             //許可最小値
@@ -109,6 +115,7 @@ namespace GalnoDor
                 if (float.TryParse(this.textBoxConNode04Sensor1Percent.Text, out f)) PDAT_M1Parameter.Remote[4].Sensor1.Percent = f;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1Percent.Dispose();
+                this.textBoxConNode04Sensor1Percent = null;
             }
             if (this.labelConNode04Sensor1Percent != null) this.labelConNode04Sensor1Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[4].Sensor1.Percent);
             //ADCA・ADCB
@@ -117,6 +124,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1ADCA.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.ADCA = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1ADCA.Dispose();
+                this.textBoxConNode04Sensor1ADCA = null;
             }
             // ADCA is shown to eight decimals and ADCB to six. This only limits what is displayed;
             // the stored double is not rounded.
@@ -126,6 +134,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1ADCB.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.ADCB = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1ADCB.Dispose();
+                this.textBoxConNode04Sensor1ADCB = null;
             }
             if (this.labelConNode04Sensor1ADCB != null) this.labelConNode04Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[4].Sensor1.ADCB);
             //センサ係数
@@ -134,6 +143,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1CoefA.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.CoefA = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1CoefA.Dispose();
+                this.textBoxConNode04Sensor1CoefA = null;
             }
             if (this.labelConNode04Sensor1CoefA != null) this.labelConNode04Sensor1CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[4].Sensor1.CoefA);
 
@@ -142,6 +152,7 @@ namespace GalnoDor
                 if (double.TryParse(this.textBoxConNode04Sensor1CoefB.Text, out WorkD)) PDAT_M1Parameter.Remote[4].Sensor1.CoefB = WorkD;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1CoefB.Dispose();
+                this.textBoxConNode04Sensor1CoefB = null;
             }
             if (this.labelConNode04Sensor1CoefB != null) this.labelConNode04Sensor1CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[4].Sensor1.CoefB);
 
@@ -155,6 +166,7 @@ namespace GalnoDor
                 if (float.TryParse(this.textBoxConNode04Sensor1VoltageMax.Text, out f)) PDAT_M1Parameter.Remote[4].Sensor1.VoltageMax = f;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1VoltageMax.Dispose();
+                this.textBoxConNode04Sensor1VoltageMax = null;
             }
             if (this.labelConNode04Sensor1VoltageMax != null) this.labelConNode04Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor1.VoltageMax);
             if (this.textBoxConNode04Sensor1VoltageMin != null)
@@ -163,6 +175,7 @@ namespace GalnoDor
                 if (float.TryParse(this.textBoxConNode04Sensor1VoltageMin.Text, out f)) PDAT_M1Parameter.Remote[4].Sensor1.VoltageMin = f;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1VoltageMin.Dispose();
+                this.textBoxConNode04Sensor1VoltageMin = null;
             }
             if (this.labelConNode04Sensor1VoltageMin != null) this.labelConNode04Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[4].Sensor1.VoltageMin);
             //平均処理
@@ -174,6 +187,7 @@ namespace GalnoDor
                 if (int.TryParse(this.textBoxConNode04Sensor1AveragePoint.Text, out i)) PDAT_M1Parameter.Remote[4].Sensor1.AveragePoint = i;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1AveragePoint.Dispose();
+                this.textBoxConNode04Sensor1AveragePoint = null;
                 this.labelConNode04Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor1.AveragePoint);
             }
             // The check box state is copied every time it exists, even if the user did not touch
@@ -185,6 +199,7 @@ namespace GalnoDor
                 if (int.TryParse(this.textBoxConNode04Sensor1AverageCount.Text, out i)) PDAT_M1Parameter.Remote[4].Sensor1.AverageCount = i;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1AverageCount.Dispose();
+                this.textBoxConNode04Sensor1AverageCount = null;
                 this.labelConNode04Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[4].Sensor1.AverageCount);
             }
             if (this.textBoxConNode04Sensor1ADCPermit != null)
@@ -193,6 +208,7 @@ namespace GalnoDor
                 if (int.TryParse(this.textBoxConNode04Sensor1ADCPermit.Text, out i)) PDAT_M1Parameter.Remote[4].Sensor1.ADCPermit = i;
                 PDAT_M1Parameter.ParamChanged = true;
                 this.textBoxConNode04Sensor1ADCPermit.Dispose();
+                this.textBoxConNode04Sensor1ADCPermit = null;
                 this.labelConNode04Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor1.ADCPermit);
             }
         }

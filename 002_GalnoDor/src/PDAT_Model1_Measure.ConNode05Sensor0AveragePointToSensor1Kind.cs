@@ -303,6 +303,7 @@ namespace GalnoDor
                 labelConNode05Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor1.SensorInfo);
                 labelConNode05Sensor1Info.Visible = true;
                 textBoxConNode05Sensor1Info.Dispose();
+                textBoxConNode05Sensor1Info = null;
             }
             if (textBoxConNode05Sensor1Location != null)
             {
@@ -313,20 +314,21 @@ namespace GalnoDor
                 labelConNode05Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor1.SensorLocation);
                 labelConNode05Sensor1Location.Visible = true;
                 textBoxConNode05Sensor1Location.Dispose();
+                textBoxConNode05Sensor1Location = null;
             }
             if (labelConNode05Sensor1Info != null) { labelConNode05Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor1.SensorInfo); }
             // The editor is disposed whether or not parsing succeeded. The label is made visible
             // again because it may have been hidden while the text box covered its place.
-            if (textBoxConNode05Sensor1DisplayMax != null) { if (double.TryParse(textBoxConNode05Sensor1DisplayMax.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.DisplayMax = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1DisplayMax.Dispose(); labelConNode05Sensor1DisplayMax.Visible = true; }
+            if (textBoxConNode05Sensor1DisplayMax != null) { if (double.TryParse(textBoxConNode05Sensor1DisplayMax.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.DisplayMax = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1DisplayMax.Dispose(); textBoxConNode05Sensor1DisplayMax = null; labelConNode05Sensor1DisplayMax.Visible = true; }
             // The format string depends on the sensor kind, with the value as placeholder 0 and
             // the unit as placeholder 1. Changing the kind therefore changes how every range label
             // is drawn.
             if (labelConNode05Sensor1DisplayMax != null) { labelConNode05Sensor1DisplayMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.DisplayMax, PDAT_M1Parameter.Remote[5].Sensor1.Unit); }
-            if (textBoxConNode05Sensor1DisplayMin != null) { if (double.TryParse(textBoxConNode05Sensor1DisplayMin.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.DisplayMin = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1DisplayMin.Dispose(); labelConNode05Sensor1DisplayMin.Visible = true; }
+            if (textBoxConNode05Sensor1DisplayMin != null) { if (double.TryParse(textBoxConNode05Sensor1DisplayMin.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.DisplayMin = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1DisplayMin.Dispose(); textBoxConNode05Sensor1DisplayMin = null; labelConNode05Sensor1DisplayMin.Visible = true; }
             if (labelConNode05Sensor1DisplayMin != null) { labelConNode05Sensor1DisplayMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.DisplayMin, PDAT_M1Parameter.Remote[5].Sensor1.Unit); }
-            if (textBoxConNode05Sensor1PermittedMax != null) { if (double.TryParse(textBoxConNode05Sensor1PermittedMax.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.PermittedMax = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1PermittedMax.Dispose(); labelConNode05Sensor1PermittedMax.Visible = true; }
+            if (textBoxConNode05Sensor1PermittedMax != null) { if (double.TryParse(textBoxConNode05Sensor1PermittedMax.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.PermittedMax = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1PermittedMax.Dispose(); textBoxConNode05Sensor1PermittedMax = null; labelConNode05Sensor1PermittedMax.Visible = true; }
             if (labelConNode05Sensor1PermittedMax != null) { labelConNode05Sensor1PermittedMax.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.PermittedMax, PDAT_M1Parameter.Remote[5].Sensor1.Unit); }
-            if (textBoxConNode05Sensor1PermittedMin != null) { if (double.TryParse(textBoxConNode05Sensor1PermittedMin.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.PermittedMin = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1PermittedMin.Dispose(); labelConNode05Sensor1PermittedMin.Visible = true; }
+            if (textBoxConNode05Sensor1PermittedMin != null) { if (double.TryParse(textBoxConNode05Sensor1PermittedMin.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.PermittedMin = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1PermittedMin.Dispose(); textBoxConNode05Sensor1PermittedMin = null; labelConNode05Sensor1PermittedMin.Visible = true; }
             if (labelConNode05Sensor1PermittedMin != null) { labelConNode05Sensor1PermittedMin.Text = string.Format(PDAT_C1Constant.EnumFormat_SensorKind(PDAT_M1Parameter.Remote[5].Sensor1.Kind, 0), PDAT_M1Parameter.Remote[5].Sensor1.PermittedMin, PDAT_M1Parameter.Remote[5].Sensor1.Unit); }
             // Only the combo box is closed here. The unit itself is not read from it in this
             // method, so the label shows whatever unit is already stored.
@@ -335,33 +337,33 @@ namespace GalnoDor
             // Percent, VoltageMax and VoltageMin are parsed as float while the range and
             // calibration values use double. A local float is needed because wkValue is a double
             // and cannot be passed as the out argument.
-            if (textBoxConNode05Sensor1Percent != null) { float wkPercent = 0; if (float.TryParse(textBoxConNode05Sensor1Percent.Text, out wkPercent)) { PDAT_M1Parameter.Remote[5].Sensor1.Percent = wkPercent; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1Percent.Dispose(); }
+            if (textBoxConNode05Sensor1Percent != null) { float wkPercent = 0; if (float.TryParse(textBoxConNode05Sensor1Percent.Text, out wkPercent)) { PDAT_M1Parameter.Remote[5].Sensor1.Percent = wkPercent; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1Percent.Dispose(); textBoxConNode05Sensor1Percent = null; }
             if (labelConNode05Sensor1Percent != null) { labelConNode05Sensor1Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[5].Sensor1.Percent); }
-            if (textBoxConNode05Sensor1ADCA != null) { if (double.TryParse(textBoxConNode05Sensor1ADCA.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.ADCA = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1ADCA.Dispose(); }
+            if (textBoxConNode05Sensor1ADCA != null) { if (double.TryParse(textBoxConNode05Sensor1ADCA.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.ADCA = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1ADCA.Dispose(); textBoxConNode05Sensor1ADCA = null; }
             // ADCA is shown with eight decimals and ADCB with six. For example, an ADCA of
             // 0.00012345 prints as "0.00012345".
             if (labelConNode05Sensor1ADCA != null) { labelConNode05Sensor1ADCA.Text = string.Format("ADCA値     {0:0.00000000}", PDAT_M1Parameter.Remote[5].Sensor1.ADCA); }
-            if (textBoxConNode05Sensor1ADCB != null) { if (double.TryParse(textBoxConNode05Sensor1ADCB.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.ADCB = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1ADCB.Dispose(); }
+            if (textBoxConNode05Sensor1ADCB != null) { if (double.TryParse(textBoxConNode05Sensor1ADCB.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.ADCB = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1ADCB.Dispose(); textBoxConNode05Sensor1ADCB = null; }
             if (labelConNode05Sensor1ADCB != null) { labelConNode05Sensor1ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[5].Sensor1.ADCB); }
-            if (textBoxConNode05Sensor1CoefA != null) { if (double.TryParse(textBoxConNode05Sensor1CoefA.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.CoefA = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1CoefA.Dispose(); }
+            if (textBoxConNode05Sensor1CoefA != null) { if (double.TryParse(textBoxConNode05Sensor1CoefA.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.CoefA = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1CoefA.Dispose(); textBoxConNode05Sensor1CoefA = null; }
             if (labelConNode05Sensor1CoefA != null) { labelConNode05Sensor1CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[5].Sensor1.CoefA); }
-            if (textBoxConNode05Sensor1CoefB != null) { if (double.TryParse(textBoxConNode05Sensor1CoefB.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.CoefB = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1CoefB.Dispose(); }
+            if (textBoxConNode05Sensor1CoefB != null) { if (double.TryParse(textBoxConNode05Sensor1CoefB.Text, out wkValue)) { PDAT_M1Parameter.Remote[5].Sensor1.CoefB = wkValue; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1CoefB.Dispose(); textBoxConNode05Sensor1CoefB = null; }
             if (labelConNode05Sensor1CoefB != null) { labelConNode05Sensor1CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[5].Sensor1.CoefB); }
             // Only year, month and day are passed to the format, so any time of day on
             // LastCalibrated is not shown.
             if (labelConNode05Sensor1LastCalibrated != null) { labelConNode05Sensor1LastCalibrated.Text = string.Format(FormatlabelConNodeSensorLastCalibrated, PDAT_M1Parameter.Remote[5].Sensor1.LastCalibrated.Year, PDAT_M1Parameter.Remote[5].Sensor1.LastCalibrated.Month, PDAT_M1Parameter.Remote[5].Sensor1.LastCalibrated.Day); }
-            if (textBoxConNode05Sensor1VoltageMax != null) { float wkVoltage = 0;  if (float.TryParse(textBoxConNode05Sensor1VoltageMax.Text, out wkVoltage)) { PDAT_M1Parameter.Remote[5].Sensor1.VoltageMax = wkVoltage; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1VoltageMax.Dispose(); }
+            if (textBoxConNode05Sensor1VoltageMax != null) { float wkVoltage = 0;  if (float.TryParse(textBoxConNode05Sensor1VoltageMax.Text, out wkVoltage)) { PDAT_M1Parameter.Remote[5].Sensor1.VoltageMax = wkVoltage; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1VoltageMax.Dispose(); textBoxConNode05Sensor1VoltageMax = null; }
             if (labelConNode05Sensor1VoltageMax != null) { labelConNode05Sensor1VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor1.VoltageMax); }
-            if (textBoxConNode05Sensor1VoltageMin != null) { float wkVoltage = 0; if (float.TryParse(textBoxConNode05Sensor1VoltageMin.Text, out wkVoltage)) { PDAT_M1Parameter.Remote[5].Sensor1.VoltageMin = wkVoltage; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1VoltageMin.Dispose(); }
+            if (textBoxConNode05Sensor1VoltageMin != null) { float wkVoltage = 0; if (float.TryParse(textBoxConNode05Sensor1VoltageMin.Text, out wkVoltage)) { PDAT_M1Parameter.Remote[5].Sensor1.VoltageMin = wkVoltage; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1VoltageMin.Dispose(); textBoxConNode05Sensor1VoltageMin = null; }
             if (labelConNode05Sensor1VoltageMin != null) { labelConNode05Sensor1VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor1.VoltageMin); }
             // AveragePoint, AverageCount and ADCPermit are integers. Their labels are refreshed
             // only inside the branch, so they change only when an editor was open.
-            if (textBoxConNode05Sensor1AveragePoint != null) { int wkCount = 0; if (int.TryParse(textBoxConNode05Sensor1AveragePoint.Text, out wkCount)) { PDAT_M1Parameter.Remote[5].Sensor1.AveragePoint = wkCount; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1AveragePoint.Dispose(); labelConNode05Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor1.AveragePoint); }
+            if (textBoxConNode05Sensor1AveragePoint != null) { int wkCount = 0; if (int.TryParse(textBoxConNode05Sensor1AveragePoint.Text, out wkCount)) { PDAT_M1Parameter.Remote[5].Sensor1.AveragePoint = wkCount; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1AveragePoint.Dispose(); textBoxConNode05Sensor1AveragePoint = null; labelConNode05Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor1.AveragePoint); }
             // The checkbox state is copied whenever the checkbox exists, whether or not it was
             // toggled.
             if (checkBoxConNode05Sensor1HighElelimation != null) { PDAT_M1Parameter.Remote[5].Sensor1.HighElelimation = checkBoxConNode05Sensor1HighElelimation.Checked; }
-            if (textBoxConNode05Sensor1AverageCount != null) { int wkCount = 0; if (int.TryParse(textBoxConNode05Sensor1AverageCount.Text, out wkCount)) { PDAT_M1Parameter.Remote[5].Sensor1.AverageCount = wkCount; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1AverageCount.Dispose(); labelConNode05Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor1.AverageCount); }
-            if (textBoxConNode05Sensor1ADCPermit != null) { int wkCount = 0; if (int.TryParse(textBoxConNode05Sensor1ADCPermit.Text, out wkCount)) { PDAT_M1Parameter.Remote[5].Sensor1.ADCPermit = wkCount; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1ADCPermit.Dispose(); labelConNode05Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor1.ADCPermit); }
+            if (textBoxConNode05Sensor1AverageCount != null) { int wkCount = 0; if (int.TryParse(textBoxConNode05Sensor1AverageCount.Text, out wkCount)) { PDAT_M1Parameter.Remote[5].Sensor1.AverageCount = wkCount; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1AverageCount.Dispose(); textBoxConNode05Sensor1AverageCount = null; labelConNode05Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor1.AverageCount); }
+            if (textBoxConNode05Sensor1ADCPermit != null) { int wkCount = 0; if (int.TryParse(textBoxConNode05Sensor1ADCPermit.Text, out wkCount)) { PDAT_M1Parameter.Remote[5].Sensor1.ADCPermit = wkCount; }; PDAT_M1Parameter.ParamChanged = true; textBoxConNode05Sensor1ADCPermit.Dispose(); textBoxConNode05Sensor1ADCPermit = null; labelConNode05Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor1.ADCPermit); }
         }
         #endregion
 

@@ -81,6 +81,7 @@ namespace GalnoDor
                 labelConNode05Sensor0Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor0.SensorInfo);
                 labelConNode05Sensor0Info.Visible = true;
                 textBoxConNode05Sensor0Info.Dispose();
+                textBoxConNode05Sensor0Info = null;
             }
             if (textBoxConNode05Sensor0Location != null)
             {
@@ -92,6 +93,7 @@ namespace GalnoDor
                 labelConNode05Sensor0Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor0.SensorLocation);
                 labelConNode05Sensor0Location.Visible = true;
                 textBoxConNode05Sensor0Location.Dispose();
+                textBoxConNode05Sensor0Location = null;
             }
 
             // The label is refreshed here even when no text box was open, so it always matches
@@ -111,6 +113,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0DisplayMax.Dispose();
+                textBoxConNode05Sensor0DisplayMax = null;
                 labelConNode05Sensor0DisplayMax.Visible = true;
             }
             if (labelConNode05Sensor0DisplayMax != null)
@@ -134,6 +137,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0DisplayMin.Dispose();
+                textBoxConNode05Sensor0DisplayMin = null;
                 labelConNode05Sensor0DisplayMin.Visible = true;
             }
             if (labelConNode05Sensor0DisplayMin != null)
@@ -154,6 +158,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0PermittedMax.Dispose();
+                textBoxConNode05Sensor0PermittedMax = null;
                 labelConNode05Sensor0PermittedMax.Visible = true;
             }
             if (labelConNode05Sensor0PermittedMax != null)
@@ -174,6 +179,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0PermittedMin.Dispose();
+                textBoxConNode05Sensor0PermittedMin = null;
                 labelConNode05Sensor0PermittedMin.Visible = true;
             }
             if (labelConNode05Sensor0PermittedMin != null)
@@ -209,6 +215,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0Percent.Dispose();
+                textBoxConNode05Sensor0Percent = null;
             }
             if (labelConNode05Sensor0Percent != null)
             {
@@ -222,6 +229,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0ADCA.Dispose();
+                textBoxConNode05Sensor0ADCA = null;
             }
             if (labelConNode05Sensor0ADCA != null)
             {
@@ -237,6 +245,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0ADCB.Dispose();
+                textBoxConNode05Sensor0ADCB = null;
             }
             if (labelConNode05Sensor0ADCB != null)
             {
@@ -250,6 +259,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0CoefA.Dispose();
+                textBoxConNode05Sensor0CoefA = null;
             }
             if (labelConNode05Sensor0CoefA != null)
             {
@@ -264,6 +274,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0CoefB.Dispose();
+                textBoxConNode05Sensor0CoefB = null;
             }
             if (labelConNode05Sensor0CoefB != null)
             {
@@ -285,6 +296,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0VoltageMax.Dispose();
+                textBoxConNode05Sensor0VoltageMax = null;
             }
             if (labelConNode05Sensor0VoltageMax != null)
             {
@@ -299,6 +311,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0VoltageMin.Dispose();
+                textBoxConNode05Sensor0VoltageMin = null;
             }
             if (labelConNode05Sensor0VoltageMin != null)
             {
@@ -315,6 +328,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0AveragePoint.Dispose();
+                textBoxConNode05Sensor0AveragePoint = null;
                 labelConNode05Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor0.AveragePoint);
             }
             // The check state is copied whenever the check box exists, even when it was not
@@ -332,6 +346,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0AverageCount.Dispose();
+                textBoxConNode05Sensor0AverageCount = null;
                 labelConNode05Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor0.AverageCount);
             }
             if (textBoxConNode05Sensor0ADCPermit != null)
@@ -343,6 +358,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor0ADCPermit.Dispose();
+                textBoxConNode05Sensor0ADCPermit = null;
                 labelConNode05Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor0.ADCPermit);
             }
 

@@ -34,6 +34,7 @@ namespace GalnoDor
                 labelConNode05Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[5].Sensor2.SensorInfo);
                 labelConNode05Sensor2Info.Visible = true;
                 textBoxConNode05Sensor2Info.Dispose();
+                textBoxConNode05Sensor2Info = null;
             }
 
             if (textBoxConNode05Sensor2Location != null) 
@@ -43,6 +44,7 @@ namespace GalnoDor
                 labelConNode05Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[5].Sensor2.SensorLocation);
                 labelConNode05Sensor2Location.Visible = true;
                 textBoxConNode05Sensor2Location.Dispose();
+                textBoxConNode05Sensor2Location = null;
             }
 
             // Rewritten even when no Info editor was open, so the label always reflects the stored
@@ -55,6 +57,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.DisplayMax = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2DisplayMax.Dispose();
+                textBoxConNode05Sensor2DisplayMax = null;
                 labelConNode05Sensor2DisplayMax.Visible = true;
             }
             if (labelConNode05Sensor2DisplayMax != null) 
@@ -70,6 +73,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.DisplayMin = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2DisplayMin.Dispose();
+                textBoxConNode05Sensor2DisplayMin = null;
                 labelConNode05Sensor2DisplayMin.Visible = true;
             }
             if (labelConNode05Sensor2DisplayMin != null) 
@@ -83,6 +87,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.PermittedMax = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2PermittedMax.Dispose();
+                textBoxConNode05Sensor2PermittedMax = null;
                 labelConNode05Sensor2PermittedMax.Visible = true;
             }
             if (labelConNode05Sensor2PermittedMax != null) 
@@ -96,6 +101,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.PermittedMin = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2PermittedMin.Dispose();
+                textBoxConNode05Sensor2PermittedMin = null;
                 labelConNode05Sensor2PermittedMin.Visible = true;
             }
             if (labelConNode05Sensor2PermittedMin != null) 
@@ -115,6 +121,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.Percent = C; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2Percent.Dispose();
+                textBoxConNode05Sensor2Percent = null;
             }
 
             if (labelConNode05Sensor2Percent != null) { labelConNode05Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[5].Sensor2.Percent); }
@@ -126,6 +133,7 @@ namespace GalnoDor
                     { PDAT_M1Parameter.Remote[5].Sensor2.ADCA = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2ADCA.Dispose();
+                textBoxConNode05Sensor2ADCA = null;
             }
             // ADCA is shown with eight decimals and ADCB with six. For example, an ADCA of
             // 0.0001234 appears as 0.00012340.
@@ -137,6 +145,7 @@ namespace GalnoDor
                     { PDAT_M1Parameter.Remote[5].Sensor2.ADCB = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2ADCB.Dispose();
+                textBoxConNode05Sensor2ADCB = null;
             }
             if (labelConNode05Sensor2ADCB != null) { labelConNode05Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[5].Sensor2.ADCB); }
 
@@ -146,6 +155,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.CoefA = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2CoefA.Dispose();
+                textBoxConNode05Sensor2CoefA = null;
             }
             if (labelConNode05Sensor2CoefA != null) { labelConNode05Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[5].Sensor2.CoefA); }
 
@@ -155,6 +165,7 @@ namespace GalnoDor
                     { PDAT_M1Parameter.Remote[5].Sensor2.CoefB = B; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2CoefB.Dispose();
+                textBoxConNode05Sensor2CoefB = null;
             }
             if (labelConNode05Sensor2CoefB != null) { labelConNode05Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[5].Sensor2.CoefB); }
 
@@ -169,6 +180,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.VoltageMax = C; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2VoltageMax.Dispose();
+                textBoxConNode05Sensor2VoltageMax = null;
             }
             // Voltages are shown with one decimal. For example, 4.96 is displayed as 5.0 V.
             if (labelConNode05Sensor2VoltageMax != null) { labelConNode05Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor2.VoltageMax); }
@@ -180,6 +192,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[5].Sensor2.VoltageMin = C; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2VoltageMin.Dispose();
+                textBoxConNode05Sensor2VoltageMin = null;
              }
             if (labelConNode05Sensor2VoltageMin != null) { labelConNode05Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[5].Sensor2.VoltageMin); }
 
@@ -190,6 +203,7 @@ namespace GalnoDor
                     { PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint = C; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2AveragePoint.Dispose();
+                textBoxConNode05Sensor2AveragePoint = null;
                 labelConNode05Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint);
             }
 
@@ -207,6 +221,7 @@ namespace GalnoDor
                     { PDAT_M1Parameter.Remote[5].Sensor2.AverageCount = C; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2AverageCount.Dispose();
+                textBoxConNode05Sensor2AverageCount = null;
                 labelConNode05Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor2.AverageCount);
             }
 
@@ -217,6 +232,7 @@ namespace GalnoDor
                     { PDAT_M1Parameter.Remote[5].Sensor2.ADCPermit = C; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode05Sensor2ADCPermit.Dispose();
+                textBoxConNode05Sensor2ADCPermit = null;
                 labelConNode05Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor2.ADCPermit);
             }
 

@@ -191,6 +191,7 @@ namespace GalnoDor
 				labelConNode06Sensor0Info.Visible = true;
 				
 				textBoxConNode06Sensor0Info.Dispose();
+				textBoxConNode06Sensor0Info = null;
 			}
 
 			if ( textBoxConNode06Sensor0Location != null )
@@ -206,6 +207,7 @@ namespace GalnoDor
 				labelConNode06Sensor0Location.Visible = true;
 				
 				textBoxConNode06Sensor0Location.Dispose();
+				textBoxConNode06Sensor0Location = null;
 			}
 
 			if ( labelConNode06Sensor0Info != null )
@@ -224,6 +226,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0DisplayMax.Dispose();
+				textBoxConNode06Sensor0DisplayMax = null;
 				// The label is shown again here because the text box took its place while editing.
 				labelConNode06Sensor0DisplayMax.Visible = true;
 			}
@@ -242,6 +245,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0DisplayMin.Dispose();
+				textBoxConNode06Sensor0DisplayMin = null;
 				labelConNode06Sensor0DisplayMin.Visible = true;
 			}
 
@@ -261,6 +265,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0PermittedMax.Dispose();
+				textBoxConNode06Sensor0PermittedMax = null;
 				labelConNode06Sensor0PermittedMax.Visible = true;
 			}
 
@@ -278,6 +283,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0PermittedMin.Dispose();
+				textBoxConNode06Sensor0PermittedMin = null;
 				labelConNode06Sensor0PermittedMin.Visible = true;
 			}
 
@@ -311,6 +317,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0Percent.Dispose();
+				textBoxConNode06Sensor0Percent = null;
 			}
 
 			if ( labelConNode06Sensor0Percent != null )
@@ -327,6 +334,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0ADCA.Dispose();
+				textBoxConNode06Sensor0ADCA = null;
 			}
 
 			if ( labelConNode06Sensor0ADCA != null )
@@ -345,6 +353,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0ADCB.Dispose();
+				textBoxConNode06Sensor0ADCB = null;
 			}
 
 			if ( labelConNode06Sensor0ADCB != null )
@@ -361,6 +370,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0CoefA.Dispose();
+				textBoxConNode06Sensor0CoefA = null;
 			}
 			
 			if ( labelConNode06Sensor0CoefA != null )
@@ -377,6 +387,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0CoefB.Dispose();
+				textBoxConNode06Sensor0CoefB = null;
 			}
 
 			if ( labelConNode06Sensor0CoefB != null )
@@ -401,6 +412,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0VoltageMax.Dispose();
+				textBoxConNode06Sensor0VoltageMax = null;
 			}
 
 			if ( labelConNode06Sensor0VoltageMax != null )
@@ -418,6 +430,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0VoltageMin.Dispose();
+				textBoxConNode06Sensor0VoltageMin = null;
 			}
 
 			if ( labelConNode06Sensor0VoltageMin != null )
@@ -438,6 +451,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0AveragePoint.Dispose();
+				textBoxConNode06Sensor0AveragePoint = null;
 
 				labelConNode06Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[6].Sensor0.AveragePoint );
 			}
@@ -459,6 +473,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0AverageCount.Dispose();
+				textBoxConNode06Sensor0AverageCount = null;
 				labelConNode06Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[6].Sensor0.AverageCount );
 			}
 
@@ -472,6 +487,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.ParamChanged = true;
 
 				textBoxConNode06Sensor0ADCPermit.Dispose();
+				textBoxConNode06Sensor0ADCPermit = null;
 				labelConNode06Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[6].Sensor0.ADCPermit );
 			}
 		}

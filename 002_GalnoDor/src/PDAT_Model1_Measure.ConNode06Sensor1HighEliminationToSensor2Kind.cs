@@ -209,6 +209,7 @@ namespace GalnoDor {
                 PDAT_M1Parameter.ParamChanged = true;
                 labelConNode06Sensor2Info.Visible = true;
                 textBoxConNode06Sensor2Info.Dispose();
+                textBoxConNode06Sensor2Info = null;
             }
             if (labelConNode06Sensor2Info != null) {
                 labelConNode06Sensor2Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[06].Sensor2.SensorInfo);
@@ -221,6 +222,7 @@ namespace GalnoDor {
                 labelConNode06Sensor2Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[06].Sensor2.SensorLocation);
                 labelConNode06Sensor2Location.Visible = true;
                 textBoxConNode06Sensor2Location.Dispose();
+                textBoxConNode06Sensor2Location = null;
             }
             #endregion
             #region Sensor2 Display
@@ -232,6 +234,7 @@ namespace GalnoDor {
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2DisplayMax.Dispose();
+                textBoxConNode06Sensor2DisplayMax = null;
                 // The label was hidden while its editor was open and is shown again here. The
                 // label is assumed to exist whenever its editor does.
                 labelConNode06Sensor2DisplayMax.Visible = true;
@@ -247,6 +250,7 @@ namespace GalnoDor {
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2DisplayMin.Dispose();
+                textBoxConNode06Sensor2DisplayMin = null;
                 labelConNode06Sensor2DisplayMin.Visible = true;
             }
             if (labelConNode06Sensor2DisplayMin != null) {
@@ -260,6 +264,7 @@ namespace GalnoDor {
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2PermittedMax.Dispose();
+                textBoxConNode06Sensor2PermittedMax = null;
                 labelConNode06Sensor2PermittedMax.Visible = true;
             }
             if (labelConNode06Sensor2PermittedMax != null) {
@@ -271,6 +276,7 @@ namespace GalnoDor {
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2PermittedMin.Dispose();
+                textBoxConNode06Sensor2PermittedMin = null;
                 labelConNode06Sensor2PermittedMin.Visible = true;
             }
             if (labelConNode06Sensor2PermittedMin != null) {
@@ -296,6 +302,7 @@ namespace GalnoDor {
                 if (float.TryParse(textBoxConNode06Sensor2Percent.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.Percent = value; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2Percent.Dispose();
+                textBoxConNode06Sensor2Percent = null;
             }
             if (labelConNode06Sensor2Percent != null) {
                 labelConNode06Sensor2Percent.Text = string.Format(FormatlabelConNodeSensorPercent, PDAT_M1Parameter.Remote[06].Sensor2.Percent);
@@ -306,6 +313,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2ADCA.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCA = a; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2ADCA.Dispose();
+                textBoxConNode06Sensor2ADCA = null;
             }
             if (labelConNode06Sensor2ADCA != null) {
                 // ADCA is shown with eight decimals and ADCB with six. For example, 0.00012345
@@ -316,6 +324,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2ADCB.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCB = a; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2ADCB.Dispose();
+                textBoxConNode06Sensor2ADCB = null;
             }
             if (labelConNode06Sensor2ADCB != null) {
                 labelConNode06Sensor2ADCB.Text = string.Format("ADCB値     {0:0.000000}", PDAT_M1Parameter.Remote[06].Sensor2.ADCB);
@@ -326,6 +335,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2CoefA.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.CoefA = a; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2CoefA.Dispose();
+                textBoxConNode06Sensor2CoefA = null;
             }
             if (labelConNode06Sensor2CoefA != null) {
                 labelConNode06Sensor2CoefA.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefA, PDAT_M1Parameter.Remote[06].Sensor2.CoefA);
@@ -334,6 +344,7 @@ namespace GalnoDor {
                 if (double.TryParse(textBoxConNode06Sensor2CoefB.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor2.CoefB = a; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2CoefB.Dispose();
+                textBoxConNode06Sensor2CoefB = null;
             }
             if (labelConNode06Sensor2CoefB != null) {
                 labelConNode06Sensor2CoefB.Text = string.Format(FormatlabelRemoteSensorContent_SensorCoefB, PDAT_M1Parameter.Remote[06].Sensor2.CoefB);
@@ -355,6 +366,7 @@ namespace GalnoDor {
                 if (float.TryParse(textBoxConNode06Sensor2VoltageMax.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMax = value; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2VoltageMax.Dispose();
+                textBoxConNode06Sensor2VoltageMax = null;
             }
             if (labelConNode06Sensor2VoltageMax != null) {
                 labelConNode06Sensor2VoltageMax.Text = string.Format("電圧高  {0:0.0} V", PDAT_M1Parameter.Remote[06].Sensor2.VoltageMax);
@@ -364,6 +376,7 @@ namespace GalnoDor {
                 if (float.TryParse(textBoxConNode06Sensor2VoltageMin.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.VoltageMin = value; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2VoltageMin.Dispose();
+                textBoxConNode06Sensor2VoltageMin = null;
             }
             if (labelConNode06Sensor2VoltageMin != null) {
                 labelConNode06Sensor2VoltageMin.Text = string.Format("電圧低  {0:0.0} V", PDAT_M1Parameter.Remote[06].Sensor2.VoltageMin);
@@ -375,6 +388,7 @@ namespace GalnoDor {
                 if (int.TryParse(textBoxConNode06Sensor2AveragePoint.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint = value; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2AveragePoint.Dispose();
+                textBoxConNode06Sensor2AveragePoint = null;
                 labelConNode06Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[06].Sensor2.AveragePoint);
             }
             // The checkbox state is copied to the model on every call, even if it was not changed.
@@ -388,6 +402,7 @@ namespace GalnoDor {
                 if (int.TryParse(textBoxConNode06Sensor2AverageCount.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.AverageCount = value; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2AverageCount.Dispose();
+                textBoxConNode06Sensor2AverageCount = null;
                 labelConNode06Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[06].Sensor2.AverageCount);
             }
             if (textBoxConNode06Sensor2ADCPermit != null) {
@@ -395,6 +410,7 @@ namespace GalnoDor {
                 if (int.TryParse(textBoxConNode06Sensor2ADCPermit.Text, out value)) { PDAT_M1Parameter.Remote[06].Sensor2.ADCPermit = value; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor2ADCPermit.Dispose();
+                textBoxConNode06Sensor2ADCPermit = null;
                 labelConNode06Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[06].Sensor2.ADCPermit);
             }
             #endregion

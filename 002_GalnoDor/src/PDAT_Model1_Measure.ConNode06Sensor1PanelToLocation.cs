@@ -40,6 +40,7 @@ namespace GalnoDor
                 labelConNode06Sensor1Info.Text = string.Format(FormatlabelConNodeSensorInfo, PDAT_M1Parameter.Remote[6].Sensor1.SensorInfo);
                 labelConNode06Sensor1Info.Visible = true;
                 textBoxConNode06Sensor1Info.Dispose();
+                textBoxConNode06Sensor1Info = null;
             }
             if (textBoxConNode06Sensor1Location != null)
             {
@@ -51,6 +52,7 @@ namespace GalnoDor
                 labelConNode06Sensor1Location.Text = string.Format(FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[6].Sensor1.SensorLocation);
                 labelConNode06Sensor1Location.Visible = true;
                 textBoxConNode06Sensor1Location.Dispose();
+                textBoxConNode06Sensor1Location = null;
             }
             // This refreshes the description label even when no description editor was opened.
             if (labelConNode06Sensor1Info != null)
@@ -67,6 +69,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1DisplayMax.Dispose();
+                textBoxConNode06Sensor1DisplayMax = null;
                 labelConNode06Sensor1DisplayMax.Visible=true;
             }
             if (labelConNode06Sensor1DisplayMax != null)
@@ -83,6 +86,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1DisplayMin.Dispose();
+                textBoxConNode06Sensor1DisplayMin = null;
                 labelConNode06Sensor1DisplayMin.Visible = true;
             }
             if (labelConNode06Sensor1DisplayMin != null)
@@ -97,6 +101,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1PermittedMax.Dispose();
+                textBoxConNode06Sensor1PermittedMax = null;
                 labelConNode06Sensor1PermittedMax.Visible=true;
             }
             if (labelConNode06Sensor1PermittedMax != null)
@@ -111,6 +116,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1PermittedMin.Dispose();
+                textBoxConNode06Sensor1PermittedMin = null;
                 labelConNode06Sensor1PermittedMin.Visible = true;
             }
             if (labelConNode06Sensor1PermittedMin != null)
@@ -139,6 +145,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1Percent.Dispose();
+                textBoxConNode06Sensor1Percent = null;
             }
             if (labelConNode06Sensor1Percent != null)
             {
@@ -152,6 +159,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1ADCA.Dispose();
+                textBoxConNode06Sensor1ADCA = null;
             }
             if (labelConNode06Sensor1ADCA != null)
             {
@@ -167,6 +175,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1ADCB.Dispose();
+                textBoxConNode06Sensor1ADCB = null;
             }
             if (labelConNode06Sensor1ADCB != null)
             {
@@ -180,6 +189,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1CoefA.Dispose();
+                textBoxConNode06Sensor1CoefA = null;
             }
             if (labelConNode06Sensor1CoefA != null)
             {
@@ -193,6 +203,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1CoefB.Dispose();
+                textBoxConNode06Sensor1CoefB = null;
             }
             if (labelConNode06Sensor1CoefB != null)
             {
@@ -213,6 +224,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1VoltageMax.Dispose();
+                textBoxConNode06Sensor1VoltageMax = null;
             }
             if (labelConNode06Sensor1VoltageMax != null)
             {
@@ -229,6 +241,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1VoltageMin.Dispose();
+                textBoxConNode06Sensor1VoltageMin = null;
             }
             if (labelConNode06Sensor1VoltageMin != null)
             {
@@ -243,6 +256,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1AveragePoint.Dispose();
+                textBoxConNode06Sensor1AveragePoint = null;
                 labelConNode06Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[6].Sensor1.AveragePoint);
             }
             if (textBoxConNode06Sensor1AverageCount != null)
@@ -256,6 +270,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1AverageCount.Dispose();
+                textBoxConNode06Sensor1AverageCount = null;
                 // These labels are updated only inside the editor branch, because they have no
                 // separate refresh step.
                 labelConNode06Sensor1AverageCount.Text =string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[6].Sensor1.AverageCount);
@@ -269,6 +284,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode06Sensor1ADCPermit.Dispose();
+                textBoxConNode06Sensor1ADCPermit = null;
                 labelConNode06Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[6].Sensor1.ADCPermit);
             }
         }

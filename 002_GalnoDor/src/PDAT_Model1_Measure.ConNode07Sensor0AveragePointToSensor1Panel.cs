@@ -452,6 +452,7 @@ namespace GalnoDor
                 labelConNode07Sensor1Info.Visible = true; // ラベル再表示
 
                 textBoxConNode07Sensor1Info.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1Info = null;
             }
             if (textBoxConNode07Sensor1Location != null)
             {
@@ -466,6 +467,7 @@ namespace GalnoDor
                 labelConNode07Sensor1Location.Visible = true; // ラベル再表示
 
                 textBoxConNode07Sensor1Location.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1Location = null;
             }
 
             // センサー情報ラベルを更新
@@ -487,6 +489,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1DisplayMax.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1DisplayMax = null;
                 labelConNode07Sensor1DisplayMax.Visible = true;
             }
             if (labelConNode07Sensor1DisplayMax != null)
@@ -505,6 +508,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1DisplayMin.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1DisplayMin = null;
                 labelConNode07Sensor1DisplayMin.Visible = true;
             }
             if (labelConNode07Sensor1DisplayMin != null)
@@ -521,6 +525,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1PermittedMax.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1PermittedMax = null;
                 labelConNode07Sensor1PermittedMax.Visible = true;
             }
             if (labelConNode07Sensor1PermittedMax != null)
@@ -537,6 +542,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1PermittedMin.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1PermittedMin = null;
                 labelConNode07Sensor1PermittedMin.Visible = true;
             }
             if (labelConNode07Sensor1PermittedMin != null)
@@ -570,6 +576,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1Percent.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1Percent = null;
             }
             if (labelConNode07Sensor1Percent != null)
             {
@@ -585,6 +592,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1ADCA.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1ADCA = null;
             }
             if (labelConNode07Sensor1ADCA != null)
             {
@@ -602,6 +610,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1ADCB.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1ADCB = null;
             }
             if (labelConNode07Sensor1ADCB != null)
             {
@@ -617,6 +626,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1CoefA.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1CoefA = null;
             }
             if (labelConNode07Sensor1CoefA != null)
             {
@@ -632,6 +642,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1CoefB.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1CoefB = null;
             }
             if (labelConNode07Sensor1CoefB != null)
             {
@@ -658,6 +669,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1VoltageMax.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1VoltageMax = null;
             }
             if (labelConNode07Sensor1VoltageMax != null)
             {
@@ -674,6 +686,7 @@ namespace GalnoDor
                 }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor1VoltageMin.Dispose(); // テキストボックス削除
+                textBoxConNode07Sensor1VoltageMin = null;
             }
             if (labelConNode07Sensor1VoltageMin != null)
             {
@@ -696,6 +709,7 @@ namespace GalnoDor
 
                 // ユーザー入力コンポを削除
                 textBoxConNode07Sensor1AveragePoint.Dispose();
+                textBoxConNode07Sensor1AveragePoint = null;
 
                 // リモート内容を表示するラベルを更新
                 labelConNode07Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint,
@@ -721,6 +735,7 @@ namespace GalnoDor
 
                 // ユーザー入力コンポを削除
                 textBoxConNode07Sensor1AverageCount.Dispose();
+                textBoxConNode07Sensor1AverageCount = null;
 
                 // リモート内容を表示するラベルを更新
                 labelConNode07Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount,
@@ -740,6 +755,7 @@ namespace GalnoDor
 
                 // ユーザー入力コンポを削除
                 textBoxConNode07Sensor1ADCPermit.Dispose();
+                textBoxConNode07Sensor1ADCPermit = null;
 
                 // リモート内容を表示するラベルを更新
                 labelConNode07Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,

@@ -67,6 +67,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[7].Sensor0.SensorInfo);
                 labelConNode07Sensor0Info.Visible = true;
                 textBoxConNode07Sensor0Info.Dispose();
+                textBoxConNode07Sensor0Info = null;
             }
             if (textBoxConNode07Sensor0Location != null)
             {
@@ -78,6 +79,7 @@ namespace GalnoDor
                     PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation);
                 labelConNode07Sensor0Location.Visible = true;
                 textBoxConNode07Sensor0Location.Dispose();
+                textBoxConNode07Sensor0Location = null;
             }
             // The info label is refreshed even when no info editor was open, so it always matches
             // SensorInfo.
@@ -94,6 +96,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.DisplayMax = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0DisplayMax.Dispose();
+                textBoxConNode07Sensor0DisplayMax = null;
                 labelConNode07Sensor0DisplayMax.Visible = true;
             }
             if (labelConNode07Sensor0DisplayMax != null)
@@ -110,6 +113,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.DisplayMin = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0DisplayMin.Dispose();
+                textBoxConNode07Sensor0DisplayMin = null;
                 labelConNode07Sensor0DisplayMin.Visible = true;
             }
             if (labelConNode07Sensor0DisplayMin != null)
@@ -124,6 +128,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.PermittedMax = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0PermittedMax.Dispose();
+                textBoxConNode07Sensor0PermittedMax = null;
                 labelConNode07Sensor0PermittedMax.Visible = true;
             }
             if (labelConNode07Sensor0PermittedMax != null)
@@ -138,6 +143,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.PermittedMin = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0PermittedMin.Dispose();
+                textBoxConNode07Sensor0PermittedMin = null;
                 labelConNode07Sensor0PermittedMin.Visible = true;
             }
             if (labelConNode07Sensor0PermittedMin != null)
@@ -167,6 +173,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.Percent = WorkFloat; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0Percent.Dispose();
+                textBoxConNode07Sensor0Percent = null;
             }
             if (labelConNode07Sensor0Percent != null)
             {
@@ -179,6 +186,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.ADCA = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0ADCA.Dispose();
+                textBoxConNode07Sensor0ADCA = null;
             }
             if (labelConNode07Sensor0ADCA != null)
             {
@@ -193,6 +201,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.ADCB = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0ADCB.Dispose();
+                textBoxConNode07Sensor0ADCB = null;
             }
             if (labelConNode07Sensor0ADCB != null)
             {
@@ -205,6 +214,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.CoefA = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0CoefA.Dispose();
+                textBoxConNode07Sensor0CoefA = null;
             }
             if (labelConNode07Sensor0CoefA != null)
             {
@@ -217,6 +227,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.CoefB = WorkDouble; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0CoefB.Dispose();
+                textBoxConNode07Sensor0CoefB = null;
             }
             if (labelConNode07Sensor0CoefB != null)
             {
@@ -241,6 +252,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.VoltageMax = VoltageMax; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0VoltageMax.Dispose();
+                textBoxConNode07Sensor0VoltageMax = null;
             }
             if (labelConNode07Sensor0VoltageMax != null)
             {
@@ -253,6 +265,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.VoltageMin = VoltageMin; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0VoltageMin.Dispose();
+                textBoxConNode07Sensor0VoltageMin = null;
             }
             if (labelConNode07Sensor0VoltageMin != null)
             {
@@ -267,6 +280,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.AveragePoint = WorkInt; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0AveragePoint.Dispose();
+                textBoxConNode07Sensor0AveragePoint = null;
                 labelConNode07Sensor0AveragePoint.Text =
                     string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor0.AveragePoint);
             }
@@ -283,6 +297,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.AverageCount = WorkInt; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0AverageCount.Dispose();
+                textBoxConNode07Sensor0AverageCount = null;
                 labelConNode07Sensor0AverageCount.Text =
                     string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[7].Sensor0.AverageCount);
             }
@@ -293,6 +308,7 @@ namespace GalnoDor
                 { PDAT_M1Parameter.Remote[7].Sensor0.ADCPermit = WorkInt; }
                 PDAT_M1Parameter.ParamChanged = true;
                 textBoxConNode07Sensor0ADCPermit.Dispose();
+                textBoxConNode07Sensor0ADCPermit = null;
                 labelConNode07Sensor0ADCPermit.Text =
                     string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor0.ADCPermit);
             }

@@ -35,6 +35,7 @@ namespace GalnoDor
 				// Dispose removes the text box from the panel but leaves the field non-null, so
 				// later null checks still pass for it.
 				this.textBoxConNode07Sensor2Info.Dispose();
+				this.textBoxConNode07Sensor2Info = null;
 			}
 			else ; // センサ情報の移動ボタンが下げられていなかったら、何もしない
 
@@ -49,6 +50,7 @@ namespace GalnoDor
 				this.labelConNode07Sensor2Location.Text = string.Format(this.FormatlabelConNodeSensorLocation, PDAT_M1Parameter.Remote[7].Sensor2.SensorLocation); // 計測個所を表示してやる
 				this.labelConNode07Sensor2Location.Visible = true; // 置き換え前を表示してやる
 				this.textBoxConNode07Sensor2Location.Dispose();
+				this.textBoxConNode07Sensor2Location = null;
 			}
 			else ; // センサ情報の移動ボタンが下げられていなかったら、何もしない
 
@@ -69,6 +71,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2DisplayMax.Dispose();
+				this.textBoxConNode07Sensor2DisplayMax = null;
 				this.labelConNode07Sensor2DisplayMax.Visible = true; // 置き換え前を表示してやる
 			}
 			else ; // 表示最大値の移動ボタンが下げられていなかったら、何もしない
@@ -89,6 +92,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2DisplayMin.Dispose();
+				this.textBoxConNode07Sensor2DisplayMin = null;
 				this.labelConNode07Sensor2DisplayMin.Visible = true; // 置き換え前を表示してやる
 			}
 			else ; // 表示最小値の移動ボタンが下げられていなかったら、何もしない
@@ -107,6 +111,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2PermittedMax.Dispose();
+				this.textBoxConNode07Sensor2PermittedMax = null;
 				this.labelConNode07Sensor2PermittedMax.Visible = true; // 置き換え前を表示してやる
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
@@ -125,6 +130,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2PermittedMin.Dispose();
+				this.textBoxConNode07Sensor2PermittedMin = null;
 				this.labelConNode07Sensor2PermittedMin.Visible = true; // 置き換え前を表示してやる
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
@@ -157,6 +163,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2Percent.Dispose();
+				this.textBoxConNode07Sensor2Percent = null;
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
 
@@ -176,6 +183,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2ADCA.Dispose();
+				this.textBoxConNode07Sensor2ADCA = null;
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
 
@@ -192,6 +200,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2ADCB.Dispose();
+				this.textBoxConNode07Sensor2ADCB = null;
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
 
@@ -209,6 +218,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2CoefA.Dispose();
+				this.textBoxConNode07Sensor2CoefA = null;
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
 
@@ -226,6 +236,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2CoefB.Dispose();
+				this.textBoxConNode07Sensor2CoefB = null;
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
 
@@ -247,6 +258,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2VoltageMax.Dispose();
+				this.textBoxConNode07Sensor2VoltageMax = null;
 			}
 			else ; // センサ情報の移動ボタンが下げられていなかったら、何もしない
 
@@ -263,6 +275,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2VoltageMin.Dispose();
+				this.textBoxConNode07Sensor2VoltageMin = null;
 			}
 			else ; // センサ情報の移動ボタンが下げられていなかったら、何もしない
 
@@ -278,6 +291,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2AveragePoint.Dispose();
+				this.textBoxConNode07Sensor2AveragePoint = null;
 				this.labelConNode07Sensor2AveragePoint.Text = string.Format(this.FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint); // 移動平均数を表示してやる
 			}
 			else ; // なにもしない
@@ -298,6 +312,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2AverageCount.Dispose();
+				this.textBoxConNode07Sensor2AverageCount = null;
 				// Like the average point, this label is refreshed only inside the editor branch.
 				// It keeps its old text when no editor exists.
 				this.labelConNode07Sensor2AverageCount.Text = string.Format(this.FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[7].Sensor2.AverageCount); // 移動平均を表示してやる
@@ -315,6 +330,7 @@ namespace GalnoDor
 				else ; // 書き込まない
 				PDAT_M1Parameter.ParamChanged = true;
 				this.textBoxConNode07Sensor2ADCPermit.Dispose();
+				this.textBoxConNode07Sensor2ADCPermit = null;
 				this.labelConNode07Sensor2ADCPermit.Text = string.Format(this.FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor2.ADCPermit); // ADC締めしろを表示してやる
 			}
 			else ; // 計測個所の移動ボタンが下げられていなかったら、何もしない
