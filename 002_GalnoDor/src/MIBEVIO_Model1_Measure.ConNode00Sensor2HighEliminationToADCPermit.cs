@@ -37,8 +37,8 @@ namespace GalnoDor
 		/// </summary>
 		private void checkBoxConNode00Sensor2HighElelimation_CheckedChanged(Object sender, EventArgs e)
 		{
-				if (textBoxConNode00Sensor2AverageCount != null) {textBoxConNode00Sensor2AverageCount.Dispose();}
-				if (textBoxConNode00Sensor2ADCPermit != null) {textBoxConNode00Sensor2ADCPermit.Dispose();}
+				if (textBoxConNode00Sensor2AverageCount != null) {textBoxConNode00Sensor2AverageCount.Dispose(); textBoxConNode00Sensor2AverageCount = null;}
+				if (textBoxConNode00Sensor2ADCPermit != null) {textBoxConNode00Sensor2ADCPermit.Dispose(); textBoxConNode00Sensor2ADCPermit = null;}
 			// The parameter is written before the labels, so the visibility lines read the new
 			// state.
 			PDAT_M1Parameter.Remote[0].Sensor2.HighElelimation = checkBoxConNode00Sensor2HighElelimation.Checked;
@@ -108,6 +108,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[0].Sensor2.AverageCount = value;
 			}
 			textBoxConNode00Sensor2AverageCount.Dispose();
+			textBoxConNode00Sensor2AverageCount = null;
 			labelConNode00Sensor2AverageCount.Text =  string.Format(FormatlabelConNodeSensorAverageCount,
 			                                                        PDAT_M1Parameter.Remote[0].Sensor2.AverageCount); 
 		}
@@ -162,6 +163,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[0].Sensor2.ADCPermit = value;
 			}
 			textBoxConNode00Sensor2ADCPermit.Dispose();
+			textBoxConNode00Sensor2ADCPermit = null;
 			labelConNode00Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,
 			                                                        PDAT_M1Parameter.Remote[0].Sensor2.ADCPermit);
 		}

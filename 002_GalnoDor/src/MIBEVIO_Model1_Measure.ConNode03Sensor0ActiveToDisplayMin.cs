@@ -263,6 +263,7 @@ namespace GalnoDor
 						PDAT_M1Parameter.Remote[3].Sensor0.SensorInfo = textBoxConNode03Sensor0Info.Text;
 					}
 					textBoxConNode03Sensor0Info.Dispose();
+					textBoxConNode03Sensor0Info = null;
 					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				// A right double-click discards the edit without marking a change.
@@ -344,6 +345,7 @@ namespace GalnoDor
 						PDAT_M1Parameter.Remote[3].Sensor0.SensorLocation = textBoxConNode03Sensor0Location.Text;
 					}
 					textBoxConNode03Sensor0Location.Dispose();
+					textBoxConNode03Sensor0Location = null;
 					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right:

@@ -24,6 +24,7 @@ namespace GalnoDor
 			// Disposing the edit box removes it from the panel, so the label below it is the only
 			// control left showing the value; the label is rewritten after the dispose.
 			textBoxConNode00Sensor0AveragePoint.Dispose();
+			textBoxConNode00Sensor0AveragePoint = null;
 			labelConNode00Sensor0AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[0].Sensor0.AveragePoint);
 		}
 		//--------------------------------------------------------------------------
@@ -56,10 +57,12 @@ namespace GalnoDor
 			if(textBoxConNode00Sensor0AverageCount != null)
 			{
 				textBoxConNode00Sensor0AverageCount.Dispose();
+				textBoxConNode00Sensor0AverageCount = null;
 			}
 			if(textBoxConNode00Sensor0ADCPermit != null)
 			{
 				textBoxConNode00Sensor0ADCPermit.Dispose();
+				textBoxConNode00Sensor0ADCPermit = null;
 			}
 			// Both edit boxes are disposed before the flag changes, so that no box stays open
 			// under a label that is about to be hidden.
@@ -133,6 +136,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[0].Sensor0.AverageCount = iValue;
 			}
 			textBoxConNode00Sensor0AverageCount.Dispose();
+			textBoxConNode00Sensor0AverageCount = null;
 			labelConNode00Sensor0AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[0].Sensor0.AverageCount);
 		}
 		//--------------------------------------------------------------------------
@@ -190,6 +194,7 @@ namespace GalnoDor
 			}
 			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode00Sensor0ADCPermit.Dispose();
+			textBoxConNode00Sensor0ADCPermit = null;
 			labelConNode00Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor0.ADCPermit);
 		}
 		//--------------------------------------------------------------------------

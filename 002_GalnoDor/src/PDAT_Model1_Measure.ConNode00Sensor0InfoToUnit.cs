@@ -118,6 +118,7 @@ namespace GalnoDor
                     }
                     // Disposing the control also removes it from the panel's Controls.
                     textBoxConNode00Sensor0Info.Dispose();
+                    textBoxConNode00Sensor0Info = null;
                     // パラメータ変更フラグを立ち上げ
                     // ウインドクローズ時にパラメータを保存しますかとダイアログ表示
                     PDAT_M1Parameter.ParamChanged = true;
@@ -252,6 +253,7 @@ namespace GalnoDor
                     // The label is refreshed after the switch in both branches, so both commit and
                     // cancel leave it in step with the parameters.
                     textBoxConNode00Sensor0Location.Dispose();
+                    textBoxConNode00Sensor0Location = null;
                     // パラメータ変更フラグを立ち上げ
                     // ウインドクローズ時にパラメータを保存しますかとダイアログ表示
                     PDAT_M1Parameter.ParamChanged = true;

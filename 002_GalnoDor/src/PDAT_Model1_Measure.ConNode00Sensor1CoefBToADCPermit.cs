@@ -310,6 +310,7 @@ namespace GalnoDor
 			// The box is disposed before the label is refreshed. The label is a separate control,
 			// so the order does not affect its text.
 			textBoxConNode00Sensor1AveragePoint.Dispose();
+			textBoxConNode00Sensor1AveragePoint = null;
 			labelConNode00Sensor1AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[0].Sensor1.AveragePoint);
 		}
 		//TextBoxConNode00Sensor1AveragePoint 结束
@@ -344,7 +345,9 @@ namespace GalnoDor
 			// box is left on the panel without its label. A value typed there but not yet
 			// double-clicked is dropped.
 			if (textBoxConNode00Sensor1AverageCount != null) textBoxConNode00Sensor1AverageCount.Dispose();
+			textBoxConNode00Sensor1AverageCount = null;
 			if (textBoxConNode00Sensor1ADCPermit != null) textBoxConNode00Sensor1ADCPermit.Dispose();
+			textBoxConNode00Sensor1ADCPermit = null;
 			PDAT_M1Parameter.Remote[0].Sensor1.HighElelimation = checkBoxConNode00Sensor1HighElelimation.Checked;
 			PDAT_M1Parameter.ParamChanged = true;
 			labelConNode00Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[0].Sensor1.HighElelimation;
@@ -405,6 +408,7 @@ namespace GalnoDor
 			}
 
 			textBoxConNode00Sensor1AverageCount.Dispose();
+			textBoxConNode00Sensor1AverageCount = null;
 			labelConNode00Sensor1AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[0].Sensor1.AverageCount);
 		}
 		//TextBoxConNode00Sensor1AverageCount 结束
@@ -461,6 +465,7 @@ namespace GalnoDor
 
 			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode00Sensor1ADCPermit.Dispose();
+			textBoxConNode00Sensor1ADCPermit = null;
 			labelConNode00Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[0].Sensor1.ADCPermit);
 		}
 		//TextBoxConNode00Sensor1ADCPermit 结束

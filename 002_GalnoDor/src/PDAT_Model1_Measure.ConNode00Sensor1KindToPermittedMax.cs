@@ -225,6 +225,7 @@ namespace GalnoDor
                     // be cleared to empty from here.
                     if (textBoxConNode00Sensor1Info.Text != "") { PDAT_M1Parameter.Remote[0].Sensor1.SensorInfo = textBoxConNode00Sensor1Info.Text; }
                     textBoxConNode00Sensor1Info.Dispose();
+                    textBoxConNode00Sensor1Info = null;
                     // The settings are marked modified even when the empty-text rule kept the old
                     // value.
                     PDAT_M1Parameter.ParamChanged = true;
@@ -300,6 +301,7 @@ namespace GalnoDor
                     // Empty input leaves SensorLocation unchanged.
                     if (textBoxConNode00Sensor1Location.Text != "") { PDAT_M1Parameter.Remote[0].Sensor1.SensorLocation = textBoxConNode00Sensor1Location.Text; }
                     textBoxConNode00Sensor1Location.Dispose();
+                    textBoxConNode00Sensor1Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

@@ -120,6 +120,7 @@ namespace GalnoDor
 					}
 
 					textBoxConNode00Sensor2Location.Dispose();
+					textBoxConNode00Sensor2Location = null;
 					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right:

@@ -696,6 +696,7 @@ namespace GalnoDor
             // The box is disposed before the label is redrawn. The redraw reads only the stored
             // value, so this order is harmless.
             textBoxConNode00Sensor2AveragePoint.Dispose();
+            textBoxConNode00Sensor2AveragePoint = null;
             labelConNode00Sensor2AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[0].Sensor2.AveragePoint);
         }
     }

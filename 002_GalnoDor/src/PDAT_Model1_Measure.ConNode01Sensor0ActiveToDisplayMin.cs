@@ -368,6 +368,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[(int)ConNodeName.ConNode01].Sensor0.SensorInfo = textBoxConNode01Sensor0Info.Text;
                     }
                     textBoxConNode01Sensor0Info.Dispose();
+                    textBoxConNode01Sensor0Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
 
                     break;
@@ -469,6 +470,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[(int)ConNodeName.ConNode01].Sensor0.SensorLocation = textBoxConNode01Sensor0Location.Text;
                     }
                     textBoxConNode01Sensor0Location.Dispose();
+                    textBoxConNode01Sensor0Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
 
                     break;

@@ -428,6 +428,7 @@ namespace GalnoDor
 			// Disposing before the label update is fine here because tmp already holds the parsed
 			// number. The label reads the stored value, not the box.
 			textBoxConNode01Sensor0AveragePoint.Dispose();
+			textBoxConNode01Sensor0AveragePoint = null;
 			labelConNode01Sensor0AveragePoint.Text = 
 				string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor0.AveragePoint);
 		}
@@ -469,9 +470,11 @@ namespace GalnoDor
 		{
 			if( textBoxConNode01Sensor0AverageCount != null ){
 				textBoxConNode01Sensor0AverageCount.Dispose();
+				textBoxConNode01Sensor0AverageCount = null;
 			}
 			if( textBoxConNode01Sensor0ADCPermit != null ){
 				textBoxConNode01Sensor0ADCPermit.Dispose();
+				textBoxConNode01Sensor0ADCPermit = null;
 			}
 
 			// The check box state is written straight into the parameters. ParamChanged is set
@@ -546,6 +549,7 @@ namespace GalnoDor
 				PDAT_M1Parameter.Remote[1].Sensor0.AverageCount = tmp;
 			}
 			textBoxConNode01Sensor0AverageCount.Dispose();
+			textBoxConNode01Sensor0AverageCount = null;
 			labelConNode01Sensor0AverageCount.Text = 
 				String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[1].Sensor0.AverageCount);
 		}
@@ -617,6 +621,7 @@ namespace GalnoDor
 			}
 			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode01Sensor0ADCPermit.Dispose();
+			textBoxConNode01Sensor0ADCPermit = null;
 			labelConNode01Sensor0ADCPermit.Text = 
 				string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor0.ADCPermit); 
 		}

@@ -31,8 +31,8 @@ namespace GalnoDor {
 		/// toggled.
 		/// </summary>
 		private void checkBoxConNode01Sensor1HighElelimation_CheckedChanged(object sender, System.EventArgs e) {
-			if (textBoxConNode01Sensor1AverageCount != null) {textBoxConNode01Sensor1AverageCount.Dispose();}
-			if (textBoxConNode01Sensor1ADCPermit != null) {textBoxConNode01Sensor1ADCPermit.Dispose();}
+			if (textBoxConNode01Sensor1AverageCount != null) {textBoxConNode01Sensor1AverageCount.Dispose(); textBoxConNode01Sensor1AverageCount = null;}
+			if (textBoxConNode01Sensor1ADCPermit != null) {textBoxConNode01Sensor1ADCPermit.Dispose(); textBoxConNode01Sensor1ADCPermit = null;}
 
 			// The stored flag follows the box first, and then both dependent labels are shown or
 			// hidden from that stored value, so the labels and the parameter always agree after a
@@ -95,9 +95,10 @@ namespace GalnoDor {
 				PDAT_M1Parameter.Remote[1].Sensor1.AverageCount = incoming;
 			}
 
-			// The editor is disposed before the label is refreshed. The field still refers to the
-			// disposed box, so later null checks on it still pass.
+			// The editor is disposed before the label is refreshed, and its field is set to null so
+			// that a later panel click does not commit its text again.
 			textBoxConNode01Sensor1AverageCount.Dispose();
+			textBoxConNode01Sensor1AverageCount = null;
 			labelConNode01Sensor1AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[1].Sensor1.AverageCount);
 		}
 
@@ -146,6 +147,7 @@ namespace GalnoDor {
 
 			PDAT_M1Parameter.ParamChanged = true;
 			textBoxConNode01Sensor1ADCPermit.Dispose();
+			textBoxConNode01Sensor1ADCPermit = null;
 			labelConNode01Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor1.ADCPermit);
 		}
 

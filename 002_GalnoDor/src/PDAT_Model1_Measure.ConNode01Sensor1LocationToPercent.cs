@@ -513,6 +513,7 @@ namespace GalnoDor
                     // other buttons it stays open while the label below is still shown again over
                     // it.
                     this.textBoxConNode01Sensor1Location.Dispose();
+                    this.textBoxConNode01Sensor1Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
 

@@ -755,6 +755,7 @@ namespace GalnoDor
                             PDAT_M1Parameter.Remote[1].Sensor1.SensorInfo = textBoxConNode01Sensor1Info.Text;
                         }
                         textBoxConNode01Sensor1Info.Dispose();
+                        textBoxConNode01Sensor1Info = null;
                         PDAT_M1Parameter.ParamChanged = true;   //  パラメータポート0に変更転送を促す
                         break;
                     }

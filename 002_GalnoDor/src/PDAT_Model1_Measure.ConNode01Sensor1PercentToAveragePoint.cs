@@ -555,6 +555,7 @@ namespace GalnoDor
             // The box is disposed before the label text is set. Either order works, because the
             // label is independent of the box.
             textBoxConNode01Sensor1AveragePoint.Dispose();
+            textBoxConNode01Sensor1AveragePoint = null;
             labelConNode01Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor1.AveragePoint);
 
         }

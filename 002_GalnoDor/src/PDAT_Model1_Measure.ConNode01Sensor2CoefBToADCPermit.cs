@@ -390,6 +390,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
             }
             this.textBoxConNode01Sensor2AveragePoint.Dispose();
+            this.textBoxConNode01Sensor2AveragePoint = null;
             this.labelConNode01Sensor2AveragePoint.Text = string.Format(this.FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[1].Sensor2.AveragePoint);
         }
         #endregion private void textBoxConNode01Sensor2AveragePoint_DoubleClick() // 子機２センサー２平均ポイントのMouseダブルクリック
@@ -434,11 +435,13 @@ namespace GalnoDor
             if (textBoxConNode01Sensor2AverageCount != null)
             {
                 textBoxConNode01Sensor2AverageCount.Dispose();
+                textBoxConNode01Sensor2AverageCount = null;
             }
             // A/D変換許容のテキストメモリ解放
             if (textBoxConNode01Sensor2ADCPermit != null)
             {
                 textBoxConNode01Sensor2ADCPermit.Dispose();
+                textBoxConNode01Sensor2ADCPermit = null;
             }
             // 子機２センサー２高電力消去のチェックボックスの状態を保存
             PDAT_M1Parameter.Remote[1].Sensor2.HighElelimation = this.checkBoxConNode01Sensor2HighElelimation.Checked;
@@ -523,6 +526,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[1].Sensor2.AverageCount = val; // 子機２センサー２平均の動作回数更新
             }
             this.textBoxConNode01Sensor2AverageCount.Dispose();
+            this.textBoxConNode01Sensor2AverageCount = null;
             this.labelConNode01Sensor2AverageCount.Text = string.Format(this.FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[1].Sensor2.AverageCount);
         }
         #endregion private void textBoxConNode01Sensor2AverageCount_DoubleClick() // 子機２センサー２平均の動作回数のMouseダブルクリック
@@ -602,6 +606,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.ParamChanged = true;
             }
             this.textBoxConNode01Sensor2ADCPermit.Dispose();
+            this.textBoxConNode01Sensor2ADCPermit = null;
             this.labelConNode01Sensor2ADCPermit.Text = string.Format(this.FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[1].Sensor2.ADCPermit);
         }
         #endregion private void textBoxConNode01Sensor2ADCPermit_DoubleClick() // 子機２センサー２A/D変換許容ポイントのMouseダブルクリック

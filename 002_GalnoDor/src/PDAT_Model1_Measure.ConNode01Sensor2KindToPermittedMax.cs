@@ -215,6 +215,7 @@ namespace GalnoDor
         case MouseButtons.Left:
           if( textBoxConNode01Sensor2Info.Text != "" ) PDAT_M1Parameter.Remote[ 1 ].Sensor2.SensorInfo = textBoxConNode01Sensor2Info.Text;
           textBoxConNode01Sensor2Info.Dispose();
+          textBoxConNode01Sensor2Info = null;
           PDAT_M1Parameter.ParamChanged = true;
           break;
         case MouseButtons.Right:
@@ -287,6 +288,7 @@ namespace GalnoDor
           // Empty text leaves SensorLocation unchanged.
           if( textBoxConNode01Sensor2Location.Text != "" ) PDAT_M1Parameter.Remote[ 1 ].Sensor2.SensorLocation = textBoxConNode01Sensor2Location.Text;
           textBoxConNode01Sensor2Location.Dispose();
+          textBoxConNode01Sensor2Location = null;
           PDAT_M1Parameter.ParamChanged = true;
           break;
         case MouseButtons.Right:

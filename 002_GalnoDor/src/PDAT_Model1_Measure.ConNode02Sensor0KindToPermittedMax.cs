@@ -272,6 +272,7 @@ namespace GalnoDor
                             textBoxConNode02Sensor0Info.Text;
                     }
                     textBoxConNode02Sensor0Info.Dispose();
+                    textBoxConNode02Sensor0Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
 
@@ -372,6 +373,7 @@ namespace GalnoDor
                             textBoxConNode02Sensor0Location.Text;
                     }
                     textBoxConNode02Sensor0Location.Dispose();
+                    textBoxConNode02Sensor0Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
 

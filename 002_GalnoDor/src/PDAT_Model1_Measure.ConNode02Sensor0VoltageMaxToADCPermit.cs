@@ -286,6 +286,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode02Sensor0AveragePoint.Dispose();
+            textBoxConNode02Sensor0AveragePoint = null;
             // The box is disposed before the label is reset, but both steps finish in the same
             // handler, so the user never sees the half-done state.
             labelConNode02Sensor0AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor0.AveragePoint);
@@ -320,8 +321,8 @@ namespace GalnoDor
         /// </summary>
         private void checkBoxConNode02Sensor0HighElelimation_CheckedChanged(object sender, EventArgs e)
         {
-            if (textBoxConNode02Sensor0AverageCount != null) { textBoxConNode02Sensor0AverageCount.Dispose(); }
-            if (textBoxConNode02Sensor0ADCPermit != null) { textBoxConNode02Sensor0ADCPermit.Dispose(); }
+            if (textBoxConNode02Sensor0AverageCount != null) { textBoxConNode02Sensor0AverageCount.Dispose(); textBoxConNode02Sensor0AverageCount = null; }
+            if (textBoxConNode02Sensor0ADCPermit != null) { textBoxConNode02Sensor0ADCPermit.Dispose(); textBoxConNode02Sensor0ADCPermit = null; }
             // The stored flag is updated first, and the same value then drives the visibility of
             // both dependent labels, so the screen always matches the parameter.
             PDAT_M1Parameter.Remote[2].Sensor0.HighElelimation = checkBoxConNode02Sensor0HighElelimation.Checked;
@@ -384,6 +385,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[2].Sensor0.AverageCount = result;
             }
             textBoxConNode02Sensor0AverageCount.Dispose();
+            textBoxConNode02Sensor0AverageCount = null;
             labelConNode02Sensor0AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor0.AverageCount);
         }
 
@@ -437,6 +439,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[2].Sensor0.ADCPermit = result;
             }
             textBoxConNode02Sensor0ADCPermit.Dispose();
+            textBoxConNode02Sensor0ADCPermit = null;
             labelConNode02Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor0.ADCPermit);
         }
 

@@ -49,9 +49,11 @@ namespace GalnoDor
         {
             // 数値表示欄を消す
             if (textBoxConNode02Sensor1AverageCount != null) textBoxConNode02Sensor1AverageCount.Dispose();
+            textBoxConNode02Sensor1AverageCount = null;
             // Any open input boxes are discarded without parsing, so a value typed but not yet
             // confirmed by double-click is lost when the check box is toggled.
             if (textBoxConNode02Sensor1ADCPermit != null) textBoxConNode02Sensor1ADCPermit.Dispose();
+            textBoxConNode02Sensor1ADCPermit = null;
             // 変更結果をセット  
             PDAT_M1Parameter.Remote[2].Sensor1.HighElelimation = checkBoxConNode02Sensor1HighElelimation.Checked;
             PDAT_M1Parameter.ParamChanged = true;
@@ -141,6 +143,7 @@ namespace GalnoDor
             // The box is disposed after the value is read and the label is rewritten from the
             // stored value, so the label shows the old count when parsing fails.
             textBoxConNode02Sensor1AverageCount.Dispose();
+            textBoxConNode02Sensor1AverageCount = null;
             labelConNode02Sensor1AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[2].Sensor1.AverageCount);
         }
         #endregion
@@ -218,6 +221,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode02Sensor1ADCPermit.Dispose();
+            textBoxConNode02Sensor1ADCPermit = null;
             labelConNode02Sensor1ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[2].Sensor1.ADCPermit);
         }
         #endregion

@@ -111,6 +111,7 @@ namespace GalnoDor
                     // The box is disposed before the label is refreshed below. The text has
                     // already been copied, so nothing reads the disposed box.
                     textBoxConNode02Sensor1Location.Dispose();
+                    textBoxConNode02Sensor1Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:                        // 右ボタン

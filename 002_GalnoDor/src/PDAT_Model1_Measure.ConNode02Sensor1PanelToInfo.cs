@@ -658,6 +658,7 @@ namespace GalnoDor
                     // As in Replace, empty text keeps the previous heading.
                     if (textBoxConNode02Sensor1Info.Text != "") PDAT_M1Parameter.Remote[2].Sensor1.SensorInfo = textBoxConNode02Sensor1Info.Text;
                     textBoxConNode02Sensor1Info.Dispose();
+                    textBoxConNode02Sensor1Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

@@ -566,6 +566,7 @@ namespace GalnoDor
 			// The box is disposed before the label is refreshed. The label reads only the stored
 			// count, so this order has no effect.
 			textBoxConNode02Sensor1AveragePoint.Dispose();
+			textBoxConNode02Sensor1AveragePoint = null;
 			labelConNode02Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[2].Sensor1.AveragePoint);
 		}
 

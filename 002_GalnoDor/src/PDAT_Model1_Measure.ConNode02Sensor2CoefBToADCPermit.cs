@@ -487,6 +487,7 @@ namespace GalnoDor
             // The box is disposed before the label is refreshed. The refresh only reads the stored
             // parameter, so it does not depend on the disposed box.
             textBoxConNode02Sensor2AveragePoint.Dispose();
+            textBoxConNode02Sensor2AveragePoint = null;
 
             labelConNode02Sensor2AveragePoint.Text = string.Format(
                 FormatlabelConNodeSensorAveragePoint,
@@ -541,11 +542,13 @@ namespace GalnoDor
                 // remain open beside a label that is now hidden. Uncommitted text in those boxes
                 // is discarded.
                 textBoxConNode02Sensor2AverageCount.Dispose();
+                textBoxConNode02Sensor2AverageCount = null;
             }
             // ADCPermitTextBox/Dispose
             if (textBoxConNode02Sensor2ADCPermit != null)
             {
                 textBoxConNode02Sensor2ADCPermit.Dispose();
+                textBoxConNode02Sensor2ADCPermit = null;
             }
 
             // The stored flag follows the box at once, without waiting for a commit step. Both
@@ -656,6 +659,7 @@ namespace GalnoDor
             }
 
             textBoxConNode02Sensor2AverageCount.Dispose();
+            textBoxConNode02Sensor2AverageCount = null;
 
             labelConNode02Sensor2AverageCount.Text = string.Format(
                 FormatlabelConNodeSensorAverageCount,
@@ -757,6 +761,7 @@ namespace GalnoDor
             // The label is refreshed from the stored parameter, not from the box, so it always
             // matches what was saved.
             textBoxConNode02Sensor2ADCPermit.Dispose();
+            textBoxConNode02Sensor2ADCPermit = null;
             labelConNode02Sensor2ADCPermit.Text = string.Format(
                 FormatlabelConNodeSensorADCPermit, 
                 PDAT_M1Parameter.Remote[2].Sensor2.ADCPermit);

@@ -248,6 +248,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[2].Sensor2.SensorInfo = textBoxConNode02Sensor2Info.Text;
                     }
                     textBoxConNode02Sensor2Info.Dispose();
+                    textBoxConNode02Sensor2Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:
@@ -333,6 +334,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[2].Sensor2.SensorLocation = textBoxConNode02Sensor2Location.Text;
                     }
                     textBoxConNode02Sensor2Location.Dispose();
+                    textBoxConNode02Sensor2Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

@@ -321,6 +321,7 @@ namespace GalnoDor
             // The box is disposed before the label is rewritten. The label is a separate control,
             // so this order has no effect on the text shown.
             textBoxConNode03Sensor0AveragePoint.Dispose();
+            textBoxConNode03Sensor0AveragePoint = null;
             labelConNode03Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint,
                 PDAT_M1Parameter.Remote[3].Sensor0.AveragePoint);
         }
@@ -354,8 +355,8 @@ namespace GalnoDor
             // Any open count or tolerance edit box is closed first, so a box does not stay on
             // screen above a label that is about to be hidden. A value typed into that box but not
             // double-clicked is dropped.
-            if (textBoxConNode03Sensor0AverageCount != null) { textBoxConNode03Sensor0AverageCount.Dispose(); }
-            if (textBoxConNode03Sensor0ADCPermit != null) { textBoxConNode03Sensor0ADCPermit.Dispose(); }
+            if (textBoxConNode03Sensor0AverageCount != null) { textBoxConNode03Sensor0AverageCount.Dispose(); textBoxConNode03Sensor0AverageCount = null; }
+            if (textBoxConNode03Sensor0ADCPermit != null) { textBoxConNode03Sensor0ADCPermit.Dispose(); textBoxConNode03Sensor0ADCPermit = null; }
 
             // Toggling the box writes HighElelimation at once, and this handler sets
             // ParamChanged.
@@ -423,6 +424,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[3].Sensor0.AverageCount = tempI;
             }
             textBoxConNode03Sensor0AverageCount.Dispose();
+            textBoxConNode03Sensor0AverageCount = null;
             labelConNode03Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount,
                 PDAT_M1Parameter.Remote[3].Sensor0.AverageCount);
         }
@@ -478,6 +480,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode03Sensor0ADCPermit.Dispose();
+            textBoxConNode03Sensor0ADCPermit = null;
             labelConNode03Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit,
                 PDAT_M1Parameter.Remote[3].Sensor0.ADCPermit);
         }

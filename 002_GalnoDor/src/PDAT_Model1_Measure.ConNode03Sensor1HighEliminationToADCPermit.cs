@@ -48,11 +48,13 @@ namespace GalnoDor
             if (textBoxConNode03Sensor1AverageCount != null)
             {
                 textBoxConNode03Sensor1AverageCount.Dispose();
+                textBoxConNode03Sensor1AverageCount = null;
             }
 
             if (textBoxConNode03Sensor1ADCPermit != null)
             {
                 textBoxConNode03Sensor1ADCPermit.Dispose();
+                textBoxConNode03Sensor1ADCPermit = null;
             }
 
             // The stored flag is updated first, and the two labels are then shown or hidden from
@@ -144,6 +146,7 @@ namespace GalnoDor
             // The box is disposed before the label is rewritten, so the label then shows whichever
             // value is stored after the parse attempt.
             textBoxConNode03Sensor1AverageCount.Dispose();
+            textBoxConNode03Sensor1AverageCount = null;
 
             labelConNode03Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[ 3].Sensor1.AverageCount);
         }
@@ -216,6 +219,7 @@ namespace GalnoDor
             }
 
             textBoxConNode03Sensor1ADCPermit.Dispose();
+            textBoxConNode03Sensor1ADCPermit = null;
 
             labelConNode03Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[ 3].Sensor1.ADCPermit);
 

@@ -112,6 +112,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[3].Sensor1.SensorLocation = this.textBoxConNode03Sensor1Location.Text;
                     }
                     this.textBoxConNode03Sensor1Location.Dispose();
+                    this.textBoxConNode03Sensor1Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
 

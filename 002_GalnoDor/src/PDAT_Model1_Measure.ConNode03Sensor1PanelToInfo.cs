@@ -606,6 +606,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[3].Sensor1.SensorInfo = this.textBoxConNode03Sensor1Info.Text;
                     }
                     this.textBoxConNode03Sensor1Info.Dispose();
+                    this.textBoxConNode03Sensor1Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
             }

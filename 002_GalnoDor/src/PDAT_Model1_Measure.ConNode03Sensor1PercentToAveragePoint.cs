@@ -533,6 +533,7 @@ namespace GalnoDor
       		// Here the box is disposed before the label is refreshed. That is harmless, because
       		// the refresh reads the model, not the box.
       		textBoxConNode03Sensor1AveragePoint.Dispose();
+      		textBoxConNode03Sensor1AveragePoint = null;
       		labelConNode03Sensor1AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint,PDAT_M1Parameter.Remote[3].Sensor1.AveragePoint);
     	}
        

@@ -333,6 +333,7 @@ namespace GalnoDor
             // Disposing before the label is refreshed makes no difference to the result, because
             // the label reads the stored value, not the text box.
             textBoxConNode03Sensor2AveragePoint.Dispose();
+            textBoxConNode03Sensor2AveragePoint = null;
             labelConNode03Sensor2AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[3].Sensor2.AveragePoint);
         }
 
@@ -369,9 +370,11 @@ namespace GalnoDor
         {
             if (textBoxConNode03Sensor2AverageCount != null)
                 textBoxConNode03Sensor2AverageCount.Dispose();
+            textBoxConNode03Sensor2AverageCount = null;
 
             if (textBoxConNode03Sensor2ADCPermit != null)
                 textBoxConNode03Sensor2ADCPermit.Dispose();
+            textBoxConNode03Sensor2ADCPermit = null;
 
             // The stored flag takes effect as soon as the box is ticked. ParamChanged is set
             // here.
@@ -440,6 +443,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[3].Sensor2.AverageCount = i;
             }
             textBoxConNode03Sensor2AverageCount.Dispose();
+            textBoxConNode03Sensor2AverageCount = null;
             labelConNode03Sensor2AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[3].Sensor2.AverageCount);
         }
         //-------------------------------------------------------------------------
@@ -499,6 +503,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode03Sensor2ADCPermit.Dispose();
+            textBoxConNode03Sensor2ADCPermit = null;
             labelConNode03Sensor2ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[3].Sensor2.ADCPermit);
 
         }

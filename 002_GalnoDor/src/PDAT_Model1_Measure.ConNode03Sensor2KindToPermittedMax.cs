@@ -290,6 +290,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[3].Sensor2.SensorInfo = this.textBoxConNode03Sensor2Info.Text;
                     }
                     this.textBoxConNode03Sensor2Info.Dispose();
+                    this.textBoxConNode03Sensor2Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
@@ -396,6 +397,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[3].Sensor2.SensorLocation = this.textBoxConNode03Sensor2Location.Text;
                     }
                     this.textBoxConNode03Sensor2Location.Dispose();
+                    this.textBoxConNode03Sensor2Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case System.Windows.Forms.MouseButtons.Right:

@@ -239,6 +239,7 @@ namespace GalnoDor
 
 					// 一旦入力欄を掃除する
 					textBoxConNode04Sensor0Info.Dispose();
+					textBoxConNode04Sensor0Info = null;
 
 					// パラメータ書き込み有
 					PDAT_M1Parameter.ParamChanged = true;
@@ -347,6 +348,7 @@ namespace GalnoDor
 
 					// 一旦入力欄を掃除する
 					textBoxConNode04Sensor0Location.Dispose();
+					textBoxConNode04Sensor0Location = null;
 
 					// パラメータ書き込み有
 					PDAT_M1Parameter.ParamChanged = true;

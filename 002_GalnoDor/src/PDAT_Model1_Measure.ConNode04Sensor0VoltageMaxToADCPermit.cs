@@ -269,6 +269,7 @@ namespace GalnoDor
       // The box is closed before the label is rewritten. The label always shows the stored value,
       // so a failed parse shows the old number again.
       textBoxConNode04Sensor0AveragePoint.Dispose();
+      textBoxConNode04Sensor0AveragePoint = null;
       labelConNode04Sensor0AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor0.AveragePoint);
     }
     //---------------------------
@@ -298,7 +299,9 @@ namespace GalnoDor
       // Any open edit box for the hidden-or-shown fields is closed when the box is ticked or
       // unticked. Text typed there and not yet saved by double-click is dropped.
       if (textBoxConNode04Sensor0AverageCount != null) textBoxConNode04Sensor0AverageCount.Dispose();
+      textBoxConNode04Sensor0AverageCount = null;
       if (textBoxConNode04Sensor0ADCPermit != null) textBoxConNode04Sensor0ADCPermit.Dispose();
+      textBoxConNode04Sensor0ADCPermit = null;
       // The check state is stored as soon as it changes. Unlike the text fields, no double-click
       // is needed to save it.
       PDAT_M1Parameter.Remote[4].Sensor0.HighElelimation = checkBoxConNode04Sensor0HighElelimation.Checked;
@@ -359,6 +362,7 @@ namespace GalnoDor
         PDAT_M1Parameter.Remote[4].Sensor0.AverageCount = Value;
       }
       textBoxConNode04Sensor0AverageCount.Dispose();
+      textBoxConNode04Sensor0AverageCount = null;
       labelConNode04Sensor0AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[4].Sensor0.AverageCount);
     }
     //---------------------------
@@ -408,6 +412,7 @@ namespace GalnoDor
         PDAT_M1Parameter.ParamChanged = true;
       }
       textBoxConNode04Sensor0ADCPermit.Dispose();
+      textBoxConNode04Sensor0ADCPermit = null;
       labelConNode04Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor0.ADCPermit);
     }
     #endregion

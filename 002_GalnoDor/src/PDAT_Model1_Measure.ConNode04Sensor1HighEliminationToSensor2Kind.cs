@@ -26,11 +26,13 @@ namespace GalnoDor
             if (textBoxConNode04Sensor1AverageCount != null)
             {
                 textBoxConNode04Sensor1AverageCount.Dispose();
+                textBoxConNode04Sensor1AverageCount = null;
             }
 
             if (textBoxConNode04Sensor1ADCPermit != null)
             {
                 textBoxConNode04Sensor1ADCPermit.Dispose();
+                textBoxConNode04Sensor1ADCPermit = null;
             }
 
             // The flag is stored before the labels read it back. Swapping these steps would show
@@ -138,6 +140,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[4].Sensor1.AverageCount = numInt;
             }
             textBoxConNode04Sensor1AverageCount.Dispose();
+            textBoxConNode04Sensor1AverageCount = null;
             // The label is rebuilt from the stored value rather than from the typed text, so a
             // rejected entry shows the previous count again.
             labelConNode04Sensor1AverageCount.Text =
@@ -228,6 +231,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode04Sensor1ADCPermit.Dispose();
+            textBoxConNode04Sensor1ADCPermit = null;
             labelConNode04Sensor1ADCPermit.Text =
                 String.Format(FormatlabelConNodeSensorADCPermit,
                     PDAT_M1Parameter.Remote[4].Sensor1.ADCPermit);

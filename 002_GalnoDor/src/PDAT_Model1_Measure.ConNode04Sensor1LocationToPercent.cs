@@ -107,6 +107,7 @@ namespace GalnoDor
 						PDAT_M1Parameter.Remote[4].Sensor1.SensorLocation = this.textBoxConNode04Sensor1Location.Text;
 					}
 					this.textBoxConNode04Sensor1Location.Dispose();
+					this.textBoxConNode04Sensor1Location = null;
 					PDAT_M1Parameter.ParamChanged = true;	// 更新フラグセット
 					break;
 

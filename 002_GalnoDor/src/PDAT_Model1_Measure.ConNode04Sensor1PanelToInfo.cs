@@ -337,6 +337,7 @@ namespace GalnoDor
                 case MouseButtons.Left:
                     if (this.textBoxConNode04Sensor1Info.Text != "") PDAT_M1Parameter.Remote[4].Sensor1.SensorInfo = this.textBoxConNode04Sensor1Info.Text;
                     this.textBoxConNode04Sensor1Info.Dispose();
+                    this.textBoxConNode04Sensor1Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

@@ -742,6 +742,7 @@ namespace GalnoDor
             // The box is disposed before the label is redrawn. Both happen even when parsing
             // failed.
             textBoxConNode04Sensor1AveragePoint.Dispose();
+            textBoxConNode04Sensor1AveragePoint = null;
             labelConNode04Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor1.AveragePoint);
         }
 

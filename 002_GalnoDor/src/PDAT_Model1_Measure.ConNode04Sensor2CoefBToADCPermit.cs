@@ -283,6 +283,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode04Sensor2AveragePoint.Dispose();
+            textBoxConNode04Sensor2AveragePoint = null;
             labelConNode04Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[4].Sensor2.AveragePoint);
         }
         /// <summary>
@@ -320,10 +321,12 @@ namespace GalnoDor
             if (textBoxConNode04Sensor2AverageCount != null)
             {
                 textBoxConNode04Sensor2AverageCount.Dispose();
+                textBoxConNode04Sensor2AverageCount = null;
             }
             if (textBoxConNode04Sensor2ADCPermit != null)
             {
                 textBoxConNode04Sensor2ADCPermit.Dispose();
+                textBoxConNode04Sensor2ADCPermit = null;
             }
             // The checkbox state is written straight into the shared parameters. This handler also
             // sets ParamChanged.
@@ -389,6 +392,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[4].Sensor2.AverageCount = it;
             }
             textBoxConNode04Sensor2AverageCount.Dispose();
+            textBoxConNode04Sensor2AverageCount = null;
             labelConNode04Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[4].Sensor2.AverageCount);
         }
         /// <summary>
@@ -446,6 +450,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode04Sensor2ADCPermit.Dispose();
+            textBoxConNode04Sensor2ADCPermit = null;
             labelConNode04Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[4].Sensor2.ADCPermit);
         }
         /// <summary>

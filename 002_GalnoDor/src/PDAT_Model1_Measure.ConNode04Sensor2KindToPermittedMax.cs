@@ -218,6 +218,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[4].Sensor2.SensorInfo = textBoxConNode04Sensor2Info.Text;
                     }
                     textBoxConNode04Sensor2Info.Dispose();
+                    textBoxConNode04Sensor2Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:
@@ -297,6 +298,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[4].Sensor2.SensorLocation = textBoxConNode04Sensor2Location.Text;
                     }
                     textBoxConNode04Sensor2Location.Dispose();
+                    textBoxConNode04Sensor2Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

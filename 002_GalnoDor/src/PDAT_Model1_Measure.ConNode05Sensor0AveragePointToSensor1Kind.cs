@@ -28,6 +28,7 @@ namespace GalnoDor
             PDAT_M1Parameter.ParamChanged = true;
             // The editor is closed whether or not the value was accepted.
             textBoxConNode05Sensor0AveragePoint.Dispose();
+            textBoxConNode05Sensor0AveragePoint = null;
             labelConNode05Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor0.AveragePoint);
         }
         #endregion
@@ -68,8 +69,8 @@ namespace GalnoDor
         {
             // Both editors are closed first, so no text box stays on screen after its label is
             // hidden by unchecking.
-            if (textBoxConNode05Sensor0AverageCount != null) { textBoxConNode05Sensor0AverageCount.Dispose(); }
-            if (textBoxConNode05Sensor0ADCPermit != null) { textBoxConNode05Sensor0ADCPermit.Dispose(); }
+            if (textBoxConNode05Sensor0AverageCount != null) { textBoxConNode05Sensor0AverageCount.Dispose(); textBoxConNode05Sensor0AverageCount = null; }
+            if (textBoxConNode05Sensor0ADCPermit != null) { textBoxConNode05Sensor0ADCPermit.Dispose(); textBoxConNode05Sensor0ADCPermit = null; }
             PDAT_M1Parameter.Remote[5].Sensor0.HighElelimation = checkBoxConNode05Sensor0HighElelimation.Checked;
             PDAT_M1Parameter.ParamChanged = true;
             labelConNode05Sensor0AverageCount.Visible = PDAT_M1Parameter.Remote[5].Sensor0.HighElelimation;
@@ -145,9 +146,10 @@ namespace GalnoDor
             {
                 PDAT_M1Parameter.Remote[5].Sensor0.AverageCount = wkValue;
             }
-            // After Dispose the field still refers to the disposed box, not null. Later null
-            // checks therefore call Dispose again, which a Control allows.
+            // After Dispose the field is set to null, so a later panel click does not commit the
+            // disposed box's text again.
             textBoxConNode05Sensor0AverageCount.Dispose();
+            textBoxConNode05Sensor0AverageCount = null;
             labelConNode05Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor0.AverageCount);
         }
         #endregion
@@ -212,6 +214,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode05Sensor0ADCPermit.Dispose();
+            textBoxConNode05Sensor0ADCPermit = null;
             labelConNode05Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor0.ADCPermit);
         }
         #endregion

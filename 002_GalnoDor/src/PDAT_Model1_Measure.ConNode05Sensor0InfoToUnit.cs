@@ -53,6 +53,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[5].Sensor0.SensorInfo = textBoxConNode05Sensor0Info.Text;
                     }
                     textBoxConNode05Sensor0Info.Dispose();
+                    textBoxConNode05Sensor0Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:
@@ -157,10 +158,10 @@ namespace GalnoDor
                     {
                         PDAT_M1Parameter.Remote[5].Sensor0.SensorLocation = textBoxConNode05Sensor0Location.Text;
                     }
-                    // Disposing removes the box from the panel and drops its handlers, so the
-                    // field still refers to a disposed control until the next label click replaces
-                    // it.
+                    // Disposing removes the box from the panel and drops its handlers, and the
+                    // field is then cleared, so a later panel click does not commit it again.
                     textBoxConNode05Sensor0Location.Dispose();
+                    textBoxConNode05Sensor0Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

@@ -387,6 +387,7 @@ namespace GalnoDor
             // The box is disposed before the label is refreshed, and the refresh reads the stored
             // value.
             textBoxConNode05Sensor1AveragePoint.Dispose();
+            textBoxConNode05Sensor1AveragePoint = null;
 
             labelConNode05Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor1.AveragePoint);
         }
@@ -431,11 +432,13 @@ namespace GalnoDor
             if(textBoxConNode05Sensor1AverageCount != null)
             {
                 textBoxConNode05Sensor1AverageCount.Dispose();
+                textBoxConNode05Sensor1AverageCount = null;
             }
             
             if(textBoxConNode05Sensor1ADCPermit != null)
             {
                 textBoxConNode05Sensor1ADCPermit.Dispose();
+                textBoxConNode05Sensor1ADCPermit = null;
             }
             
             // The flag is written to the shared parameters as soon as the box is toggled, with no
@@ -519,6 +522,7 @@ namespace GalnoDor
             }
                 
             textBoxConNode05Sensor1AverageCount.Dispose();
+            textBoxConNode05Sensor1AverageCount = null;
 
             labelConNode05Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[5].Sensor1.AverageCount);
         }
@@ -594,6 +598,7 @@ namespace GalnoDor
             
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode05Sensor1ADCPermit.Dispose();
+            textBoxConNode05Sensor1ADCPermit = null;
 
             labelConNode05Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[5].Sensor1.ADCPermit);
         }

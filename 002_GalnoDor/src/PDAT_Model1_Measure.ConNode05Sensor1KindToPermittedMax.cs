@@ -230,6 +230,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[5].Sensor1.SensorInfo = textBoxConNode05Sensor1Info.Text;
                     }
                     textBoxConNode05Sensor1Info.Dispose();
+                    textBoxConNode05Sensor1Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
 
@@ -314,6 +315,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[5].Sensor1.SensorLocation = textBoxConNode05Sensor1Location.Text;
                     }
                     textBoxConNode05Sensor1Location.Dispose();
+                    textBoxConNode05Sensor1Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
 

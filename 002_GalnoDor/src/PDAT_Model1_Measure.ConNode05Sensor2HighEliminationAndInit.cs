@@ -59,11 +59,13 @@ namespace GalnoDor
 			if ( textBoxConNode05Sensor2AverageCount != null )
 			{
 				textBoxConNode05Sensor2AverageCount.Dispose();
+				textBoxConNode05Sensor2AverageCount = null;
 			}
 			//--------------------------------------------------------------------------------------------------
 			if ( textBoxConNode05Sensor2ADCPermit != null )
 			{
 				textBoxConNode05Sensor2ADCPermit.Dispose();
+				textBoxConNode05Sensor2ADCPermit = null;
 			}
 			//--------------------------------------------------------------------------------------------------
 			PDAT_M1Parameter.Remote[5].Sensor2.HighElelimation = checkBoxConNode05Sensor2HighElelimation.Checked;
@@ -165,6 +167,7 @@ namespace GalnoDor
 			}
 			//--------------------------------------------------------------------------------------------------
 			textBoxConNode05Sensor2AverageCount.Dispose();
+			textBoxConNode05Sensor2AverageCount = null;
 			//--------------------------------------------------------------------------------------------------
 			labelConNode05Sensor2AverageCount.Text = string.Format( FormatlabelConNodeSensorAverageCount , PDAT_M1Parameter.Remote[5].Sensor2.AverageCount );
 			//--------------------------------------------------------------------------------------------------
@@ -257,6 +260,7 @@ namespace GalnoDor
 			}
 			//--------------------------------------------------------------------------------------------------
 			textBoxConNode05Sensor2ADCPermit.Dispose();
+			textBoxConNode05Sensor2ADCPermit = null;
 			//--------------------------------------------------------------------------------------------------
 			labelConNode05Sensor2ADCPermit.Text = string.Format( FormatlabelConNodeSensorADCPermit , PDAT_M1Parameter.Remote[5].Sensor2.ADCPermit );
 			//--------------------------------------------------------------------------------------------------

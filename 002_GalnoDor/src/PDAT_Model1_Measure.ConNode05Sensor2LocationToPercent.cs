@@ -105,6 +105,7 @@ namespace GalnoDor
 							PDAT_M1Parameter.Remote[5].Sensor2.SensorLocation = textBoxConNode05Sensor2Location.Text;
 
 						textBoxConNode05Sensor2Location.Dispose();
+						textBoxConNode05Sensor2Location = null;
 
 						// This is set even when nothing was saved because the box was empty.
 						PDAT_M1Parameter.ParamChanged = true;

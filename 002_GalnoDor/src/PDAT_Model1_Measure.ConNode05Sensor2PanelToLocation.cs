@@ -533,6 +533,7 @@ namespace GalnoDor
                 case MouseButtons.Left:
                     if (textBoxConNode05Sensor2Info.Text != "") { PDAT_M1Parameter.Remote[5].Sensor2.SensorInfo = textBoxConNode05Sensor2Info.Text; }
                     textBoxConNode05Sensor2Info.Dispose();
+                    textBoxConNode05Sensor2Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

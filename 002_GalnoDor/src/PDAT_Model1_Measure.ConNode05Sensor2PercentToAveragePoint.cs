@@ -631,6 +631,7 @@ namespace GalnoDor
             // The box is disposed before the label is refreshed, the reverse of the other fields.
             // The label reads the stored value, so the order does not change what it shows.
             textBoxConNode05Sensor2AveragePoint.Dispose();
+            textBoxConNode05Sensor2AveragePoint = null;
 
             labelConNode05Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[5].Sensor2.AveragePoint);
         }

@@ -211,6 +211,7 @@ namespace GalnoDor
                             PDAT_M1Parameter.Remote[6].Sensor0.SensorInfo = textBoxConNode06Sensor0Info.Text;
                         }
                         textBoxConNode06Sensor0Info.Dispose();
+                        textBoxConNode06Sensor0Info = null;
                         PDAT_M1Parameter.ParamChanged = true;
                         break;
                     }
@@ -300,6 +301,7 @@ namespace GalnoDor
                             PDAT_M1Parameter.Remote[6].Sensor0.SensorLocation = textBoxConNode06Sensor0Location.Text;
                         }
                         textBoxConNode06Sensor0Location.Dispose();
+                        textBoxConNode06Sensor0Location = null;
                         PDAT_M1Parameter.ParamChanged = true;
                         break;
                     }

@@ -294,6 +294,7 @@ namespace GalnoDor {
       }
       PDAT_M1Parameter.ParamChanged = true;
       textBoxConNode06Sensor0AveragePoint.Dispose();
+      textBoxConNode06Sensor0AveragePoint = null;
       // The box is disposed before the label text is restored; the label refresh reads only the
       // stored parameter, not the disposed box.
       labelConNode06Sensor0AveragePoint.Text = String.Format(FormatlabelConNodeSensorAveragePoint,PDAT_M1Parameter.Remote[6].Sensor0.AveragePoint );
@@ -330,9 +331,11 @@ namespace GalnoDor {
       // into them is lost unstored, because only their double-click stores a value.
       if ( this.textBoxConNode06Sensor0AverageCount != null ) {
         this.textBoxConNode06Sensor0AverageCount.Dispose();
+        this.textBoxConNode06Sensor0AverageCount = null;
       }
       if( this.textBoxConNode06Sensor0ADCPermit != null ) {
         this.textBoxConNode06Sensor0ADCPermit.Dispose();
+        this.textBoxConNode06Sensor0ADCPermit = null;
       }
       // The checkbox writes the parameter at once on every toggle and sets ParamChanged,
       // like the voltage editors.
@@ -395,6 +398,7 @@ namespace GalnoDor {
         PDAT_M1Parameter.Remote[6].Sensor0.AverageCount = Temp;
       }
       textBoxConNode06Sensor0AverageCount.Dispose();
+      textBoxConNode06Sensor0AverageCount = null;
       // Restores the full label from the stored count whether or not parsing succeeded.
       labelConNode06Sensor0AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount,PDAT_M1Parameter.Remote[6].Sensor0.AverageCount );
     }
@@ -449,6 +453,7 @@ namespace GalnoDor {
       }
       PDAT_M1Parameter.ParamChanged = true;
       textBoxConNode06Sensor0ADCPermit.Dispose();
+      textBoxConNode06Sensor0ADCPermit = null;
       // Shows the stored threshold, which is the old one if the text did not parse.
       labelConNode06Sensor0ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit,PDAT_M1Parameter.Remote[6].Sensor0.ADCPermit );
     }

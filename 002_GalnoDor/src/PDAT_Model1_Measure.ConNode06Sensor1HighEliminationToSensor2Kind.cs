@@ -41,8 +41,8 @@ namespace GalnoDor {
         /// then follow the new flag.
         /// </summary>
         private void checkBoxConNode06Sensor1HighElelimation_CheckedChanged(object sender, EventArgs e) {
-            if (textBoxConNode06Sensor1AverageCount != null) { textBoxConNode06Sensor1AverageCount.Dispose(); }
-            if (textBoxConNode06Sensor1ADCPermit != null) { textBoxConNode06Sensor1ADCPermit.Dispose(); }
+            if (textBoxConNode06Sensor1AverageCount != null) { textBoxConNode06Sensor1AverageCount.Dispose(); textBoxConNode06Sensor1AverageCount = null; }
+            if (textBoxConNode06Sensor1ADCPermit != null) { textBoxConNode06Sensor1ADCPermit.Dispose(); textBoxConNode06Sensor1ADCPermit = null; }
             PDAT_M1Parameter.Remote[06].Sensor1.HighElelimation = checkBoxConNode06Sensor1HighElelimation.Checked;
             PDAT_M1Parameter.ParamChanged = true;
             labelConNode06Sensor1AverageCount.Visible = PDAT_M1Parameter.Remote[06].Sensor1.HighElelimation;
@@ -93,6 +93,7 @@ namespace GalnoDor {
             int a = 0;
             if (int.TryParse(textBoxConNode06Sensor1AverageCount.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor1.AverageCount = a; }
             textBoxConNode06Sensor1AverageCount.Dispose();
+            textBoxConNode06Sensor1AverageCount = null;
             labelConNode06Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[06].Sensor1.AverageCount);
         }
         private void Creat_labelConNode06Sensor1ADCPermit() {
@@ -134,6 +135,7 @@ namespace GalnoDor {
             if (int.TryParse(textBoxConNode06Sensor1ADCPermit.Text, out a)) { PDAT_M1Parameter.Remote[06].Sensor1.ADCPermit = a; }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode06Sensor1ADCPermit.Dispose();
+            textBoxConNode06Sensor1ADCPermit = null;
             labelConNode06Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[06].Sensor1.ADCPermit);
         }
         /// <summary>

@@ -103,6 +103,7 @@ namespace GalnoDor
                     // previous location.
                     if (this.textBoxConNode06Sensor1Location.Text != "") { PDAT_M1Parameter.Remote[6].Sensor1.SensorLocation = this.textBoxConNode06Sensor1Location.Text;}
                     this.textBoxConNode06Sensor1Location.Dispose();
+                    this.textBoxConNode06Sensor1Location = null;
                     // The flag is set even when the empty-text check left the stored value
                     // unchanged.
                     PDAT_M1Parameter.ParamChanged = true;

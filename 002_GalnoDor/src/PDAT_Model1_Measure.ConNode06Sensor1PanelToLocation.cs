@@ -630,6 +630,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[6].Sensor1.SensorInfo = textBoxConNode06Sensor1Info.Text;
                     }
                     textBoxConNode06Sensor1Info.Dispose();
+                    textBoxConNode06Sensor1Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case System.Windows.Forms.MouseButtons.Right:

@@ -591,6 +591,7 @@ namespace GalnoDor
             // Disposing before refreshing the label is harmless, because the label reads the
             // stored value, not the box.
             this.textBoxConNode06Sensor1AveragePoint.Dispose();
+            this.textBoxConNode06Sensor1AveragePoint = null;
             this.labelConNode06Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[6].Sensor1.AveragePoint);
         }
 

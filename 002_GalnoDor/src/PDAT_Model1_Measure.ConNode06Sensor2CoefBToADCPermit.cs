@@ -332,6 +332,7 @@ namespace GalnoDor
             // The box is disposed before the label is refreshed. The refresh reads only the stored
             // parameter, so this order is allowed.
             textBoxConNode06Sensor2AveragePoint.Dispose();
+            textBoxConNode06Sensor2AveragePoint = null;
             labelConNode06Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[6].Sensor2.AveragePoint);
         }
         /// <summary>
@@ -369,8 +370,8 @@ namespace GalnoDor
         /// </summary>
         private void checkBoxConNode06Sensor2HighElelimation_CheckedChanged(object sender, EventArgs e)
         {
-            if (textBoxConNode06Sensor2AverageCount != null) { textBoxConNode06Sensor2AverageCount.Dispose(); }
-            if (textBoxConNode06Sensor2ADCPermit != null) { textBoxConNode06Sensor2ADCPermit.Dispose(); }
+            if (textBoxConNode06Sensor2AverageCount != null) { textBoxConNode06Sensor2AverageCount.Dispose(); textBoxConNode06Sensor2AverageCount = null; }
+            if (textBoxConNode06Sensor2ADCPermit != null) { textBoxConNode06Sensor2ADCPermit.Dispose(); textBoxConNode06Sensor2ADCPermit = null; }
 
             // The setting is written straight to the parameters on every toggle.
             PDAT_M1Parameter.Remote[6].Sensor2.HighElelimation = checkBoxConNode06Sensor2HighElelimation.Checked;
@@ -439,6 +440,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[6].Sensor2.AverageCount = Val;
             }
             textBoxConNode06Sensor2AverageCount.Dispose();
+            textBoxConNode06Sensor2AverageCount = null;
             labelConNode06Sensor2AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[6].Sensor2.AverageCount);
         }
         private void Creat_labelConNode06Sensor2ADCPermit()
@@ -494,6 +496,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode06Sensor2ADCPermit.Dispose();
+            textBoxConNode06Sensor2ADCPermit = null;
             labelConNode06Sensor2ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[6].Sensor2.ADCPermit);
         }
 

@@ -363,6 +363,7 @@ namespace GalnoDor {
 						;
 					}
 					textBoxConNode06Sensor2Info.Dispose();
+					textBoxConNode06Sensor2Info = null;
 					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right :
@@ -482,6 +483,7 @@ namespace GalnoDor {
 						;
 					}
 					textBoxConNode06Sensor2Location.Dispose();
+					textBoxConNode06Sensor2Location = null;
 					PDAT_M1Parameter.ParamChanged = true;
 					break;
 				case MouseButtons.Right :

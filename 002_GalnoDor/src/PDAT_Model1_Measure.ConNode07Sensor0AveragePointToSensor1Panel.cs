@@ -29,6 +29,7 @@ namespace GalnoDor
             PDAT_M1Parameter.ParamChanged = true;
             // ユーザー入力コンポを削除
             textBoxConNode07Sensor1AveragePoint.Dispose();
+            textBoxConNode07Sensor1AveragePoint = null;
 
             // リモート内容を表示するラベルを更新
             labelConNode07Sensor1AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor1.AveragePoint);
@@ -110,6 +111,7 @@ namespace GalnoDor
             PDAT_M1Parameter.ParamChanged = true;
             // ユーザー入力コンポを削除
             textBoxConNode07Sensor0AveragePoint.Dispose();
+            textBoxConNode07Sensor0AveragePoint = null;
 
             // リモート内容を表示するラベルを更新
             labelConNode07Sensor0AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor0.AveragePoint);
@@ -154,8 +156,10 @@ namespace GalnoDor
             // 他データの変更時にぐるぐる起きない様に
             if (textBoxConNode07Sensor0AverageCount != null)
                 textBoxConNode07Sensor0AverageCount.Dispose();
+            textBoxConNode07Sensor0AverageCount = null;
             if (textBoxConNode07Sensor0ADCPermit != null)
                 textBoxConNode07Sensor0ADCPermit.Dispose();
+            textBoxConNode07Sensor0ADCPermit = null;
 
             // The parameter takes the new state first, and both label visibilities are then
             // derived from it. The screen and the setting therefore cannot disagree.
@@ -235,6 +239,7 @@ namespace GalnoDor
 
             // ユーザー入力コンポを削除
             textBoxConNode07Sensor0AverageCount.Dispose();
+            textBoxConNode07Sensor0AverageCount = null;
 
             // リモート内容を表示するラベルを更新
             labelConNode07Sensor0AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[7].Sensor0.AverageCount);
@@ -306,6 +311,7 @@ namespace GalnoDor
             PDAT_M1Parameter.ParamChanged = true;
             // ユーザー入力コンポを削除
             textBoxConNode07Sensor0ADCPermit.Dispose();
+            textBoxConNode07Sensor0ADCPermit = null;
 
             // リモート内容を表示するラベルを更新
             labelConNode07Sensor0ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor0.ADCPermit);

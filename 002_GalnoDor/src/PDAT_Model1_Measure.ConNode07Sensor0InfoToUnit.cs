@@ -41,6 +41,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[7].Sensor0.SensorInfo = this.textBoxConNode07Sensor0Info.Text;
                     }
                     this.textBoxConNode07Sensor0Info.Dispose();
+                    this.textBoxConNode07Sensor0Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:
@@ -139,6 +140,7 @@ namespace GalnoDor
                         PDAT_M1Parameter.Remote[7].Sensor0.SensorLocation = this.textBoxConNode07Sensor0Location.Text;
                     }
                     this.textBoxConNode07Sensor0Location.Dispose();
+                    this.textBoxConNode07Sensor0Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

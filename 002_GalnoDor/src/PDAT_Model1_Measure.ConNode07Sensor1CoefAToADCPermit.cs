@@ -344,7 +344,9 @@ namespace GalnoDor
         private void checkBoxConNode07Sensor1HighElelimation_CheckedChanged(object sender, EventArgs e)
         {
             if (textBoxConNode07Sensor1AverageCount != null) textBoxConNode07Sensor1AverageCount.Dispose();
+            textBoxConNode07Sensor1AverageCount = null;
             if (textBoxConNode07Sensor1ADCPermit != null) textBoxConNode07Sensor1ADCPermit.Dispose();
+            textBoxConNode07Sensor1ADCPermit = null;
 
             PDAT_M1Parameter.Remote[7].Sensor1.HighElelimation = checkBoxConNode07Sensor1HighElelimation.Checked;
             PDAT_M1Parameter.ParamChanged = true;
@@ -407,6 +409,7 @@ namespace GalnoDor
                 PDAT_M1Parameter.Remote[7].Sensor1.AverageCount = n;
             }
             textBoxConNode07Sensor1AverageCount.Dispose();
+            textBoxConNode07Sensor1AverageCount = null;
             labelConNode07Sensor1AverageCount.Text = string.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[7].Sensor1.AverageCount);
         }
         /// <summary>
@@ -465,6 +468,7 @@ namespace GalnoDor
             }
             PDAT_M1Parameter.ParamChanged = true;
             textBoxConNode07Sensor1ADCPermit.Dispose();
+            textBoxConNode07Sensor1ADCPermit = null;
             labelConNode07Sensor1ADCPermit.Text = string.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor1.ADCPermit);
         }
         /// <summary>

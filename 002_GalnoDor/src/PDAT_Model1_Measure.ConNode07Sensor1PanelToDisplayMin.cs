@@ -297,6 +297,7 @@ namespace GalnoDor
                     // can never be cleared from here.
                     if (textBoxConNode07Sensor1Info.Text != "") PDAT_M1Parameter.Remote[7].Sensor1.SensorInfo = textBoxConNode07Sensor1Info.Text;
                     textBoxConNode07Sensor1Info.Dispose();
+                    textBoxConNode07Sensor1Info = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:
@@ -367,6 +368,7 @@ namespace GalnoDor
                     // As with the description, empty text keeps the stored location.
                     if (textBoxConNode07Sensor1Location.Text != "") PDAT_M1Parameter.Remote[7].Sensor1.SensorLocation = textBoxConNode07Sensor1Location.Text;
                     textBoxConNode07Sensor1Location.Dispose();
+                    textBoxConNode07Sensor1Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case MouseButtons.Right:

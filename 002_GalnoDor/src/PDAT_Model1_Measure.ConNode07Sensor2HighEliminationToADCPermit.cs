@@ -39,7 +39,9 @@ namespace GalnoDor
         private void checkBoxConNode07Sensor2HighElelimation_CheckedChanged(object sender, System.EventArgs e)
         {
             if (textBoxConNode07Sensor2AverageCount != null)textBoxConNode07Sensor2AverageCount.Dispose();;
+            textBoxConNode07Sensor2AverageCount = null;
             if (textBoxConNode07Sensor2ADCPermit != null)textBoxConNode07Sensor2ADCPermit.Dispose();;
+            textBoxConNode07Sensor2ADCPermit = null;
             PDAT_M1Parameter.Remote[7].Sensor2.HighElelimation = checkBoxConNode07Sensor2HighElelimation.Checked;
             PDAT_M1Parameter.ParamChanged = true;
             labelConNode07Sensor2AverageCount.Visible = PDAT_M1Parameter.Remote[7].Sensor2.HighElelimation;
@@ -108,6 +110,7 @@ namespace GalnoDor
             int _ValN;
             if (int.TryParse(textBoxConNode07Sensor2AverageCount.Text, out _ValN)) PDAT_M1Parameter.Remote[7].Sensor2.AverageCount = _ValN;
             textBoxConNode07Sensor2AverageCount.Dispose();
+            textBoxConNode07Sensor2AverageCount = null;
             labelConNode07Sensor2AverageCount.Text = String.Format(FormatlabelConNodeSensorAverageCount, PDAT_M1Parameter.Remote[7].Sensor2.AverageCount);
         }
 
@@ -165,6 +168,7 @@ namespace GalnoDor
             int _ValN;
             if (int.TryParse(textBoxConNode07Sensor2ADCPermit.Text, out _ValN)) PDAT_M1Parameter.Remote[7].Sensor2.ADCPermit = _ValN;
             textBoxConNode07Sensor2ADCPermit.Dispose();
+            textBoxConNode07Sensor2ADCPermit = null;
             labelConNode07Sensor2ADCPermit.Text = String.Format(FormatlabelConNodeSensorADCPermit, PDAT_M1Parameter.Remote[7].Sensor2.ADCPermit);
         }
 

@@ -89,6 +89,7 @@ namespace GalnoDor
                     // cleared to an empty string here. The change flag is still raised either way.
                     if (this.textBoxConNode07Sensor2Location.Text != "") PDAT_M1Parameter.Remote[7].Sensor2.SensorLocation = this.textBoxConNode07Sensor2Location.Text;
                     this.textBoxConNode07Sensor2Location.Dispose();
+                    this.textBoxConNode07Sensor2Location = null;
                     PDAT_M1Parameter.ParamChanged = true;
                     break;
                 case System.Windows.Forms.MouseButtons.Right:

@@ -723,6 +723,7 @@ namespace GalnoDor
 				// description.
 				if (this.textBoxConNode07Sensor2Info.Text != "") PDAT_M1Parameter.Remote[7].Sensor2.SensorInfo = this.textBoxConNode07Sensor2Info.Text; // センサ情報をパラメータに書き込む
 				this.textBoxConNode07Sensor2Info.Dispose();
+				this.textBoxConNode07Sensor2Info = null;
 				PDAT_M1Parameter.ParamChanged = true;
 				break;
 			}

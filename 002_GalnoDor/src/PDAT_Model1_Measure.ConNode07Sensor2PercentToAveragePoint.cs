@@ -716,6 +716,7 @@ namespace GalnoDor
             // The box is disposed before the label is refreshed. The label reads only the stored
             // value, so this order does not affect what it shows.
             this.textBoxConNode07Sensor2AveragePoint.Dispose();
+            this.textBoxConNode07Sensor2AveragePoint = null;
 
             this.labelConNode07Sensor2AveragePoint.Text = string.Format(FormatlabelConNodeSensorAveragePoint, PDAT_M1Parameter.Remote[7].Sensor2.AveragePoint);
         }
