@@ -61,6 +61,15 @@ namespace Analysis.Tests
             return values;
         }
 
+        // A new measuring session in the same day's file, as 002's measure start begins one: a
+        // header, then n records.
+        public static void Session(PDAT_C1Parameter.Remote_Type r, DateTime start, int n)
+        {
+            using (var w = new BinaryWriter(new FileStream(Path.Combine(Dir(r, start), Path.GetFileName(PDAT_C1FileSystem.Binary_DataFileName(r))), FileMode.Append, FileAccess.Write)))
+                PDAT_C1FileSystem.Write_Binary_Header(w, r);
+            Write(r, start, n);
+        }
+
         // The writer's remote folder (RemoteData_FolderName) for another day than today.
         static string Dir(PDAT_C1Parameter.Remote_Type r, DateTime day) => Path.Combine(PDAT_C1FileSystem.Data_Dir_FolderName(),
             day.ToString("yyyy") + "年", day.ToString("MM") + "月", day.ToString("MM月dd日"), Folder(r));

@@ -113,6 +113,8 @@ namespace Analysis.Tests
             var b = Analysis.Remote("A3late", 0xB1, K.Pressure, K.Flow, K.Humidity);
             Analysis.Write(a, Start.AddMinutes(5), 30);
             Analysis.Write(b, Start.AddMinutes(20), 30);
+            Analysis.Session(a, Start.AddHours(2), 10);
+            Analysis.Session(b, Start.AddHours(2), 10);
             using (var ui = new Ui())
             {
                 ui.OpenDay(DateTime.Today);
@@ -130,6 +132,13 @@ namespace Analysis.Tests
                 ui.Click("buttonSearchDate00Go_Click");
                 Assert.Equal("A3early", Analysis.Field(Analysis.Static("DispRemote1"), "RemoteName"));
                 Assert.Equal("A3late", Analysis.Field(Analysis.Static("DispRemote"), "RemoteName"));
+                // The second, shorter session: a click at a graph's right edge reads its last record.
+                ui.Click("buttonSearchDate01Go_Click");
+                foreach (int n in new[] { 0, 1, 2, 10, 11, 12 })
+                {
+                    var box = ui.Get<PictureBox>("GraphSensor" + n);
+                    ui.Call("GraphSensor" + n + "_MouseClick", box, new MouseEventArgs(MouseButtons.Left, 1, box.ClientSize.Width - 1, 50, 0));
+                }
             }
         }
 
