@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using PDAT_Common_Model1;
 
@@ -50,6 +52,37 @@ namespace Enter.Tests
         {
             Field<ComboBox>(combo).SelectedIndex = index;
             Do(combo + "_SelectionChangeCommitted", F, EventArgs.Empty);
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, IntPtr xevent);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
+        // A left click on the control that reaches the X server after the given time, as a user's
+        // click does while the form is busy: it waits in the queue until the form reads it.
+        public static void ClickLater(Control c, int ms)
+        {
+            var windows = new Stack<Control>();   // the form's window first, then each one inside it
+            for (Control w = c; w != null; w = w.Parent) windows.Push(w);
+            IntPtr window = IntPtr.Zero;
+            foreach (Control w in windows) window = w.Handle;
+            new Thread(() =>
+            {
+                Thread.Sleep(ms);
+                IntPtr display = XOpenDisplay(IntPtr.Zero), e = Marshal.AllocHGlobal(192);
+                foreach (int type in new[] { 4, 5 })   // ButtonPress, ButtonRelease (an XButtonEvent)
+                {
+                    for (int i = 0; i < 192; i += 8) Marshal.WriteInt64(e, i, 0);
+                    Marshal.WriteInt32(e, 0, type);
+                    Marshal.WriteIntPtr(e, 24, display);
+                    Marshal.WriteIntPtr(e, 32, window);
+                    Marshal.WriteInt32(e, 64, 5); Marshal.WriteInt32(e, 68, 5);   // x, y
+                    Marshal.WriteInt32(e, 84, 1); Marshal.WriteInt32(e, 88, 1);   // button 1, same screen
+                    XSendEvent(display, window, false, IntPtr.Zero, e);
+                }
+                XCloseDisplay(display);
+                Marshal.FreeHGlobal(e);
+            }).Start();
         }
 
         public static T P<T>(string name) { return (T)E1.GetField(name, Any).GetValue(null); }

@@ -120,7 +120,10 @@ namespace Enter.Tests
             f.Click("buttonExternalAlarmOnOff_Click");
             Assert.Equal(0, Simulator.Nodes[2].Registers[6, 5]);
 
+            // a second click while the dialogue plays does not run it again
+            ClickLater(f.Field<Button>("buttonSendMelody0"), 1000);
             f.Click("buttonSendMelody0_Click");
+            Application.DoEvents();
             Assert.Equal(3, Simulator.Nodes[0].Messages.Count);
             Assert.Equal(2, Simulator.Nodes[1].Messages.Count);
             Assert.All(Simulator.Nodes[0].Messages.Concat(Simulator.Nodes[1].Messages), m => Assert.Equal(0x0D, m.Last()));
