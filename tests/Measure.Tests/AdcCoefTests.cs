@@ -138,6 +138,38 @@ namespace Measure.Tests
             finally { Gui.Stop(form); }
         }
 
+        // A left click on a sensor's new-coefficients label offers the replace, as the panel
+        // double-click does, only for a calculated set: after the set's reset no box is shown, after a
+        // fit the Yes gives the remote the new coefficients.
+        [Fact]
+        public void TheNewCoefficientsLabelOffersNoReplaceForAResetSet()
+        {
+            Gui.WriteSystemFiles();
+            var form = Gui.Start();
+            try
+            {
+                Gui.Event(form, "panelNode00_Click");
+                Gui.Event(form, "toolStripMenuItemADCCoefSet_Click");
+                for (int s = 0; s < 3; s++)
+                {
+                    Gui.Event(form, "LabelADCCoefSetSensor" + s + "Title_DoubleClick");
+                    Assert.Empty(Gui.Answering("Yes", () => Gui.Mouse(form, "LabelADCCoefSetSensor" + s + "NewADCCoefs_MouseClick")));
+                }
+
+                string[] x = { "1000", "3000" }, y = { "0.5", "1.5" };
+                for (int i = 0; i < 2; i++)
+                {
+                    Gui.Get<ComboBox>(form, "ComboBoxADCCoefSensor2Measure" + i).Text = x[i];
+                    Gui.Get<TextBox>(form, "TextBoxADCCoefSensor2Measure" + i).Text = y[i];
+                    Gui.Call(form, "Validate_LabelADCCoefSensor2Measure", i, false);
+                }
+                Gui.Event(form, "ButtonADCCoefSensor2GoCalcul_Click");
+                Assert.Single(Gui.Answering("Yes", () => Gui.Mouse(form, "LabelADCCoefSetSensor2NewADCCoefs_MouseClick")));
+                Assert.Equal(0.0005, Gui.Remote[0].Sensor2.ADCA, 6);
+            }
+            finally { Gui.Stop(form); }
+        }
+
         // While a point is measured the window keeps working: a second measure click is ignored,
         // and the abort ends the run early and leaves the point open (not Done, out of the fit).
         [Fact]
