@@ -281,12 +281,31 @@ namespace Measure.Tests
             });
         }
 
-        // An edit of the product name alone, committed by a panel click, brings the save prompt.
+        // An edit of one value alone, committed by a click on its panel (a sensor's value on the
+        // sensor's panel), brings the save prompt. The sensors' values take turns over the nodes.
         [Fact]
-        public void AnEditOfOnlyTheProductNameAsksToSaveIt()
+        public void AnEditOfOnlyOneValueAsksToSaveIt()
         {
+            var values = new[] { "Info", "Location", "DisplayMax", "DisplayMin", "PermittedMax", "PermittedMin", "Percent", "ADCA",
+                                 "ADCB", "CoefA", "CoefB", "VoltageMax", "VoltageMin", "ADCPermit", "AveragePoint", "AverageCount" };
             OnEachNode(0, (form, k, nn) =>
             {
+                for (int s = 0; s < 3; s++)
+                {
+                    string value = values[(3 * k + s) % values.Length];
+                    string name = "ConNode" + nn + "Sensor" + s + value;
+                    Gui.Event(form, "label" + name + "_Click");
+                    Gui.Get<TextBox>(form, "textBox" + name).Text = "12";
+                    Gui.Event(form, "panelConNode" + nn + "Sensor" + s + "_Click");
+
+                    Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick")));
+                    var remote = Gui.ReadRemotes()[k];
+                    object saved = new[] { remote.Sensor0, remote.Sensor1, remote.Sensor2 }[s];
+                    string field = value == "Info" || value == "Location" ? "Sensor" + value : value;
+                    Assert.Equal("12", saved.GetType().GetField(field).GetValue(saved).ToString());
+                    Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                }
+
                 Gui.Event(form, "labelConNode" + nn + "ProductName_Click");
                 Gui.Get<TextBox>(form, "textBoxConNode" + nn + "ProductName").Text = "品番" + k;
                 Gui.Event(form, "panelConNode" + nn + "_Click");
