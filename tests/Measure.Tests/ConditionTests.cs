@@ -108,27 +108,35 @@ namespace Measure.Tests
             finally { Gui.Stop(form); }
         }
 
-        // Seconds typed or picked for the sampling time are stored in milliseconds.
+        // Seconds typed or picked for the sampling time are stored in milliseconds; a time picked
+        // from the lists, minutes then seconds, is shown and brings the save prompt, also when the
+        // panel is closed from a sensor's panel.
         [Fact]
         public void SamplingSecondsAreStoredInMilliseconds()
         {
-            Gui.WriteSystemFiles();
-            var form = Gui.Start();
-            try
+            OnEachNode(0, (form, k, nn) =>
             {
-                Gui.Event(form, "panelNode01_DoubleClick");
-                Gui.Event(form, "labelConNode01Sampling_Click");
-                Gui.Get<TextBox>(form, "textBoxConNode01SamplingSecond").Text = "30";
-                Gui.Event(form, "textBoxConNode01SamplingSecond_DoubleClick");
-                Assert.Equal(90000ul, Gui.Remote[1].Sampling);
+                string name = "ConNode" + nn + "Sampling";
+                Gui.Event(form, "label" + name + "_Click");
+                Gui.Get<TextBox>(form, "textBox" + name + "Second").Text = "30";
+                Gui.Event(form, "textBox" + name + "Second_DoubleClick");
+                Assert.Equal(90000ul, Gui.Remote[k].Sampling);
 
-                Gui.Event(form, "labelConNode01Sampling_Click");
-                Gui.Event(form, "labelConNode01Sampling_DoubleClick");
-                Gui.Get<ComboBox>(form, "comboBoxBoxConNode01SamplingSecond").SelectedIndex = 20;
-                Gui.Event(form, "comboBoxBoxConNode01SamplingSecond_SelectionChangeCommitted");
-                Assert.Equal(80000ul, Gui.Remote[1].Sampling);
-            }
-            finally { Gui.Stop(form); }
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+                Gui.Event(form, "panelNode" + nn + "_DoubleClick");
+                Gui.Event(form, "label" + name + "_Click");
+                Gui.Event(form, "label" + name + "_DoubleClick");
+                Gui.Get<ComboBox>(form, "comboBoxBox" + name + "Minute").SelectedIndex = 4;
+                Gui.Event(form, "comboBoxBox" + name + "Minute_SelectionChangeCommitted");
+                Gui.Get<ComboBox>(form, "comboBoxBox" + name + "Second").SelectedIndex = 20;
+                Gui.Event(form, "comboBoxBox" + name + "Second_SelectionChangeCommitted");
+                Assert.Equal(260000ul, Gui.Remote[k].Sampling);
+                Assert.Equal("測定時間  4 分 20 秒", Gui.Get<Label>(form, "label" + name).Text);
+
+                Gui.Event(form, "panelConNode" + nn + "Sensor0_Click");
+                Assert.Single(Gui.Answering("Yes", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick")));
+                Assert.Equal(260000ul, Gui.ReadRemotes()[k].Sampling);
+            });
         }
 
         // An edit of one field alone still brings the save prompt when the panel closes.
