@@ -208,6 +208,10 @@ namespace Measure.Tests
             finally { Gui.Stop(form); Gui.SimulatedNodes(3); }
         }
 
+        // The sensor values that open a text box on a click on their label.
+        static readonly string[] SensorValues = { "Info", "Location", "DisplayMax", "DisplayMin", "PermittedMax", "PermittedMin", "Percent",
+            "ADCA", "ADCB", "CoefA", "CoefB", "VoltageMax", "VoltageMin", "AveragePoint", "AverageCount", "ADCPermit" };
+
         static PDAT_C1Parameter.Sensor_Type[] Sensors(int k)
         {
             return new[] { Gui.Remote[k].Sensor0, Gui.Remote[k].Sensor1, Gui.Remote[k].Sensor2 };
@@ -294,13 +298,11 @@ namespace Measure.Tests
         [Fact]
         public void AnEditOfOnlyOneValueAsksToSaveIt()
         {
-            var values = new[] { "Info", "Location", "DisplayMax", "DisplayMin", "PermittedMax", "PermittedMin", "Percent", "ADCA",
-                                 "ADCB", "CoefA", "CoefB", "VoltageMax", "VoltageMin", "ADCPermit", "AveragePoint", "AverageCount" };
             OnEachNode(0, (form, k, nn) =>
             {
                 for (int s = 0; s < 3; s++)
                 {
-                    string value = values[(3 * k + s) % values.Length];
+                    string value = SensorValues[(3 * k + s) % SensorValues.Length];
                     string name = "ConNode" + nn + "Sensor" + s + value;
                     Gui.Event(form, "label" + name + "_Click");
                     Gui.Get<TextBox>(form, "textBox" + name).Text = "12";
@@ -349,6 +351,46 @@ namespace Measure.Tests
                     Gui.Event(form, "panelConNode" + nn + "_Click");
 
                     Assert.Equal(before, Sensors(k));
+                }
+                Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
+            });
+        }
+
+        // An editor once committed, by a panel click or by its own double-click, or dropped when
+        // high-value elimination is switched, is not committed again by a later panel click: the
+        // defaults of a kind reset stay, on each sensor of every node.
+        [Fact]
+        public void EditorsClosedBeforeAKindResetDoNotOverwriteItsDefaults()
+        {
+            OnEachNode(0, (form, k, nn) =>
+            {
+                for (int s = 0; s < 3; s++)
+                {
+                    string name = "ConNode" + nn + "Sensor" + s;
+                    foreach (string value in SensorValues)
+                    {
+                        Gui.Event(form, "label" + name + value + "_Click");
+                        Gui.Get<TextBox>(form, "textBox" + name + value).Text = "12";
+                    }
+                    Gui.Event(form, "panel" + name + "_Click");
+                    foreach (string value in new[] { "Info", "Location", "AveragePoint", "AverageCount", "ADCPermit" })
+                    {
+                        Gui.Event(form, "label" + name + value + "_Click");
+                        Gui.Get<TextBox>(form, "textBox" + name + value).Text = "13";
+                        if (value == "Info" || value == "Location") Gui.Mouse(form, "textBox" + name + value + "_MouseDoubleClick");
+                        else Gui.Event(form, "textBox" + name + value + "_DoubleClick");
+                    }
+                    Gui.Event(form, "label" + name + "AverageCount_Click");
+                    Gui.Get<TextBox>(form, "textBox" + name + "AverageCount").Text = "14";
+                    Gui.Event(form, "checkBox" + name + "HighElelimation_CheckedChanged");
+
+                    Gui.Event(form, "label" + name + "Kind_Click");
+                    var kind = Gui.Get<ComboBox>(form, "conboBoxlabel" + name + "Kind");
+                    kind.SelectedIndex = kind.Items.IndexOf(PDAT_C1Constant.EnumName_SensorKind(Sensors(k)[s].Kind));
+                    Gui.Answering("Yes", () => Gui.Call(form, "conboBoxlabel" + name + "Kind_SelectionChangeCommitted", kind, EventArgs.Empty));
+                    Gui.Event(form, "panel" + name + "_Click");
+
+                    Assert.Equal(PDAT_C1Parameter.EnumData_SensorKind(Sensors(k)[s].Kind), Sensors(k)[s]);
                 }
                 Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
             });
