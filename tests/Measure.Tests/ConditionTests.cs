@@ -259,15 +259,17 @@ namespace Measure.Tests
                 {
                     string name = "ConNode" + nn + "Sensor" + s;
                     Gui.Event(form, "label" + name + "AveragePoint_Click");
-                    Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").Text = "17";
+                    var point = Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint");
+                    point.Text = "17";
                     Gui.Event(form, "label" + name + "Location_Click");
-                    Gui.Get<TextBox>(form, "textBox" + name + "Location").Text = "下型" + k + s;
+                    var location = Gui.Get<TextBox>(form, "textBox" + name + "Location");
+                    location.Text = "下型" + k + s;
                     Gui.Event(form, "panel" + name + "_Click");
 
                     Assert.Equal(17, Sensors(k)[s].AveragePoint);
                     Assert.Equal("下型" + k + s, Sensors(k)[s].SensorLocation);
-                    Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "AveragePoint").IsDisposed, name);
-                    Assert.True(Gui.Get<TextBox>(form, "textBox" + name + "Location").IsDisposed, name);
+                    Assert.True(point.IsDisposed, name);
+                    Assert.True(location.IsDisposed, name);
                 }
                 Gui.Answering("No", () => Gui.Event(form, "panelConNode" + nn + "_DoubleClick"));
             });
